@@ -1,0 +1,30 @@
+using DataSourceChange.Interface;
+using DataSourceChange.Data;
+using System.Windows.Forms;
+
+namespace DataSourceChange.Data
+{
+    /// <summary>
+    /// Delivers refreshes to Windows Forms controls, marshalling each call onto the control's own
+    /// thread.
+    /// </summary>
+    public class Control : Base
+    {
+        protected override void OnRaiseControlEventDelegate(object item, object sender, Context context, object[] arg)
+        {
+            System.Windows.Forms.Control c = item as System.Windows.Forms.Control;
+            // When called from a worker thread, Invoke blocks until the UI thread has run the
+            // refresh, and then this method re-enters on that thread.
+            if (c.InvokeRequired == false)
+            {
+                IRefreshable objectControl = c as IRefreshable;
+                objectControl.RefreshElementStatus(sender, context, arg);
+            }
+            else
+            {
+                System.Windows.Forms.Control ctrl = c as System.Windows.Forms.Control;
+                ctrl.Invoke(new MethodInvoker(delegate() { OnRaiseControlEventDelegate(item, sender, context, arg); }));
+            }
+        }
+    }
+}

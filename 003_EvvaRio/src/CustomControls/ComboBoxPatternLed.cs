@@ -1,0 +1,48 @@
+using System;
+using System.ComponentModel;
+using RendaLia.Data;
+using ObvaRo.Data;
+using LannoTro.Data;
+
+namespace EvvaRio.CustomControls
+{
+    /// <summary>
+    /// Drop-down of the light patterns of the current module.
+    /// </summary>
+    public class ComboBoxPatternLed : ComboBoxBaseEdit
+    {
+        public ComboBoxPatternLed()
+        {
+            Nullable = true;
+            Editable = true;
+            if (LicenseManager.UsageMode == LicenseUsageMode.Designtime || DesignMode)
+                return;
+            RaiseEventAdd(Data.eContext.RefreshContextMenu);
+            RaiseEventAdd(Data.eContext.RefreshElementModule);
+        }
+
+        protected override void OnRefreshElementStatus(object sender, DataSourceChange.Data.Context context, object[] arg)
+        {
+            // Any module refresh reloads the list and drops the selection.
+            if (context == Data.eContext.RefreshElementModule)
+            {
+                PopItems(null);
+            }
+            // A context-menu refresh for this module reloads and keeps the selected pattern.
+            if (context == Data.eContext.RefreshContextMenu && ThisModule(arg))
+                PopItems(SelectedItem as ObvaRo.Data.Project.LedPattern);
+        }
+
+        protected override TypeForm OnGetFormEditByType()
+        {
+            return TypeForm.Led;
+        }
+        protected override BaseDataList OnGetListItems()
+        {
+            // Requires Module to be set; PopItems only calls this when Module is set or NoModule
+            // is true.
+            return Module.LedPatterns.GetBaseList();
+        }
+   
+    }
+}

@@ -1,0 +1,40 @@
+using System;
+
+using ObvaRo.Tools.Gui;
+using ObvaRo.Tools.Gui.PropertyGrid.UITypeEditors;
+using ObvaRo.Data.Base_Class;
+using ObvaRo.Enum;
+using ObvaRo.Tools;
+using ObvaRo.Enum.Tables;
+using ObvaRo.Data.Project;
+using ObvaRo.Enum.Properties;
+using Language.Data;
+
+namespace ObvaRo.Data.UserInterfaceWeb.Engine
+{
+    /// <summary>
+    /// Shade specific data; its equality depends only on the maximum run time.
+    /// </summary>
+    [Serializable]
+    public class SpecificData_Shade : SpecificData
+    {
+        private ushort m_maxRunTimeInSeconds;
+
+        public ushort MaxRunTimeInSeconds
+        {
+            get { return m_maxRunTimeInSeconds; }
+            set { m_maxRunTimeInSeconds = value; }
+        }
+
+        protected override int OnCompareTo(object obj)
+        {
+            SpecificData_Shade sd = obj as SpecificData_Shade;
+
+            // obj is expected to be a SpecificData_Shade; any other type gives null and throws.
+            if (sd.MaxRunTimeInSeconds == MaxRunTimeInSeconds)
+                return 0;
+
+            return -1;
+        }
+    }
+}

@@ -1,0 +1,25 @@
+namespace ObvaRo.Enum
+{
+    /// <summary>
+    /// Keys start explicitly at zero; later ones follow in order, so appending keeps existing
+    /// values stable.
+    /// </summary>
+    public enum eContextDataStorage
+    {
+        ElementAlreadyExists = 0,
+
+        ProgressBar_Init,
+        ProgressBar_Value,
+
+        ComparingTo,
+
+        Callback_GetVariableIncoming,
+        Callback_Error,
+
+        SettingManager_Refresh,
+
+        ProgressBar_Show,
+        ProgressBar_Increase,
+        Build_Error,
+    }
+}

@@ -1,0 +1,11 @@
+namespace ObvaRo.Enum
+{
+    /// <summary>
+    /// celsius is zero, the default temperature unit.
+    /// </summary>
+    public enum eMeasureTemperature
+    {
+        celsius,
+        fahrenheit
+    }
+}

@@ -1,0 +1,11 @@
+namespace ObvaRo.Enum
+{
+    /// <summary>
+    /// Pattern_0 is zero, the default pattern.
+    /// </summary>
+    public enum eTypeLedPattern
+    {
+        Pattern_0,
+        Pattern_1,
+    }
+}

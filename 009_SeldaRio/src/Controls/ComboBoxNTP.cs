@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using ObvaRo.Enum;
+
+
+namespace SeldaRio.Controls
+{
+    /// <summary>
+    /// Lists every NTP choice except Disable, so it can't be picked here.
+    /// </summary>
+    public class ComboBoxNTP : ComboBoxBase
+    {
+        protected override System.Collections.IList GetDataSource()
+        {
+            return Tables.NTPDefine.ItemsExclude(eNTP.Disable);
+        }
+    }
+   
+}

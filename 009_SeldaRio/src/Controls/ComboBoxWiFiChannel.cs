@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using ObvaRo.Enum.Tables;
+
+namespace SeldaRio.Controls
+{
+    /// <summary>
+    /// Drop-down listing the Wi-Fi channels, bound to the ChannelDefine list.
+    /// </summary>
+    public class ComboBoxWiFiChannel : ComboBoxBase
+    {
+        protected override System.Collections.IList GetDataSource()
+        {
+            return ChannelDefine;
+        }
+    }
+}
