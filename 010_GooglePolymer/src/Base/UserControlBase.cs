@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DataSourceChange;
 using DataSourceChange.Data;
+using Control = System.Windows.Forms.Control;
 using DataSourceChange.Interface;
 using GooglePolymer.Interface;
 using GooglePolymer.Tools;
