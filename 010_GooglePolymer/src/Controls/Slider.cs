@@ -1,0 +1,421 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+
+namespace GooglePolymer.Controls
+{
+    /// <summary>
+    /// Track with a button dragged along it (mouse, wheel or keys), with an optional fly-out showing
+    /// the value. Value is an integer position kept inside Minimum..Maximum; with DecimalPlaces the
+    /// position is the decimal value times 10^DecimalPlaces (GetValue, SetValue, SetMinimum,
+    /// SetMaximum). A vertical slider grows upwards.
+    /// </summary>
+    [DefaultEvent("ValueChanged")]
+    public class Slider : UserControl
+    {
+        // Members give the number of timer ticks an animation takes.
+        public enum AnimateSpeed { VeryFast = 2, Fast = 4, Medium = 6, Normal = 8 }
+        public enum ButtonType { Circle, Round, Square }
+        public enum FlyOutStyle { None, Classic, Circle, Persistant }
+        public enum TickMode { None, Standard, Circle }
+        public enum TrackType { None, Full, Progress, InlineProgress, WithBorder }
+
+        public delegate void ValueChangedDelegate(object sender, EventArgs e);
+        public event ValueChangedDelegate ValueChanged;
+
+        private int m_value, m_minimum, m_maximum = 100, m_smallChange = 1, m_largeChange = 5, m_decimalPlaces, m_trackDepth = 4, m_target;
+        private bool m_animated, m_showButtonOnHover, m_trackShadow, m_hover, m_drag;
+        private float m_animationSize = 0.2F, m_anim;
+        private Size m_buttonSize = new Size(14, 14);
+        private uint m_buttonCornerRadius = 2;
+        private ButtonType m_buttonStyle = ButtonType.Circle;
+        private FlyOutStyle m_flyOut = FlyOutStyle.None;
+        private TickMode m_tickType = TickMode.None;
+        private TickStyle m_tickStyle = TickStyle.None;
+        private TrackType m_trackStyle = TrackType.Progress;
+        private Orientation m_orientation = Orientation.Horizontal;
+        private string m_unit;
+        private Color m_buttonColor = Color.White, m_buttonBorderColor = Color.Gray, m_buttonAccentColor = Color.White,
+            m_tickColor = SystemColors.WindowText, m_trackBorderColor = Color.Gray, m_trackFillColor = Color.White,
+            m_trackProgressColor = Color.RoyalBlue, m_trackShadowColor = Color.LightGray;
+        private readonly Timer m_timer = new Timer() { Interval = 15 };
+
+        public Slider()
+        {
+            SetStyle(ControlStyles.Selectable | ControlStyles.ResizeRedraw, true);
+            DoubleBuffered = true;
+            Cursor = Cursors.Hand;
+            BackColor = Color.White;
+            Size = new Size(150, 32);
+            m_timer.Tick += Timer_Tick;
+        }
+
+        #region Properties
+
+        [DefaultValue(0)]
+        public int Value
+        {
+            get { return m_value; }
+            set
+            {
+                value = Math.Max(m_minimum, Math.Min(m_maximum, value));
+                if (value == m_value)
+                    return;
+                m_value = value;
+                Invalidate();
+                ValueChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+        // As in a TrackBar, a bound set past the other one moves the other one too.
+        [DefaultValue(0)]
+        public int Minimum
+        {
+            get { return m_minimum; }
+            set { m_minimum = value; m_maximum = Math.Max(m_maximum, value); Value = m_value; Invalidate(); }
+        }
+        [DefaultValue(100)]
+        public int Maximum
+        {
+            get { return m_maximum; }
+            set { m_maximum = value; m_minimum = Math.Min(m_minimum, value); Value = m_value; Invalidate(); }
+        }
+        public int SmallChange { get { return m_smallChange; } set { m_smallChange = value; } }
+        public int LargeChange { get { return m_largeChange; } set { m_largeChange = value; Invalidate(); } }
+        public int DecimalPlaces { get { return m_decimalPlaces; } set { m_decimalPlaces = value; Invalidate(); } }
+        public string Unit { get { return m_unit; } set { m_unit = value; Invalidate(); } }
+        public Orientation Orientation { get { return m_orientation; } set { m_orientation = value; Invalidate(); } }
+        public bool SmoothScrolling { get; set; }
+        public bool Animated { get { return m_animated; } set { m_animated = value; Invalidate(); } }
+        public float AnimationSize { get { return m_animationSize; } set { m_animationSize = value; Invalidate(); } }
+        public AnimateSpeed AnimationSpeed { get; set; } = AnimateSpeed.Normal;
+        public Size ButtonSize { get { return m_buttonSize; } set { m_buttonSize = value; Invalidate(); } }
+        public ButtonType ButtonStyle { get { return m_buttonStyle; } set { m_buttonStyle = value; Invalidate(); } }
+        public uint ButtonCornerRadius { get { return m_buttonCornerRadius; } set { m_buttonCornerRadius = value; Invalidate(); } }
+        public Color ButtonColor { get { return m_buttonColor; } set { m_buttonColor = value; Invalidate(); } }
+        public Color ButtonBorderColor { get { return m_buttonBorderColor; } set { m_buttonBorderColor = value; Invalidate(); } }
+        public Color ButtonAccentColor { get { return m_buttonAccentColor; } set { m_buttonAccentColor = value; Invalidate(); } }
+        public bool ShowButtonOnHover { get { return m_showButtonOnHover; } set { m_showButtonOnHover = value; Invalidate(); } }
+        public FlyOutStyle SliderFlyOut { get { return m_flyOut; } set { m_flyOut = value; Invalidate(); } }
+        public TickMode TickType { get { return m_tickType; } set { m_tickType = value; Invalidate(); } }
+        public TickStyle TickStyle { get { return m_tickStyle; } set { m_tickStyle = value; Invalidate(); } }
+        public Color TickColor { get { return m_tickColor; } set { m_tickColor = value; Invalidate(); } }
+        public TrackType TrackStyle { get { return m_trackStyle; } set { m_trackStyle = value; Invalidate(); } }
+        public int TrackDepth { get { return m_trackDepth; } set { m_trackDepth = value; Invalidate(); } }
+        public Color TrackBorderColor { get { return m_trackBorderColor; } set { m_trackBorderColor = value; Invalidate(); } }
+        public Color TrackFillColor { get { return m_trackFillColor; } set { m_trackFillColor = value; Invalidate(); } }
+        public Color TrackProgressColor { get { return m_trackProgressColor; } set { m_trackProgressColor = value; Invalidate(); } }
+        public bool TrackShadow { get { return m_trackShadow; } set { m_trackShadow = value; Invalidate(); } }
+        public Color TrackShadowColor { get { return m_trackShadowColor; } set { m_trackShadowColor = value; Invalidate(); } }
+
+        #endregion
+
+        #region Decimal values
+
+        private decimal Scale => (decimal)Math.Pow(10, m_decimalPlaces);
+        private int ToPosition(decimal value) => (int)Math.Max(int.MinValue, Math.Min(int.MaxValue, Math.Round(value * Scale)));
+
+        public decimal GetValue() => m_value / Scale;
+        public void SetValue(decimal value) => Value = ToPosition(value);
+        public void SetMinimum(decimal value) => Minimum = ToPosition(value);
+        public void SetMaximum(decimal value) => Maximum = ToPosition(value);
+
+        #endregion
+
+        #region Geometry (in the horizontal frame: x along the track, y across it)
+
+        private bool Horizontal => m_orientation == Orientation.Horizontal;
+        private int Length => Horizontal ? Width : Height;
+        private int Thickness => Horizontal ? Height : Width;
+        private float Grow => m_animated ? m_animationSize * m_anim : 0;
+        private int Pad => (int)Math.Ceiling(m_buttonSize.Width * (1 + m_animationSize) / 2) + 1;
+        // With a fly-out the track moves down to leave room for the value above it.
+        private int Center => m_flyOut == FlyOutStyle.None ? Thickness / 2
+            : Thickness - (int)Math.Ceiling(m_buttonSize.Height * (1 + m_animationSize) / 2) - 1;
+        private Rectangle Track => new Rectangle(Pad, Center - m_trackDepth / 2, Math.Max(1, Length - 2 * Pad), m_trackDepth);
+
+        private int ToPixel(int value)
+        {
+            if (m_maximum == m_minimum)
+                return Pad;
+            return Pad + (int)((long)(value - m_minimum) * (Length - 2 * Pad) / (m_maximum - m_minimum));
+        }
+
+        private int FromPoint(Point point)
+        {
+            int along = Horizontal ? point.X : Height - point.Y;
+            int length = Math.Max(1, Length - 2 * Pad);
+            return m_minimum + (int)Math.Round((double)(along - Pad) * (m_maximum - m_minimum) / length);
+        }
+
+        #endregion
+
+        #region Mouse, keys and animation
+
+        private void MoveTo(Point point)
+        {
+            m_target = Math.Max(m_minimum, Math.Min(m_maximum, FromPoint(point)));
+            if (SmoothScrolling)
+                m_timer.Start();
+            else
+                Value = m_target;
+        }
+
+        private void Animate()
+        {
+            Invalidate();
+            if (m_animated)
+                m_timer.Start();
+        }
+
+        private void Timer_Tick(object sender, EventArgs e)
+        {
+            bool busy = false;
+            float goal = m_hover || m_drag ? 1 : 0;
+            if (m_animated && m_anim != goal)
+            {
+                float step = 1F / (int)AnimationSpeed;
+                m_anim = goal > m_anim ? Math.Min(goal, m_anim + step) : Math.Max(goal, m_anim - step);
+                busy = true;
+                Invalidate();
+            }
+            if (SmoothScrolling && m_value != m_target)
+            {
+                Value += Math.Sign(m_target - m_value) * Math.Max(1, Math.Abs(m_target - m_value) / 4);
+                busy = true;
+            }
+            if (!busy)
+                m_timer.Stop();
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            if (e.Button != MouseButtons.Left)
+                return;
+            Focus();
+            m_drag = true;
+            MoveTo(e.Location);
+            Animate();
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            if (m_drag)
+                MoveTo(e.Location);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            m_drag = false;
+            Animate();
+        }
+
+        protected override void OnMouseEnter(EventArgs e)
+        {
+            base.OnMouseEnter(e);
+            m_hover = true;
+            Animate();
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            base.OnMouseLeave(e);
+            m_hover = false;
+            Animate();
+        }
+
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            base.OnMouseWheel(e);
+            Value += Math.Sign(e.Delta) * m_smallChange;
+        }
+
+        protected override bool IsInputKey(Keys keyData)
+        {
+            Keys key = keyData & Keys.KeyCode;
+            return key == Keys.Left || key == Keys.Right || key == Keys.Up || key == Keys.Down || base.IsInputKey(keyData);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            switch (e.KeyCode)
+            {
+                case Keys.Right: case Keys.Up: Value += m_smallChange; break;
+                case Keys.Left: case Keys.Down: Value -= m_smallChange; break;
+                case Keys.PageUp: Value += m_largeChange; break;
+                case Keys.PageDown: Value -= m_largeChange; break;
+                case Keys.Home: Value = m_minimum; break;
+                case Keys.End: Value = m_maximum; break;
+            }
+        }
+
+        #endregion
+
+        #region Paint
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            Graphics g = e.Graphics;
+            g.SmoothingMode = SmoothingMode.AntiAlias;
+            if (!Horizontal)
+            {
+                g.TranslateTransform(0, Height);
+                g.RotateTransform(-90);
+            }
+            Rectangle track = Track;
+            int x = ToPixel(m_value);
+            var progress = new Rectangle(track.X, track.Y, x - track.X, track.Height);
+
+            if (m_trackShadow && m_trackStyle != TrackType.None)
+                Fill(g, m_trackShadowColor, new Rectangle(track.X + 1, track.Y + 1, track.Width, track.Height));
+            switch (m_trackStyle)
+            {
+                case TrackType.Full:
+                    Fill(g, m_trackProgressColor, track);
+                    break;
+                case TrackType.Progress:
+                    Fill(g, m_trackFillColor, track);
+                    Fill(g, m_trackProgressColor, progress);
+                    Border(g, m_trackBorderColor, track);
+                    break;
+                case TrackType.InlineProgress:
+                    Fill(g, m_trackFillColor, track);
+                    Border(g, m_trackBorderColor, track);
+                    progress.Inflate(0, -Math.Max(1, track.Height / 4));
+                    Fill(g, m_trackProgressColor, progress);
+                    break;
+                case TrackType.WithBorder:
+                    Fill(g, m_trackFillColor, track);
+                    Border(g, m_trackBorderColor, track);
+                    break;
+            }
+            PaintTicks(g, track);
+
+            bool active = m_hover || m_drag;
+            if (!m_showButtonOnHover || active)
+                PaintButton(g, x, active);
+            if (m_flyOut == FlyOutStyle.Persistant || (m_flyOut != FlyOutStyle.None && active))
+                PaintFlyOut(g, x);
+        }
+
+        private void PaintTicks(Graphics g, Rectangle track)
+        {
+            if (m_tickType == TickMode.None || m_maximum == m_minimum)
+                return;
+            // One tick each LargeChange, both ends included, never closer than 4 pixels.
+            int count = Math.Max(1, Math.Min((m_maximum - m_minimum) / Math.Max(1, m_largeChange), track.Width / 4));
+            int half = m_buttonSize.Height / 2 + 3;
+            int[] rows = m_tickStyle == TickStyle.None ? new[] { Center }
+                : m_tickStyle == TickStyle.TopLeft ? new[] { Center - half }
+                : m_tickStyle == TickStyle.BottomRight ? new[] { Center + half } : new[] { Center - half, Center + half };
+            using (var pen = new Pen(m_tickColor))
+            using (var brush = new SolidBrush(m_tickColor))
+            {
+                for (int i = 0; i <= count; i++)
+                {
+                    int x = track.X + i * track.Width / count;
+                    foreach (int y in rows)
+                    {
+                        if (m_tickType == TickMode.Circle)
+                            g.FillEllipse(brush, x - 1.5F, y - 1.5F, 3, 3);
+                        else
+                            g.DrawLine(pen, x, y - 2, x, y + 2);
+                    }
+                }
+            }
+        }
+
+        private void PaintButton(Graphics g, int x, bool active)
+        {
+            var size = new SizeF(m_buttonSize.Width * (1 + Grow), m_buttonSize.Height * (1 + Grow));
+            var rect = new RectangleF(x - size.Width / 2, Center - size.Height / 2, size.Width, size.Height);
+            using (GraphicsPath path = Shape(rect))
+            using (var brush = new SolidBrush(m_buttonColor))
+            using (var pen = new Pen(m_buttonBorderColor))
+            {
+                g.FillPath(brush, path);
+                g.DrawPath(pen, path);
+            }
+            if (active)
+            {
+                rect.Inflate(-size.Width / 3, -size.Height / 3);
+                using (GraphicsPath path = Shape(rect))
+                using (var brush = new SolidBrush(m_buttonAccentColor))
+                    g.FillPath(brush, path);
+            }
+        }
+
+        private void PaintFlyOut(Graphics g, int x)
+        {
+            string text = GetValue().ToString("F" + m_decimalPlaces) + m_unit;
+            SizeF size = g.MeasureString(text, Font);
+            float top = Center - m_buttonSize.Height * (1 + Grow) / 2 - size.Height - 2;
+            var rect = new RectangleF(x - size.Width / 2 - 2, Math.Max(0, top), size.Width + 4, size.Height);
+            rect.X = Math.Max(0, Math.Min(Length - rect.Width, rect.X));
+            if (m_flyOut == FlyOutStyle.Persistant)
+            {
+                TextRenderer.DrawText(g, text, Font, Rectangle.Round(rect), ForeColor);
+                return;
+            }
+            using (var brush = new SolidBrush(m_trackProgressColor))
+            {
+                if (m_flyOut == FlyOutStyle.Circle)
+                {
+                    float d = Math.Max(rect.Width, rect.Height);
+                    g.FillEllipse(brush, rect.X + rect.Width / 2 - d / 2, rect.Y + rect.Height / 2 - d / 2, d, d);
+                }
+                else
+                    g.FillRectangle(brush, rect);
+            }
+            TextRenderer.DrawText(g, text, Font, Rectangle.Round(rect), Color.White);
+        }
+
+        private GraphicsPath Shape(RectangleF rect)
+        {
+            var path = new GraphicsPath();
+            float r = Math.Min(m_buttonCornerRadius * 2, Math.Min(rect.Width, rect.Height));
+            if (m_buttonStyle == ButtonType.Circle)
+                path.AddEllipse(rect);
+            else if (m_buttonStyle == ButtonType.Square || r <= 0)
+                path.AddRectangle(rect);
+            else
+            {
+                path.AddArc(rect.X, rect.Y, r, r, 180, 90);
+                path.AddArc(rect.Right - r, rect.Y, r, r, 270, 90);
+                path.AddArc(rect.Right - r, rect.Bottom - r, r, r, 0, 90);
+                path.AddArc(rect.X, rect.Bottom - r, r, r, 90, 90);
+                path.CloseFigure();
+            }
+            return path;
+        }
+
+        private static void Fill(Graphics g, Color color, Rectangle rect)
+        {
+            if (rect.Width <= 0 || rect.Height <= 0)
+                return;
+            using (var brush = new SolidBrush(color))
+                g.FillRectangle(brush, rect);
+        }
+
+        private static void Border(Graphics g, Color color, Rectangle rect)
+        {
+            using (var pen = new Pen(color))
+                g.DrawRectangle(pen, rect);
+        }
+
+        #endregion
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                m_timer.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+}
