@@ -13,6 +13,8 @@ using System.Drawing;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
+using Object = System.Object;
 
 namespace Priletix.Controls
 {
@@ -24,10 +26,20 @@ namespace Priletix.Controls
     {
 
         /// <summary>
-        /// Takes the POINT struct by value, as two ints for the screen X and Y.
+        /// Handle of the deepest visible control under a screen point, found with Windows Forms
+        /// calls (user32 is missing under Mono): the topmost open form holding the point, then its
+        /// children down to the last one holding it. IntPtr.Zero when no form holds it.
         /// </summary>
-        [DllImport("user32.dll")]
-        private static extern IntPtr WindowFromPoint(POINT Point);
+        private static IntPtr WindowFromPoint(POINT point)
+        {
+            Control found = null;
+            for (int i = Application.OpenForms.Count - 1; i >= 0 && found == null; i--)
+                if (Application.OpenForms[i].Visible && Application.OpenForms[i].Bounds.Contains(point))
+                    found = Application.OpenForms[i];
+            for (Control child = found; child != null; child = found.GetChildAtPoint(found.PointToClient(point), GetChildAtPointSkip.Invisible))
+                found = child;
+            return found == null ? IntPtr.Zero : found.Handle;
+        }
 
 
         public Color GetColorStyle()
@@ -298,7 +310,7 @@ namespace Priletix.Controls
 
 
         /// <summary>
-        /// Two sequential ints match the layout WindowFromPoint reads. The implicit conversions let
+        /// A screen point as two ints, the form WindowFromPoint takes. The implicit conversions let
         /// Drawing points be passed directly.
         /// </summary>
         public struct POINT

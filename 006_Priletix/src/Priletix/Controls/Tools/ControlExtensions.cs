@@ -34,7 +34,7 @@ namespace Priletix.Controls.Tools
         /// Zooms only when the image is larger than the area. For example, a 120x40 image in a
         /// 100x50 area zooms, and an 80x40 image is centred.
         /// </summary>
-        public static ImageLayout GetImageLayout(Size sizeD, Size sizeS)
+        public static ImageLayout GetImageLayout(this Size sizeD, Size sizeS)
         {
             if (sizeD.Width < sizeS.Width || sizeD.Height < sizeS.Height)
                 return ImageLayout.Zoom;
