@@ -306,13 +306,13 @@ namespace GooglePolymer.Controls
 
         private void PaintTicks(Graphics g, Rectangle track)
         {
-            if (m_tickType == TickMode.None || m_maximum == m_minimum)
+            // As in a TrackBar, TickStyle places the ticks (None: no ticks); TickType draws them.
+            if (m_tickType == TickMode.None || m_tickStyle == TickStyle.None || m_maximum == m_minimum)
                 return;
             // One tick each LargeChange, both ends included, never closer than 4 pixels.
             int count = Math.Max(1, Math.Min((m_maximum - m_minimum) / Math.Max(1, m_largeChange), track.Width / 4));
             int half = m_buttonSize.Height / 2 + 3;
-            int[] rows = m_tickStyle == TickStyle.None ? new[] { Center }
-                : m_tickStyle == TickStyle.TopLeft ? new[] { Center - half }
+            int[] rows = m_tickStyle == TickStyle.TopLeft ? new[] { Center - half }
                 : m_tickStyle == TickStyle.BottomRight ? new[] { Center + half } : new[] { Center - half, Center + half };
             using (var pen = new Pen(m_tickColor))
             using (var brush = new SolidBrush(m_tickColor))
