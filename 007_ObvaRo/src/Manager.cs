@@ -1176,13 +1176,13 @@ namespace ObvaRo
 
             /// <summary>
             /// Two-way refresh between the clone and the driver's pattern of the same type. The
-            /// pattern type None is left alone.
+            /// pattern type General is left alone.
             /// </summary>
             private static void RefreshPattern(ref D1.Base_Class.BaseData item, I1.IChannel channel)
             {
                 D1.Project.DriverHigh_Output_Base _Output = ((channel as I1.IChannelOutput).DataDriverHigh.Type) as D1.Project.DriverHigh_Output_Base;
                 I1.IPattern _Instance = item as I1.IPattern;
-                if(_Instance.Type == E1.ePatternType.None)
+                if(_Instance.Type == E1.ePatternType.General)
                 {
                     return;
                 }

@@ -5,7 +5,7 @@ using ObvaRo.Tools;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Data.Project;
 using ObvaRo.Data.UserInterfaceWeb;
-using ObvaRo.Enum.Tables;
+using static ObvaRo.Enum.Tables;
 
 namespace ObvaRo.Data
 {

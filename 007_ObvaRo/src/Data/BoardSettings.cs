@@ -4,13 +4,9 @@ using ObvaRo.Settings.Board;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Data.Configuration;
 using ObvaRo.Interface;
-using MyDLibrary.Library;
 using System.Reflection;
+using Module = ObvaRo.Data.Configuration.Module;
 using ObvaRo.Enum;
-using ObvaRo.Data.Preset;
-using ObvaRo.BridgeEcoStruxure.ChannelPatterns;
-using ObvaRo.Data.EcoStruxure;
-using ExportStructure.Interface;
 
 namespace ObvaRo.Data
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ObvaRo.Data.Wizard;
 using System.IO;
 using Language.Data;
 using ObvaRo.Data.UserInterfaceWeb.Engine;

@@ -6,7 +6,7 @@ using ObvaRo.Data.Project;
 using ObvaRo.Data.UserInterfaceWeb;
 using ObvaRo.Interface;
 
-using ObvaRo.Enum.Tables;
+using static ObvaRo.Enum.Tables;
 
 namespace ObvaRo.Data
 {

@@ -264,7 +264,7 @@ namespace ObvaRo.Data
 			SetExtraDefault(UserInterfaceManager.eExtraInfo.ResetTimeProgramming, false);
 			SetExtraDefault(UserInterfaceManager.eExtraInfo.NTP, false);
 			SetExtraDefault(UserInterfaceManager.eExtraInfo.Gap, 60);
-			SetExtraDefault(UserInterfaceManager.eExtraInfo.LanguageDefault, Language.Data.eLanguage.ITALIANO);
+			SetExtraDefault(UserInterfaceManager.eExtraInfo.LanguageDefault, Language.Data.eLanguage.IT);
 		}
 
 		/// <summary>

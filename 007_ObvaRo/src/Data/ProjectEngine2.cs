@@ -12,7 +12,6 @@ using Language;
 using ObvaRo.Data.UserInterfaceWeb.Engine;
 using ObvaRo.Delegate;
 using ObvaRo.Data.Base_Class;
-using ObvaRo.Cteation_and_call.Caller;
 
 namespace ObvaRo.Data
 {
@@ -173,7 +172,7 @@ namespace ObvaRo.Data
 
         public void SetInstance()
         {
-            ObvaRo.Data.Project.ProjectManager.Instance = this;
+            ObvaRo.ProjectManager.Instance = this;
         }
 
         public void Clear()
@@ -337,11 +336,11 @@ namespace ObvaRo.Data
         /// <summary>
         /// Rebuilt on every access. Callers inside loops should cache the result.
         /// </summary>
-        public ObvaRo.Data.Project.ModuleList Modules
+        public ObvaRo.Data.ModuleList Modules
         {
             get
             {
-                ObvaRo.Data.Project.ModuleList modules = new ObvaRo.Data.Project.ModuleList();
+                ObvaRo.Data.ModuleList modules = new ObvaRo.Data.ModuleList();
 
                 foreach (ObvaRo.Data.Project.Place dataP in Places)
                 {
@@ -425,7 +424,7 @@ namespace ObvaRo.Data
             }
         }
 
-        public void ReplaceModules(ObvaRo.Data.Project.ModuleList collection)
+        public void ReplaceModules(ObvaRo.Data.ModuleList collection)
         {
             foreach (ObvaRo.Data.Project.Place place in Places)
             {
@@ -481,7 +480,7 @@ namespace ObvaRo.Data
                     m_VariableCodeOnBusList = new VariableCodeOnBusList();
                 }
 
-                if (!ObvaRo.Data.Project.ProjectManager.KeepAutoGenerate
+                if (!ObvaRo.ProjectManager.KeepAutoGenerate
                     || m_VariableCodeOnBusList.Count == 0)
                 {
                     VariableCodeOnBusListRefresh();
@@ -495,7 +494,7 @@ namespace ObvaRo.Data
         {
             VariableCodeOnBusListClear();
 
-            ObvaRo.Data.Project.ModuleList modules = this.Modules;
+            ObvaRo.Data.ModuleList modules = this.Modules;
 
             foreach (ObvaRo.Data.Project.Module module in modules)
             {
@@ -515,7 +514,7 @@ namespace ObvaRo.Data
 
         public ObvaRo.Interface.IChannel GetChannelByID(Guid id)
         {
-            ObvaRo.Data.Project.ModuleList modules = this.Modules;
+            ObvaRo.Data.ModuleList modules = this.Modules;
 
             foreach (ObvaRo.Data.Project.Module module in modules)
             {
@@ -544,7 +543,7 @@ namespace ObvaRo.Data
                 return listR;
             }
 
-            ObvaRo.Data.Project.ModuleList modules = Modules;
+            ObvaRo.Data.ModuleList modules = Modules;
 
             foreach (ObvaRo.Data.Project.Module module in modules)
             {
@@ -593,7 +592,7 @@ namespace ObvaRo.Data
         /// </summary>
         public UInt16 GetProtocolCodeHigh(ObvaRo.Data.Project.Module module)
         {
-            if (!ObvaRo.Data.Project.ProjectManager.InCompilation)
+            if (!ObvaRo.ProjectManager.InCompilation)
             {
                 return 0;
             }
@@ -626,7 +625,7 @@ namespace ObvaRo.Data
         /// </summary>
         private void SynchronizesProtocolCode()
         {
-            ObvaRo.Data.Project.ModuleList modules = this.Modules;
+            ObvaRo.Data.ModuleList modules = this.Modules;
             List<Guid> listDel = new List<Guid>();
 
             foreach (Guid key in ProtocolCodeHighUniqueList.Keys)
@@ -741,7 +740,7 @@ namespace ObvaRo.Data
             {
                 if (m_templateManager == null)
                 {
-                    m_templateManager = new ObvaRo.Data.Project.WizardManager();
+                    m_templateManager = new ObvaRo.Data.WizardManager();
                 }
 
                 return m_templateManager;
@@ -750,7 +749,7 @@ namespace ObvaRo.Data
             {
                 // A value of any other IWizardManager type becomes null, and the getter then
                 // creates a fresh WizardManager.
-                m_templateManager = value as ObvaRo.Data.Project.WizardManager;
+                m_templateManager = value as ObvaRo.Data.WizardManager;
             }
         }
 

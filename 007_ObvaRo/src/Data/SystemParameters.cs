@@ -7,7 +7,6 @@ using ObvaRo.Interface;
 using ObvaRo.Enum;
 using ObvaRo.Data.Project;
 using ObvaRo.Tools;
-using ObvaRo.Data.OPC;
 using ObvaRo.Data.Base_Class;
 
 namespace ObvaRo.Data

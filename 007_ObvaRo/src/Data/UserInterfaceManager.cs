@@ -231,7 +231,7 @@ namespace ObvaRo.Data
             SetExtraDefault(eExtraInfo.ResetTimeProgramming, false);
             SetExtraDefault(eExtraInfo.NTP, false);
             SetExtraDefault(eExtraInfo.Gap, 60);
-            SetExtraDefault(eExtraInfo.LanguageDefault, Language.Data.eLanguage.eItalian);
+            SetExtraDefault(eExtraInfo.LanguageDefault, Language.Data.eLanguage.IT);
         }
 
         /// <summary>

@@ -4,7 +4,7 @@ using System.Text;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Interface;
 using ObvaRo.Enum;
-using ObvaRo.Enum.Tables;
+using static ObvaRo.Enum.Tables;
 using ObvaRo.Tools;
 
 namespace ObvaRo.Data

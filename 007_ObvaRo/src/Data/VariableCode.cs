@@ -6,7 +6,6 @@ using ObvaRo.Enum;
 using ObvaRo.Interface;
 using ObvaRo.Tools;
 using Language;
-using ToolsManager = ObvaRo.Tools.ToolsManager;
 
 namespace ObvaRo.Data
 {
@@ -261,7 +260,7 @@ namespace ObvaRo.Data
             return new object[]
             {
                 Desc, DescTimer, MT.ToString(), (MT == 
-                eMT.events && Delta) ? DeltaType.ToString() : "", (MT == eMT.events && Delta) ? DeltaValue.ToString() : ""
+                eMT.Variable_Data && Delta) ? DeltaType.ToString() : "", (MT == eMT.Variable_Data && Delta) ? DeltaValue.ToString() : ""
             };
         }
 
@@ -276,7 +275,7 @@ namespace ObvaRo.Data
             UInt16 mt = 0;
             var ret = new List<byte>();
             ByteArray.SetBits(ref mt, 15, 4, (byte) MT);
-            if (MT == eMT.events)
+            if (MT == eMT.Variable_Data)
             {
                 ByteArray.SetBits(ref mt, 10, 2, (byte) DeltaType);
                 ByteArray.SetBit(ref mt, 8, Delta);

@@ -4,10 +4,8 @@ using ObvaRo.Tools;
 using ObvaRo.Data.Project;
 using ObvaRo.Dictionary;
 using System.Drawing;
-using Priletix.IO;
 using ObvaRo.Interface;
 using System.Xml.Serialization;
-using Priletix.Common.Languages;
 using System.Collections;
 
 namespace ObvaRo.Data

@@ -6,27 +6,17 @@ namespace ObvaRo.Data {
 	using ObvaRo.Tools;
 
 	using ObvaRo;
-	using ObvaRo.Component;
 	using ObvaRo.Data.Base_Class;
 	using ObvaRo.Data.Project;
-	using ObvaRo.Data.Project.OutTrigger;
 	using ObvaRo.Data.Project.Wizard;
-	using ObvaRo.Data.Project.Specific;
 	using ObvaRo.Enum;
 	using ObvaRo.Interface;
-	using ObvaRo.IO;
 	using ObvaRo.Json;
-	using ObvaRo.Utilies;
 	using Data.Project;
 	using Json;
 	using Language;
-	using Language.Tools;
-	using Language.Tools.XML;
 
 	using TagReference = Data.Project.Wizard.VariableLink;
-	using TagReferenceC = Data.Project.Wizard.VariableCode;
-	using TagReferenceOut = Data.Project.Wizard.VariableOut;
-	using TagReferenceIn = Data.Project.Wizard.VariableIn;
 
 	[Serializable]
 	public class WizardManager : Project.IWizardManager, IComparable {

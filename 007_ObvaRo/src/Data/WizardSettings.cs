@@ -2,7 +2,6 @@ using System;
 using ObvaRo.Data.Project;
 using ObvaRo.Data.Project_Wizard;
 using ObvaRo.Data.Project.Wizard;
-using ObvaRo.File;
 using ObvaRo.Settings.Wizard;
 
 namespace ObvaRo.Data
@@ -202,7 +201,7 @@ namespace ObvaRo.Data
 
         public bool CanUsed(string code)
         {
-            foreach (LogicFunction function in LogicFunctionSetting.LogicFunctions)
+            foreach (ObvaRo.Settings.Wizard.LogicFunction function in LogicFunctionSetting.LogicFunctions)
             {
                 if (function.Code == code)
                     return function.Used;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using ObvaRo.Enum.Tables;
+using static ObvaRo.Enum.Tables;
 
 using Language.Data;
 

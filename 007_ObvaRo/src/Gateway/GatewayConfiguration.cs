@@ -1,6 +1,6 @@
 using ObvaRo.Data.Gateway;
 using ObvaRo.Enum;
-using ObvaRo.Enum.Tables;
+using static ObvaRo.Enum.Tables;
 using ObvaRo.Json;
 
 namespace ObvaRo.Gateway

@@ -10,7 +10,7 @@ namespace ObvaRo.Interface
     /// </summary>
     public interface IChannel : IBaseData, IDataList
     {
-        Module Module { get; }
+        Data.Project.Module Module { get; }
 
         int Index { get; set; }
         bool Used { get; set; }

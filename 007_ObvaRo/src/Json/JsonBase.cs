@@ -71,7 +71,7 @@ namespace ObvaRo.Json {
                 data += string.Join( "\n", result.ToArray() );
             }
             else if ( value is string ) data += string.Format( "\"{0}\"", value );
-            else if ( value is Enum ) data += string.Format( "\"{0}\"", value );
+            else if ( value is System.Enum ) data += string.Format( "\"{0}\"", value );
             else if ( value is bool ) data += string.Format( "{0}", value.ToString().ToLower() );
             else data += value.ToString();
             return data; 

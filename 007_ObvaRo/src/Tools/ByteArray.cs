@@ -58,14 +58,14 @@ namespace ObvaRo.Tools
         /// Big-endian: BitConverter gives little-endian bytes on the usual platforms, and Reverse
         /// flips them.
         /// </summary>
-        public static byte[] Get(ushort value)
+        public static byte[] Get(this ushort value)
         {
             List<byte> res = new List<byte>();
             res.AddRange(BitConverter.GetBytes(value));
             res.Reverse();
             return res.ToArray();
         }
-        public static byte[] Get(Int16 value)
+        public static byte[] Get(this Int16 value)
         {
             List<byte> res = new List<byte>();
             res.AddRange(BitConverter.GetBytes(value));
@@ -76,7 +76,7 @@ namespace ObvaRo.Tools
         /// Only the low 16 bits are kept, as two bytes. Negatives go through Int16, so values
         /// beyond the 16-bit range are truncated.
         /// </summary>
-        public static byte[] Get(int value)
+        public static byte[] Get(this int value)
         {
             List<byte> res = new List<byte>();
             if (value < 0)

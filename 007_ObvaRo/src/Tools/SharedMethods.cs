@@ -84,7 +84,7 @@ namespace ObvaRo.Tools
         }
     }
 
-    public class SharedMethods
+    public static class SharedMethods
     {
         #region Manipolazione Stringhe
 
@@ -107,7 +107,7 @@ namespace ObvaRo.Tools
 
         }
 
-        public static string Regex_ReplaceUnMatchText(string text, string textReplace = " ")
+        public static string Regex_ReplaceUnMatchText(this string text, string textReplace = " ")
         {
             try
             {
@@ -486,7 +486,7 @@ namespace ObvaRo.Tools
         }
         #endregion
 
-        public static bool AreListsEquals<T>(IList<T> o1, IList<T> o2, bool useCompareTo = true)
+        public static bool AreListsEquals<T>(this IList<T> o1, IList<T> o2, bool useCompareTo = true)
             where T : IComparable
         {
             if (o1 == null && o2 == null) return true;
@@ -579,7 +579,7 @@ namespace ObvaRo.Tools
             return true;
         }
 
-        public static bool AreArrayEquals<T>(T[] o1, T[] o2)
+        public static bool AreArrayEquals<T>(this T[] o1, T[] o2)
                 where T : IComparable
         {
             if (o1 == null && o2 == null) return true;
@@ -610,7 +610,7 @@ namespace ObvaRo.Tools
         }
 
 
-        public static T CloneObject<T>(T obj)
+        public static T CloneObject<T>(this T obj)
         {
             using (MemoryStream ms = new MemoryStream(100000))
             {

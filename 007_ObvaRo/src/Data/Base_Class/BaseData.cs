@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using ObvaRo.Data;
-using ObvaRo.Enum.Tables;
+using static ObvaRo.Enum.Tables;
 using System.Xml.Serialization;
 using ObvaRo.Interface;
 using ObvaRo.Enum;

@@ -31,7 +31,7 @@ namespace ObvaRo.Data.Base_Class
         this.m_propertyInfo = value;
       }
     }
-    private MyPropertyInfo(PropertyInfo propertyInfo, object owner)
+    public MyPropertyInfo(PropertyInfo propertyInfo, object owner)
     {
       this.m_propertyInfo = propertyInfo;
       this.m_owner = owner;

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.IO;
 using ObvaRo.Enum;
-using ObvaRo.Enum.Tables;
+using static ObvaRo.Enum.Tables;
 
 namespace ObvaRo.Data.Configuration
 {

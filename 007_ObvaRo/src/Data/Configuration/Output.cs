@@ -8,7 +8,6 @@ using ObvaRo.Data.Base_Class;
 #region Namespace
 using System.Xml.Serialization;
 using System.Collections.Generic;
-using ObvaRo.Reports.Configuration;
 #endregion
 
 namespace ObvaRo.Data.Configuration

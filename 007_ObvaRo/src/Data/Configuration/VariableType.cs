@@ -6,7 +6,7 @@ using System.IO;
 using System.Xml.Serialization;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Enum;
-using ObvaRo.Enum.Tables;
+using static ObvaRo.Enum.Tables;
 
 namespace ObvaRo.Data.Configuration
 {

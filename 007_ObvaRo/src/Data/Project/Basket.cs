@@ -12,7 +12,7 @@ namespace ObvaRo.Data.Project
     [Serializable]
     public class Basket : ObvaRo.Data.Base_Class.BaseDataWithModule
     {
-        private eBasket m_type = ObvaRo.Enum.eBasket.None;
+        private eBasket m_type = ObvaRo.Enum.eBasket.Base;
         private List<Project.BasketItemBase> m_items = new List<Project.BasketItemBase>();
       
         public Basket()

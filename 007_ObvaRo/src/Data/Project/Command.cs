@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using ObvaRo.Tools;
 using ObvaRo.Tools;
 using ObvaRo.Interface;
-using Priletix.Common.Languages;
 
 namespace ObvaRo.Data.Project
 {

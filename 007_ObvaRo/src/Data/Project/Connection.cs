@@ -825,17 +825,17 @@ namespace ObvaRo.Data.Project
 			set { m_ExtraStimulus = value; }
 		}
 		
-		public Configuration.DriverHigh_Input_Base GetDriverHighPortIn()
+		public Project.DriverHigh_Input_Base GetDriverHighPortIn()
 		{
 			IChannel channel = ProjectManager.Instance.WizardManager.GetChannel(ChannelIn, false);
 			if (channel == null)
 			{
 				return null;
 			}
-			return channel.DriverHigh as Configuration.DriverHigh_Input_Base;
+			return channel.DriverHigh as Project.DriverHigh_Input_Base;
 		}
 		
-		public Configuration.DriverHigh_Output_Base GetDriverHighPortOut()
+		public Project.DriverHigh_Output_Base GetDriverHighPortOut()
 		{
 			IChannel channel = ChannelOut;
 			
@@ -855,7 +855,7 @@ namespace ObvaRo.Data.Project
 			{
 				return null;
 			}
-			return channel.DriverHigh as Configuration.DriverHigh_Output_Base;
+			return channel.DriverHigh as Project.DriverHigh_Output_Base;
 		}
 		
 		public void Clear()

@@ -12,7 +12,7 @@ namespace ObvaRo.Data.Project
         /// </summary>
         public const int CONST_MAX_DefaultValue = 1023;
         
-        private Enum.eFlagPolarita m_fp = Enum.eFlagPolarita.Normal;
+        private Enum.eFlagPolarita m_fp = Enum.eFlagPolarita.Direct_logical;
         public Enum.eFlagPolarita FP
         {
             get { return m_fp; }

@@ -8,7 +8,7 @@ namespace ObvaRo.Data.Project
     public class DriverLow_Output_Digital : DriverLow_Output_Base
     {
 
-        private Enum.eFlagPolarita m_fp = Enum.eFlagPolarita.Normal;
+        private Enum.eFlagPolarita m_fp = Enum.eFlagPolarita.Direct_logical;
         public Enum.eFlagPolarita FP
         {
             get { return m_fp; }

@@ -8,7 +8,6 @@ using ObvaRo.Enum;
 
 using ObvaRo.Tools;
 using System.Xml.Serialization;
-using ObvaRo.Resources;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Data.Project_Advanced;
 namespace ObvaRo.Data.Project

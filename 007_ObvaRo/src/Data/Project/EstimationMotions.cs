@@ -1,6 +1,5 @@
 using System;
 using ObvaRo.Data.Base_Class;
-using ObvaRo.Data.Selector;
 
 namespace ObvaRo.Data.Project
 {

@@ -3,12 +3,8 @@ using System.Collections.Generic;
 using ObvaRo.Interface;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Data.Configuration;
+using ObvaRo.Enum;
 using System.Xml.Serialization;
-using MyDLibrary.Library;
-using ObvaRo.Data.Drivers;
-using ObvaRo.Data.EcoStruxure;
-using ObvaRo.ExportStructure;
-using ExportStructure.Builder;
 
 namespace ObvaRo.Data.Project
 {

@@ -3,14 +3,10 @@ using System.Collections.Generic;
 using System.Collections;
 using ObvaRo.Tools;
 using ObvaRo.Enum;
-using ObvaRo.Compilation;
-using ObvaRo.Data.UX5;
 using ObvaRo.Typicals;
 using ObvaRo.Data.Base_Class;
-using ObvaRo.Data.Project.Miscellaneous;
 using ObvaRo.Data.Project.Wizard;
 using ObvaRo.Interface;
-using ObvaRo.Data.Project.UX5;
 
 namespace ObvaRo.Data.Project
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using ObvaRo.Interface;
 using ObvaRo.Tools;
-using ObvaRo.Tools.ComboConverter;
 using ObvaRo.Typicals;
 using ObvaRo.Data.Project.Wizard;
 using ObvaRo.Data.Base_Class;

@@ -1,6 +1,5 @@
 using System;
 using ObvaRo.Data.Base_Class;
-using ObvaRo.Data.Selector;
 using ObvaRo.Enum;
 using ObvaRo.Interface;
 using ObvaRo.Tools;
@@ -69,7 +68,7 @@ namespace ObvaRo.Data.Project
 
             dic.Add(string.Empty, ID_Label.Led_Pattern);
 
-            if (SubType == eBlock.Pattern)
+            if (Type == eTypeLedPattern.Pattern_0)
             {
                 dic.Add("StepTimeToSecond", ID_Label.Step_Time);
             }

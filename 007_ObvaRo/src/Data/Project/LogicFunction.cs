@@ -480,7 +480,7 @@ namespace ObvaRo.Data.Project
 
         public ICondition Condition
         {
-            get { return IsProposition ? Proposition : Expression; }
+            get { return IsProposition ? (ICondition)Proposition : Expression; }
             set {
                 if (IsProposition)
                 {

@@ -1,8 +1,8 @@
 using ObvaRo.Tools;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Data.Configuration;
-using ObvaRo.Data.Data_Variable;
 using ObvaRo.Interface;
+using ObvaRo.Enum;
 using ObvaRo.Tools;
 using System;
 using System.Collections;

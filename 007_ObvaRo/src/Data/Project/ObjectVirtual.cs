@@ -6,7 +6,6 @@ using System.Reflection;
 using ObvaRo.Tools;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Data.Configuration;
-using ObvaRo.Data.Enum;
 using ObvaRo.Data.Project.Wizard;
 using ObvaRo.Enum;
 using ObvaRo.Interface;
@@ -26,7 +25,7 @@ namespace ObvaRo.Data.Project
 		public bool IsInput()
 		{
 			BaseData Port = this.GetChannelList()[0];
-			if (Port is ObvaRo.Data.Configuration.PhysicalInput)
+			if (Port is ObvaRo.Data.Project.PhysicalInput)
 				return true;
 
 			return false;
@@ -134,7 +133,7 @@ namespace ObvaRo.Data.Project
             set { m_IsVirtual = value; }
         }
 
-		eObjectType m_type = eObjectType.Main;
+		eObjectType m_type = eObjectType.Physical;
 		public eObjectType Type
 		{
 			get { return m_type; }

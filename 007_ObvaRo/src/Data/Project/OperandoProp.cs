@@ -2,7 +2,6 @@ using System;
 using ObvaRo.Base;
 using ObvaRo.Enum;
 using System.Runtime.Serialization;
-using ObvaRo.Project;
 
 namespace ObvaRo.Data.Project
 {

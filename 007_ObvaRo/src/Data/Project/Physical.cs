@@ -4,9 +4,8 @@ using System.Drawing.Design;
 using ObvaRo.Data.Base_Class;
 using System.Xml.Serialization;
 using ObvaRo.Interface;
-using ObvaRo.Editor;
 using ObvaRo.Data.Configuration;
-using ObvaRo.Enum.Tables;
+using static ObvaRo.Enum.Tables;
 using ObvaRo.Enum;
 
 

@@ -1,7 +1,6 @@
 using System;
 
 using ObvaRo.Data.Base_Class;
-using ObvaRo.Tools.DynamicPropertyGridTypes;
 
 namespace ObvaRo.Data.Project
 {

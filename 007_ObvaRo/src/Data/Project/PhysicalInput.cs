@@ -183,7 +183,7 @@ namespace ObvaRo.Data.Project
         public override bool IsCompatible(ObjectVirtual data)
         {
 
-            if (data.Type != ObvaRo.Enum.eType.Variable) return false;
+            if (data.Type != ObvaRo.Enum.eObjectType.Physical) return false;
 
             BaseDataList ll = data.GetChannelList();
 

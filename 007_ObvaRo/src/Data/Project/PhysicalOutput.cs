@@ -5,6 +5,8 @@ using System.Xml.Serialization;
 using ObvaRo.Data.Configuration;
 using ObvaRo.Enum;
 using ObvaRo.Tools;
+using ObvaRo.Data.Base_Class;
+using static ObvaRo.Enum.Tables;
 
 
 namespace ObvaRo.Data.Project
@@ -221,7 +223,7 @@ namespace ObvaRo.Data.Project
         /// </summary>
         public override bool IsCompatible(ObjectVirtual data)
         {
-            if (data.Type != eOutputVariableType.ModuleOutput)
+            if (data.Type != eObjectType.Physical)
                 return false;
 
             BaseDataList baseDataList = data.GetChannelList();

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using ObvaRo.Interface;
 using ObvaRo.Enum;
-using ObvaRo.Enum.Tables;
+using static ObvaRo.Enum.Tables;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Tools;
 using ObvaRo.Tools;

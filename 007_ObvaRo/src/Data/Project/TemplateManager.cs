@@ -1,13 +1,8 @@
 using ObvaRo.Tools;
 using ObvaRo.Data.Base_Class;
-using ObvaRo.Data.File;
-using ObvaRo.Data.Network;
 using ObvaRo.Data.Project.Wizard;
-using ObvaRo.Data.Separator;
 using ObvaRo.Interface;
 using ObvaRo.Json;
-using ObvaRo.Project;
-using ObvaRo.Simulator.Net;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -940,7 +935,7 @@ namespace ObvaRo.Data.Project
             }
 
             Dictionary<Guid, List<Guid>> referenceExtraList = data.GetAllReferencesExtra();
-            Dictionary<Guid, List<Guid>> referenceSharedList = data.GetAllReferencesShared();
+            BaseDataList referenceSharedList = data.GetAllReferencesShared();
 
             // Must run before cloning so that incoming codes used by LED patterns are cloned and
             // reassigned too.

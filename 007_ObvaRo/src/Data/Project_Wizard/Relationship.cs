@@ -159,7 +159,6 @@ namespace ObvaRo.Data.Project_Wizard
 	/// Definisce un'azione da eseguire confrontando le caratteristiche
 	/// dei canali
 	/// </summary>
-    [Serializable]
     public partial class Relationship
     {
         

@@ -2,7 +2,6 @@ using System;
 using System.Xml.Serialization;
 using System.Drawing;
 using ObvaRo.Data.UserInterfaceWeb;
-using ObvaRo.Interface.UserInterfaceEngine;
 
 namespace ObvaRo.Data.UserInterfaceWeb
 {
@@ -199,8 +198,8 @@ namespace ObvaRo.Data.UserInterfaceWeb
         /// </summary>
         public bool HasRequest(ObvaRo.Enum.eRequest request)
         {
-            // NONE is always allowed and derived types are never asked about it.
-            if (request == Enum.eRequest.NONE) { return true; }
+            // all (no flag) is always allowed and derived types are never asked about it.
+            if (request == Enum.eRequest.all) { return true; }
             return OnHasRequest(request);
         }
 

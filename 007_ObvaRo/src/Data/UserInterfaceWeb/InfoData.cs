@@ -2,7 +2,6 @@ using System;
 using System.Xml.Serialization;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Data;
-using ObvaRo.Engine.Tables;
 using ObvaRo.Enum;
 
 namespace ObvaRo.Data.UserInterfaceWeb

@@ -12,7 +12,7 @@ namespace ObvaRo.Data.UserInterfaceWeb.Engine
 
     using Language;
 
-    using ObvaRo.Enum.Tables;
+    using static ObvaRo.Enum.Tables;
 
     /// <summary>
     /// Panel section such as dashboard or areas, holding GUI items and, through category objects,

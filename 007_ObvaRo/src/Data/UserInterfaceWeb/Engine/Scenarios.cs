@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using ObvaRo.Tools;
 using ObvaRo.Enum;
 using ObvaRo.Data.UserInterfaceWeb;
-using ObvaRo.Data.Tables;
 
 namespace ObvaRo.Data.UserInterfaceWeb.Engine
 {

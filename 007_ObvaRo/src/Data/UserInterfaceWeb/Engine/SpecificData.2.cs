@@ -9,7 +9,6 @@ using ObvaRo.Tools;
 using ObvaRo.Tools;
 using Language;
 using System.Xml.Serialization;
-using ToolsManager = ObvaRo.Tools.ToolsManager;
 
 namespace ObvaRo.Data.UserInterfaceWeb.Engine
 {

@@ -1,7 +1,5 @@
 using System;
 
-using ObvaRo.Tools.Gui;
-using ObvaRo.Tools.Gui.PropertyGrid.UITypeEditors;
 
 namespace ObvaRo.Data.UserInterfaceWeb.Engine
 {

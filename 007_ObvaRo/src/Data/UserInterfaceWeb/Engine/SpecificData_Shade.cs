@@ -1,13 +1,10 @@
 using System;
 
-using ObvaRo.Tools.Gui;
-using ObvaRo.Tools.Gui.PropertyGrid.UITypeEditors;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Enum;
 using ObvaRo.Tools;
-using ObvaRo.Enum.Tables;
+using static ObvaRo.Enum.Tables;
 using ObvaRo.Data.Project;
-using ObvaRo.Enum.Properties;
 using Language.Data;
 
 namespace ObvaRo.Data.UserInterfaceWeb.Engine

@@ -92,7 +92,7 @@ namespace ObvaRo.Data.UserInterfaceWeb.Engine
             set { m_polling_time = value; }
         }
 
-        private Enum.ePolicy m_policy = Enum.ePolicy.none;
+        private Enum.ePolicy m_policy = Enum.ePolicy.append;
         public Enum.ePolicy Policy
         {
             get { return m_policy; }

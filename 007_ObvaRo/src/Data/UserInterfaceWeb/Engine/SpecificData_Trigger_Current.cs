@@ -3,9 +3,7 @@ using System.Linq;
 using System.Windows.Forms.Design;
 
 using ObvaRo.Base;
-using ObvaRo.Core;
 using ObvaRo.Tools;
-using ObvaRo.Ext;
 using ObvaRo.Tools;
 
 using Enum = ObvaRo.Enum;
@@ -45,7 +43,7 @@ namespace ObvaRo.Data.UserInterfaceWeb.Engine
             // Mantengo la condizione di scatto
             if (!Actions.Contains(Enum.eComparisonOperator.OPERATOR_NONE))
             {
-                Add(Enum.eComparisonOperator.OPERATOR_NONE);
+                Actions.Add(Enum.eComparisonOperator.OPERATOR_NONE);
                 Actions[Enum.eComparisonOperator.OPERATOR_NONE].SaveToDB = true;
                 Actions[Enum.eComparisonOperator.OPERATOR_NONE].ContinuousCheckCondition = true;
 

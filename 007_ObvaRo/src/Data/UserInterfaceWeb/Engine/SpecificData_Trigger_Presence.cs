@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms.Design;
 
-using ObvaRo.Core;
 using ObvaRo.Base;
 using Enum = ObvaRo.Enum;
 

@@ -1,5 +1,4 @@
 using System;
-using ObvaRo.Data.UserInterfaceWeb.Base;
 using ObvaRo.Tools;
 using ObvaRo.Tools;
 

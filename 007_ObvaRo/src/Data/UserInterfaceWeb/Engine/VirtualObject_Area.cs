@@ -4,9 +4,7 @@ namespace ObvaRo.Data.UserInterfaceWeb.Engine
   using System.Linq;
   using ObvaRo.Data.Base_Class;
   using ObvaRo.Data.Project;
-  using ObvaRo.UI.Interfaces;
   using ObvaRo.Interface;
-  using ObvaRo.UI.Interfaces;
 
   /// <summary>
   /// Area made of rooms and area items. The rooms are kept only while some item references their

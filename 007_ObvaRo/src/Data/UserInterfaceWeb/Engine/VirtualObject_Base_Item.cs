@@ -4,7 +4,6 @@ namespace ObvaRo.Data.UserInterfaceWeb.Engine
   using ObvaRo.Data.Base_Class;
   using ObvaRo.Data.Project;
   using ObvaRo.Json;
-  using ObvaRo.UI.Interfaces;
   using ObvaRo.Enum;
   using Tools;
 

@@ -1,8 +1,7 @@
 using System;
 using System.Xml.Serialization;
-using ObvaRo.Data.UserInterfaceWeb.Engine.Phone;
 using ObvaRo.Enum;
-using ObvaRo.Enum.Tables;
+using static ObvaRo.Enum.Tables;
 using ObvaRo.Interface;
 using ObvaRo.Data.Project;
 

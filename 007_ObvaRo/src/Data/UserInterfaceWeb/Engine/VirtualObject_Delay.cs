@@ -1,9 +1,8 @@
 using System;
 using System.Data;
 using System.Xml.Serialization;
-using ObvaRo.Data.UserInterfaceWeb.Engine.Phone;
 using ObvaRo.Enum;
-using ObvaRo.Enum.Tables;
+using static ObvaRo.Enum.Tables;
 using ObvaRo.Interface;
 using ObvaRo.Data.Project;
 

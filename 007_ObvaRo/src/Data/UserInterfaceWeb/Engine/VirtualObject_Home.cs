@@ -3,11 +3,8 @@ using System.Linq;
 using ObvaRo.Data;
 using ObvaRo.Tools;
 using ObvaRo.Data.Configuration;
-using ObvaRo.Data.Statistic;
 using ObvaRo.Enum;
 
-using ObvaRo.Data.Const;
-using ObvaRo.Data.Experiment;
 
 namespace ObvaRo.Data.UserInterfaceWeb.Engine
 {

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Data.Project;
 using ObvaRo.Enum;
-using ObvaRo.Data.EthConfigurator;
 
-using ObvaRo.Tools.DynamicPropertyGridTypes;
 using ObvaRo.Tools;
 
 namespace ObvaRo.Data.UserInterfaceWeb.Engine

@@ -7,11 +7,7 @@ using ObvaRo.Data.Project;
 using ObvaRo.Data.UserInterfaceWeb;
 using ObvaRo.Delegate;
 using ObvaRo.Data.Base_Class;
-using ObvaRo.Cteation_and_call.Caller;
-using ObvaRo.TaskManager;
 using ObvaRo.Data.Project.Wizard;
-using ObvaRo.Cteation_and_call;
-using ObvaRo.Properties;
 
 namespace ObvaRo.Data.UserInterfaceWeb.Engine
 {

@@ -2,9 +2,8 @@ using System;
 
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Enum;
-using ObvaRo.Enum.Tables;
+using static ObvaRo.Enum.Tables;
 
-using ObvaRo.Tools.DynamicPropertyGridTypes;
 
 namespace ObvaRo.Data.UserInterfaceWeb.Engine
 {
