@@ -31,7 +31,7 @@ namespace ObvaRo.Data.Configuration
 
         public override void CreateID()
         {
-            ID = Global.CreateGuid(eGuid.ModuleType, 0);
+            ID = Global.CreateGuid(eGuid.ModuleType, 0, true);
         }
 
         /// <summary>

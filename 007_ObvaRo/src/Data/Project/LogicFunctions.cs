@@ -27,7 +27,7 @@ namespace ObvaRo.Data.Project
                 LogicFunction f = new LogicFunction();
                 // Index starts at zero and matches the slot's position in the list.
                 f.Index = i;
-                AddElement(f);
+                AddElement(f, false);
             }
         }
 

@@ -44,7 +44,7 @@ namespace ObvaRo.Data.Project
 
                 PhysicalInput item = new PhysicalInput();
                 item.Index = f+1;
-                this.AddElement(item);
+                this.AddElement(item, false);
 
             }
 
