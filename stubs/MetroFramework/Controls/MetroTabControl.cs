@@ -1,0 +1,42 @@
+// A stand-in for the outside MetroFramework library: MetroTabControl, a TabControl that takes the colours of its style and theme.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using MetroFramework.Components;
+using MetroFramework.Interfaces;
+
+namespace MetroFramework.Controls
+{
+    public class MetroTabControl : TabControl, IMetroControl
+    {
+        private MetroColorStyle m_style = MetroColorStyle.Blue;
+        private MetroThemeStyle m_theme = MetroThemeStyle.Light;
+        private MetroStyleManager m_styleManager;
+
+        [DefaultValue(MetroColorStyle.Blue)]
+        public MetroColorStyle Style { get { return m_style; } set { m_style = value; ApplyLook(); } }
+
+        [DefaultValue(MetroThemeStyle.Light)]
+        public MetroThemeStyle Theme { get { return m_theme; } set { m_theme = value; ApplyLook(); } }
+
+        [Browsable(false), DefaultValue(null)]
+        public MetroStyleManager StyleManager
+        {
+            get { return m_styleManager; }
+            set { m_styleManager = value; if (value != null) { m_style = value.Style; m_theme = value.Theme; } ApplyLook(); }
+        }
+
+        [DefaultValue(false)] public bool UseCustomBackColor { get; set; }
+        [DefaultValue(false)] public bool UseCustomForeColor { get; set; }
+        [DefaultValue(false)] public bool UseStyleColors { get; set; }
+        [DefaultValue(false)] public bool UseSelectable { get; set; }
+
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ApplyLook(); }
+
+        private void ApplyLook()
+        {
+            MetroLook.Apply(this, LookKind.Plain, m_theme, m_style, UseCustomBackColor, UseCustomForeColor, UseStyleColors);
+        }
+    }
+}
