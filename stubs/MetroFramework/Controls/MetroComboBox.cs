@@ -1,5 +1,5 @@
-// A stand-in for the outside MetroFramework library: MetroComboBox, a ComboBox in the Metro fonts and colours that can show an image before each item
-// (ImageItem: the item's own MetroComboBoxItem.Image, else the ImageList image of its index).
+// A stand-in for the outside MetroFramework library: MetroComboBox, a drop-down list in the Metro fonts and colours that shows PromptText while nothing is chosen
+// and can show an image before each item (ImageItem: the item's own MetroComboBoxItem.Image, else the ImageList image of its index).
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -33,7 +33,7 @@ namespace MetroFramework.Controls
         [DefaultValue(false)] public bool UseStyleColors { get; set; }
         [DefaultValue(false)] public bool UseSelectable { get; set; }
 
-        public MetroComboBox() { DropDownStyle = ComboBoxStyle.DropDownList; UpdateFont(); }
+        public MetroComboBox() { DropDownStyle = ComboBoxStyle.DropDownList; DrawMode = DrawMode.OwnerDrawFixed; UpdateFont(); }
 
         private MetroComboBoxSize m_fontSize = MetroComboBoxSize.Medium;
         private MetroComboBoxWeight m_fontWeight = MetroComboBoxWeight.Regular;
@@ -50,17 +50,25 @@ namespace MetroFramework.Controls
 
         /// <summary>Draws each item with an image before its text.</summary>
         [DefaultValue(false)]
-        public bool ImageItem { get { return m_imageItem; } set { m_imageItem = value; DrawMode = value ? DrawMode.OwnerDrawFixed : DrawMode.Normal; } }
+        public bool ImageItem { get { return m_imageItem; } set { m_imageItem = value; Invalidate(); } }
+
+        /// <summary>The grey text shown while no item is chosen.</summary>
+        [DefaultValue("")] public string PromptText { get; set; } = "";
 
         [DefaultValue(null)] public ImageList ImageList { get; set; }
 
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             e.DrawBackground();
-            if (e.Index < 0 || e.Index >= Items.Count) return;
+            if (e.Index < 0 || e.Index >= Items.Count)
+            {
+                TextRenderer.DrawText(e.Graphics, PromptText, e.Font, e.Bounds, Drawing.MetroPaint.ForeColor.Label.Disabled(m_theme), TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+                return;
+            }
             object item = Items[e.Index];
-            Image image = (item as MetroComboBoxItem)?.Image;
-            if (image == null && ImageList != null && e.Index < ImageList.Images.Count) image = ImageList.Images[e.Index];
+            Image image = null;
+            if (m_imageItem) image = (item as MetroComboBoxItem)?.Image;
+            if (m_imageItem && image == null && ImageList != null && e.Index < ImageList.Images.Count) image = ImageList.Images[e.Index];
             Rectangle text = e.Bounds;
             if (image != null)
             {
