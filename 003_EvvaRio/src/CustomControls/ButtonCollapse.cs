@@ -7,7 +7,7 @@ namespace EvvaRio.CustomControls
     /// <summary>
     /// Small toggle that shows or hides SelectedObject and draws a tree-view open or closed glyph.
     /// </summary>
-    public class ButtonCollapse : Panel
+    public class ButtonCollapse : System.Windows.Forms.Panel
     {
         /// <summary>
         /// True while this control itself changes the target's Visible, so VisibleChanged does not

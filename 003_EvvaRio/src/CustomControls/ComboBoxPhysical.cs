@@ -1,7 +1,6 @@
 using System;
 using ObvaRo.Data.Configuration;
 using MetroFramework.Controls;
-using RendaLia.Data.Default;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -3,14 +3,11 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using DataSourceChange.Data;
-using LannoTro.Data.Resource;
 using RendaLia.Data;
 using ObvaRo.Data;
-using ObvaRo.Data.Resource;
 using ObvaRo.Interface;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Tools;
-using Eq;
 using LannoTro.Data;
 
 using EvvaRio.Forms.Administrator;

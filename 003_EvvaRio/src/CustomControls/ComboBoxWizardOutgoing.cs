@@ -9,11 +9,9 @@ using System.Windows.Forms;
 using ObvaRo.Enum;
 using ObvaRo.Interface;
 using ObvaRo.Data.Base_Class;
-using ObvaRo.Data.Wizard;
 using ObvaRo.Data.Project;
 
 using DataSourceChange.Data;
-using DataSourceChange.Conversion;
 
 using ZenbeVel.Tools;
 using RendaLia;

@@ -1,30 +1,18 @@
-using LannoTroLibrary.Interface;
-using ZenbeVel.Data.Project;
 using System;
 using System.Windows.Forms;
 namespace EvvaRio.CustomControls
 {
-    using DataSourceChange.Controls;
     using DataSourceChange.Data;
     using DataSourceChange.Interface;
-    using ZenbeVel.Interface.Base;
-    using ZenbeVel.Interface.Languages;
-    using Language.Controls;
     using Language.Data;
+    using Language.Interface;
     using MetroFramework.Components;
     using MetroFramework.Controls;
     using WeifenLuo.WinFormsUI.Docking;
 
-    public class FormBaseDockContent : MetroDockContent, IRefreshElement, ICleanErrorIcon
+    public class FormBaseDockContent : MetroDockContent, IRefreshable, IRaiseEvent, IRaiseEventObject, ILanguage, ICleanErrorIcon
     {
         public static string[] Languages = new string[] { "Sys001", "Language_English" };
-
-        public FormBaseDockContent()
-        {
-            // This virtual call runs before the derived constructor body, so an override must not
-            // depend on fields that body sets.
-            RegistLanguageElements(GetLanguageElements());
-        }
 
         /// <returns></returns>
         protected virtual LanguageElement[] GetLanguageElements()
@@ -32,16 +20,9 @@ namespace EvvaRio.CustomControls
             return new LanguageElement[] { };
         }
 
-        private DefineLabels m_defLabels;
-        public DefineLabels DefineLabels
+        public RendaLia.ListLabel DefineLabels
         {
-            get 
-            {
-                // Created on first use and reused after that.
-                if (m_defLabels == null)
-                    m_defLabels = new DefineLabels((int)ID_ControlsLibrary.FormBaseDockContent);
-                return m_defLabels; 
-            }
+            get { return Global.Instance.DefineLabels; }
         }
         
 
@@ -57,10 +38,13 @@ namespace EvvaRio.CustomControls
         }
 
 
-        /// <param name="contextDataSource"></param>
-        protected void RegistLanguageElements(Language.Data.LanguageElement[] contextDataSource)
+        public string LanguageSection => Name;
+
+        public LanguageElement[] LanguageKeys => GetLanguageElements();
+
+        public void SelectLanguage()
         {
-            languageManager.RegistLanguageElements(contextDataSource);
+            Global.Instance.LanguageManager.SelectLanguage(this);
         }
 
         /// <param name="e"></param>
@@ -68,20 +52,38 @@ namespace EvvaRio.CustomControls
         {
             base.OnLoad(e);
             // The language is applied after the base load, once the controls exist.
-            ApplyLanguage(languageManager);
+            SelectLanguage();
         }
 
         /// <param name="context"></param>
-        /// <param name="arg"></param>
-        protected void RaiseEventAdd(Context context, object arg)
-        {
-            Global.Instance.RaiseEventAdd(this, context, arg);
-        }
-
-        /// <param name="context"></param>
-        protected void RaiseEventAdd(Context context)
+        public void RaiseEventAdd(Context context)
         {
             Global.Instance.RaiseEventAdd(this, context);
+        }
+
+        public void RaiseEventSave()
+        {
+            Global.Instance.RaiseEventSave(this);
+        }
+
+        public void RaiseEvent(Context context, params object[] args)
+        {
+            Global.Instance.RaiseEvent(this, context, args);
+        }
+
+        public void RaiseEventOnlySender(Context context, params object[] args)
+        {
+            Global.Instance.RaiseEventOnlySender(this, context, args);
+        }
+
+        public void RaiseEventExcludeSender(Context context, params object[] args)
+        {
+            Global.Instance.RaiseEventExcludeSender(this, context, args);
+        }
+
+        public void RaiseEventAsync(Context context, params object[] args)
+        {
+            Global.Instance.RaiseEventAsync(this, context, args);
         }
 
         /// <param name="e"></param>
@@ -100,7 +102,7 @@ namespace EvvaRio.CustomControls
             base.OnFormClosing(e);
         }
 
-        void IRefreshElement.RefreshElementStatus(object sender, Context context, object[] arg)
+        void IRefreshable.RefreshElementStatus(object sender, Context context, params object[] arg)
         {
             // Notifications that arrive after disposal are ignored.
             if (IsDisposed) return;

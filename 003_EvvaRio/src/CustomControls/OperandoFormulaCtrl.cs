@@ -6,7 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.ComponentModel;
-using ObvaRo.Enum.Tables;
+using static ObvaRo.Enum.Tables;
 using System.Drawing;
 
 namespace EvvaRio.CustomControls

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using ObvaRo.Data.Project;
-using ObvaRo.Collections;
 using EvvaRio.Tools;
 using ObvaRo.Enum;
 using System.ComponentModel;

@@ -6,9 +6,7 @@ using ObvaRo.Data.Project;
 using ObvaRo.Data;
 using MetroFramework;
 using ObvaRo.Enum;
-using ObvaRo.Data.Project.EstimationMotion;
-using ObvaRo.Arg;
-using DataSourceChange.Arg;
+using static ObvaRo.Data.Project.EstimationMotion;
 
 namespace EvvaRio.CustomControls
 {

@@ -5,7 +5,6 @@ using ObvaRo.Data;
 using ObvaRo.Data.Project;
 using EvvaRio.Forms.Development.Panels;
 using MetroFramework;
-using LannoTro.AppEvents.Drivers;
 using ObvaRo.Interface;
 using DataSourceChange.Data;
 using FormEvents = RendaLia.Data.eContext;

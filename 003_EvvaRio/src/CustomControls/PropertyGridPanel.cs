@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using ObvaRo.Data.Base_Class;
-using ObvaRo.Data.Device;
-using ObvaRo.Data.Device.Data;
 using ObvaRo.Data.Project_Advanced;
 using Priletix;
 using RendaLia;
@@ -16,7 +14,7 @@ namespace EvvaRio.CustomControls
 	/// Two-column editor for an object's properties: labels on the left, values on the right, an
 	/// optional unit, and full-width category rows between them.
 	/// </summary>
-	public class PropertyGridPanel : Panel
+	public class PropertyGridPanel : System.Windows.Forms.Panel
 	{
 		public class CustomPropertiesCollection : List<CustomProperties>
 		{

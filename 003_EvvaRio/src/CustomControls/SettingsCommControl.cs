@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using MetroFramework.Controls;
-using ObvaRo.Data.Communication;
 using Language.Data;
 using RendaLia.Data;
 using RendaLia.Enum;

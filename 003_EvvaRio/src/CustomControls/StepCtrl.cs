@@ -6,12 +6,10 @@ using EvvaRio.Tools;
 using EvvaRio.CustomControls.UserInterfaceWeb;
 using Priletix.Controls;
 using System.Windows.Forms.Design;
-using EvvaRio.Theming;
 using EvvaRio.Data;
 using ObvaRo.Data.Project;
-using ObvaRo.Enum.Tables;
+using static ObvaRo.Enum.Tables;
 using ObvaRo.Enum;
-using EvvaRio.Interfaces;
 
 namespace EvvaRio.CustomControls
 {

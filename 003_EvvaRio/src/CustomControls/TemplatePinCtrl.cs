@@ -5,13 +5,11 @@ using System.Windows.Forms;
 using ObvaRo.Data;
 using ObvaRo.Data.Project;
 using ObvaRo.Data.Base_Class;
-using ObvaRo.Enum.Tables;
+using static ObvaRo.Enum.Tables;
 using ObvaRo.Interface;
 using ObvaRo.Enum;
 using MetroFramework;
-using ObvaRo.General;
 using Priletix.Controls;
-using LannoTro.Inputs;
 using ObvaRo.Delegate;
 
 namespace EvvaRio.CustomControls

@@ -1,5 +1,4 @@
 using Priletix.Controls;
-using ZenbeVel.Controls.Extras.Graphics;
 using RendaLia;
 
 namespace EvvaRio.CustomControls

@@ -1,7 +1,6 @@
 using Priletix.Controls;
 using EvvaRio.Forms.Administrator;
 using EvvaRio.Properties;
-using ZenbeVel.Controls.Extras.Graphics;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Data.Configuration;
 using ObvaRo.Data.Project;

@@ -11,7 +11,6 @@ using Priletix.Controls;
 using RendaLia;
 using RendaLia.Base;
 using RendaLia.Data;
-using RendaLia.Controls;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Data.Configuration;
 using ObvaRo.Data;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DataSourceChange;
 using ObvaRo.Data;
 using ObvaRo.Data.Base_Class;
-using ObvaRo.Data.Module;
 using ObvaRo.Data.Project;
 using ObvaRo.Dictionary;
 using ObvaRo.Interface;

@@ -10,7 +10,6 @@ using ObvaRo.Data.Project.Wizard;
 using ObvaRo.Data.Project;
 using ObvaRo.Interface;
 using MetroFramework.Controls;
-using EvvaRio.Globalization;
 using PRILETIXLocalization = EvvaRio.Globalization.EvvaRio;
 
 namespace EvvaRio.CustomControls

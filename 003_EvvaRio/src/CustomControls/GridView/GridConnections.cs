@@ -14,10 +14,8 @@ using ObvaRo.Data;
 using ObvaRo.Interface;
 using Priletix.Controls;
 using Language.Data;
-using EvvaRio.Language;
 using System.Linq;
 using ObvaRo.Delegate;
-using ObvaRo.Data.Project.Wizard.Link;
 using MetroFramework.Controls;
 
 namespace EvvaRio.CustomControls.GridView

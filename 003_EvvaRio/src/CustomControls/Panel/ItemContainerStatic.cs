@@ -141,14 +141,14 @@ namespace EvvaRio.CustomControls.Panel
             switch (itemGUI.Data.Type)
             {
                 case eTypeObject.DimmerGUI:
-                    control = new EvvaRio.CustomControls.UserInterfaceWeb.SubItemField("Intensity", "%", eValue.Level, 0, 0, 100);
+                    control = new EvvaRio.CustomControls.Panel.SubItemField("Intensity", "%", eValue.Level, 0, 0, 100);
                     break;
                 case eTypeObject.RGBLightGUI:
-                    control = new EvvaRio.CustomControls.UserInterfaceWeb.SubItemLightRGB();
+                    control = new EvvaRio.CustomControls.Panel.SubItemLightRGB();
                     control.MinimumSize = new Size(200, 0);
                     break;
                 case eTypeObject.ClimatizationGUI:
-                    control = new EvvaRio.CustomControls.UserInterfaceWeb.SubItemField("Percentuage", "%", eValue.Percentage, 0, 0, 100);
+                    control = new EvvaRio.CustomControls.Panel.SubItemField("Percentuage", "%", eValue.Percentage, 0, 0, 100);
                     break;
                 case eTypeObject.ActuatorGUI:
                 case eTypeObject.SoundGUI:
@@ -171,7 +171,7 @@ namespace EvvaRio.CustomControls.Panel
                     // The editor works in seconds: ConvertIn turns the stored milliseconds into
                     // seconds, and ConvertOut turns seconds back, so 3 becomes 3000. The limits
                     // come from the global delay settings.
-                    control = new EvvaRio.CustomControls.UserInterfaceWeb.SubItemField("Time", "sec", eValue.Time, 0, (int)Default.Min, (int)Default.Max, ConvertIn, ConvertOut);
+                    control = new EvvaRio.CustomControls.Panel.SubItemField("Time", "sec", eValue.Time, 0, (int)Default.Min, (int)Default.Max, ConvertIn, ConvertOut);
                     break;
             }
             if (control == null)

@@ -9,7 +9,6 @@ using System.ComponentModel.Design;
 using Language.Data;
 
 using ObvaRo.Enum;
-using ObvaRo.DataSource;
 
 namespace EvvaRio.CustomControls.Panel
 {

@@ -31,7 +31,7 @@ namespace EvvaRio.CustomControls.Panel
             this.components = new System.ComponentModel.Container();
             this.tlpMain = new System.Windows.Forms.DBLayoutPanel(this.components);
             this.lbDesiredTemperature = new MetroFramework.Controls.MetroLabel();
-            this.nbTemp = new EvvaRio.NumericBoxValue();
+            this.nbTemp = new EvvaRio.CustomControls.NumericBoxValue();
             this.sbTemp = new GooglePolymer.Controls.Slider();
             this.tlpMain.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nbTemp)).BeginInit();
@@ -167,7 +167,7 @@ namespace EvvaRio.CustomControls.Panel
 
         protected System.Windows.Forms.DBLayoutPanel tlpMain;
         private MetroFramework.Controls.MetroLabel lbDesiredTemperature;
-        private EvvaRio.NumericBoxValue nbTemp;
+        private EvvaRio.CustomControls.NumericBoxValue nbTemp;
         private GooglePolymer.Controls.Slider sbTemp;
     }
 }

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace EvvaRio.CustomControls.PropertyGrid
 {
-    public class PropertyGridStatic : Panel
+    public class PropertyGridStatic : System.Windows.Forms.Panel
     {
         /// <summary>
         /// Set while this control changes its own Height, so OnSizeChanged does not relayout and

@@ -6,7 +6,6 @@ using GooglePolymer.Interface;
 using ObvaRo.Data.UserInterfaceWeb.Engine;
 using Language.Interface;
 using Language.Data;
-using GooglePolymer.Behaviours;
 
 namespace EvvaRio.CustomControls.UserInterfaceWeb {
     /// <summary>
@@ -16,13 +15,13 @@ namespace EvvaRio.CustomControls.UserInterfaceWeb {
 
 		private System.Windows.Forms.TableLayoutPanel tlpMain;
         private GooglePolymer.Controls.LabelEx lbMaxRunTime;
-        private EvvaRio.NumericBoxValue nbMaxRunTime;
+        private EvvaRio.CustomControls.NumericBoxValue nbMaxRunTime;
         bool m_manual = false;
 
         private void InitializeComponent() {
             this.tlpMain = new System.Windows.Forms.TableLayoutPanel();
             this.lbMaxRunTime = new GooglePolymer.Controls.LabelEx();
-            this.nbMaxRunTime = new EvvaRio.NumericBoxValue();
+            this.nbMaxRunTime = new EvvaRio.CustomControls.NumericBoxValue();
             this.tlpMain.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nbMaxRunTime)).BeginInit();
             this.SuspendLayout();

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using ObvaRo.Data.UserInterfaceWeb.Engine;
 using Language;
-using Language.Component;
 using Language.Data;
 using Language.Interface;
 

@@ -13,7 +13,7 @@ namespace EvvaRio.CustomControls.UserInterfaceWeb
             this.components = new System.ComponentModel.Container();
             this.tlpMain = new System.Windows.Forms.TableLayoutPanel();
             this.lbAutodimmingTweakableSetpoint = new MetroFramework.Controls.MetroLabel();
-            this.nbValue1 = new EvvaRio.CustomControls.UserInterfaceWeb.NumericBoxValue();
+            this.nbValue1 = new EvvaRio.CustomControls.NumericBoxValue();
             this.sbValue1 = new GooglePolymer.Controls.Slider();
             this.lbValue = new MetroFramework.Controls.MetroLabel();
             this.lbUnitValue1 = new System.Windows.Forms.Label();
@@ -23,7 +23,7 @@ namespace EvvaRio.CustomControls.UserInterfaceWeb
             this.flpConditions = new ZenbeVel.Controls.FlowLayoutPanelHorizontal();
             this.lbConditions = new MetroFramework.Controls.MetroLabel();
             this.lbUnitValue2 = new System.Windows.Forms.Label();
-            this.nbValue2 = new EvvaRio.CustomControls.UserInterfaceWeb.NumericBoxValue();
+            this.nbValue2 = new EvvaRio.CustomControls.NumericBoxValue();
             this.sbValue2 = new GooglePolymer.Controls.Slider();
             this.btDelete = new GooglePolymer.Base.ButtonDelete();
             this.lbSaveToDB = new MetroFramework.Controls.MetroLabel();

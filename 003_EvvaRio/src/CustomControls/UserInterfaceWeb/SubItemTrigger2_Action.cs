@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using DataSourceChange.Data;
 using ObvaRo.Data.UserInterfaceWeb;
 using ObvaRo.Enum;
-using ObvaRo.Enum.Tables;
+using static ObvaRo.Enum.Tables;
 using RendaLia.Data;
 using ObvaRo.Data.UserInterfaceWeb.Engine;
 using Language.Interface;

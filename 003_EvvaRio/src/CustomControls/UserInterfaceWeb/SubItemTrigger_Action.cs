@@ -7,7 +7,7 @@ namespace EvvaRio.CustomControls.UserInterfaceWeb
     using ObvaRo.Data.UserInterfaceWeb;
     using ObvaRo.Data.UserInterfaceWeb.Engine;
     using ObvaRo.Enum;
-    using ObvaRo.Enum.Tables;
+    using static ObvaRo.Enum.Tables;
 
     using GooglePolymer.Base;
     using GooglePolymer.Controls;

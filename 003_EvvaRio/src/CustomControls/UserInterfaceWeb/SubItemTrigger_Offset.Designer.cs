@@ -25,11 +25,11 @@ namespace EvvaRio.CustomControls.UserInterfaceWeb
             this.tlpMain = new System.Windows.Forms.DBLayoutPanel(this.components);
             this.sbValue = new GooglePolymer.Controls.Slider();
             this.lbValue = new MetroFramework.Controls.MetroLabel();
-            this.nbValue = new EvvaRio.CustomControls.UserInterfaceWeb.NumericBoxValue();
+            this.nbValue = new EvvaRio.CustomControls.NumericBoxValue();
             this.lbMin = new MetroFramework.Controls.MetroLabel();
             this.lbMax = new MetroFramework.Controls.MetroLabel();
-            this.nbMin = new EvvaRio.CustomControls.UserInterfaceWeb.NumericBoxValue();
-            this.nbMax = new EvvaRio.CustomControls.UserInterfaceWeb.NumericBoxValue();
+            this.nbMin = new EvvaRio.CustomControls.NumericBoxValue();
+            this.nbMax = new EvvaRio.CustomControls.NumericBoxValue();
             this.lbUnitValue = new System.Windows.Forms.Label();
             this.lbUnitMin = new System.Windows.Forms.Label();
             this.lbUnitMax = new System.Windows.Forms.Label();

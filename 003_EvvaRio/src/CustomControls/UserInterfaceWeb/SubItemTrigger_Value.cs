@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ObvaRo.Data.UserInterfaceWeb.Engine;
 using ObvaRo.Enum;
-using ObvaRo.Enum.Tables;
+using static ObvaRo.Enum.Tables;
 using EvvaRio.Tools;
 
 namespace EvvaRio.CustomControls.UserInterfaceWeb
