@@ -188,7 +188,7 @@ namespace EvvaRio.CustomControls
                 return;
             // Registers for GivenID so another part can push a selection to this control through
             // OnRefreshElement.
-            RaiseEventAdd(Data.eContext.GivenID);
+            RaiseEventAdd(eContext.Select_BaseData);
             CreateControl();
         }
         #endregion
@@ -391,7 +391,7 @@ namespace EvvaRio.CustomControls
             // module are told to refresh.
             TypeForm type = OnGetFormEditByType();
             if (type != TypeForm.None)
-                RaiseEvent(Data.eContext.RefreshElementModuleByType, Module, type);
+                RaiseEvent(eContext.Show_Form, Module, type);
         }
 
         protected bool ThisModule(object[] arg)
@@ -443,7 +443,7 @@ namespace EvvaRio.CustomControls
         {
             base.OnRefreshElement(sender, context, arg);
             // Only reacts to GivenID sent by itself; arg[0] must be a BaseData.
-            if (context == Data.eContext.GivenID && this == sender)
+            if (context == eContext.Select_BaseData && this == sender)
             {
                 BaseData argItem = arg[0] as BaseData;
                 SetID(argItem.ID);
@@ -477,7 +477,7 @@ namespace EvvaRio.CustomControls
                     }
             SelectedItem = null;
         }
-        public void PopItems(BaseData selectedItem)
+        public void PopItems(BaseData selectedItem = null)
         {
             // With no module and NoModule false, the list is left untouched.
             if (Module == null && !NoModule)

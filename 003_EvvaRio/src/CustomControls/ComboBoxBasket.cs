@@ -15,16 +15,16 @@ namespace EvvaRio.CustomControls
             Editable = true;
             // At design time the combo is not subscribed to any context changes.
             if (LicenseManager.UsageMode == LicenseUsageMode.Designtime || DesignMode) return;
-            RaiseEventAdd(eContext.Basket);
-            RaiseEventAdd(eContext.ModuleLoadChange);
+            RaiseEventAdd(eContext.Refresh_BasketList);
+            RaiseEventAdd(eContext.Refresh_Module);
         }
 
         protected override void OnRefreshElementStatus(object sender, Context context, object[] arg)
         {
             // A module reload rebuilds the list. A basket change rebuilds it only when it belongs
             // to this module, and keeps the current selection.
-            if (context == eContext.ModuleLoadChange) PopItems();
-            if (context == eContext.Basket && ThisModule(arg)) PopItems(SelectedItem as Basket);
+            if (context == eContext.Refresh_Module) PopItems();
+            if (context == eContext.Refresh_BasketList && ThisModule(arg)) PopItems(SelectedItem as Basket);
         }
 
         protected override TypeForm OnGetFormEditByType()
@@ -39,7 +39,7 @@ namespace EvvaRio.CustomControls
             // Only baskets of type Capture are listed. Other basket types of the module never
             // appear.
             foreach(Basket item in baskets)
-                if (item.Type == ObvaRo.Enum.eBasket.Capture)
+                if (item.Type == ObvaRo.Enum.eBasket.Base)
                     list.Add(item, false);
             return list;
         }

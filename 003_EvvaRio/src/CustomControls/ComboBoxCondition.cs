@@ -45,8 +45,8 @@ namespace EvvaRio.CustomControls
          if (LicenseManager.UsageMode.Equals(LicenseUsageMode.Designtime) || this.DesignMode)
             return ;
 
-         this.RaiseEventAdd(eContext.ContextChange) ;
-         this.RaiseEventAdd(eContext.LoadProject) ;
+         this.RaiseEventAdd(eContext.Refresh_ConditionList) ;
+         this.RaiseEventAdd(eContext.Load_Prj) ;
       }
 
       #region |  Events  |
@@ -57,10 +57,10 @@ namespace EvvaRio.CustomControls
       /// </summary>
       protected override void OnRefreshElementStatus(object sender, Context context, object[] arg)
       {
-         if (context.Equals(eContext.LoadProject))
+         if (context.Equals(eContext.Load_Prj))
             this.PopItems(null) ;
 
-         if (context.Equals(eContext.ContextChange) && this.ThisModule(arg))
+         if (context.Equals(eContext.Refresh_ConditionList) && this.ThisModule(arg))
             this.PopItems(this.SelectedItem as Condition) ;
       }
 
@@ -69,13 +69,13 @@ namespace EvvaRio.CustomControls
          switch (this.TypeConditon)
          {
             case eTypeOperandoExp.Proposition:
-               return TypeForm.Proposicao ;
+               return TypeForm.Proposition ;
 
             case eTypeOperandoExp.Expression:
                return TypeForm.Expression ;
 
-            case eTypeOperandoExp.Condition:
-               return TypeForm.Condition ;
+            case eTypeOperandoExp.Both:
+               return TypeForm.Proposition | TypeForm.Expression ;
 
             default:
                return TypeForm.None ;
@@ -92,7 +92,7 @@ namespace EvvaRio.CustomControls
          MyBaseDataList<Condition> list = this.Module.Conditions ;
          foreach (Condition condition in list)
          {
-            if (this.m_typeConditon.Equals(eTypeOperandoExp.Condition))
+            if (this.m_typeConditon.Equals(eTypeOperandoExp.Both))
                result.Add(condition, false) ;
 
             if (this.m_typeConditon.Equals(eTypeOperandoExp.Proposition) && condition is Proposition)

@@ -41,14 +41,14 @@ namespace EvvaRio.CustomControls
             // exists.
             if (LicenseManager.UsageMode == LicenseUsageMode.Designtime || this.DesignMode) return;
 
-            RaiseEventAdd(eContext.UpdateDictionaryCategory);
+            RaiseEventAdd(eContext.Refresh_BaseDataList);
         }
 
         protected override void OnRefreshElementStatus(object sender, DataSourceChange.Data.Context context, object[] arg)
         {
             // arg[0] carries the list type that changed, so only combo boxes showing that list
             // reload, and they keep the current selection.
-            if (context == (DataSourceChange.Data.Context)eContext.UpdateDictionaryCategory)
+            if (context == (DataSourceChange.Data.Context)eContext.Refresh_BaseDataList)
             {
                 eTypeList tmpTypelist = (eTypeList)arg[0];
                 if (tmpTypelist == this.m_typeList) PopItems(this.SelectedItem as BaseData);

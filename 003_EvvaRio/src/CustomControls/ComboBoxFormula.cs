@@ -21,17 +21,17 @@ namespace EvvaRio.CustomControls
             if ((LicenseManager.UsageMode == LicenseUsageMode.Designtime) || this.DesignMode)
                 return;
 
-            RaiseEventAdd((Context)eContext.Formula_Ok);
-            RaiseEventAdd((Context)eContext.Project_Load);
+            RaiseEventAdd((Context)eContext.Refresh_FormulaList);
+            RaiseEventAdd((Context)eContext.Load_Prj);
         }
 
         protected override void OnRefreshElementStatus(object sender, Context context, object[] arg)
         {
             // A new project refills the list with no selection carried over.
-            if (context == eContext.Project_Load)
+            if (context == eContext.Load_Prj)
                 PopItems(null);
 
-            if (context == eContext.Formula_Ok)
+            if (context == eContext.Refresh_FormulaList)
             {
                 // Only formulas of this module trigger a refill. The current formula is passed
                 // along so it can stay selected.
@@ -42,7 +42,7 @@ namespace EvvaRio.CustomControls
 
         protected override TypeForm OnGetFormEditByType()
         {
-            return TypeForm.Formula;
+            return TypeForm.Formulas;
         }
 
         protected override BaseDataList OnGetListItems()

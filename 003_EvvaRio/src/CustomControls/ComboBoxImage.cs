@@ -126,7 +126,7 @@ namespace EvvaRio.CustomControls
             // selected image if it still exists.
             if (e.KeyCode == Keys.F2)
             {
-                Interface.Forms.UserInterfaceWeb.FormEditManagerImages form = new EvvaRio.Forms.UserInterfaceWeb.FormEditManagerImages();
+                EvvaRio.Forms.UserInterfaceWeb.FormEditManagerImages form = new EvvaRio.Forms.UserInterfaceWeb.FormEditManagerImages();
                 form.ShowDialog();
 
                 this.Initialize();

@@ -7,6 +7,7 @@ namespace EvvaRio.CustomControls
     using ObvaRo.Data.Configuration;
     using ObvaRo.Data.Project;
     using RendaLia.Data;
+    using Module = ObvaRo.Data.Configuration.Module;
 
     [System.ComponentModel.DesignerCategory("Code")]
     public class ComboBoxModuleOffline : ComboBoxBase
@@ -21,7 +22,7 @@ namespace EvvaRio.CustomControls
             // At design time the ModuleList registration is skipped, so the designer never touches
             // Global.Instance.
             if (!(System.ComponentModel.LicenseManager.UsageMode == System.ComponentModel.LicenseUsageMode.Designtime || DesignMode))
-                Global.Instance.RaiseEventAdd(this, (DataSourceChange.Data.Context)(eContext.ModuleList));
+                Global.Instance.RaiseEventAdd(this, (DataSourceChange.Data.Context)(eContext.Refresh_ModuleList_Offline));
         }
 
         protected void PopItems()

@@ -34,35 +34,35 @@ namespace EvvaRio.CustomControls
             if (m_channel == null) return null;
 
             ObvaRo.Enum.eOutputVariableType varType = m_channel.GetChannelVariableType();
-            ObvaRo.Enum.ChannelDriverType driverType = m_channel.GetChannelDriverType();
+            ObvaRo.Enum.eOutputDriverType driverType = m_channel.GetChannelDriverType();
             EvvaRio.FormBase.FormBaseListModule form = null;
 
-            // The editor depends on the variable type. Toggle relays, binary outputs and analog
-            // outputs all share the analog editor. Simple relays expect a GeneralOutput and the
+            // The editor depends on the variable type. PWM, RGB and analog
+            // outputs all share the analog editor. Basic relays expect a GeneralOutput and the
             // other types expect a PhysicalOutput. An unlisted type returns null.
             switch (varType)
             {
-                case ObvaRo.Enum.eOutputVariableType.VariableLed:
+                case ObvaRo.Enum.eOutputVariableType.Led:
                     form = new FormEditPatternLed();
                     ((FormEditPatternLed)form).Initialize(m_channel as ObvaRo.Data.Project.PhysicalOutput);
                     break;
-                case ObvaRo.Enum.eOutputVariableType.VariableRelay:
+                case ObvaRo.Enum.eOutputVariableType.Relay:
                     form = new FormEditPatternRelay();
                     ((FormEditPatternRelay)form).Initialize(m_channel as ObvaRo.Data.Project.PhysicalOutput);
                     break;
-                case ObvaRo.Enum.eOutputVariableType.VariableRelayToggle:
+                case ObvaRo.Enum.eOutputVariableType.PWM:
                     form = new FormEditPatternAnalog();
                     ((FormEditPatternAnalog)form).Initialize(m_channel as ObvaRo.Data.Project.PhysicalOutput);
                     break;
-                case ObvaRo.Enum.eOutputVariableType.VariableAnalog:
+                case ObvaRo.Enum.eOutputVariableType.Analog:
                     form = new FormEditPatternAnalog();
                     ((FormEditPatternAnalog)form).Initialize(m_channel as ObvaRo.Data.Project.PhysicalOutput);
                     break;
-                case ObvaRo.Enum.eOutputVariableType.VariableBinary:
+                case ObvaRo.Enum.eOutputVariableType.RGB:
                     form = new FormEditPatternAnalog();
                     ((FormEditPatternAnalog)form).Initialize(m_channel as ObvaRo.Data.Project.PhysicalOutput);
                     break;
-                case ObvaRo.Enum.eOutputVariableType.SimpleRelay:
+                case ObvaRo.Enum.eOutputVariableType.Basic_Relay:
                     form = new FormEditPatternBasicRelay();
                     ((FormEditPatternBasicRelay)form).Initialize(m_channel as ObvaRo.Data.Project.GeneralOutput);
                     break;

@@ -17,25 +17,25 @@ namespace EvvaRio.CustomControls
             Editable = true;
             if (LicenseManager.UsageMode == LicenseUsageMode.Designtime || DesignMode)
                 return;
-            RaiseEventAdd(Data.eContext.RefreshContextMenu);
-            RaiseEventAdd(Data.eContext.RefreshElementModule);
+            RaiseEventAdd(eContext.Refresh_LedPatternList);
+            RaiseEventAdd(eContext.Refresh_Module);
         }
 
         protected override void OnRefreshElementStatus(object sender, DataSourceChange.Data.Context context, object[] arg)
         {
             // Any module refresh reloads the list and drops the selection.
-            if (context == Data.eContext.RefreshElementModule)
+            if (context == eContext.Refresh_Module)
             {
                 PopItems(null);
             }
             // A context-menu refresh for this module reloads and keeps the selected pattern.
-            if (context == Data.eContext.RefreshContextMenu && ThisModule(arg))
+            if (context == eContext.Refresh_LedPatternList && ThisModule(arg))
                 PopItems(SelectedItem as ObvaRo.Data.Project.LedPattern);
         }
 
         protected override TypeForm OnGetFormEditByType()
         {
-            return TypeForm.Led;
+            return TypeForm.LedPattern;
         }
         protected override BaseDataList OnGetListItems()
         {

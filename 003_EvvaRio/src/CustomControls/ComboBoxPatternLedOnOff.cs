@@ -1,5 +1,6 @@
 using DataSourceChange.Data;
 using LannoTro.Data;
+using ObvaRo.Data;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Data.Project;
 using RendaLia.Data;
@@ -28,8 +29,8 @@ namespace EvvaRio.CustomControls
             if (System.ComponentModel.LicenseManager.UsageMode == System.ComponentModel.LicenseUsageMode.Runtime && !this.DesignMode)
             {
                 // Subscribes to engine events only at runtime, not in the designer.
-                RaiseEventAdd(RendaLia.Data.eContext.LedOnOffPatternChanged);
-                RaiseEventAdd(RendaLia.Data.eContext.CollectionDataChanged);
+                RaiseEventAdd(RendaLia.Data.eContext.Refresh_LedOnOffList);
+                RaiseEventAdd(RendaLia.Data.eContext.Refresh_Module);
             }
         }
 
@@ -41,12 +42,12 @@ namespace EvvaRio.CustomControls
         /// <param name="arg"></param>
         protected override void OnRefreshElementStatus(object sender, Context context, params object[] arg)
         {
-            if (context == RendaLia.Data.eContext.CollectionDataChanged)
+            if (context == RendaLia.Data.eContext.Refresh_Module)
             {
                 // When the whole data collection changes, the list is rebuilt with null passed in.
                 PopItems(null);
             }
-            if (context == RendaLia.Data.eContext.LedOnOffPatternChanged)
+            if (context == RendaLia.Data.eContext.Refresh_LedOnOffList)
             {
                 // Pattern changes from other modules are ignored. The current selection is passed
                 // back in when the list is rebuilt.
@@ -62,7 +63,7 @@ namespace EvvaRio.CustomControls
         protected override TypeForm OnGetFormEditByType()
         {
             // The edit form opened from this box is the LED on/off pattern form.
-            return TypeForm.FormLedOnOffPattern;
+            return TypeForm.LedOnOffPattern;
         }
 
         /// <summary>

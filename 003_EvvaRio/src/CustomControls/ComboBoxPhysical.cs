@@ -6,6 +6,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using ObvaRo.Interface;
 using ObvaRo.Data.Project;
+using Physical = ObvaRo.Data.Configuration.Physical;
+using General = ObvaRo.Data.Configuration.General;
 
 namespace EvvaRio.CustomControls
 {

@@ -45,9 +45,9 @@ namespace EvvaRio.CustomControls
             if (LicenseManager.UsageMode == LicenseUsageMode.Designtime || DesignMode)
                 return;
 
-            RaiseEventAdd(eContext.ModuleChanged);
-            RaiseEventAdd(eContext.VariableChanged);
-            RaiseEventAdd(eContext.VariableCodeOnBusListChanged);
+            RaiseEventAdd(eContext.Refresh_VariableCodeList);
+            RaiseEventAdd(eContext.Refresh_Module);
+            RaiseEventAdd(eContext.Refresh_VariableCodeOutgoingList);
         }
 
         /// <summary>
@@ -74,17 +74,17 @@ namespace EvvaRio.CustomControls
         protected override void OnRefreshElementStatus(object sender, Context context, object[] arg)
         {
             // Any variable change reloads the list, whatever module it belongs to.
-            if (context == eContext.VariableChanged)
+            if (context == eContext.Refresh_Module)
                 PopItems();
 
             // Only this control's own module triggers a reload, and the current selection is
             // passed so it can be kept.
-            if (context == eContext.ModuleChanged && ThisModule(arg))
+            if (context == eContext.Refresh_VariableCodeList && ThisModule(arg))
                 PopItems(SelectedItem as BaseData);
 
             // Bus variables are only listed in External mode, so other modes ignore changes to the
             // bus list.
-            if (context == eContext.VariableCodeOnBusListChanged  && TypeVariableList == eTypeVariableList.External)
+            if (context == eContext.Refresh_VariableCodeOutgoingList  && TypeVariableList == eTypeVariableList.External)
                 PopItems(SelectedItem as BaseData);
         }
         #endregion
@@ -114,7 +114,7 @@ namespace EvvaRio.CustomControls
                 // Ignore is the dialog's signal to go on creating a variable code; any other
                 // result creates nothing.
                 if (result == DialogResult.Ignore)
-                    return TypeForm.VariableCode;
+                    return TypeForm.Variables;
             }
             return TypeForm.None;
         }

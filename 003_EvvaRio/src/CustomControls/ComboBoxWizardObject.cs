@@ -25,7 +25,7 @@ namespace EvvaRio.CustomControls
 
             Global.Instance.RaiseEventAdd(
                 this,
-                (Context)eContext.Project_Load
+                (Context)eContext.Load_Prj
             );
         }
 

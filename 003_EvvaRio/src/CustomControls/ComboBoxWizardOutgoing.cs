@@ -8,6 +8,7 @@ using System.Windows.Forms;
 
 using ObvaRo.Enum;
 using ObvaRo.Interface;
+using ObvaRo.Data;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Data.Project;
 
@@ -31,19 +32,19 @@ namespace EvvaRio.CustomControls
             // them.
             if (LicenseManager.UsageMode == LicenseUsageMode.Designtime || this.DesignMode)
                 return;
-            this.RaiseEventAdd(Data.eContext.Image);
-            this.RaiseEventAdd(Data.eContext.Module);
+            this.RaiseEventAdd(RendaLia.Data.eContext.Refresh_WizardList);
+            this.RaiseEventAdd(RendaLia.Data.eContext.Refresh_Module);
         }
 
         protected override void OnRefreshElementStatus(object sender, Context context, object[] arg)
         {
             // A module change discards the selection, while an image change tries to keep the
             // current item.
-            if (context == Data.eContext.Module)
+            if (context == RendaLia.Data.eContext.Refresh_Module)
             {
                 this.PopItems(null);
             }
-            if (context == Data.eContext.Image)
+            if (context == RendaLia.Data.eContext.Refresh_WizardList)
             {
                 this.PopItems(this.SelectedItem as BaseData);
             }

@@ -291,9 +291,9 @@ namespace EvvaRio.CustomControls
             if (LicenseManager.UsageMode == LicenseUsageMode.Designtime || base.DesignMode)
                 return;
 
-            base.RaiseEventAdd(eContext.ModuleReset);
+            base.RaiseEventAdd(eContext.Module_Changed_Name);
             base.RaiseEventAdd(eContext.ModuleIdent);
-            base.RaiseEventAdd(eContextDataStorage.ProjectData);
+            base.RaiseEventAdd(eContextDataStorage.SettingManager_Refresh);
         }
 
         #endregion
@@ -334,7 +334,7 @@ namespace EvvaRio.CustomControls
             if (arg.Length == 0)
                 return;
 
-            if (context == eContext.ModuleReset)
+            if (context == eContext.Module_Changed_Name)
             {
                 Module module = arg[0] as Module;
                 // Reset events come for every module; only the one this panel shows is refreshed.
@@ -354,7 +354,7 @@ namespace EvvaRio.CustomControls
 				pgs.RefreshItem(GetKey(eRow.VersionFW));
                 pgs.RefreshItem(GetKey(eRow.VersionSetting));
             }
-            if (context == eContextDataStorage.ProjectData)
+            if (context == eContextDataStorage.SettingManager_Refresh)
             {
                 // Nothing to report before SetElement has bound a module.
                 if (this.Module == null)

@@ -157,9 +157,9 @@ namespace EvvaRio.CustomControls
             UpDateDriverCrtl();
             if (m_channel is IChannelOutput)
             {
-                RaiseEvent(FormEvents.ChannelOutputChanged, m_element);
+                RaiseEvent(FormEvents.Refresh_Module_Outputs, m_element);
             }
-            RaiseEvent(FormEvents.ChannelChanged, m_element, m_channel);
+            RaiseEvent(FormEvents.Module_Changed_Physicals, m_element, m_channel);
             RaiseEventSave();
         }
 
@@ -173,7 +173,7 @@ namespace EvvaRio.CustomControls
                 return;
             // Saves on every keystroke, with the text trimmed.
             m_channel.Desc = txtDescription.Text.Trim();
-            RaiseEvent(FormEvents.ChannelChanged, m_element, m_channel);
+            RaiseEvent(FormEvents.Module_Changed_Physicals, m_element, m_channel);
             RaiseEventSave();
         }
 

@@ -41,11 +41,11 @@ namespace EvvaRio.CustomControls
 
             // Subscribes to exactly the contexts that OnRefreshElement handles; a new context
             // needs both a registration here and a branch there.
-            RaiseEventAdd(eContext.CommandChanged);
-            RaiseEventAdd(eContext.ModuleChangedGlobal);
-            RaiseEventAdd(eContext.ModuleChannelChanged);
-            RaiseEventAdd(eContext.PhysicalOutputChanged);
-            RaiseEventAdd(eContext.GeneralOutputChanged);
+            RaiseEventAdd(eContext.Refresh_CommandList);
+            RaiseEventAdd(eContext.Module_Changed);
+            RaiseEventAdd(eContext.Module_Changed_Physicals);
+            RaiseEventAdd(eContext.Module_Changed_Physicals_Output_Pattern);
+            RaiseEventAdd(eContext.Module_Changed_General_Output_Pattern);
 
             treeView.MouseClick += TreeView_MouseClick;
         }
@@ -105,7 +105,7 @@ namespace EvvaRio.CustomControls
         protected override void OnRefreshElement(object sender, DataSourceChange.Data.Context context, object[] arg)
         {
             base.OnRefreshElement(sender, context, arg);
-            if (context == eContext.CommandChanged)
+            if (context == eContext.Refresh_CommandList)
             {
                 Module module = arg[0] as Module;
 
@@ -124,7 +124,7 @@ namespace EvvaRio.CustomControls
                     RefreshNode(node);
                 }
             }
-            if (context == eContext.ModuleChangedGlobal)
+            if (context == eContext.Module_Changed)
             {
                 Module module = arg[0] as Module;
 
@@ -134,7 +134,7 @@ namespace EvvaRio.CustomControls
                 Initialize_GUI();
             }
 
-            if (context == eContext.ModuleChannelChanged)
+            if (context == eContext.Module_Changed_Physicals)
             {
                 Module module = arg[0] as Module;
 
@@ -145,7 +145,7 @@ namespace EvvaRio.CustomControls
                 RefreshNode(node);
             }
 
-            if (context == eContext.PhysicalOutputChanged)
+            if (context == eContext.Module_Changed_Physicals_Output_Pattern)
             {
                 Module module = (arg[0] as PhysicalOutput).Parent as Module;
 
@@ -156,7 +156,7 @@ namespace EvvaRio.CustomControls
                 RefreshNode(node);
             }
 
-            if (context == eContext.GeneralOutputChanged)
+            if (context == eContext.Module_Changed_General_Output_Pattern)
             {
                 Module module = (arg[0] as GeneralOutput).Parent as Module;
 

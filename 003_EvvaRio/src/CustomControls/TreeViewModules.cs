@@ -46,14 +46,14 @@ namespace EvvaRio.CustomControls
             treeView.BorderStyle = BorderStyle.FixedSingle;
 
             // Add an event.
-            RaiseEventAdd(eContext.ModuleUserChanged);
-            RaiseEventAdd(eContext.ModuleOnlineUsedChanged);
+            RaiseEventAdd(eContext.Refresh_ModuleList_Offline);
+            RaiseEventAdd(eContext.Refresh_ModuleList_Online);
             RaiseEventAdd(eContext.ChangeUserType);
-            RaiseEventAdd(eContext.UsedSaveToFlash);
+            RaiseEventAdd(eContext.Download_Completed);
             RaiseEventAdd(eContext.BusConnected);
             RaiseEventAdd(eContext.BusDisconnected);
-            RaiseEventAdd(eContext.ChangeShowOneselft);
-            RaiseEventAdd(eContext.ResponeCode);
+            RaiseEventAdd(eContext.Module_ShowOneSelf_Status);
+            RaiseEventAdd(eContext.Communication_Error);
 
             // Spinner run
             m_waitingControl = new MetroProgressSpinner();
@@ -127,10 +127,10 @@ namespace EvvaRio.CustomControls
         protected override void OnSelectLanguage()
         {
             base.OnSelectLanguage();
-            startToolStripMenuItem.Text = Global.Instance.GetStringLanguage(ID_Label.START);
-            stopToolStripMenuItem.Text = Global.Instance.GetStringLanguage(ID_Label.STOP);
-            clearToolStripMenuItem.Text = Global.Instance.GetStringLanguage(ID_Label.CLEAR);
-            resetAllToolStripMenuItem.Text = Global.Instance.GetStringLanguage(ID_Label.RESET_ALL);
+            startToolStripMenuItem.Text = Global.Instance.GetStringLanguage(ID_Label.Start);
+            stopToolStripMenuItem.Text = Global.Instance.GetStringLanguage(ID_Label.Stop);
+            clearToolStripMenuItem.Text = Global.Instance.GetStringLanguage(ID_Label.Clear);
+            resetAllToolStripMenuItem.Text = Global.Instance.GetStringLanguage(ID_Label.Reset_All);
         }
 
         /// <summary>
@@ -143,19 +143,19 @@ namespace EvvaRio.CustomControls
         {
             base.OnRefreshElement(sender, context, arg);
 
-            if (context == eContext.ModuleUserChanged)
+            if (context == eContext.Refresh_ModuleList_Offline)
             {
                 // Sự kiện thay đổi dữ liệu.
                 InitializeModuleOffline();
             }
 
-            if (context == eContext.ModuleOnlineUsedChanged)
+            if (context == eContext.Refresh_ModuleList_Online)
             {
                 // Sự kiện thay đổi dữ liệu.
                 RefreshModuleOnline();
             }
 
-            if (context == eContext.UsedSaveToFlash)
+            if (context == eContext.Download_Completed)
             {
                 // Sự kiện thay đổi dữ liệu.
                 RefreshModuleOnline();
@@ -183,13 +183,13 @@ namespace EvvaRio.CustomControls
                 UpdateControlStatus();
             }
 
-            if (context == eContext.ResponeCode)
+            if (context == eContext.Communication_Error)
             {
                 // Sự kiện thay đổi dữ liệu.
                 Global.Instance.ShowMessageTaskWindows(StyleManager, context);
             }
 
-            if (context == eContext.ChangeShowOneselft)
+            if (context == eContext.Module_ShowOneSelf_Status)
             {
                 // Sự kiện thay đổi dữ liệu.
                 this.treeView.Invalidate();
@@ -258,11 +258,11 @@ namespace EvvaRio.CustomControls
             this.treeView.Nodes.Clear();
 
             // Khởi tạo Module Offline.
-            m_nodeOffLine = CreateNode(null, Global.Instance.DefineLabels.GetValue(ID_Label.DEVICE_OFFLINE), (int)eImage.Offline);
+            m_nodeOffLine = CreateNode(null, Global.Instance.DefineLabels.GetValue(ID_Label.Offline), (int)eImage.Offline);
             this.treeView.Nodes.Add(m_nodeOffLine);
 
             // Khởi tạo Module Online.
-            m_nodeOnLine = CreateNode(null, Global.Instance.DefineLabels.GetValue(ID_Label.DEVICE_ONLINE), (int)eImage.Online);
+            m_nodeOnLine = CreateNode(null, Global.Instance.DefineLabels.GetValue(ID_Label.Online), (int)eImage.Online);
             this.treeView.Nodes.Add(m_nodeOnLine);
 
             // Kết thúc cật nhật.

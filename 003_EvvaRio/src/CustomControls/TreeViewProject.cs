@@ -128,16 +128,16 @@ namespace EvvaRio.CustomControls
             BorderStyle = BorderStyle.FixedSingle;
 
             #region Insert wizard events
-            RaiseEventAdd(eContext.ProjectInitialize);
-            RaiseEventAdd(eContext.ModuleInitialize);
-            RaiseEventAdd(eContext.ModuleModify);
-            RaiseEventAdd(eContext.TopologyInitialize);
-            RaiseEventAdd(eContext.ModuleAlarmStatus);
-            RaiseEventAdd(eContext.ModuleConnectionStatus);
-            RaiseEventAdd(eContext.SimulationData);
-            RaiseEventAdd(eContext.WizardTemplateDelete);
-            RaiseEventAdd(eContext.WizardConnectionRefresh);
-            RaiseEventAdd(eContext.ModuleChannelVariables);
+            RaiseEventAdd(eContext.Load_Prj);
+            RaiseEventAdd(eContext.Module_Add);
+            RaiseEventAdd(eContext.Module_Changed);
+            RaiseEventAdd(eContext.Load);
+            RaiseEventAdd(eContext.Debug_AddChannel);
+            RaiseEventAdd(eContext.Debug_AddModule);
+            RaiseEventAdd(eContext.Debug_Refresh);
+            RaiseEventAdd(eContext.Refresh_WizardList);
+            RaiseEventAdd(eContext.Refresh_Modules_Connections);
+            RaiseEventAdd(eContext.Refresh_Connections);
             #endregion
 
             this.treeView.KeyDown
@@ -183,7 +183,7 @@ namespace EvvaRio.CustomControls
                 return;
             // Project initialization takes the global project before the null check, so the
             // contexts that follow need a loaded project.
-            if (context == eContext.ProjectInitialize)
+            if (context == eContext.Load_Prj)
             {
                 Project = Global.Instance.Project;
                 InitializeTreeView(Project.Places, true);
@@ -192,11 +192,11 @@ namespace EvvaRio.CustomControls
                 return;
 
             // Module, topology and project initialization rebuild the whole tree.
-            if (context == eContext.ModuleInitialize)
+            if (context == eContext.Module_Add)
             {
                 InitializeTreeView(Project.Places, true);
             }
-            if (context == eContext.ModuleModify)
+            if (context == eContext.Module_Changed)
             {
                 TreeNodeEx tag = GetNodeByTag(arg[0]);
                 if (tag != null)
@@ -204,15 +204,15 @@ namespace EvvaRio.CustomControls
                     RefreshNode(tag);
                 }
             }
-            if (context == eContext.WizardTemplateDelete)
+            if (context == eContext.Refresh_WizardList)
             {
                 treeView.Invalidate();
             }
-            if (context == eContext.TopologyInitialize)
+            if (context == eContext.Load)
             {
                 InitializeTreeView(Project.Places, true);
             }
-            if (context == eContext.WizardConnectionRefresh)
+            if (context == eContext.Refresh_Modules_Connections)
             {
                 // After a connection refresh the affected virtual object is scrolled into view: on
                 // its input channel when stimuli inputs are shown, on its output channel when
@@ -246,11 +246,11 @@ namespace EvvaRio.CustomControls
                     treeView.Invalidate();
                 }
             }
-            if (context == eContext.ModuleChannelVariables)
+            if (context == eContext.Refresh_Connections)
             {
                 treeView.Invalidate();
             }
-            if (context == eContext.ModuleAlarmStatus)
+            if (context == eContext.Debug_AddChannel)
             {
                 TreeNodeEx tag = GetNodeByTag(arg[0]);
                 if (tag != null)
@@ -260,7 +260,7 @@ namespace EvvaRio.CustomControls
                     RefreshNode(tag, true);
                 }
             }
-            if (context == eContext.ModuleConnectionStatus)
+            if (context == eContext.Debug_AddModule)
             {
                 TreeNodeEx tag = GetNodeByTag(arg[0]);
                 if (tag != null)
@@ -268,7 +268,7 @@ namespace EvvaRio.CustomControls
                     RefreshNode(tag, true);
                 }
             }
-            if (context == eContext.SimulationData)
+            if (context == eContext.Debug_Refresh)
             {
                 TreeNodeEx tag = GetNodeByTag(arg[0]);
                 if (tag != null)
@@ -1466,7 +1466,7 @@ namespace EvvaRio.CustomControls
                 // plan of a place is numbered 3 because two already exist.
                 item = new Place() { Desc = string.Format("{0} {1}", Global.Instance.DefineLabels.GetValue(ID_Label.Label_37), (Project.Places.Count + 1)) };
                 Project.Places.AddElement(item as Place, false);
-                RaiseEvent(eContext.Topology, TypeContext.Insert, item);
+                RaiseEvent(eContext.Refresh_Prj_Layout, TypeContext.Add, item);
             }
             else
             {
@@ -1476,7 +1476,7 @@ namespace EvvaRio.CustomControls
                     Place place = (Place)itemParent;
                     item = new Plan() { Desc = string.Format("{0} {1}", Global.Instance.DefineLabels.GetValue(ID_Label.Label_38), (place.Items.Count + 1)) };
                     place.Items.AddElement(item as Plan, false);
-                    RaiseEvent(eContext.Topology, TypeContext.Insert, itemParent, item);
+                    RaiseEvent(eContext.Refresh_Prj_Layout, TypeContext.Add, itemParent, item);
                 }
                 if (itemParent is Plan)
                 {
@@ -1490,14 +1490,14 @@ namespace EvvaRio.CustomControls
                         item = new Room() { Desc = info.GetDescription() };
                         (item as Room).Type = RoomsDefine.Parse(info.Type);
                         plan.Items.AddElement(item as Room, false);
-                        RaiseEvent(eContext.Topology, TypeContext.Insert, thisNode.Parent.Tag, itemParent, item);
+                        RaiseEvent(eContext.Refresh_Prj_Layout, TypeContext.Add, thisNode.Parent.Tag, itemParent, item);
                     }
                     else
                     {
                         Plan plan = (Plan)itemParent;
                         item = new Room() { Desc = Global.Instance.GetStringLanguage(ID_Label.Label_17) };
                         plan.Items.AddElement(item as Room, false);
-                        RaiseEvent(eContext.Topology, TypeContext.Insert, thisNode.Parent.Tag, itemParent, item);
+                        RaiseEvent(eContext.Refresh_Prj_Layout, TypeContext.Add, thisNode.Parent.Tag, itemParent, item);
                     }
                 }
                 if (itemParent is Room)
@@ -1540,21 +1540,21 @@ namespace EvvaRio.CustomControls
                 // from its parent list.
                 RefreshTemplateManager(item);
                 Project.Places.DeleteElement(item.ID);
-                RaiseEvent(eContext.Topology, TypeContext.Delete);
+                RaiseEvent(eContext.Refresh_Prj_Layout, TypeContext.Delete);
             }
             if (item is Plan)
             {
                 Place place = node.Parent.Tag as Place;
                 RefreshTemplateManager(item);
                 place.Items.DeleteElement(item.ID);
-                RaiseEvent(eContext.Topology, TypeContext.Delete);
+                RaiseEvent(eContext.Refresh_Prj_Layout, TypeContext.Delete);
             }
             if (item is Room)
             {
                 Plan plan = node.Parent.Tag as Plan;
                 RefreshTemplateManager(item);
                 plan.Items.DeleteElement(item.ID);
-                RaiseEvent(eContext.Topology, TypeContext.Delete);
+                RaiseEvent(eContext.Refresh_Prj_Layout, TypeContext.Delete);
             }
             if (item is Module)
             {
@@ -1564,7 +1564,7 @@ namespace EvvaRio.CustomControls
                 (item as Module).UnLinkIdent();
                 RefreshTemplateManager(item);
                 room.Items.DeleteElement(item.ID);
-                RaiseEvent(eContext.Topology, TypeContext.Delete);
+                RaiseEvent(eContext.Refresh_Prj_Layout, TypeContext.Delete);
             }
             node.Remove();
             RaiseEventSave();
@@ -1584,7 +1584,7 @@ namespace EvvaRio.CustomControls
             {
                 WizardManager.Remove(item as Module);
             }
-            RaiseEvent(eContext.DataBase);
+            RaiseEvent(eContext.Refresh_ModuleVirtualList);
         }
 
         private void renameToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1604,8 +1604,8 @@ namespace EvvaRio.CustomControls
             module.UnLinkIdent();
             module.CreateID();
             RaiseEventSave();
-            RaiseEvent(eContext.DataBase);
-            RaiseEventAsync(eContext.ModuleModify, module);
+            RaiseEvent(eContext.Refresh_ModuleVirtualList);
+            RaiseEventAsync(eContext.Module_Changed, module);
         }
 
         private void LinkedTo_Click(object sender, EventArgs e)
@@ -1619,8 +1619,8 @@ namespace EvvaRio.CustomControls
             module.CreateID();
             RaiseEventSave();
             // Refresh module wizard types
-            RaiseEvent(eContext.DataBase);
-            RaiseEventAsync(eContext.ModuleModify, module);
+            RaiseEvent(eContext.Refresh_ModuleVirtualList);
+            RaiseEventAsync(eContext.Module_Changed, module);
         }
 
         private void MoveTo_Click(object sender, EventArgs e)
@@ -1810,20 +1810,20 @@ namespace EvvaRio.CustomControls
 
                     if (item is Place)
                     {
-                        RaiseEvent(eContext.Topology, TypeContext.Update, item);
+                        RaiseEvent(eContext.Refresh_Prj_Layout, TypeContext.Edit, item);
                     }
                     if (item is Plan)
                     {
-                        RaiseEvent(eContext.Topology, TypeContext.Update, e.Node.Parent.Tag, item);
+                        RaiseEvent(eContext.Refresh_Prj_Layout, TypeContext.Edit, e.Node.Parent.Tag, item);
                     }
                     if (item is Room)
                     {
-                        RaiseEvent(eContext.Topology, TypeContext.Update, e.Node.Parent.Parent.Tag, e.Node.Parent.Tag, item);
+                        RaiseEvent(eContext.Refresh_Prj_Layout, TypeContext.Edit, e.Node.Parent.Parent.Tag, e.Node.Parent.Tag, item);
                     }
                     if (item is Module)
                     {
-                        RaiseEvent(eContext.DataBase);
-                        RaiseEvent(eContext.ModuleModify, item);
+                        RaiseEvent(eContext.Refresh_ModuleVirtualList);
+                        RaiseEvent(eContext.Module_Changed, item);
                     }
                 }
             }
@@ -1862,7 +1862,7 @@ namespace EvvaRio.CustomControls
             if (Global.Instance.DevelopmentType == eGlobalType.Reduced)
                 return;
             if (node.Tag is Module)
-                RaiseEvent(eContext.ModuleShowOne, node.Tag as Module);
+                RaiseEvent(eContext.Show_Form, node.Tag as Module);
         }
 
         private void tvRoot_AfterExpand(object sender, TreeViewEventArgs e)
@@ -2125,7 +2125,7 @@ namespace EvvaRio.CustomControls
             {
                 nodeDrag.TreeView.Invalidate();
                 nodeOver.TreeView.Invalidate();
-                RaiseEvent(eContext.AssignLists);
+                RaiseEvent(eContext.Refresh_Connections);
                 RaiseEventSave();
             }
             ResetNodeEdit();
@@ -2172,7 +2172,7 @@ namespace EvvaRio.CustomControls
                 IdentTable t = (IdentTable)nodeDrag.Tag;
                 module.Desc = Project.Modules.GetName(t.Owner.Desc, null, t.Code.ToText(), true);
                 module.SetIdent(t);
-                RaiseEvent(eContext.DataBase);
+                RaiseEvent(eContext.Refresh_ModuleVirtualList);
                 dragExternal = true;
             }
             if (!dragExternal)

@@ -114,8 +114,8 @@ namespace EvvaRio.CustomControls.GridView
             // In the designer, the constructor and OnLoad return before any project event is
             // subscribed or any data loaded.
             if (LicenseManager.UsageMode == LicenseUsageMode.Designtime || DesignMode) return;
-            RaiseEventAdd(eContext.CreateProject);
-            RaiseEventAdd(eContext.SelectElementInTreeLocal);
+            RaiseEventAdd(eContext.Load_Prj);
+            RaiseEventAdd(eContext.Select_Connections);
         }
 
         protected override void OnLoad(EventArgs e)
@@ -324,8 +324,8 @@ namespace EvvaRio.CustomControls.GridView
         {
             base.OnSelectLanguage();
 
-            unlinkToolStripMenuItem.Text = Global.Instance.DefineLabels.GetValue(ID_Label._unlink);
-            actionsToolStripMenuItem.Text = Global.Instance.DefineLabels.GetValue(ID_Label.actions);
+            unlinkToolStripMenuItem.Text = Global.Instance.DefineLabels.GetValue(ID_Label.Unlink);
+            actionsToolStripMenuItem.Text = Global.Instance.DefineLabels.GetValue(ID_Label.Actions);
         }
 
         public event EventHandler SelectionChanged;
@@ -341,7 +341,7 @@ namespace EvvaRio.CustomControls.GridView
 
             // A new project reloads the grid. The data source is taken from
             // Global.Instance.Project each time.
-            if (context == eContext.CreateProject) Initialize();
+            if (context == eContext.Load_Prj) Initialize();
         }
 
         #endregion
@@ -483,7 +483,7 @@ namespace EvvaRio.CustomControls.GridView
 
             // Raised with null when no row or a row without a Connection is selected, so listeners
             // must accept a null connection.
-            RaiseEventAsync(eContext.ShowProperty, connection);
+            RaiseEventAsync(eContext.Selected_Connections, connection);
             OnSelectionChanged(connection);
         }
 
@@ -532,7 +532,7 @@ namespace EvvaRio.CustomControls.GridView
                 // from the wizard manager, which also reapplies the saved sort.
                 WizardManager.Connections.Remove(connection);
 
-                RaiseEventAsync(eContext.RemoveElementFromTree, connection);
+                RaiseEventAsync(eContext.Refresh_Modules_Connections, connection);
                 RaiseEventSave();
                 Initialize();
             }
