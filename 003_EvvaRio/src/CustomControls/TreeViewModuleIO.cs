@@ -15,6 +15,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using ObvaRo.Data;
+using Module = ObvaRo.Data.Project.Module;
+using Physical = ObvaRo.Data.Project.Physical;
 
 namespace EvvaRio.CustomControls
 {
@@ -96,7 +99,7 @@ namespace EvvaRio.CustomControls
         {
             base.OnSelectLanguage();
 
-            deleteToolStripMenuItem.Text = Global.Instance.DefineLabels.GetValue(ID_Label.LBL_51);
+            deleteToolStripMenuItem.Text = Global.Instance.DefineLabels.GetValue(ID_Label.Delete);
         }
 
         /// <summary>
@@ -268,7 +271,7 @@ namespace EvvaRio.CustomControls
                 // module without general outputs has no such group.
                 if (Element.Owner.Input.HasItems())
                 {
-                    TreeNode nodeInputs = CreateNode(Global.Instance.DefineLabels.GetValue(ID_Label.LBL_23), Resources.inputs, Element.Inputs);
+                    TreeNode nodeInputs = CreateNode(Global.Instance.DefineLabels.GetValue(ID_Label.TREENODE_INPUTS), Resources.inputs, Element.Inputs);
                     treeView.Nodes.Add(nodeInputs);
 
                     foreach (PhysicalInput item in Element.Inputs)
@@ -281,7 +284,7 @@ namespace EvvaRio.CustomControls
                 // Create Outputs
                 if (Element.Owner.Output.HasItems())
                 {
-                    TreeNode nodeOutputs = CreateNode(Global.Instance.DefineLabels.GetValue(ID_Label.LBL_25), Resources.outputs, Element.Outputs);
+                    TreeNode nodeOutputs = CreateNode(Global.Instance.DefineLabels.GetValue(ID_Label.TREENODE_OUTPUTS), Resources.outputs, Element.Outputs);
                     treeView.Nodes.Add(nodeOutputs);
 
                     foreach (PhysicalOutput item in Element.Outputs)
@@ -294,7 +297,7 @@ namespace EvvaRio.CustomControls
                 // Create Output General
                 if (Element.Owner.OutputGeneral.HasItems())
                 {
-                    TreeNode nodeOutputGenerals = CreateNode(Global.Instance.DefineLabels.GetValue(ID_Label.LBL_27), Resources.generalOutputItem1, Element.OutputsGeneral);
+                    TreeNode nodeOutputGenerals = CreateNode(Global.Instance.DefineLabels.GetValue(ID_Label.TREENODE_GENERAL_OUTPUTS), Resources.generalOutputItem1, Element.OutputsGeneral);
                     treeView.Nodes.Add(nodeOutputGenerals);
 
                     foreach (GeneralOutput item in Element.OutputsGeneral)
@@ -489,7 +492,7 @@ namespace EvvaRio.CustomControls
         /// </summary>
         private void CreateCommands(Commands commandList, ref List<TreeNode> list)
         {
-            TreeNode nodeCommands = CreateNode(Global.Instance.GetStringLanguage(ID_Label.LBL_69), Resources.List_48, commandList);
+            TreeNode nodeCommands = CreateNode(Global.Instance.GetStringLanguage(ID_Label.Commands), Resources.List_48, commandList);
             // Registers the group node with an empty rectangle.
             m_treeNodeCollection.Add(nodeCommands, new RectangleF());
 
@@ -522,7 +525,7 @@ namespace EvvaRio.CustomControls
         /// </summary>
         private void CreatePatterns(BaseDataList patternList, ref List<TreeNode> list)
         {
-            TreeNode nodeCommands = CreateNode(Global.Instance.GetStringLanguage(ID_Label.LBL_70), Resources.List_48, patternList);
+            TreeNode nodeCommands = CreateNode(Global.Instance.GetStringLanguage(ID_Label.Patterns), Resources.List_48, patternList);
             m_treeNodeCollection.Add(nodeCommands, new RectangleF());
 
             nodeCommands.ContextMenuStrip = null;

@@ -15,6 +15,7 @@ using ObvaRo.Data.Base_Class;
 using ObvaRo.Data.Configuration;
 using ObvaRo.Data;
 using ObvaRo.Data.Project;
+using Module = ObvaRo.Data.Configuration.Module;
 
 namespace EvvaRio.CustomControls
 {

@@ -7,6 +7,11 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Windows.Forms.Ex;
 using static System.Windows.Forms.Ex.TreeViewEx;
+using DrawTreeNodeEventArgs = System.Windows.Forms.Ex.TreeViewEx.DrawTreeNodeEventArgs;
+using DrawTreeNodeEventHandler = System.Windows.Forms.Ex.TreeViewEx.DrawTreeNodeEventHandler;
+using NodeLabelEditEventArgs = System.Windows.Forms.Ex.TreeViewEx.NodeLabelEditEventArgs;
+using TreeNodeMouseClickEventArgs = System.Windows.Forms.Ex.TreeViewEx.TreeNodeMouseClickEventArgs;
+using TreeViewEventArgs = System.Windows.Forms.Ex.TreeViewEx.TreeViewEventArgs;
 using Priletix.Controls;
 using EvvaRio.Forms;
 using EvvaRio.Tools;
@@ -29,6 +34,9 @@ using DataSourceChange.Data;
 using RendaLia.Data;
 using RendaLia.Enum;
 using Module = ObvaRo.Data.Project.Module;
+using Physical = ObvaRo.Data.Project.Physical;
+using Control = System.Windows.Forms.Control;
+using ID_Label = RendaLia.ID_Label;
 
 namespace EvvaRio.CustomControls
 {
@@ -153,17 +161,17 @@ namespace EvvaRio.CustomControls
         {
             base.OnSelectLanguage();
 
-            addToolStripMenuItem.Text = Global.Instance.GetStringLanguage(ID_Label.Label_45);
-            imageToolStripMenuItem.Text = Global.Instance.GetStringLanguage(ID_Label.Label_66);
-            deleteToolStripMenuItem.Text = Global.Instance.GetStringLanguage(ID_Label.Label_48);
-            moveToolStripMenuItem.Text = Global.Instance.GetStringLanguage(ID_Label.Label_41);
-            renameToolStripMenuItem.Text = Global.Instance.GetStringLanguage(ID_Label.Label_67);
-            linkToolStripMenuItem.Text = Global.Instance.GetStringLanguage(ID_Label.Label_49);
-            unlinkToolStripMenuItem.Text = Global.Instance.GetStringLanguage(ID_Label.Label_50);
-            propertyToolStripMenuItem.Text = Global.Instance.GetStringLanguage(ID_Label.Label_51);
-            showOneSelfToolStripMenuItem.Text = Global.Instance.GetStringLanguage(ID_Label.DialogShowOneSelf_WindowForm);
-            deleteTemplateToolStripMenuItem.Text = Global.Instance.GetStringLanguage(ID_Label.Label_48);
-            renametoolStripMenuItem1.Text = Global.Instance.GetStringLanguage(ID_Label.Label_67);
+            addToolStripMenuItem.Text = Global.Instance.GetStringLanguage(ID_Label.Add);
+            imageToolStripMenuItem.Text = Global.Instance.GetStringLanguage(ID_Label.Image);
+            deleteToolStripMenuItem.Text = Global.Instance.GetStringLanguage(ID_Label.Delete);
+            moveToolStripMenuItem.Text = Global.Instance.GetStringLanguage(ID_Label.Move);
+            renameToolStripMenuItem.Text = Global.Instance.GetStringLanguage(ID_Label.Rename);
+            linkToolStripMenuItem.Text = Global.Instance.GetStringLanguage(ID_Label.LinkTo);
+            unlinkToolStripMenuItem.Text = Global.Instance.GetStringLanguage(ID_Label.Unlink);
+            propertyToolStripMenuItem.Text = Global.Instance.GetStringLanguage(ID_Label.Property);
+            showOneSelfToolStripMenuItem.Text = Global.Instance.GetStringLanguage(ID_Label.ShowOneself);
+            deleteTemplateToolStripMenuItem.Text = Global.Instance.GetStringLanguage(ID_Label.Delete);
+            renametoolStripMenuItem1.Text = Global.Instance.GetStringLanguage(ID_Label.Rename);
         }
 
         private bool FilterUseNode(eFilterNode node)
@@ -662,7 +670,7 @@ namespace EvvaRio.CustomControls
                                     // Create object virtual
                                     ObjectVirtual ov = WizardManager.GetObjectVirtual(cLogicFunction);
                                     if (FilterUseNode(eFilterNode.Module_Info_Stimuli_Input) &&
-                                        !Global.Instance.WizardSettings.Relationships.ContainsCode(ov.Info.Code, ePhysical.LogicFunction))
+                                        !Global.Instance.WizardSettings.Relationships.ContainsCode(ov.Info.Code, ePhysical.LogicalFunction))
                                         continue;
                                     if (listJoinObject.Contains(ov))
                                         continue;
@@ -683,7 +691,7 @@ namespace EvvaRio.CustomControls
                     // which in practice means whenever the list has items.
                     if( item.Inputs.AtLeastSet () || item.Inputs.Count != 0 )
                     {
-                        TreeNodeEx inputs = CreateNode(Global.Instance.DefineLabels.GetValue(ID_Label.DialogTopologyFormChannel1), 
+                        TreeNodeEx inputs = CreateNode(Global.Instance.DefineLabels.GetValue(ID_Label.TREENODE_INPUTS), 
                             EvvaRio.Properties.Resources.inputs, item.Inputs);
                         moduleNode.Nodes.Add(inputs,false);
                         // Inputs
@@ -713,7 +721,7 @@ namespace EvvaRio.CustomControls
                 {
                     if (item.Outputs.AtLeastSet() || item.Outputs.Count != 0)
                     {
-                        TreeNodeEx outputs = CreateNode(Global.Instance.DefineLabels.GetValue(ID_Label.DialogTopologyFormChannel2),
+                        TreeNodeEx outputs = CreateNode(Global.Instance.DefineLabels.GetValue(ID_Label.TREENODE_OUTPUTS),
                             EvvaRio.Properties.Resources.outputs, item.Outputs);
                         moduleNode.Nodes.Add(outputs,false);
                         // Outputs
@@ -742,7 +750,7 @@ namespace EvvaRio.CustomControls
                         // report at least one set item.
                         if (Global.Instance.WizardLibrary.AtLeastSet(item.OutputsGeneral))
                         {
-                            TreeNodeEx outputs = CreateNode(Global.Instance.DefineLabels.GetValue(ID_Label.DialogTopologyFormChannel3),
+                            TreeNodeEx outputs = CreateNode(Global.Instance.DefineLabels.GetValue(ID_Label.TREENODE_GENERAL_OUTPUTS),
                                 EvvaRio.Properties.Resources.generalOutputItem1, item.OutputsGeneral);
                             moduleNode.Nodes.Add(outputs, false);
                             // Outputs
@@ -1009,13 +1017,13 @@ namespace EvvaRio.CustomControls
             {
                 string countText = ( node.Tag as IChannels ).ToStringUsedTot();
                 if (node.Tag is PhysicalInputs)
-                    text = Global.Instance.DefineLabels.GetValue(ID_Label.DialogTopologyFormChannel1);
+                    text = Global.Instance.DefineLabels.GetValue(ID_Label.TREENODE_INPUTS);
                 if (node.Tag is PhysicalOutputs)
-                    text = Global.Instance.DefineLabels.GetValue(ID_Label.DialogTopologyFormChannel2);
+                    text = Global.Instance.DefineLabels.GetValue(ID_Label.TREENODE_OUTPUTS);
                 if (node.Tag is GeneralOutputs)
-                    text = Global.Instance.DefineLabels.GetValue(ID_Label.DialogTopologyFormChannel3);
+                    text = Global.Instance.DefineLabels.GetValue(ID_Label.TREENODE_GENERAL_OUTPUTS);
                 if (node.Tag is LogicFunctions)
-                    text = Global.Instance.DefineLabels.GetValue(ID_Label.DialogTopologyFormChannel4);
+                    text = Global.Instance.DefineLabels.GetValue(ID_Label.TREENODE_LOGIC_FUNCTIONS);
                 text = string.Format("{0} ({1})", text, countText );
             }
             node.Text = text;
@@ -1364,7 +1372,7 @@ namespace EvvaRio.CustomControls
             List<ToolStripMenuItem> list = new List<ToolStripMenuItem>();
             foreach (InfoData item in listInfo.Items)
             {
-                if (item.Type != eRoomsDefine.Room.ToString())
+                if (item.Type != eRoomsDefine.New_Room.ToString())
                 {
                     ToolStripMenuItem m = new ToolStripMenuItem();
                     m.Text = string.Empty;
@@ -1464,7 +1472,7 @@ namespace EvvaRio.CustomControls
             {
                 // New places, plans and rooms get a default numbered label; for example the third
                 // plan of a place is numbered 3 because two already exist.
-                item = new Place() { Desc = string.Format("{0} {1}", Global.Instance.DefineLabels.GetValue(ID_Label.Label_37), (Project.Places.Count + 1)) };
+                item = new Place() { Desc = string.Format("{0} {1}", Global.Instance.DefineLabels.GetValue(ID_Label.NEW_PLACE), (Project.Places.Count + 1)) };
                 Project.Places.AddElement(item as Place, false);
                 RaiseEvent(eContext.Refresh_Prj_Layout, TypeContext.Add, item);
             }
@@ -1474,7 +1482,7 @@ namespace EvvaRio.CustomControls
                 if (itemParent is Place)
                 {
                     Place place = (Place)itemParent;
-                    item = new Plan() { Desc = string.Format("{0} {1}", Global.Instance.DefineLabels.GetValue(ID_Label.Label_38), (place.Items.Count + 1)) };
+                    item = new Plan() { Desc = string.Format("{0} {1}", Global.Instance.DefineLabels.GetValue(ID_Label.NEW_PLAN), (place.Items.Count + 1)) };
                     place.Items.AddElement(item as Plan, false);
                     RaiseEvent(eContext.Refresh_Prj_Layout, TypeContext.Add, itemParent, item);
                 }
@@ -1495,7 +1503,7 @@ namespace EvvaRio.CustomControls
                     else
                     {
                         Plan plan = (Plan)itemParent;
-                        item = new Room() { Desc = Global.Instance.GetStringLanguage(ID_Label.Label_17) };
+                        item = new Room() { Desc = Global.Instance.GetStringLanguage(ID_Label.NEW_ROOM) };
                         plan.Items.AddElement(item as Room, false);
                         RaiseEvent(eContext.Refresh_Prj_Layout, TypeContext.Add, thisNode.Parent.Tag, itemParent, item);
                     }
@@ -1667,7 +1675,7 @@ namespace EvvaRio.CustomControls
         private void cmsChannel_Opening(object sender, CancelEventArgs e)
         {
             // In the reduced edition the channel menu never opens.
-            if (Global.Instance.DevelopmentType == eGlobalType.Reduced)
+            if (Global.Instance.DevelopmentType == eGlobalType.Development_Wizard)
             {
                 e.Cancel = true;
                 return;
@@ -1716,7 +1724,7 @@ namespace EvvaRio.CustomControls
                 // If the object has connections the user must confirm first, because updating to
                 // the latest version can affect them.
                 if (WizardManager.HaveConnection(ov))
-                    if (Global.Instance.ShowMessage(RendaLia.ID_Message.Message_38, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, ParentForm) == System.Windows.Forms.DialogResult.No)
+                    if (Global.Instance.ShowMessage(RendaLia.ID_Message.MSG_UPDATE_DELETE_ALL_CONNECTIONS, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, ParentForm) == System.Windows.Forms.DialogResult.No)
                         return;
                 // Find last version
                 ObjectVirtual ovNew = Global.Instance.WizardLibrary.ObjectList.GetLastVersion(ov);
@@ -1789,7 +1797,7 @@ namespace EvvaRio.CustomControls
                 BaseData item = e.Node.Tag as BaseData;
                 // An empty or blank name puts the stored description back and cancels the edit, so
                 // the stored name never becomes blank.
-                if (nameNew.IsEmpty_Relaxed())
+                if (string.IsNullOrWhiteSpace(nameNew))
                 {
                     e.Node.Text = item.Desc;
                     e.CancelEdit = true;
@@ -1859,7 +1867,7 @@ namespace EvvaRio.CustomControls
                 return;
             if (e.Button != MouseButtons.Left)
                 return;
-            if (Global.Instance.DevelopmentType == eGlobalType.Reduced)
+            if (Global.Instance.DevelopmentType == eGlobalType.Development_Wizard)
                 return;
             if (node.Tag is Module)
                 RaiseEvent(eContext.Show_Form, node.Tag as Module);
@@ -2110,7 +2118,7 @@ namespace EvvaRio.CustomControls
             // opens.
             if (WizardManager.AreRecursiveConnection(ovTag, ovOther))
             {
-                MyMessageBox.Show(this, Global.Instance.DefineMessages.GetValue(RendaLia.ID_Message.Message_54),
+                MyMessageBox.Show(this, Global.Instance.DefineMessages.GetValue(RendaLia.ID_Message.MSG_RECURSIVE_CONNECTION),
                     Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
