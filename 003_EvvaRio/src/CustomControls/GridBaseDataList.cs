@@ -8,6 +8,7 @@ using ObvaRo.Data.Base_Class;
 using EvvaRio.Tools;
 using MetroFramework.Controls;
 using ObvaRo.Delegate; 
+using ObvaRo.Interface;
 
 namespace EvvaRio.CustomControls
 {

@@ -15,6 +15,7 @@ using MetroFramework.Controls;
 using EvvaRio.Properties;
 
 using EvvaRio.CustomControls.PropertyGrid;
+using ID_Label = RendaLia.ID_Label;
 
 namespace EvvaRio.CustomControls
 {
@@ -320,9 +321,9 @@ namespace EvvaRio.CustomControls
         {
             base.OnLoad(e);
             tTip.StyleManager = StyleManager;
-            tTip.SetToolTip(btReset, Global.Instance.GetStringLanguage(ID_Label.ID73));
-            tTip.SetToolTip(btShowOneself, Global.Instance.GetStringLanguage(ID_Label.ID72));
-            tTip.SetToolTip(btClearMemory, Global.Instance.GetStringLanguage(ID_Label.ID74));
+            tTip.SetToolTip(btReset, Global.Instance.GetStringLanguage(ID_Label.Reset));
+            tTip.SetToolTip(btShowOneself, Global.Instance.GetStringLanguage(ID_Label.ShowOneself));
+            tTip.SetToolTip(btClearMemory, Global.Instance.GetStringLanguage(ID_Label.Clear_Settings));
         }
 
         protected override void OnRefreshElement(object sender, Context context, params object[] arg)
@@ -448,9 +449,9 @@ namespace EvvaRio.CustomControls
                 if (this.Module.Ident.WasDetected())
                 {
                     if (Global.Instance.SettingManager.Contains(this.Module.ID, true))
-                        text = Global.Instance.DefineLabels.GetValue(ID_Label.ID79);
+                        text = Global.Instance.DefineLabels.GetValue(ID_Label.ReadyToDownload);
                     else
-                        text = Global.Instance.DefineLabels.GetValue(ID_Label.ID80);
+                        text = Global.Instance.DefineLabels.GetValue(ID_Label.ToBuild);
                 }
 
             return text;
@@ -469,19 +470,19 @@ namespace EvvaRio.CustomControls
         {
             m_items.Clear();
             m_keys.Clear();
-            m_keys.Add(eRow.Name, Global.Instance.DefineLabels.GetValue(ID_Label.ID53));
+            m_keys.Add(eRow.Name, Global.Instance.DefineLabels.GetValue(ID_Label.Name));
             SetValue(eRow.Name, string.Empty);
-            m_keys.Add(eRow.Type, Global.Instance.DefineLabels.GetValue(ID_Label.ID54));
+            m_keys.Add(eRow.Type, Global.Instance.DefineLabels.GetValue(ID_Label.Type));
             SetValue(eRow.Type, string.Empty);
-            m_keys.Add(eRow.SerialNumber, Global.Instance.DefineLabels.GetValue(ID_Label.ID55));
+            m_keys.Add(eRow.SerialNumber, Global.Instance.DefineLabels.GetValue(ID_Label.SerialNumber));
             SetValue(eRow.SerialNumber, string.Empty);
-            m_keys.Add(eRow.VersionFW, Global.Instance.DefineLabels.GetValue(ID_Label.ID56));
+            m_keys.Add(eRow.VersionFW, Global.Instance.DefineLabels.GetValue(ID_Label.VersionFW));
             SetValue(eRow.VersionFW, string.Empty);
-            m_keys.Add(eRow.VersionSetting, Global.Instance.DefineLabels.GetValue(ID_Label.ID57));
+            m_keys.Add(eRow.VersionSetting, Global.Instance.DefineLabels.GetValue(ID_Label.VersionSetting));
             SetValue(eRow.VersionSetting, string.Empty);
             if (showStatus)
             {
-                m_keys.Add(eRow.Status, Global.Instance.DefineLabels.GetValue(ID_Label.ID78));
+                m_keys.Add(eRow.Status, Global.Instance.DefineLabels.GetValue(ID_Label.Status));
                 SetValue(eRow.Status, string.Empty);
             }
             pgs.SelectedObject = m_items;

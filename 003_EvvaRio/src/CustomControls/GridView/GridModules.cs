@@ -38,11 +38,11 @@ namespace EvvaRio.CustomControls.GridView
         {
             base.OnSelectLanguage();
 
-            CH_Name.HeaderText = Global.Instance.DefineLabels.GetValue(ID_Label.NAME);
+            CH_Name.HeaderText = Global.Instance.DefineLabels.GetValue(ID_Label.Name);
             CH_Type.HeaderText = Global.Instance.DefineLabels.GetValue(ID_Label.Type);
-            CH_SN.HeaderText = Global.Instance.DefineLabels.GetValue(ID_Label.SN);
-            CH_Vers_Firmware.HeaderText = Global.Instance.DefineLabels.GetValue(ID_Label.Firmware);
-            CH_Vers_Setting.HeaderText = Global.Instance.DefineLabels.GetValue(ID_Label.Setting);
+            CH_SN.HeaderText = Global.Instance.DefineLabels.GetValue(ID_Label.SerialNumber);
+            CH_Vers_Firmware.HeaderText = Global.Instance.DefineLabels.GetValue(ID_Label.VersionFW);
+            CH_Vers_Setting.HeaderText = Global.Instance.DefineLabels.GetValue(ID_Label.VersionSetting);
             CH_Status.HeaderText = Global.Instance.DefineLabels.GetValue(ID_Label.Status);
         }
 
@@ -64,9 +64,9 @@ namespace EvvaRio.CustomControls.GridView
             if (LicenseManager.UsageMode == LicenseUsageMode.Designtime || DesignMode)
                 return;
 
-            RaiseEventAdd(eContextDataStorage.ADD_MODULE);
-            RaiseEventAdd(eContextDataStorage.UPDATING_MODULE);
-            RaiseEventAdd(eContextDataStorage.UPDATE_MODULE);
+            RaiseEventAdd(eContextDataStorage.SettingManager_Refresh);
+            RaiseEventAdd(eContextDataStorage.ProgressBar_Show);
+            RaiseEventAdd(eContextDataStorage.ProgressBar_Increase);
 
             CH_Progress.ProgressBarColor = Global.Instance.GetColorStyle();
             CH_Progress.Visible = false;
@@ -88,7 +88,7 @@ namespace EvvaRio.CustomControls.GridView
         {
             base.OnRefreshElement(sender, context, arg);
 
-            if (context == eContextDataStorage.ADD_MODULE)
+            if (context == eContextDataStorage.SettingManager_Refresh)
             {
                 // With no argument every row is rebuilt. Otherwise arg[0] picks one row, given as
                 // a row, a module or a module ID.
@@ -97,14 +97,14 @@ namespace EvvaRio.CustomControls.GridView
                 else
                     RefreshRow(arg[0]);
             }
-            else if (context == eContextDataStorage.UPDATING_MODULE)
+            else if (context == eContextDataStorage.ProgressBar_Show)
             {
                 Module module = sender as Module;
                 int total = (int)arg[0];
                 bool visibility = (bool)arg[1];
 
                 // Entries are keyed by module ID and reset to the new total and start value on
-                // each UPDATING_MODULE event.
+                // each ProgressBar_Show event.
                 if (m_progressModulesTot.ContainsKey(module.ID) == false)
                     m_progressModulesTot.Add(module.ID, 0);
                 if (m_progressModulesValue.ContainsKey(module.ID) == false)
@@ -115,7 +115,7 @@ namespace EvvaRio.CustomControls.GridView
                 // later steps only push its percentage to the 100 clamp.
                 m_progressModulesValue[module.ID] = Global.Instance.SettingManager.Contains(module.ID, true) ? 100 : 0;
 
-                // Every UPDATING_MODULE event updates the totals above, but the columns are
+                // Every ProgressBar_Show event updates the totals above, but the columns are
                 // swapped only when the requested visibility differs from the current one.
                 if (CH_Progress.Visible == visibility)  //Only execute one time.
                     return;
@@ -132,10 +132,10 @@ namespace EvvaRio.CustomControls.GridView
                 if (visibility == false)
                     RefreshRows();
             }
-            else if (context == eContextDataStorage.UPDATE_MODULE)
+            else if (context == eContextDataStorage.ProgressBar_Increase)
             {
                 Module module = sender as Module;
-                // Each UPDATE_MODULE event counts as one step toward the total stored for this
+                // Each ProgressBar_Increase event counts as one step toward the total stored for this
                 // module.
                 m_progressModulesValue[module.ID]++;
                 int value = m_progressModulesValue[module.ID];
@@ -336,20 +336,20 @@ namespace EvvaRio.CustomControls.GridView
         }
 
         /// <summary>
-        /// The text rule is this: detected and held by SettingManager gives MasterError, not held
-        /// gives Changed or NoChange depending on configuration, and anything else gives "---".
+        /// The text rule is this: detected and held by SettingManager gives ReadyToDownload, not held
+        /// gives ToBuild or Empty depending on configuration, and anything else gives "---".
         /// GetStatusImage follows the same branches.
         /// </summary>
         private string GetStatusText(Module module)
         {
             if (module != null && module.Ident.WasDetected() && Global.Instance.SettingManager.Contains(module.ID, true))
-                return Global.Instance.GetStringLanguage(ID_Label.MasterError);
+                return Global.Instance.GetStringLanguage(ID_Label.ReadyToDownload);
             else if (Global.Instance.SettingManager.Contains(module.ID, true) == false)
             {
                 if (module.IsConfigured(true))
-                    return Global.Instance.DefineLabels.GetValue(ID_Label.Changed);
+                    return Global.Instance.DefineLabels.GetValue(ID_Label.ToBuild);
                 else
-                    return Global.Instance.GetStringLanguage(ObvaRo.Enum.ID_Label.NoChange);
+                    return Global.Instance.GetStringLanguage(ObvaRo.Enum.ID_Label.Empty);
             }
             else
                 return "---";
