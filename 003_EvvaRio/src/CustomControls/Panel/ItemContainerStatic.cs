@@ -70,26 +70,23 @@ namespace EvvaRio.CustomControls.Panel
             }
             switch (itemGUI.Data.Type)
             {
-                case eTypeObject.RGBLightGUI: return (Color)itemGUI.GetValue(eValue.Color, Color.White);
-                case eTypeObject.DimmerGUI: return string.Format("{0}%", itemGUI.GetValue(eValue.Level, 0));
-                case eTypeObject.ClimatizationGUI: return string.Format("{0}%", itemGUI.GetValue(eValue.Percentage, 0));
-                case eTypeObject.ActuatorGUI:
-                case eTypeObject.SoundGUI:
-                case eTypeObject.MoodGUI:
-                case eTypeObject.BlindGUI:
-                case eTypeObject.CurtainGUI:
-                case eTypeObject.AwningGUI:
-                case eTypeObject.SocketGUI:
-                case eTypeObject.LauncherGUI:
-                case eTypeObject.GateGUI:
-                case eTypeObject.DoorGUI:
-                case eTypeObject.SwitchGUI:
-                case eTypeObject.AlarmGUI:
-                case eTypeObject.CameraGUI: return (bool)itemGUI.GetValue(eValue.Status, false);
-                case eTypeObject.GroupGUI: return "Unlock";
+                case eTypeObject.Light_RGB: return (Color)itemGUI.GetValue(eValue.rgb, Color.White);
+                case eTypeObject.Light_Dimmer: return string.Format("{0}%", itemGUI.GetValue(eValue.intensity, 0));
+                case eTypeObject.Shade: return string.Format("{0}%", itemGUI.GetValue(eValue.percentuage, 0));
+                case eTypeObject.Light_OnOff:
+                case eTypeObject.Motor_Fan:
+                case eTypeObject.Boiler:
+                case eTypeObject.Oven:
+                case eTypeObject.Irrigation:
+                case eTypeObject.Fan:
+                case eTypeObject.Power_Plug:
+                case eTypeObject.AcusticSiren:
+                case eTypeObject.Virtual_Load:
+                case eTypeObject.Alarm: return (bool)itemGUI.GetValue(eValue.status, false);
+                case eTypeObject.Lock: return "Unlock";
                 // Time is stored in milliseconds and shown in seconds, so 2500 shows as "2 sec."
                 // (whole-second rounding via Convert.ToInt32).
-                case eTypeObject.DelayGUI: return string.Format("{0} sec.", ConvertIn(itemGUI.GetValue(eValue.Time, 0)));
+                case eTypeObject.Timer: return string.Format("{0} sec.", ConvertIn(itemGUI.GetValue(eValue.delay, 0)));
                 default: return null;
             }
 
@@ -140,38 +137,35 @@ namespace EvvaRio.CustomControls.Panel
             System.Windows.Forms.Control control = null;
             switch (itemGUI.Data.Type)
             {
-                case eTypeObject.DimmerGUI:
-                    control = new EvvaRio.CustomControls.Panel.SubItemField("Intensity", "%", eValue.Level, 0, 0, 100);
+                case eTypeObject.Light_Dimmer:
+                    control = new EvvaRio.CustomControls.Panel.SubItemField("Intensity", "%", eValue.intensity, 0, 0, 100);
                     break;
-                case eTypeObject.RGBLightGUI:
+                case eTypeObject.Light_RGB:
                     control = new EvvaRio.CustomControls.Panel.SubItemLightRGB();
                     control.MinimumSize = new Size(200, 0);
                     break;
-                case eTypeObject.ClimatizationGUI:
-                    control = new EvvaRio.CustomControls.Panel.SubItemField("Percentuage", "%", eValue.Percentage, 0, 0, 100);
+                case eTypeObject.Shade:
+                    control = new EvvaRio.CustomControls.Panel.SubItemField("Percentuage", "%", eValue.percentuage, 0, 0, 100);
                     break;
-                case eTypeObject.ActuatorGUI:
-                case eTypeObject.SoundGUI:
-                case eTypeObject.MoodGUI:
-                case eTypeObject.BlindGUI:
-                case eTypeObject.CurtainGUI:
-                case eTypeObject.AwningGUI:
-                case eTypeObject.SocketGUI:
-                case eTypeObject.LauncherGUI:
-                case eTypeObject.GateGUI:
-                case eTypeObject.DoorGUI:
-                case eTypeObject.SwitchGUI:
-                case eTypeObject.AlarmGUI:
-                case eTypeObject.CameraGUI:
-                    itemGUI.ToggleValue(eValue.Status);
+                case eTypeObject.Light_OnOff:
+                case eTypeObject.Motor_Fan:
+                case eTypeObject.Boiler:
+                case eTypeObject.Oven:
+                case eTypeObject.Irrigation:
+                case eTypeObject.Fan:
+                case eTypeObject.Power_Plug:
+                case eTypeObject.AcusticSiren:
+                case eTypeObject.Virtual_Load:
+                case eTypeObject.Alarm:
+                    itemGUI.ToggleValue(eValue.status);
                     OnChangeValue(); 
                     return;
 
-                case eTypeObject.DelayGUI:
+                case eTypeObject.Timer:
                     // The editor works in seconds: ConvertIn turns the stored milliseconds into
                     // seconds, and ConvertOut turns seconds back, so 3 becomes 3000. The limits
                     // come from the global delay settings.
-                    control = new EvvaRio.CustomControls.Panel.SubItemField("Time", "sec", eValue.Time, 0, (int)Default.Min, (int)Default.Max, ConvertIn, ConvertOut);
+                    control = new EvvaRio.CustomControls.Panel.SubItemField("Time", "sec", eValue.delay, 0, (int)Default.Min, (int)Default.Max, ConvertIn, ConvertOut);
                     break;
             }
             if (control == null)
@@ -216,7 +210,7 @@ namespace EvvaRio.CustomControls.Panel
                 {
                     return false;
                 }
-                if (itemGUI.Data.Type == eTypeObject.DelayGUI)
+                if (itemGUI.Data.Type == eTypeObject.Timer)
                 {
                     return true;
                 }

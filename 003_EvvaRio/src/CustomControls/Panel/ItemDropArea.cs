@@ -57,7 +57,7 @@ namespace EvvaRio.CustomControls.Panel
             {
                 return base.Text;
             }
-            return Global.Instance.GetStringLanguage(ID_Label._187_drag_and_drop_here);
+            return Global.Instance.GetStringLanguage(ID_Label.DragDropHere);
         }
 
         #endregion Propertys

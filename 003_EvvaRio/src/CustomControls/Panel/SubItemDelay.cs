@@ -137,7 +137,7 @@ namespace EvvaRio.CustomControls.Panel
             nbValue.DecimalPlaces = Default.Precision;
 
             // The element stores milliseconds and the box shows seconds: 2500 shows as 2.5.
-            decimal v = Convert.ToDecimal(m_virtualElement.GetValue(eValue.Delay, 0));
+            decimal v = Convert.ToDecimal(m_virtualElement.GetValue(eValue.delay, 0));
             nbValue.Value = decimal.Divide(v, 1000);
         }
 
@@ -154,7 +154,7 @@ namespace EvvaRio.CustomControls.Panel
 
             // Seconds back to milliseconds: 2.5 becomes 2500; the cast drops any fraction of a
             // millisecond.
-            m_virtualElement.SetValue(eValue.Delay, (int)(nbValue.Value * 1000));
+            m_virtualElement.SetValue(eValue.delay, (int)(nbValue.Value * 1000));
 
             RaiseEventSave();
         }

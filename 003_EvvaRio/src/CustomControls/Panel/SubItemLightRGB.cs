@@ -39,12 +39,12 @@ namespace EvvaRio.CustomControls.Panel
 
         protected override void OnDetailUpdate()
         {
-            ctrlStatus.Checked = (bool)m_virtualElement.GetValue(eValue.Value, false);
+            ctrlStatus.Checked = (bool)m_virtualElement.GetValue(eValue.status, false);
             // Set before touching the controls so the CheckedChanged and ForeColorChanged handlers
             // skip saving while values are loaded from the element.
             m_manual = true;
 
-            colorCicle.ForeColor = (Color)m_virtualElement.GetValue(eValue.NodeColor, Color.White);
+            colorCicle.ForeColor = (Color)m_virtualElement.GetValue(eValue.rgb, Color.White);
             // The switch follows the stored color, not the stored on/off value: black means off
             // and any other color means on, so the value read just above is overwritten here.
             if (colorCicle.ForeColor == Color.Black)
@@ -62,10 +62,10 @@ namespace EvvaRio.CustomControls.Panel
             if (m_virtualElement == null)
                 return;
 
-            m_virtualElement.SetValue(eValue.Value, ctrlStatus.Checked);
+            m_virtualElement.SetValue(eValue.status, ctrlStatus.Checked);
             // Turning on stores white and turning off stores black, matching how OnDetailUpdate
             // reads black as off.
-            m_virtualElement.SetValue(eValue.NodeColor, ctrlStatus.Checked ? Color.White : Color.Black);
+            m_virtualElement.SetValue(eValue.rgb, ctrlStatus.Checked ? Color.White : Color.Black);
             UpdateSize();
             RaiseEventSave();
 
@@ -83,7 +83,7 @@ namespace EvvaRio.CustomControls.Panel
             if (m_virtualElement == null)
                 return;
 
-            m_virtualElement.SetValue(eValue.NodeColor, colorCicle.ForeColor);
+            m_virtualElement.SetValue(eValue.rgb, colorCicle.ForeColor);
             RaiseEventSave();
         }
 

@@ -28,7 +28,7 @@ namespace EvvaRio.CustomControls.Panel
         /// </summary>
         protected override void OnDetailUpdate()
         {
-            object value = m_virtualElement.GetValue(eValue.cStatus, false);
+            object value = m_virtualElement.GetValue(eValue.status, false);
             if (value is bool)
             {
                 ctrlStatus.Checked = (bool)value;
@@ -48,7 +48,7 @@ namespace EvvaRio.CustomControls.Panel
                 return;
             }
 
-            m_virtualElement.SetValue(eValue.cStatus, ctrlStatus.Checked);
+            m_virtualElement.SetValue(eValue.status, ctrlStatus.Checked);
             RaiseEventSave();
         }
 

@@ -72,7 +72,7 @@ namespace EvvaRio.CustomControls.Panel
 			// be set there.
 			if (LicenseManager.UsageMode == LicenseUsageMode.Designtime || DesignMode) return;
 
-			RaiseEventAdd((Context)eContextGooglePolymer.UpdateSubElementLarge);
+			RaiseEventAdd((Context)eContextGooglePolymer.Refresh);
 			m_info = new GooglePolymer.Data.Info();
             // Items can be deleted by default, and every item shares this one Info object.
             m_info.CanDelete = true;
@@ -86,7 +86,7 @@ namespace EvvaRio.CustomControls.Panel
 
 			// The update event is sent to every instance, so only the instance passed in arg[0]
 			// rebuilds.
-			if (context == (Context)eContextGooglePolymer.UpdateSubElementLarge && arg[0] == this)
+			if (context == (Context)eContextGooglePolymer.Refresh && arg[0] == this)
 				OnDetailUpdate();
 		}
 
@@ -122,7 +122,7 @@ namespace EvvaRio.CustomControls.Panel
 			{
 				item.Dispose();
 				this.RaiseEventSave();
-				this.RaiseEvent((Context)eContext.WebUpdateComplete);
+				this.RaiseEvent((Context)eContext.Refresh_BaseDataGUI);
 
                 if (DeleteEventExtra != null)
                 {

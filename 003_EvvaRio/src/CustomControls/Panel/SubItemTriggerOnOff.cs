@@ -49,7 +49,7 @@ namespace EvvaRio.CustomControls.Panel
             // The stored value is read without the manual flag, so it arrives as whatever object
             // the element holds; Convert.ToBoolean turns null into false and throws on text that
             // is not "True" or "False".
-            object obj = m_virtualElement.GetValue(eValue.accValue, false);
+            object obj = m_virtualElement.GetValue(eValue.VO_SENSOR_TRIGGER_ENABLED, false);
             ctrlStatus.Checked = Convert.ToBoolean(obj);
         }
 
@@ -61,7 +61,7 @@ namespace EvvaRio.CustomControls.Panel
                 return;
 
             // Write first, then raise the save, so listeners see the new trigger value.
-            m_virtualElement.SetValue(eValue.accValue, ctrlStatus.Checked);
+            m_virtualElement.SetValue(eValue.VO_SENSOR_TRIGGER_ENABLED, ctrlStatus.Checked);
             RaiseEventSave();
         }
         #endregion

@@ -21,7 +21,7 @@ namespace EvvaRio.CustomControls.Panel {
         /// the change handler returns early without a bound element.
         /// </summary>
         protected override void OnDetailUpdate() {
-            ctrlIntensity.Value = (int)m_virtualElement.GetValue(eValue.StatusValue,0);
+            ctrlIntensity.Value = (int)m_virtualElement.GetValue(eValue.intensity,0);
             UpdateStatusLabel();
         }
 
@@ -38,7 +38,7 @@ namespace EvvaRio.CustomControls.Panel {
 
         private void ctrlIntensity_ValueChanged(object sender, EventArgs e) {
             if (m_manual || m_virtualElement == null) return;
-            m_virtualElement.SetValue(eValue.StatusValue, ctrlIntensity.Value);
+            m_virtualElement.SetValue(eValue.intensity, ctrlIntensity.Value);
             // The label follows the slider, e.g. a value of 51 shows "51%".
             UpdateStatusLabel();
             RaiseEventSave();

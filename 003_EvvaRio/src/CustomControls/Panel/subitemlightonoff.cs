@@ -19,7 +19,7 @@ namespace EvvaRio.CustomControls.Panel {
         /// A missing status is shown as off.
         /// </summary>
         protected override void OnDetailUpdate() {
-            ctrlStatus.Checked = (bool)m_virtualElement.GetValue(eValue.Status, false);
+            ctrlStatus.Checked = (bool)m_virtualElement.GetValue(eValue.status, false);
         }
 
 
@@ -39,7 +39,7 @@ namespace EvvaRio.CustomControls.Panel {
         /// </summary>
         private void ctrlValue_CheckedChanged(object sender, EventArgs e) {
             if (m_manual || m_virtualElement == null) return;
-            m_virtualElement.SetValue(eValue.Status, ctrlStatus.Checked);
+            m_virtualElement.SetValue(eValue.status, ctrlStatus.Checked);
             RaiseEventSave();
         }
     }

@@ -20,7 +20,7 @@ namespace EvvaRio.CustomControls.Panel {
         /// with one decimal, while the slider takes only its whole-number part.
         /// </summary>
         protected override void OnDetailUpdate() {
-            decimal dValue = (decimal)m_virtualElement.GetValue(eValue.CurrTemp, 20M);
+            decimal dValue = (decimal)m_virtualElement.GetValue(eValue.temperature, 20M);
             nbTemp.Value = dValue;
             sbTemp.Value = nbTemp.ValueInt32;
         }
@@ -39,7 +39,7 @@ namespace EvvaRio.CustomControls.Panel {
 
         private void nbTemp_ValueChanged(object sender, EventArgs e) {
             if (m_manual || m_virtualElement == null) return;
-            m_virtualElement.SetValue(eValue.CurrTemp, nbTemp.Value);
+            m_virtualElement.SetValue(eValue.temperature, nbTemp.Value);
             RaiseEventSave();
             // m_manual is held while the slider is synced, so the slider's own handler returns
             // early and does not store and save a second time.
@@ -52,7 +52,7 @@ namespace EvvaRio.CustomControls.Panel {
             if (m_manual || m_virtualElement == null) return;
             // The slider moves in whole degrees, so a drag stores an integer and replaces any
             // decimal typed in the number box.
-            m_virtualElement.SetValue(eValue.CurrTemp, sbTemp.Value);
+            m_virtualElement.SetValue(eValue.temperature, sbTemp.Value);
             RaiseEventSave();
             m_manual = true;
             nbTemp.Value = sbTemp.Value;
