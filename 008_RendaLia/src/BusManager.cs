@@ -202,7 +202,7 @@ namespace RendaLia
                     new byte[] { 0x00, m_timeScan })
                     )
                 {
-                    RaiseEvent(eContext.BusManager_Error, "Set Special Mode - Start");
+                    RaiseEvent(this, eContext.BusManager_Error, "Set Special Mode - Start");
                     return;
                 }
                 
@@ -263,7 +263,7 @@ namespace RendaLia
                     new byte[] { 0x02, 0x00 })
                     )
                 {
-                    RaiseEvent(eContext.BusManager_Error, "Set Special Mode - Stop");
+                    RaiseEvent(this, eContext.BusManager_Error, "Set Special Mode - Stop");
                 }
 
                 if (m_readInfo)

@@ -7,9 +7,9 @@ using DataSourceChange.Data;
 using EvdaRo;
 using RendaLia.Base;
 using RendaLia.Data;
-using RendaLia.Tables;
+using static RendaLia.Tables;
 using Priletix.CommLibrary;
-using ObvaRo.Manager;
+using static ObvaRo.Manager;
 using ObvaRo.Tools;
 
 namespace RendaLia
@@ -29,6 +29,7 @@ namespace RendaLia
             Progress,
             Error,
             Log,
+            PercentProgress = Progress, Update = Stop, None = Error, End = Log,
         }
 
         public enum eType

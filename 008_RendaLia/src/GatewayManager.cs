@@ -10,7 +10,7 @@ using DataSourceChange.Data;
 using EvdaRo.Web;
 using ObvaRo.Enum;
 using ObvaRo.Gateway;
-using ObvaRo.Manager;
+using static ObvaRo.Manager;
 using RendaLia.Data;
 using RendaLia;
 
@@ -594,7 +594,7 @@ namespace RendaLia
         {
             try
             {
-                var param = state as Object[];
+                var param = state as object[];
                 var list = (Gateway_FTP.FileInfoCollection)param[0];
                 // The total size is kept for progress callbacks that report no size of their own.
                 // It is reset to 0 after the transfer.

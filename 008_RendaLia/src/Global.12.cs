@@ -1,8 +1,6 @@
 using System.CodeDom;
 using System.Windows.Forms;
-using RendaLia.Delegates;
 using RendaLia.Enum;
-using ObvaRo.Data.UserInterface;
 using ObvaRo.Data.Gateway;
 using ObvaRo.Enum;
 

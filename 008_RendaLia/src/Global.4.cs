@@ -12,8 +12,8 @@ namespace RendaLia
 
         /// <summary>
         /// Returns the MAC address of the first adapter whose IPEnabled is true, in WMI enumeration
-        /// order. It returns an empty string when there is no such adapter or when any WMI error
-        /// occurs.
+        /// order; when WMI fails, that of the first non-loopback adapter that is up. It returns an
+        /// empty string when there is no such adapter.
         /// </summary>
         public static string GetMACAddress()
         {
@@ -40,6 +40,10 @@ namespace RendaLia
             }
             catch
             {
+                // WMI is missing under Mono: the first adapter that is up gives the address.
+                foreach (var ni in System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces())
+                    if (ni.OperationalStatus == System.Net.NetworkInformation.OperationalStatus.Up && ni.NetworkInterfaceType != System.Net.NetworkInformation.NetworkInterfaceType.Loopback)
+                        return ni.GetPhysicalAddress().ToString();
             }
             return string.Empty;
         }

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using RendaLia;
 using RendaLia.Data;
 using Language.Data;
-using Language.Attribute;
 
 namespace RendaLia
 {

@@ -54,7 +54,7 @@ namespace RendaLia
             return list;
         }
 
-        public string GetVersion(List<byte> list, int totWidth, char paddingChar)
+        public string GetVersion(List<byte> list, int totWidth = 0, char paddingChar = '0')
         {
             string[] sList = new string[list.Count];
             for (int i =0;i<list.Count;i++)

@@ -1,5 +1,5 @@
 using DataSourceChange.Data;
-using Priletix.Data;
+using Control = System.Windows.Forms.Control;
 using ObvaRo.Data;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Data.Project;
@@ -118,7 +118,7 @@ namespace RendaLia
         public override void SaveDefaultLanguage(Language.Interface.ILanguage objectLanguage)
         {
             // Default interface texts are always saved as Italiano, whatever language is selected.
-            base.SaveDefaultLanguage(Language.Data.eLanguage.Italiano, objectLanguage, eFileLanguage.Interface);
+            base.SaveDefaultLanguage(Language.Data.eLanguage.IT, objectLanguage, eFileLanguage.Interface);
         }
         #endregion
 

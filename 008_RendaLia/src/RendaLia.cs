@@ -203,7 +203,8 @@ namespace RendaLia
         Interface_Help,
         Wizard,
         Engine,
-        InterfaceToolTip
+        InterfaceToolTip,
+        Main = DataStorage_Advanced, Advanced = DataStorage_Advanced, LabelsMessages = Engine, Tools = Engine
 
     }
 }

@@ -8,7 +8,7 @@ using ObvaRo.Data.Project;
 using ObvaRo.Enum;
 
 using Priletix.CommLibrary;
-using Priletix.CommLibrary.CommLibraryEngine;
+using static Priletix.CommLibrary.CommLibraryEngine;
 
 namespace RendaLia
 {

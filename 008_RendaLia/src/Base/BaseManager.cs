@@ -2,17 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using ObvaRo.Data;
-using ObvaRo.Data.Bus;
 using ObvaRo.Enum;
 using DataSourceChange;
 using DataSourceChange.Data;
-using ObvaRo.Data.BoardIO;
 using CommLibrary;
 using RendaLia.Data;
 using Language.Data;
 using Priletix.CommLibrary;
-using CommLibrary.CommLibs;
-using CommLibrary.CommLibs.UartLib;
 using System.Windows.Forms;
 
 namespace RendaLia.Base

@@ -97,7 +97,13 @@ namespace RendaLia.Data
         URL_Changed,
         ReadVersion_USB,
         CheckLogicFunctions,
-        Refresh_ContinuousCheckCondition        
+        Refresh_ContinuousCheckCondition,
+        // The names the screens listen to for the events raised above.
+        ActionToRun = BusManager_Status, BusConnected = BusManager_Status, Changed = BusManager_Clear,
+        BusDisconnected = BusManager_Clear, ModuleAdded = BusManager_Refreshed, RefreshTitle = BusManager_TimeSpam,
+        Information = BusManager_Error, Action = Communication_Error, ModuleIdent = Ident_Changed_Info,
+        SetElementOnFocus = Module_ShowOneSelf, TreeView_SelectIdent = Modules_Marge, DowloaderManager = Download_Status,
+        Download = Download_Completed, UserTypeChange = Selected_UserType, ChangeUserType = Selected_UserType
 
     }
 }

@@ -3,7 +3,6 @@ using RendaLia;
 using LannoTro.Setting.Pointer;
 using ObvaRo.Enum;
 using System.Collections.Generic;
-using Tables = Language.Dictionary.Tables;
 namespace RendaLia.Setting
 {
     public class FileSettings
@@ -138,20 +137,20 @@ namespace RendaLia.Setting
                 m_fileRaw = new FileManager(buffer);
                 List<byte> settingRaws = new List<byte>(m_pointer.GetDataArea(0, m_fileRaw.GetBuffer()));
 
-                m_pointer.SetValue<string>(settingRaws, 7, 0, 2, out m_user);
-                m_pointer.SetValue<string>(settingRaws, 7, 1, 2, out m_projectName);
+                m_pointer.SetValue(settingRaws, 7, 0, 2, ref m_user);
+                m_pointer.SetValue(settingRaws, 7, 1, 2, ref m_projectName);
 
 
                 List<byte> version = new List<byte>();
-                m_pointer.SetValue(settingRaws, 0, out version);
+                m_pointer.SetValue(settingRaws, 0, ref version);
                 this.MapVersion = Global.Instance.GetVersion(version);
 
                 version = new List<byte>();
-                m_pointer.SetValue(settingRaws, 1, out version);
+                m_pointer.SetValue(settingRaws, 1, ref version);
                 this.ToolVersion = Global.Instance.GetVersion(version);
 
                 byte board = 0;
-                m_pointer.SetValue(settingRaws, 5, out board);
+                m_pointer.SetValue(settingRaws, 5, ref board, 0);
                 m_boardCompatibility = (eBoard)ObvaRo.Tools.ByteArray.GetBitIndex(board);
             }
             catch (System.Exception)
