@@ -11,10 +11,7 @@ namespace MetroFramework
     public enum MetroCheckBoxSize { Small, Medium, Tall }
     public enum MetroCheckBoxWeight { Light, Regular, Bold }
     public enum MetroComboBoxSize { Small, Medium, Tall }
-    public enum MetroComboBoxWeight { Light, Regular, Bold }
     public enum MetroTextBoxSize { Small, Medium, Tall }
-    public enum MetroTextBoxWeight { Light, Regular, Bold }
     public enum MetroFormSize { Small, Medium, Tall, Custom }
     public enum MetroTileTextSize { Small, Medium, Tall }
-    public enum MetroTileTextWeight { Light, Regular, Bold }
 }

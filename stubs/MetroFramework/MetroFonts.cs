@@ -27,12 +27,13 @@ namespace MetroFramework
             return Make(customSize > 0 ? customSize : SizeOf((int)size, 12f), (int)weight);
         }
 
-        public static Font Button(MetroButtonSize size, MetroButtonWeight weight) { return Make(SizeOf((int)size, 12f), (int)weight); }
-        public static Font CheckBox(MetroCheckBoxSize size, MetroCheckBoxWeight weight) { return Make(SizeOf((int)size, 12f), (int)weight); }
-        public static Font ComboBox(MetroComboBoxSize size, MetroComboBoxWeight weight) { return Make(SizeOf((int)size, 12f), (int)weight); }
-        public static Font TextBox(MetroTextBoxSize size, MetroTextBoxWeight weight) { return Make(SizeOf((int)size, 12f), (int)weight); }
-        public static Font Tile(MetroTileTextSize size, MetroTileTextWeight weight) { return Make(SizeOf((int)size, 12f), (int)weight); }
-        public static Font Title(MetroFormSize size, float customSize) { return Make(size == MetroFormSize.Custom && customSize > 0 ? customSize : SizeOf((int)size, 12f) + 6f, 1); }
+        internal static Font Button(MetroButtonSize size, MetroButtonWeight weight) { return Make(SizeOf((int)size, 12f), (int)weight); }
+        internal static Font CheckBox(MetroCheckBoxSize size, MetroCheckBoxWeight weight) { return Make(SizeOf((int)size, 12f), (int)weight); }
+        internal static Font ComboBox(MetroComboBoxSize size) { return Make(SizeOf((int)size, 12f), 1); }
+        internal static Font TextBox(MetroTextBoxSize size) { return Make(SizeOf((int)size, 12f), 1); }
+        internal static Font GroupBox(MetroLabelSize size) { return Make(SizeOf((int)size, 12f), 1); }
+        internal static Font Tile(MetroTileTextSize size) { return Make(SizeOf((int)size, 12f), 0); }
+        internal static Font Title(MetroFormSize size, float customSize) { return Make(size == MetroFormSize.Custom && customSize > 0 ? customSize : SizeOf((int)size, 12f) + 6f, 1); }
 
         /// <summary>The font of the given family and style, shrunk until the text fits the size (at least 1 point).</summary>
         public static Font GetCorrectFont(Graphics g, string text, Size size, Font font)

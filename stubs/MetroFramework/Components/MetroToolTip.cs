@@ -10,10 +10,6 @@ namespace MetroFramework.Components
     {
         private ArrayList m_controls = new ArrayList();
 
-        public MetroToolTip() { }
-
-        public MetroToolTip(IContainer container) : base(container) { }
-
         [DefaultValue(MetroColorStyle.Blue)] public MetroColorStyle Style { get; set; } = MetroColorStyle.Blue;
         [DefaultValue(MetroThemeStyle.Light)] public MetroThemeStyle Theme { get; set; } = MetroThemeStyle.Light;
         [DefaultValue(null)] public MetroStyleManager StyleManager { get; set; }

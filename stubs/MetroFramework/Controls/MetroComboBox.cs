@@ -36,15 +36,11 @@ namespace MetroFramework.Controls
         public MetroComboBox() { DropDownStyle = ComboBoxStyle.DropDownList; DrawMode = DrawMode.OwnerDrawFixed; UpdateFont(); }
 
         private MetroComboBoxSize m_fontSize = MetroComboBoxSize.Medium;
-        private MetroComboBoxWeight m_fontWeight = MetroComboBoxWeight.Regular;
 
         [DefaultValue(MetroComboBoxSize.Medium)]
         public MetroComboBoxSize FontSize { get { return m_fontSize; } set { m_fontSize = value; UpdateFont(); } }
 
-        [DefaultValue(MetroComboBoxWeight.Regular)]
-        public MetroComboBoxWeight FontWeight { get { return m_fontWeight; } set { m_fontWeight = value; UpdateFont(); } }
-
-        private void UpdateFont() { Font = MetroFonts.ComboBox(m_fontSize, m_fontWeight); }
+        private void UpdateFont() { Font = MetroFonts.ComboBox(m_fontSize); }
 
         private bool m_imageItem;
 

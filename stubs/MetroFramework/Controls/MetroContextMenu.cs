@@ -32,8 +32,6 @@ namespace MetroFramework.Controls
         [DefaultValue(false)] public bool UseStyleColors { get; set; }
         [DefaultValue(false)] public bool UseSelectable { get; set; }
 
-        public MetroContextMenu() { }
-
         public MetroContextMenu(IContainer container) : base(container) { }
 
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ApplyLook(); }

@@ -35,15 +35,11 @@ namespace MetroFramework.Controls
         public MetroGroupBox() { UpdateFont(); }
 
         private MetroLabelSize m_fontSize = MetroLabelSize.Medium;
-        private MetroLabelWeight m_fontWeight = MetroLabelWeight.Regular;
 
         [DefaultValue(MetroLabelSize.Medium)]
         public MetroLabelSize FontSize { get { return m_fontSize; } set { m_fontSize = value; UpdateFont(); } }
 
-        [DefaultValue(MetroLabelWeight.Regular)]
-        public MetroLabelWeight FontWeight { get { return m_fontWeight; } set { m_fontWeight = value; UpdateFont(); } }
-
-        private void UpdateFont() { Font = MetroFonts.Label(m_fontSize, m_fontWeight); }
+        private void UpdateFont() { Font = MetroFonts.GroupBox(m_fontSize); }
 
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ApplyLook(); }
 

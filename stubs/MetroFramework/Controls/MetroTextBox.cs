@@ -35,15 +35,11 @@ namespace MetroFramework.Controls
         public MetroTextBox() { UpdateFont(); }
 
         private MetroTextBoxSize m_fontSize = MetroTextBoxSize.Small;
-        private MetroTextBoxWeight m_fontWeight = MetroTextBoxWeight.Regular;
 
         [DefaultValue(MetroTextBoxSize.Small)]
         public MetroTextBoxSize FontSize { get { return m_fontSize; } set { m_fontSize = value; UpdateFont(); } }
 
-        [DefaultValue(MetroTextBoxWeight.Regular)]
-        public MetroTextBoxWeight FontWeight { get { return m_fontWeight; } set { m_fontWeight = value; UpdateFont(); } }
-
-        private void UpdateFont() { Font = MetroFonts.TextBox(m_fontSize, m_fontWeight); }
+        private void UpdateFont() { Font = MetroFonts.TextBox(m_fontSize); }
 
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ApplyLook(); }
 

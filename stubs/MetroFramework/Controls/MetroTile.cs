@@ -9,7 +9,6 @@ namespace MetroFramework.Controls
     public class MetroTile : MetroButton
     {
         private MetroTileTextSize m_tileTextFontSize = MetroTileTextSize.Medium;
-        private MetroTileTextWeight m_tileTextFontWeight = MetroTileTextWeight.Light;
         private Image m_tileImage;
         private bool m_useTileImage;
 
@@ -33,9 +32,6 @@ namespace MetroFramework.Controls
         [DefaultValue(MetroTileTextSize.Medium)]
         public MetroTileTextSize TileTextFontSize { get { return m_tileTextFontSize; } set { m_tileTextFontSize = value; UpdateTileFont(); } }
 
-        [DefaultValue(MetroTileTextWeight.Light)]
-        public MetroTileTextWeight TileTextFontWeight { get { return m_tileTextFontWeight; } set { m_tileTextFontWeight = value; UpdateTileFont(); } }
-
         [DefaultValue(null)]
         public Image TileImage { get { return m_tileImage; } set { m_tileImage = value; UpdateImage(); } }
 
@@ -47,6 +43,6 @@ namespace MetroFramework.Controls
 
         private void UpdateImage() { Image = m_useTileImage ? m_tileImage : null; }
 
-        private void UpdateTileFont() { Font = MetroFonts.Tile(m_tileTextFontSize, m_tileTextFontWeight); }
+        private void UpdateTileFont() { Font = MetroFonts.Tile(m_tileTextFontSize); }
     }
 }

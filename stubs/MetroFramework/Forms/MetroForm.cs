@@ -88,7 +88,6 @@ namespace MetroFramework.Forms
         [DefaultValue(true)]
         public bool Resizable { get { return m_resizable; } set { m_resizable = value; } }
 
-        [DefaultValue(true)] public bool Movable { get; set; } = true;
         [DefaultValue(true)] public bool DisplayHeader { get; set; } = true;
         [DefaultValue(MetroFormShadowType.None)] public MetroFormShadowType ShadowType { get; set; }
         [DefaultValue(MetroFormTextAlign.Left)] public MetroFormTextAlign TextAlign { get; set; }
@@ -311,7 +310,7 @@ namespace MetroFramework.Forms
             m_dragStart = PointToScreen(e.Location);
             m_sizeStart = Size;
             if (InGrip(e.Location)) m_sizing = true;
-            else if (Movable && e.Y < Math.Max(Padding.Top, 30) && WindowState == FormWindowState.Normal) m_moving = true;
+            else if (e.Y < Math.Max(Padding.Top, 30) && WindowState == FormWindowState.Normal) m_moving = true;
             if (m_moving || m_sizing) Capture = true;
         }
 
