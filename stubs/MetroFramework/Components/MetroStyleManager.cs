@@ -23,13 +23,13 @@ namespace MetroFramework.Components
         public MetroColorStyle Style
         {
             get { return m_style; }
-            set { m_style = value == MetroColorStyle.Default ? MetroColorStyle.Blue : value; Update(); }
+            set { m_style = value; Update(); }
         }
 
         public MetroThemeStyle Theme
         {
             get { return m_theme; }
-            set { m_theme = value == MetroThemeStyle.Default ? MetroThemeStyle.Light : value; Update(); }
+            set { m_theme = value; Update(); }
         }
 
         /// <summary>The colour of the Custom style; MetroPaint gives it for MetroColorStyle.Custom.</summary>
@@ -58,7 +58,7 @@ namespace MetroFramework.Components
         private void Owner_ControlAdded(object sender, ControlEventArgs e) { if (!m_initializing) Apply(e.Control); }
 
         /// <summary>Hands the style and theme to the owner and to every styled control inside it.</summary>
-        public void Update()
+        private void Update()
         {
             if (m_initializing || m_owner == null) return;
             Apply(m_owner);

@@ -1,4 +1,4 @@
-// A stand-in for the outside MetroFramework library: MetroProgressBar, a ProgressBar that takes the colours of its style and theme.
+// A stand-in for the outside MetroFramework library: MetroProgressBar, a ProgressBar that takes the colours of its theme, its bar the style colour.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -37,6 +37,7 @@ namespace MetroFramework.Controls
         private void ApplyLook()
         {
             MetroLook.Apply(this, LookKind.Plain, m_theme, m_style, UseCustomBackColor, UseCustomForeColor, UseStyleColors);
+            if (IsHandleCreated && !UseCustomForeColor) ForeColor = Drawing.MetroPaint.GetStyleColor(m_style);
         }
     }
 }

@@ -1,4 +1,4 @@
-// A stand-in for the outside MetroFramework library: MetroProgressSpinner, a ProgressBar that moves continuously (marquee) while Spinning.
+// A stand-in for the outside MetroFramework library: MetroProgressSpinner, a ProgressBar in the style colour that moves continuously (marquee) while Spinning.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -54,6 +54,7 @@ namespace MetroFramework.Controls
         private void ApplyLook()
         {
             MetroLook.Apply(this, LookKind.Plain, m_theme, m_style, UseCustomBackColor, UseCustomForeColor, UseStyleColors);
+            if (IsHandleCreated && !UseCustomForeColor) ForeColor = Drawing.MetroPaint.GetStyleColor(m_style);
         }
     }
 }

@@ -205,6 +205,18 @@ namespace MetroFramework.Forms
             LayoutHeader();
         }
 
+        protected override void OnContextMenuStripChanged(EventArgs e)
+        {
+            base.OnContextMenuStripChanged(e);
+            LayoutHeader();
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            Invalidate(new Rectangle(0, 0, ClientSize.Width, Math.Max(Padding.Top, 30)));
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             Graphics g = e.Graphics;
