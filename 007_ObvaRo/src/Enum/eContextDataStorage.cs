@@ -21,5 +21,10 @@ namespace ObvaRo.Enum
         ProgressBar_Show,
         ProgressBar_Increase,
         Build_Error,
+
+        // The names the progress bars (PrepareTransfer, PercentCompleted) and the FTP transfers
+        // of RendaLia (Busy, Progress) give the two progress events.
+        PrepareTransfer = ProgressBar_Init, PercentCompleted = ProgressBar_Value,
+        Busy = ProgressBar_Init, Progress = ProgressBar_Value,
     }
 }

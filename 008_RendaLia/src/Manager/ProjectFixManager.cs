@@ -63,9 +63,9 @@ namespace RendaLia.Manager
                 {
                     var item = prj.WizardManager.GetObjectVirtual(obj.ChannelOut);
                     var driver = item.GetTypeDriver();
-                    if (driver == ePhysicalType.Log)
+                    if (driver == (ePhysicalType)((int)ePhysical.LogicalFunction << 4))
                     {
-                        obj.References = prj.WizardManager.GetAllReferences(obj.ChannelOut, obj.VariableOut);
+                        obj.References = prj.WizardManager.GetAllReferences(obj.ChannelOut, obj.VariableOut, obj.VariableOut.IdChannel);
                         details.Add("  - " + obj);
                         found = true;
                     }
@@ -85,9 +85,9 @@ namespace RendaLia.Manager
                 {
                     var item = prj.WizardManager.GetObjectVirtual(obj.ChannelOut);
                     var driver = item.GetTypeDriver();
-                    if (driver == ePhysicalType.Log)
+                    if (driver == (ePhysicalType)((int)ePhysical.LogicalFunction << 4))
                     {
-                        obj.References = prj.WizardManager.GetAllReferences(obj.ChannelOut, obj.VariableOut);
+                        obj.References = prj.WizardManager.GetAllReferences(obj.ChannelOut, obj.VariableOut, obj.VariableOut.IdChannel);
                         details.Add("  - " + obj);
                         found = true;
                     }
