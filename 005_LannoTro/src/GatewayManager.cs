@@ -27,18 +27,18 @@ namespace LannoTro
                 {
                     m_items = new Dictionary<eGatewayFile, TemplateBase>();
 
-                    m_items.Add(eGatewayFile.Menu_html, new IndexHtml());
-                    m_items.Add(eGatewayFile.Scenarios_js, new ScenarionsJs());
-                    m_items.Add(eGatewayFile.Vars_js, new VariablesConditioningJs());
-                    m_items.Add(eGatewayFile.Database_js, new VirtualObjectsJs());
-                    m_items.Add(eGatewayFile.Pages_html, new RoutingHtml());
-                    m_items.Add(eGatewayFile.Configuration_js, new ConfigurationJs());
-                    m_items.Add(eGatewayFile.Version_js, new VersionJs());
-                    m_items.Add(eGatewayFile.Users_json, new UsersJson());
-                    m_items.Add(eGatewayFile.Triggers_json, new TriggersJson());
-                    m_items.Add(eGatewayFile.Schedule_json, new SchedulesJson());
-                    m_items.Add(eGatewayFile.Conf_json, new ConfJson());
-                    m_items.Add(eGatewayFile.Locales_json, new LocalesJson());
+                    m_items.Add(eGatewayFile.Index, new IndexHtml());
+                    m_items.Add(eGatewayFile.Scenarios, new ScenarionsJs());
+                    m_items.Add(eGatewayFile.VariablesConditioning, new VariablesConditioningJs());
+                    m_items.Add(eGatewayFile.VirtualObjects, new VirtualObjectsJs());
+                    m_items.Add(eGatewayFile.Routing, new RoutingHtml());
+                    m_items.Add(eGatewayFile.Configuration, new ConfigurationJs());
+                    m_items.Add(eGatewayFile.Version, new VersionJs());
+                    m_items.Add(eGatewayFile.Users, new UsersJson());
+                    m_items.Add(eGatewayFile.Triggers, new TriggersJson());
+                    m_items.Add(eGatewayFile.Schedules, new SchedulesJson());
+                    m_items.Add(eGatewayFile.Conf, new ConfJson());
+                    m_items.Add(eGatewayFile.Locales, new LocalesJson());
                 }
 
                 return m_items;
@@ -179,7 +179,7 @@ namespace LannoTro
         /// </summary>
         public string GetErrors()
         {
-            return Items[eGatewayFile.Scenarios_js].Errors.JoinNewLine;
+            return Items[eGatewayFile.Scenarios].Errors.JoinNewLine;
         }
 
         /// <summary>

@@ -8,7 +8,7 @@ using DataSourceChange.Interface;
 using ObvaRo;
 using ObvaRo.Data;
 using ObvaRo.Data.Project;
-using ObvaRo.Manager;
+using static ObvaRo.Manager;
 
 using LannoTro.Base;
 using LannoTro.Data;

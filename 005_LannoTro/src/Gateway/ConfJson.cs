@@ -19,7 +19,7 @@ namespace LannoTro.Gateway
         /// <returns>Gateway file type</returns>
         public override eGatewayFile GetGatewayFileType()
         {
-            return eGatewayFile.Conf_Json;
+            return eGatewayFile.Conf;
         }
         #endregion
 
@@ -63,11 +63,11 @@ namespace LannoTro.Gateway
             get
             {
                 Dictionary<object, string> output = base.TagsReplace;
-                output.Add(eSubTag.VOLTAGE, UserInterfaceEngine.ExtraInfo[UserInterfaceManager.eExtraInfo.VOLTAGE].ToString());
-                output.Add(eSubTag.TIME_ZONE, UserInterfaceEngine.ExtraInfo[UserInterfaceManager.eExtraInfo.RTC_SettingTimeZone].ToString());
+                output.Add(eSubTag.VOLTAGE, UserInterfaceEngine.ExtraInfo[UserInterfaceManager.eExtraInfo.Voltage].ToString());
+                output.Add(eSubTag.TIME_ZONE, UserInterfaceEngine.ExtraInfo[UserInterfaceManager.eExtraInfo.TimeZone].ToString());
                 // The value is lower-cased so that a .NET bool prints as true or false, in JSON
                 // form.
-                output.Add(eSubTag.BOOL_NTP, UserInterfaceEngine.ExtraInfo[UserInterfaceManager.eExtraInfo.RTC_NtpEnabled].ToString().ToLower());
+                output.Add(eSubTag.BOOL_NTP, UserInterfaceEngine.ExtraInfo[UserInterfaceManager.eExtraInfo.NTP].ToString().ToLower());
 
                 return output; 
             }

@@ -12,7 +12,6 @@ using ObvaRo.Data.Project;
 using ObvaRo.Data.Gateway;
 using ObvaRo.Enum;
 using ObvaRo.Tools;
-using ObvaRo.Manager;
 
 using LannoTro.Base;
 using LannoTro.Setting;
@@ -20,7 +19,6 @@ using LannoTro.Data;
 using LannoTro.Gateway.Base;
 
 using Language.Data;
-using Language.Manager;
 
 namespace LannoTro.Gateway
 {
@@ -32,7 +30,7 @@ namespace LannoTro.Gateway
     {
         public override eGatewayFile GetGatewayFileType()
         {
-            return eGatewayFile.ConfigurationJs;
+            return eGatewayFile.Configuration;
         }
 
         private Dictionary<object, object> ExtraInfo
@@ -86,7 +84,7 @@ namespace LannoTro.Gateway
 
         private string GetLanguageDefault()
         {
-            eLanguage languageDefault = (eLanguage)ExtraInfo[UserInterfaceManager.eExtraInfo.Language];
+            eLanguage languageDefault = (eLanguage)ExtraInfo[UserInterfaceManager.eExtraInfo.LanguageDefault];
 
             LanguageInfo languageInfo = Define.Languages.GetItem(languageDefault);
 
@@ -115,7 +113,7 @@ namespace LannoTro.Gateway
 
         private string GetGAP()
         {
-            return ExtraInfo[UserInterfaceManager.eExtraInfo.GAP].ToString();
+            return ExtraInfo[UserInterfaceManager.eExtraInfo.Gap].ToString();
         }
 
         private string GetNTP()

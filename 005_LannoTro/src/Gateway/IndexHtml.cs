@@ -7,7 +7,7 @@ using ObvaRo.Data.Gateway;
 using ObvaRo.Data.UserInterfaceWeb;
 using ObvaRo.Data.UserInterfaceWeb.Engine;
 using ObvaRo.Enum;
-using ObvaRo.Enum.Tables;
+using static ObvaRo.Enum.Tables;
 using ObvaRo.Json;
 
 using LannoTro.Gateway.Base;
@@ -20,7 +20,7 @@ namespace LannoTro.Gateway
 
 		public override eGatewayFile GetGatewayFileType()
 		{
-			return eGatewayFile.web_index_html;
+			return eGatewayFile.Index;
 		}
 
 		private Index m_item
@@ -40,22 +40,22 @@ namespace LannoTro.Gateway
 				if (m_tags == null)
 				{
 					m_tags = new Dictionary<object, string>();
-					m_tags.Add(eSection.MenuItemAlarm, "<!-- [MENU_ITEMS_ALARMS] -->");
-					m_tags.Add(eSection.MenuItemAreas, "<!-- [MENU_ITEMS_AREAS] -->");
-					m_tags.Add(eSection.MenuItemCategories, "<!-- [MENU_ITEMS_CATEGORIES] -->");
-					m_tags.Add(eSection.MenuItemConsumptions, "<!-- [MENU_ITEMS_CONSUMPTIONS] -->");
-					m_tags.Add(eSection.MenuItemScenarios, "<!-- [MENU_ITEMS_SCENARIOS] -->");
-					m_tags.Add(eSection.LoadOnly, "<!-- [LOAD_ONLY] -->");
+					m_tags.Add(eSection.MenuItem_Alarms, "<!-- [MENU_ITEMS_ALARMS] -->");
+					m_tags.Add(eSection.MenuItem_Areas, "<!-- [MENU_ITEMS_AREAS] -->");
+					m_tags.Add(eSection.MenuItem_Categories, "<!-- [MENU_ITEMS_CATEGORIES] -->");
+					m_tags.Add(eSection.MenuItem_Consumptions, "<!-- [MENU_ITEMS_CONSUMPTIONS] -->");
+					m_tags.Add(eSection.MenuItem_Scenarios, "<!-- [MENU_ITEMS_SCENARIOS] -->");
+					m_tags.Add(eSection.loadOnly, "<!-- [LOAD_ONLY] -->");
 
-					m_tags.Add(eSection.Home, "<!-- [DASHBOARD_CARD_LIST] -->");
-					m_tags.Add(eSection.Area, "<!-- [AREAS_CARD_LIST] -->");
-					m_tags.Add(eSection.Room, "<!-- [ROOMS_CARD_LIST] -->");
-					m_tags.Add(eSection.Category, "<!-- [CATEGORY_CARD_LIST] -->");
-					m_tags.Add(eSection.Consumption, "<!-- [CONSUMPTIONS] -->");
-					m_tags.Add(eSection.Scenario, "<!-- [SCENARIOS_CARD_LIST] -->");
-					m_tags.Add(eSection.Programming, "<!-- [PROGRAMMING] -->");
-					m_tags.Add(eSection.Alarm, "<!-- [ALARMS_CARD_LIST] -->");
-					m_tags.Add(eSection.Setting, "<!-- [SETTINGS] -->");
+					m_tags.Add(eSection.dashboard, "<!-- [DASHBOARD_CARD_LIST] -->");
+					m_tags.Add(eSection.areas, "<!-- [AREAS_CARD_LIST] -->");
+					m_tags.Add(eSection.rooms, "<!-- [ROOMS_CARD_LIST] -->");
+					m_tags.Add(eSection.categories, "<!-- [CATEGORY_CARD_LIST] -->");
+					m_tags.Add(eSection.consumptions, "<!-- [CONSUMPTIONS] -->");
+					m_tags.Add(eSection.scenarios, "<!-- [SCENARIOS_CARD_LIST] -->");
+					m_tags.Add(eSection.programming, "<!-- [PROGRAMMING] -->");
+					m_tags.Add(eSection.alarms, "<!-- [ALARMS_CARD_LIST] -->");
+					m_tags.Add(eSection.settings, "<!-- [SETTINGS] -->");
 				}
 
 				return m_tags;
@@ -72,24 +72,24 @@ namespace LannoTro.Gateway
 				// The base replacements come first, then one entry is added per key in Tags.
 				// Adding a key the base already holds would make Add throw.
 				Dictionary<object, string> ret = base.TagsReplace;
-				ret.Add(eSection.MenuItemAlarm, GetMenuItemAlarms());
-				ret.Add(eSection.MenuItemAreas, GetMenuItemAreas());
-				ret.Add(eSection.MenuItemCategories, GetMenuItemCategories());
-				ret.Add(eSection.MenuItemConsumptions, GetMenuItemConsumptions());
-				ret.Add(eSection.MenuItemScenarios, GetMenuItemScenarios());
-				ret.Add(eSection.LoadOnly, GetLoadOnly());
+				ret.Add(eSection.MenuItem_Alarms, GetMenuItemAlarms());
+				ret.Add(eSection.MenuItem_Areas, GetMenuItemAreas());
+				ret.Add(eSection.MenuItem_Categories, GetMenuItemCategories());
+				ret.Add(eSection.MenuItem_Consumptions, GetMenuItemConsumptions());
+				ret.Add(eSection.MenuItem_Scenarios, GetMenuItemScenarios());
+				ret.Add(eSection.loadOnly, GetLoadOnly());
 
-				ret.Add(eSection.Home, GetContents(eTemplatesFile.Index_Section_Class, eSection.Home));
-				ret.Add(eSection.Room, GetContents(eTemplatesFile.Index_Section, eSection.Room));
-				ret.Add(eSection.Area, GetContents(eTemplatesFile.Index_Section_Class, eSection.Area));
-				ret.Add(eSection.Category, GetContents(eTemplatesFile.Index_Section, eSection.Category));
-				ret.Add(eSection.Consumption, GetConsumptions());
-				ret.Add(eSection.Scenario, GetContents(eTemplatesFile.Index_Section_Class, eSection.Scenario));
+				ret.Add(eSection.dashboard, GetContents(eTemplatesFile.Index_Section_Class, eSection.dashboard));
+				ret.Add(eSection.rooms, GetContents(eTemplatesFile.Index_Section, eSection.rooms));
+				ret.Add(eSection.areas, GetContents(eTemplatesFile.Index_Section_Class, eSection.areas));
+				ret.Add(eSection.categories, GetContents(eTemplatesFile.Index_Section, eSection.categories));
+				ret.Add(eSection.consumptions, GetConsumptions());
+				ret.Add(eSection.scenarios, GetContents(eTemplatesFile.Index_Section_Class, eSection.scenarios));
 				// Programming and Setting both fill in the Index_Settings template with no
 				// substitutions.
-				ret.Add(eSection.Programming, Templates[eTemplatesFile.Index_Settings].GetContentsBase());
-				ret.Add(eSection.Alarm, GetContents(eTemplatesFile.Index_Section_Class, eSection.Alarm));
-				ret.Add(eSection.Setting, Templates[eTemplatesFile.Index_Settings].GetContentsBase());
+				ret.Add(eSection.programming, Templates[eTemplatesFile.Index_Settings].GetContentsBase());
+				ret.Add(eSection.alarms, GetContents(eTemplatesFile.Index_Section_Class, eSection.alarms));
+				ret.Add(eSection.settings, Templates[eTemplatesFile.Index_Settings].GetContentsBase());
 				return ret;
 			}
 		}
@@ -109,7 +109,7 @@ namespace LannoTro.Gateway
 		{
 			// Load-only markup is emitted only if at least one alarm-category item exists. It
 			// always uses the static id of the alarm category.
-			BaseDataGUIList alarms = m_item.Sections[eSection.Category].GetAllItems(eRequest.ForApplication, eMethod.Filter, eCategories.Alarm);
+			BaseDataGUIList alarms = m_item.Sections[eSection.categories].GetAllItems(eRequest.all, eMethod.Include, eCategories.Alarms);
 
 			if (alarms.Count != 0)
 			{
@@ -138,30 +138,30 @@ namespace LannoTro.Gateway
 			}
 
 			// Areas and rooms also get one detail block per item, added after the section list.
-			// These blocks are built from GetAllItems with eMethod.GetAll, not from Items, so they
+			// These blocks are built from GetAllItems with eMethod.None, not from Items, so they
 			// can include entries the list itself does not show.
-			if (section == eSection.Area)
+			if (section == eSection.areas)
 			{
-				foreach (BaseDataGUI item in m_item.Sections[section].GetAllItems(eRequest.ForApplication, eMethod.GetAll, null))
+				foreach (BaseDataGUI item in m_item.Sections[section].GetAllItems(eRequest.all, eMethod.None, null))
 				{
-					ret.Add(GetContentsArea(eTemplatesFile.Index_Section_Class, eSection.Area, item as VirtualObject_Area));
+					ret.Add(GetContentsArea(eTemplatesFile.Index_Section_Class, eSection.areas, item as VirtualObject_Area));
 				}
 			}
 
-			if (section == eSection.Room)
+			if (section == eSection.rooms)
 			{
-				foreach (BaseDataGUI item in m_item.Sections[section].GetAllItems(eRequest.ForApplication, eMethod.GetAll, null))
+				foreach (BaseDataGUI item in m_item.Sections[section].GetAllItems(eRequest.all, eMethod.None, null))
 				{
-					// Room detail blocks use eSection.Category on purpose, so the devices inside a
+					// Room detail blocks use eSection.categories on purpose, so the devices inside a
 					// room are rendered with the category card templates rather than the room
 					// card.
-					ret.Add(GetContentsRooms(eTemplatesFile.Index_Section, eSection.Category, item as VirtualObject_Room));
+					ret.Add(GetContentsRooms(eTemplatesFile.Index_Section, eSection.categories, item as VirtualObject_Room));
 				}
 			}
 
 			// The Category section is still built in full, but when the section is disabled the
 			// result is dropped and its tag is replaced with an empty string.
-			if ((section == eSection.Category) && (m_item.Sections[section].Enable == false))
+			if ((section == eSection.categories) && (m_item.Sections[section].Enable == false))
 			{
 				return string.Empty;
 			}
@@ -186,7 +186,7 @@ namespace LannoTro.Gateway
 			{
 				switch (section)
 				{
-					case eSection.Home:
+					case eSection.dashboard:
 						templateIC = GetTemplateCard(section, vo);
 
 						// Dashboard and alarm cards take no CSS class. The summary id is built
@@ -196,25 +196,25 @@ namespace LannoTro.Gateway
 						// the item has an id.
 						vo.summaryId = GetSummaryID(vo);
 						break;
-					case eSection.Area:
-						vo.className = eHTMLClass.AREA;
+					case eSection.areas:
+						vo.className = eHTMLClass.area;
 						vo.routeTo = GetRouteTo(section, vo);
 						vo.summaryId = GetSummaryID(vo, vo.className);
 						break;
-					case eSection.Room:
-						vo.className = eHTMLClass.ROOM;
+					case eSection.rooms:
+						vo.className = eHTMLClass.room;
 						vo.routeTo = GetRouteTo(section, vo);
 						vo.summaryId = GetSummaryID(vo, vo.className);
 						break;
-					case eSection.Category:
+					case eSection.categories:
 						// Each category card is chosen by the device's type.
 						templateIC = GetTemplateCard(section, vo as VirtualObject_Category);
 						break;
-					case eSection.Scenario:
-						vo.className = eHTMLClass.SCENARIO;
+					case eSection.scenarios:
+						vo.className = eHTMLClass.scenario;
 						vo.summaryId = GetSummaryID(vo, vo.className);
 						break;
-					case eSection.Alarm:
+					case eSection.alarms:
 						vo.className = string.Empty;
 						vo.button_text = string.Empty;
 						vo.summaryId = GetSummaryID(vo);
@@ -246,9 +246,9 @@ namespace LannoTro.Gateway
 
 			foreach (VirtualObject_Types itemT in items)
 			{
-				// Groups whose Category is eCategories.None are skipped. A null Category passes
+				// Groups whose Category is eCategories.All are skipped. A null Category passes
 				// this check and is not skipped.
-				if ((itemT.Category != null) && (object.Equals(itemT.Category, eCategories.None)))
+				if ((itemT.Category != null) && (object.Equals(itemT.Category, eCategories.All)))
 				{
 					continue;
 				}
@@ -271,12 +271,12 @@ namespace LannoTro.Gateway
 				{
 					switch (section)
 					{
-						case eSection.Room:
-							item.className = eHTMLClass.ROOM;
+						case eSection.rooms:
+							item.className = eHTMLClass.room;
 							item.routeTo = GetRouteTo(section, item);
 							item.summaryId = GetSummaryID(item, item.className);
 							break;
-						case eSection.Category:
+						case eSection.categories:
 							// Disabled devices are left out of category tabs. Rooms are not
 							// filtered here.
 							if (item.Enable == false)
@@ -363,7 +363,7 @@ namespace LannoTro.Gateway
 
 			templateIC = GetTemplateCard(section);
 
-			string itemTemplate = Templates[eTemplatesFile.Index_TabPage].GetContents(SubTags[eSubTag.NAME], CategoriesDefine.GetItem(eCategories.None).Description);
+			string itemTemplate = Templates[eTemplatesFile.Index_TabPage].GetContents(SubTags[eSubTag.NAME], CategoriesDefine.GetItem(eCategories.All).Description);
 			itemTemplate = Templates[eTemplatesFile.Index_TabPage].GetContents(SubTags[eSubTag.TYPE], GetRouteTo(room), itemTemplate);
 
 			Lines temp = new Lines();
@@ -432,7 +432,7 @@ namespace LannoTro.Gateway
 		{
 			switch (section)
 			{
-				case eSection.Home:
+				case eSection.dashboard:
 					VirtualObject_Home item = data as VirtualObject_Home;
 					if (item != null)
 					{
@@ -448,11 +448,11 @@ namespace LannoTro.Gateway
 						}
 					}
 					break;
-				case eSection.Area:
+				case eSection.areas:
 					return Templates[eTemplatesFile.Index_Areas_Card];
-				case eSection.Room:
+				case eSection.rooms:
 					return Templates[eTemplatesFile.Index_Rooms_Card];
-				case eSection.Category:
+				case eSection.categories:
 					VirtualObject_Category itemc = data as VirtualObject_Category;
 					if (itemc != null)
 					{
@@ -463,10 +463,10 @@ namespace LannoTro.Gateway
 							case eTypeObject.Light_Dimmer:
 								//Light Dimmer
 								return Templates[eTemplatesFile.Index_Category_Light_Dimmer_Card];
-							case eTypeObject.Light_RGB_Color:
+							case eTypeObject.Light_RGB:
 								//Light Color
 								return Templates[eTemplatesFile.Index_Category_Light_RGB_Card];
-							case eTypeObject.Light_Color_Temperature:
+							case eTypeObject.Light_OnOff:
 								//Light Color Temperature
 								return Templates[eTemplatesFile.Index_Category_Light_Card];
 
@@ -474,14 +474,14 @@ namespace LannoTro.Gateway
 
 							#region Switch
 
-							case eTypeObject.Switch_Momentary_Toggle:
-							case eTypeObject.Switch_Toggle:
-							case eTypeObject.Switch_Bistable:
-							case eTypeObject.Switch_Monostable:
-							case eTypeObject.Switch_Stair_Light:
-							case eTypeObject.Switch_Motion_Onoff:
-							case eTypeObject.Switch_Temperature_Switch:
-							case eTypeObject.Switch_RFID:
+							case eTypeObject.Motor_Fan:
+							case eTypeObject.Boiler:
+							case eTypeObject.Oven:
+							case eTypeObject.Irrigation:
+							case eTypeObject.Fan:
+							case eTypeObject.Power_Plug:
+							case eTypeObject.AcusticSiren:
+							case eTypeObject.Virtual_Load:
 								//Switch
 								return Templates[eTemplatesFile.Index_Category_Switch_Card];
 
@@ -489,10 +489,10 @@ namespace LannoTro.Gateway
 
 							#region Sensor
 
-							case eTypeObject.Sensor_Motion:
-							case eTypeObject.Sensor_Light_Level:
-							case eTypeObject.Sensor_Sound_Level:
-							case eTypeObject.Sensor_Presence:
+							case eTypeObject.Temperature:
+							case eTypeObject.Current:
+							case eTypeObject.Luminosity:
+							case eTypeObject.Presence:
 
 								//Sensor
 								SpecificData_Trigger specificData = itemc.SpecificData as SpecificData_Trigger;
@@ -519,7 +519,7 @@ namespace LannoTro.Gateway
 
 							#region Button
 
-							case eTypeObject.Button:
+							case eTypeObject.Lock:
 								//Button
 								return Templates[eTemplatesFile.Index_Category_Button_Card];
 
@@ -527,9 +527,9 @@ namespace LannoTro.Gateway
 						}
 					}
 					break;
-				case eSection.Scenario:
+				case eSection.scenarios:
 					return Templates[eTemplatesFile.Index_Scenarios_Card];
-				case eSection.Alarm:
+				case eSection.alarms:
 					return Templates[eTemplatesFile.Index_Alarms_Card];
 			}
 
@@ -562,7 +562,7 @@ namespace LannoTro.Gateway
 		/// </summary>
 		private bool Contains(eCategories category, Type type)
 		{
-			IndexSection section = m_item.Sections[eSection.Category];
+			IndexSection section = m_item.Sections[eSection.categories];
 			foreach (VirtualObject_Types itemT in section.Items)
 			{
 				if (object.Equals(itemT.Category, category))
@@ -581,12 +581,12 @@ namespace LannoTro.Gateway
 
 		private bool ContainsTA()
 		{
-			return Contains(eCategories.Current, typeof(VirtualObject_Category_Current));
+			return Contains(eCategories.Sensors, typeof(VirtualObject_Category_Current));
 		}
 
 		private bool ContainsAlarm()
 		{
-			var alarms = m_item.Sections[eSection.Alarm];
+			var alarms = m_item.Sections[eSection.alarms];
 			// The alarm menu item appears whenever the Alarm section has any items, enabled or
 			// not.
 			return !(alarms.Items.Count == 0);
@@ -595,18 +595,18 @@ namespace LannoTro.Gateway
 		private bool ContainsCategories()
 		{
 			// The categories menu follows the section's Enable flag, not its item count.
-			return m_item.Sections[eSection.Category].Enable;
+			return m_item.Sections[eSection.categories].Enable;
 		}
 
 		private bool ContainsAreas()
 		{
-			var alarms = m_item.Sections[eSection.Area];
+			var alarms = m_item.Sections[eSection.areas];
 			return !(alarms.Items.Count == 0);
 		}
 
 		private bool ContainsScenarios()
 		{
-			var alarms = m_item.Sections[eSection.Scenario];
+			var alarms = m_item.Sections[eSection.scenarios];
 			return !(alarms.Items.Count == 0);
 		}
 
@@ -628,7 +628,7 @@ namespace LannoTro.Gateway
 		{
 			if (ContainsTA())
 			{
-				IndexSection section = m_item.Sections[eSection.Category];
+				IndexSection section = m_item.Sections[eSection.categories];
 				TemplateBase templateConsumption = Templates[eTemplatesFile.Index_Consumptions];
 
 				TemplateBase templateConsumptionDaily = Templates[eTemplatesFile.Index_Consumptions_Daily_Card];
@@ -648,7 +648,7 @@ namespace LannoTro.Gateway
 				// the same length.
 				foreach (VirtualObject_Types itemT in section.Items)
 				{
-					if (object.Equals(itemT.Category, eCategories.Current))
+					if (object.Equals(itemT.Category, eCategories.Sensors))
 					{
 						foreach (VirtualObject_Base itemVO in itemT.Items)
 						{

@@ -1,8 +1,6 @@
 using System;
 using ObvaRo.Data;
-using ObvaRo.Data.UserInterfaceWeb.Back;
 using ObvaRo.Data.UserInterfaceWeb;
-using ObvaRo.Data.UserInterfaceWeb.Engine.VirtualObject;
 using ObvaRo.Json;
 using System.Collections.Generic;
 using ObvaRo.Data.UserInterfaceWeb.Engine;
@@ -21,7 +19,7 @@ namespace LannoTro.Gateway
 
         public override eGatewayFile GetGatewayFileType()
         {
-            return eGatewayFile.Locales_json;
+            return eGatewayFile.Locales;
         }
 
         IUserInterfaceManager UserInterfaceEngine { get { return (SelectedObject as IUserInterfaceManager); } }

@@ -17,7 +17,7 @@ namespace LannoTro.Gateway
     {
         public override eGatewayFile GetGatewayFileType()
         {
-            return eGatewayFile.RoutingHtml;
+            return eGatewayFile.Routing;
         }
 
         private Index m_item
@@ -36,8 +36,8 @@ namespace LannoTro.Gateway
                 if (m_tags == null)
                 {
                     m_tags = new Dictionary<object, string>();
-                    m_tags.Add(eSection.Areas, "<!-- [AREAS_LIST] -->");
-                    m_tags.Add(eSection.Rooms, "<!-- [ROOMS_LIST] -->");
+                    m_tags.Add(eSection.areas, "<!-- [AREAS_LIST] -->");
+                    m_tags.Add(eSection.rooms, "<!-- [ROOMS_LIST] -->");
                 }
                 return m_tags;
             }
@@ -50,8 +50,8 @@ namespace LannoTro.Gateway
                 Dictionary<object, string> r = base.TagsReplace;
                 // Both sections must exist in the index, since a missing key makes the dictionary
                 // indexer throw.
-                r.Add(eSection.Areas, GetContents(m_item.Sections[eSection.Areas], eTemplatesFile.Routing_Page_Areas));
-                r.Add(eSection.Rooms, GetContents(m_item.Sections[eSection.Rooms], eTemplatesFile.Routing_Page_Rooms));
+                r.Add(eSection.areas, GetContents(m_item.Sections[eSection.areas], eTemplatesFile.Routing_Page_Areas));
+                r.Add(eSection.rooms, GetContents(m_item.Sections[eSection.rooms], eTemplatesFile.Routing_Page_Rooms));
                 return r;
             }
         }

@@ -3,7 +3,6 @@ using ObvaRo.Data.UserInterfaceWeb.Engine;
 using LannoTro.Gateway.Base;
 using System.Collections.Generic;
 using ObvaRo.Data.Base_Class;
-using ObvaRo.Data.UserInterfaceWeb.Engine.VirtualObject;
 using ObvaRo.Json;
 using ObvaRo.Data.UserInterfaceWeb;
 using ObvaRo.Data.Gateway;
@@ -18,7 +17,7 @@ namespace LannoTro.Gateway
     {
         public override eGatewayFile GetGatewayFileType()
         {
-            return eGatewayFile.Scenarios_js;
+            return eGatewayFile.Scenarios;
         }
 
         Scenarios m_item { get { return (SelectedObject as Scenarios); } }

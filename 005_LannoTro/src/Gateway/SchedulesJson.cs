@@ -12,7 +12,7 @@ namespace LannoTro.Gateway
     {
         public override ObvaRo.Data.Gateway.eGatewayFile GetGatewayFileType()
         {
-            return ObvaRo.Data.Gateway.eGatewayFile.SchedulesJson;
+            return ObvaRo.Data.Gateway.eGatewayFile.Schedules;
         }
 
 

@@ -17,7 +17,7 @@ namespace LannoTro.Gateway
     {
         public override ObvaRo.Data.Gateway.eGatewayFile GetGatewayFileType()
         {
-            return ObvaRo.Data.Gateway.eGatewayFile.TriggersJson;
+            return ObvaRo.Data.Gateway.eGatewayFile.Triggers;
         }
 
         /// <summary>
@@ -26,7 +26,7 @@ namespace LannoTro.Gateway
         /// </summary>
         private IUserInterfaceManager UserInterfaceEngine { get { return SelectedObject as IUserInterfaceManager; } }
         private IndexSectionList Selections { get { return UserInterfaceEngine.Index.Sections; } }
-        private Section_Categories Categories { get { return Selections[ObvaRo.Enum.eSection.Categories] as Section_Categories; } }
+        private Section_Categories Categories { get { return Selections[ObvaRo.Enum.eSection.categories] as Section_Categories; } }
 
         public override Dictionary<object, string> Tags
         {
@@ -63,7 +63,7 @@ namespace LannoTro.Gateway
             {
                 // Only types whose category is Variable produce triggers; all other types are
                 // skipped.
-                if (object.Equals(tipologia.Category, eCategories.Variable))
+                if (object.Equals(tipologia.Category, eCategories.All))
                 {
                     // ciclo le categorie
                     foreach (VirtualObject_Category categoria in tipologia.Items)

@@ -4,7 +4,7 @@ using ObvaRo.Data.UserInterfaceWeb.Engine;
 using System.Collections.Generic;
 using ObvaRo.Json;
 using ObvaRo.Data.Base_Class;
-using ObvaRo.Enum.Tables;
+using static ObvaRo.Enum.Tables;
 using ObvaRo.Data.Gateway;
 
 namespace LannoTro.Gateway
@@ -16,7 +16,7 @@ namespace LannoTro.Gateway
     {
         public override eGatewayFile GetGatewayFileType()
         {
-            return eGatewayFile.Users_json;
+            return eGatewayFile.Users;
         }
 
         Users Users { get { return (SelectedObject as Users); } }

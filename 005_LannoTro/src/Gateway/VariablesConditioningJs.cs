@@ -17,7 +17,7 @@ namespace LannoTro.Gateway
         #region Overrides
         public override Fds.Gateway.eGatewayFile GetGatewayFileType()
         {
-            return Fds.Gateway.eGatewayFile.DATA_JS;
+            return Fds.Gateway.eGatewayFile.VariablesConditioning;
         }
         private Fds.UserInterfaceWeb.Engine.IndexSectionList Selections
         {
@@ -30,7 +30,7 @@ namespace LannoTro.Gateway
         {
             get
             {
-                return Selections[ eSection.CATEGORIES ] as Fds.UserInterfaceWeb.Engine.Section_Categories;
+                return Selections[ eSection.categories ] as Fds.UserInterfaceWeb.Engine.Section_Categories;
             }
         }
 
@@ -69,7 +69,7 @@ namespace LannoTro.Gateway
             {
                 // Conditioning and CO2 share one branch; only temperature, current and luminosity
                 // objects produce a line.
-                if( type.Category.Equals( eCategories.CONDITIONING ) || type.Category.Equals( eCategories.CO2 ) )
+                if( type.Category.Equals( eCategories.Temperature ) || type.Category.Equals( eCategories.Sensors ) )
                 {
                     foreach( Fds.UserInterfaceWeb.Engine.VirtualObject_Category vobject in type.Items )
                     {
@@ -82,16 +82,16 @@ namespace LannoTro.Gateway
 
                         switch( vobject.VOType )
                         {
-                            case eVOType.TEMPERATURA:
+                            case eVOType.temperature_sensor:
                                 templateLoaded = Templates[ eTemplatesFile.VariablesConditioning_Element_Temperature ];
                                 break;
 
 
-							case eVOType.CURRENT:
+							case eVOType.current_sensor:
 								templateLoaded = Templates[eTemplatesFile.VariablesConditioning_Element_Current];
 								break;
 
-                            case eVOType.LuminosityLight:
+                            case eVOType.luminosity_sensor:
                                 templateLoaded = Templates[ eTemplatesFile.VariablesConditioning_Element_Luminosity ];
      							break;;
 
@@ -107,7 +107,7 @@ namespace LannoTro.Gateway
                         lines.Add( contents );
                     }
                 }
-                else if ( type.Category.Equals( eCategories.LIGHT ) )
+                else if ( type.Category.Equals( eCategories.Lights ) )
                 {
                     foreach( Fds.UserInterfaceWeb.Engine.VirtualObject_Category vobject in type.Items )
                     {
@@ -121,15 +121,15 @@ namespace LannoTro.Gateway
 
                             // Each call takes the previous result, so R, G and B are filled in
                             // turn into one template copy.
-                            string R = templateLoaded.GetContents( SubTags[ eSubTag.VARIABLE_ID_R ]       , lightRGB.ReadRequests.Items[ eValue.DESIRED_R ].variableId        ,null );
-                            string G = templateLoaded.GetContents( SubTags[ eSubTag.VARIABLE_ID_G ]       , lightRGB.ReadRequests.Items[ eValue.DESIRED_G ].variableId           , R    );
-                            string B = templateLoaded.GetContents( SubTags[ eSubTag.VARIABLE_ID_B ]       , lightRGB.ReadRequests.Items[ eValue.DESIRED_B ].variableId           , G    );
+                            string R = templateLoaded.GetContents( SubTags[ eSubTag.VARIABLE_ID_R ]       , lightRGB.ReadRequests.Items[ eValue.valueR ].variableId        ,null );
+                            string G = templateLoaded.GetContents( SubTags[ eSubTag.VARIABLE_ID_G ]       , lightRGB.ReadRequests.Items[ eValue.valueG ].variableId           , R    );
+                            string B = templateLoaded.GetContents( SubTags[ eSubTag.VARIABLE_ID_B ]       , lightRGB.ReadRequests.Items[ eValue.valueB ].variableId           , G    );
 
                             lines.Add( B );
                         }
                     }
                 }
-                else if( type.Category.Equals( eCategories.ALARMS ) )
+                else if( type.Category.Equals( eCategories.Alarms ) )
                 {
                     foreach( Fds.UserInterfaceWeb.Engine.VirtualObject_Category vobject in type.Items )
                     {

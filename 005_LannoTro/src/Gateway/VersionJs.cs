@@ -12,7 +12,6 @@ using ObvaRo.Data.Project;
 using ObvaRo.Data.Gateway;
 using ObvaRo.Enum;
 using ObvaRo.Tools;
-using ObvaRo.Manager;
 
 using LannoTro.Base;
 using LannoTro.Setting;
@@ -20,7 +19,6 @@ using LannoTro.Data;
 using LannoTro.Gateway.Base;
 
 using Language.Data;
-using Language.Manager;
 
 namespace LannoTro.Gateway
 {
@@ -31,7 +29,7 @@ namespace LannoTro.Gateway
     {
         public override eGatewayFile GetGatewayFileType()
         {
-            return eGatewayFile.VersionJs;
+            return eGatewayFile.Version;
         }
 
         public class Info

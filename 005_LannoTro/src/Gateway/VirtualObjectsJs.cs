@@ -3,14 +3,11 @@ namespace LannoTro.Gateway {
     using System.Collections.Generic;
     using ObvaRo.Json;
     using ObvaRo.Enum;
-    using ObvaRo.Enum.Tables;
+    using static ObvaRo.Enum.Tables;
     using ObvaRo.Data;
     using ObvaRo.Data.UserInterfaceWeb;
-    using ObvaRo.Data.UserInterfaceWeb.Elements;
-    using ObvaRo.Data.UserInterfaceWeb.Elements.Datas;
     using ObvaRo.Data.UserInterfaceWeb.Engine;
     using LannoTro.Gateway.Base;
-    using LannoTro.Gateway.Elements;
 
     public class VirtualObjectsJs : TemplateBase {
 
@@ -40,32 +37,32 @@ namespace LannoTro.Gateway {
         }
         Section_Dashboard Dashboard {
             get {
-                return Selections[eSection.Dashboard] as Section_Dashboard;
+                return Selections[eSection.dashboard] as Section_Dashboard;
             }
         }
         Section_Areas Areas {
             get {
-                return Selections[eSection.Areas] as Section_Areas;
+                return Selections[eSection.areas] as Section_Areas;
             }
         }
         Section_Rooms Rooms {
             get {
-                return Selections[eSection.Rooms] as Section_Rooms;
+                return Selections[eSection.rooms] as Section_Rooms;
             }
         }
         Section_Categories Categories {
             get {
-                return Selections[eSection.Categories] as Section_Categories;
+                return Selections[eSection.categories] as Section_Categories;
             }
         }
         Section_Scenarios Scenarios {
             get {
-                return Selections[eSection.Scenarios] as Section_Scenarios;
+                return Selections[eSection.scenarios] as Section_Scenarios;
             }
         }
         Section_Alarms Alarms {
             get {
-                return Selections[eSection.Alarm] as Section_Alarms;
+                return Selections[eSection.alarms] as Section_Alarms;
             }
         }
         /// <summary>
@@ -132,7 +129,7 @@ namespace LannoTro.Gateway {
             foreach (VirtualObject_Types groupItem in Categories.Items) {
                 // The dashboard category produces no virtual objects here. Its cards are built in
                 // GetContentsSummaryCard instead.
-                if (groupItem.Category.Equals(eCategories.Dashboard)) {
+                if (groupItem.Category.Equals(eCategories.All)) {
                 } else if (groupItem.Category.Equals(eCategories.Alarms)) {
                     // An empty alarm category is skipped entirely, which is required because
                     // GetContentsVirtualObjectAlarm needs at least one item.
@@ -169,70 +166,70 @@ namespace LannoTro.Gateway {
                         // empty string.
                         functionality = string.Empty;
                         switch (item.Type) {
-                            case eTypeObject.LIGHT_DIMMER:
+                            case eTypeObject.Light_Dimmer:
                                 element = Templates[eTemplatesFile.VirtualObjects_Element_Light_Dimmer];
                                 // The first GetContents call in each case passes no previous text,
                                 // so it starts from the template. Every later call must pass
                                 // functionality along, or the earlier replacements are lost.
                                 functionality = element.GetContents(SubTags[eSubTag.READ_REQUEST]
-                                                                                    , Compile_ReadRequestVO(item.ReadRequests.Items[eValue.INTENSITY])
+                                                                                    , Compile_ReadRequestVO(item.ReadRequests.Items[eValue.intensity])
                                                                                     );
                                 functionality = element.GetContents(SubTags[eSubTag.WRITE_REQUEST]
-                                                                                    , Compile_WriteRequestVO(item.WriteRequests.Items[eValue.INTENSITY], FNC_VALUE_INTENSITY, FNC_PD_INTENSITY, hasPD, item.Type)
+                                                                                    , Compile_WriteRequestVO(item.WriteRequests.Items[eValue.intensity], FNC_VALUE_INTENSITY, FNC_PD_INTENSITY, hasPD, item.Type)
                                                                                     , functionality);
                                 break;
-                            case eTypeObject.LIGHT_RGB:
+                            case eTypeObject.Light_RGB:
                                 element = Templates[eTemplatesFile.VirtualObjects_Element_Light_RGB];
                                 functionality = element.GetContents(SubTags[eSubTag.READ_REQUEST], Compile_ReadRequestVO_RGB(item.ReadRequests));
                                 functionality = element.GetContents(SubTags[eSubTag.WRITE_REQUEST], Compile_WriteRequestVO_RGB(item.WriteRequests, hasPD, item.Type), functionality);
                                 break;
-                            case eTypeObject.LIGHT_ON_OFF:
+                            case eTypeObject.Light_OnOff:
                                 element = Templates[eTemplatesFile.VirtualObjects_Element_Light_OnOff];
                                 functionality = element.GetContents(SubTags[eSubTag.READ_REQUEST]
-                                                                                    , Compile_ReadRequestVO(item.ReadRequests.Items[eValue.ON_OFF])
+                                                                                    , Compile_ReadRequestVO(item.ReadRequests.Items[eValue.status])
                                                                                     );
                                 functionality = element.GetContents(SubTags[eSubTag.WRITE_REQUEST]
-                                                                                    , Compile_WriteRequestVO(item.WriteRequests.Items[eValue.ON_OFF], FNC_VALUE_STATUS, FNC_PD_STATUS, hasPD, item.Type)
+                                                                                    , Compile_WriteRequestVO(item.WriteRequests.Items[eValue.status], FNC_VALUE_STATUS, FNC_PD_STATUS, hasPD, item.Type)
                                                                                     , functionality);
                                 break;
-                            case eTypeObject.RELAY:
-                            case eTypeObject.RELAY_ON_OFF:
-                            case eTypeObject.RELAY_ON_OFF_OUT:
-                            case eTypeObject.RELAY_OUTPUT:
-                            case eTypeObject.RELAY_TIMER_OFF:
-                            case eTypeObject.RELAY_TIMER_ON:
-                            case eTypeObject.APP_ON_OFF:
-                            case eTypeObject.SECURITY_ON_OFF:
+                            case eTypeObject.Motor_Fan:
+                            case eTypeObject.Boiler:
+                            case eTypeObject.Oven:
+                            case eTypeObject.Irrigation:
+                            case eTypeObject.Fan:
+                            case eTypeObject.Power_Plug:
+                            case eTypeObject.AcusticSiren:
+                            case eTypeObject.Virtual_Load:
                                 element = Templates[eTemplatesFile.VirtualObjects_Element_Relay];
                                 // Relay-like types alone fill an icon slot. This is the first
                                 // replacement, so it starts from the raw template; the calls after
                                 // it chain onto its result.
                                 functionality = element.GetContents(SubTags[eSubTag.ICON], item.icon_name);
                                 functionality = element.GetContents(SubTags[eSubTag.READ_REQUEST]
-                                                                                    , Compile_ReadRequestVO(item.ReadRequests.Items[eValue.ON_OFF])
+                                                                                    , Compile_ReadRequestVO(item.ReadRequests.Items[eValue.status])
                                                                                     , functionality);
                                 functionality = element.GetContents(SubTags[eSubTag.WRITE_REQUEST]
-                                                                                    , Compile_WriteRequestVO(item.WriteRequests.Items[eValue.ON_OFF], FNC_VALUE_STATUS, FNC_PD_STATUS, hasPD, item.Type)
+                                                                                    , Compile_WriteRequestVO(item.WriteRequests.Items[eValue.status], FNC_VALUE_STATUS, FNC_PD_STATUS, hasPD, item.Type)
                                                                                     , functionality);
                                 break;
 
-                            case eTypeObject.RELAY_MOMENTARY:
+                            case eTypeObject.Lock:
                                 element = Templates[eTemplatesFile.VirtualObjects_Element_Relay_Door];
                                 // Momentary relays get a fixed display name taken from the value
                                 // definition, not the item's own name. The write request uses the
                                 // literal "1" for both the value and the peripheral-data value, so
                                 // each press sends the same value.
                                 functionality = element.GetContents(SubTags[eSubTag.NAME]
-                                                                                    , ValueDefine.GetItem(eValue.RELAY_MOMENTARY).Description
+                                                                                    , ValueDefine.GetItem(eValue.unlock).Description
                                                                                     );
                                 functionality = element.GetContents(SubTags[eSubTag.WRITE_REQUEST]
-                                                                                    , Compile_WriteRequestVO(item.WriteRequests.Items[eValue.ON_OFF], "1", "1" ,hasPD, item.Type)
+                                                                                    , Compile_WriteRequestVO(item.WriteRequests.Items[eValue.status], "1", "1" ,hasPD, item.Type)
                                                                                     , functionality);
                                 break;
-                            case eTypeObject.HOUR:
-                            case eTypeObject.MINUTE:
-                            case eTypeObject.NUMBER:
-                            case eTypeObject.TEMPERATURE_SENSOR:
+                            case eTypeObject.Luminosity:
+                            case eTypeObject.Presence:
+                            case eTypeObject.Current:
+                            case eTypeObject.Temperature:
                                 element = Templates[eTemplatesFile.VirtualObjects_Element_Sensor];
                                 // Sensors carry two triggers. SpecificData supplies the range,
                                 // stepping, precision, type and trigger request. SpecificData2
@@ -271,10 +268,10 @@ namespace LannoTro.Gateway {
                                 functionality = element.GetContents(SubTags[eSubTag.TYPE], triggerSubstraction.Type, functionality);
 
                                 functionality = element.GetContents(SubTags[eSubTag.READ_REQUEST]
-                                                                                    , Compile_ReadRequestVO(item.ReadRequests.Items[eValue.SENSOR])
+                                                                                    , Compile_ReadRequestVO(item.ReadRequests.Items[eValue.sensor])
                                                                                     , functionality);
                                 break;
-                            case eTypeObject.SHADE:
+                            case eTypeObject.Shade:
                                 element = Templates[eTemplatesFile.VirtualObjects_Element_Shade];
                                 specificData_Shade = item.SpecificData as SpecificData_Shade;
 
@@ -286,13 +283,13 @@ namespace LannoTro.Gateway {
                                 }
                                 functionality = element.GetContents(SubTags[eSubTag.MAX_RUN_TIME_IN_SECONDS], specificData_Shade.MaxRunTimeInSeconds);
                                 functionality = element.GetContents(SubTags[eSubTag.READ_REQUEST]
-                                                                                    , Compile_ReadRequestVO(item.ReadRequests.Items[eValue.SHADE])
+                                                                                    , Compile_ReadRequestVO(item.ReadRequests.Items[eValue.percentuage])
                                                                                     , functionality);
                                 functionality = element.GetContents(SubTags[eSubTag.WRITE_REQUEST_UP]
-                                                                                    , Compile_WriteRequestVO(item.WriteRequests.Items[eValue.MOVE_DOWN], FNC_VALUE_ACTION, FNC_PD_ACTION, hasPD, item.Type)
+                                                                                    , Compile_WriteRequestVO(item.WriteRequests.Items[eValue.releDown], FNC_VALUE_ACTION, FNC_PD_ACTION, hasPD, item.Type)
                                                                                     , functionality);
                                 functionality = element.GetContents(SubTags[eSubTag.WRITE_REQUEST_DOWN]
-                                                                                    , Compile_WriteRequestVO(item.WriteRequests.Items[eValue.MOVE_UP], FNC_VALUE_ACTION, FNC_PD_ACTION, hasPD, item.Type)
+                                                                                    , Compile_WriteRequestVO(item.WriteRequests.Items[eValue.releUp], FNC_VALUE_ACTION, FNC_PD_ACTION, hasPD, item.Type)
                                                                                     , functionality);
                                 break;
                         }
@@ -345,7 +342,7 @@ namespace LannoTro.Gateway {
                 // Each alarm adds its own read request, built from the item and its ALARM read
                 // request. The requests are joined into the single READ_REQUEST slot below, in
                 // list order.
-                readRequest.Add(Compile_ReadRequestVO_Alarm(item, item.ReadRequests.Items[eValue.ALARM]));
+                readRequest.Add(Compile_ReadRequestVO_Alarm(item, item.ReadRequests.Items[eValue.alarm]));
             }
 
             string functionality = string.Empty;
@@ -368,9 +365,7 @@ namespace LannoTro.Gateway {
             // One summary card per dashboard entry. Home items with an empty DataList are left out
             // of both the element list and the data list, so the two lists stay aligned.
             foreach (BaseDataGUI item in floors) {
-                // Appends to content rather than assigning it. content is only empty on the first
-                // pass, and the resulting text reaches contents once, after the loop.
-                content += Templates[eTemplatesFile.VirtualObjects_SummaryCard].GetContents(SubTags[eSubTag.ID], item.summaryId);
+                content = Templates[eTemplatesFile.VirtualObjects_SummaryCard].GetContents(SubTags[eSubTag.ID], item.summaryId);
                 content = Templates[eTemplatesFile.VirtualObjects_SummaryCard].GetContents(SubTags[eSubTag.COMMENT], item.name.ToString().ToUpper(), content);
 
                 Lines homes = new Lines();
@@ -401,11 +396,11 @@ namespace LannoTro.Gateway {
                     }
                 }
                 content = Templates[eTemplatesFile.VirtualObjects_SummaryCard].GetContents(SubTags[eSubTag.DATA], homes.JoinList, content);
+                // Dashboard cards go first, followed by rooms, areas, scenarios and alarms. The
+                // generated file keeps this order.
+                contents.Add(content);
             }
 
-            // Dashboard cards go first, followed by rooms, areas, scenarios and alarms. The
-            // generated file keeps this order.
-            contents.Add(content);
             floors = Rooms.Items;
             foreach (IBaseDataGUIItems floor in floors) {
                 BaseDataGUIList rooms = floor.Items;
@@ -421,7 +416,7 @@ namespace LannoTro.Gateway {
                         // devices. Only categories with a read request get an ID, a true flag and
                         // the "..." placeholder value. Others get an empty ID, false and an empty
                         // value.
-                        if (category.HasRequest(eRequest.Read)) {
+                        if (category.HasRequest(eRequest.read)) {
                             element = Templates[eTemplatesFile.VirtualObjects_SummaryCard_Element].GetContents(SubTags[eSubTag.ID], category.ID, element);
                             element = Templates[eTemplatesFile.VirtualObjects_SummaryCard_Element].GetContents(SubTags[eSubTag.BOOL], true, element);
                             element = Templates[eTemplatesFile.VirtualObjects_SummaryCard_Element].GetContents(SubTags[eSubTag.VALUE], "...", element);
@@ -439,7 +434,7 @@ namespace LannoTro.Gateway {
                     foreach (VirtualObject_Category category in categories) {
                         // The data list holds only readable categories, so it can be shorter than
                         // the element list above it.
-                        if (category.HasRequest(eRequest.Read)) {
+                        if (category.HasRequest(eRequest.read)) {
                             string element = Templates[eTemplatesFile.VirtualObjects_SummaryCard_Data].GetContents(SubTags[eSubTag.ID], category.ID);
                             element = Templates[eTemplatesFile.VirtualObjects_SummaryCard_Data].GetContents(SubTags[eSubTag.TYPE], category.GetOperator(), element);
                             element = Templates[eTemplatesFile.VirtualObjects_SummaryCard_Data].GetContents(SubTags[eSubTag.DATA], category.GetDataRead(), element);
@@ -463,7 +458,7 @@ namespace LannoTro.Gateway {
                 foreach (VirtualObject_Area_Item category in categories) {
                     // Area items appear only when ShowSameElement holds for reads. The same test
                     // guards both loops, so the element list and data list cover the same items.
-                    if (category.ShowSameElement(eRequest.Read)) {
+                    if (category.ShowSameElement(eRequest.read)) {
                         string element = Templates[eTemplatesFile.VirtualObjects_SummaryCard_Element].GetContents(SubTags[eSubTag.NAME], category.name);
                         element = Templates[eTemplatesFile.VirtualObjects_SummaryCard_Element].GetContents(SubTags[eSubTag.ID], category.ID, element);
                         element = Templates[eTemplatesFile.VirtualObjects_SummaryCard_Element].GetContents(SubTags[eSubTag.BOOL], true, element);
@@ -477,7 +472,7 @@ namespace LannoTro.Gateway {
 
                 roomData = new Lines();
                 foreach (VirtualObject_Area_Item category in categories) {
-                    if (category.ShowSameElement(eRequest.Read)) {
+                    if (category.ShowSameElement(eRequest.read)) {
                         string element = Templates[eTemplatesFile.VirtualObjects_SummaryCard_Data].GetContents(SubTags[eSubTag.ID], category.ID);
                         element = Templates[eTemplatesFile.VirtualObjects_SummaryCard_Data].GetContents(SubTags[eSubTag.TYPE], category.GetOperator(), element);
                         element = Templates[eTemplatesFile.VirtualObjects_SummaryCard_Data].GetContents(SubTags[eSubTag.DATA], category.GetDataRead(), element);
@@ -633,10 +628,10 @@ namespace LannoTro.Gateway {
                 // Opening keys are nested three deep (floors, default info, levels info). They are
                 // closed in reverse order at the end, so adding a level means adding a matching
                 // close.
-                lines.Add(GetStart(eJSonKey.FLOORS, "'"), Indent + 1);
+                lines.Add(GetStart(eJSonKey.buildings, "'"), Indent + 1);
 
-                lines.Add(GetStart(eJSonKey.DEFAULT_INFO, "'"), Indent + 2);
-                lines.Add(GetStart(eJSonKey.LEVELS_INFO, "'"), Indent + 3);
+                lines.Add(GetStart(eJSonKey.house, "'"), Indent + 2);
+                lines.Add(GetStart(eJSonKey.floors, "'"), Indent + 3);
 
                 foreach (BaseDataGUI floor in m_listFloors) {
                     lines.Add(GetStart(floor.Desc.ToLower(), "'"), Indent + 4);
@@ -659,7 +654,7 @@ namespace LannoTro.Gateway {
             }
 
             private void GetRooms(BaseDataGUI item, int indent) {
-                lines.Add(GetStart(eJSonKey.ROOML_INFO, "'"), indent + 1);
+                lines.Add(GetStart(eJSonKey.voids, "'"), indent + 1);
 
                 BaseDataGUIList lists = (item as IBaseDataGUIItems).Items;
                 foreach (BaseDataGUI element in lists) {
@@ -678,7 +673,7 @@ namespace LannoTro.Gateway {
 
             private void GetItems(BaseDataGUI item, int indent) {
                 // Each room becomes an array of device IDs.
-                lines.Add(GetStartArray(eJSonKey.ROOM, "'"), indent + 1);
+                lines.Add(GetStartArray(eJSonKey.rooms, "'"), indent + 1);
 
                 BaseDataGUIList list = (item as IBaseDataGUIItems).Items;
                 foreach (BaseDataGUI element in list) {

@@ -8,7 +8,7 @@ using ObvaRo.Data.Base_Class;
 using ObvaRo.Data.UserInterfaceWeb;
 using ObvaRo.Data.UserInterfaceWeb.Engine;
 using ObvaRo.Enum;
-using ObvaRo.Enum.Tables;
+using static ObvaRo.Enum.Tables;
 using ObvaRo.Json;
 using ObvaRo.Gateway;
 using ObvaRo.Data.Gateway;
@@ -349,7 +349,7 @@ namespace LannoTro.Gateway.Base
 
         public virtual eGatewayFile GetGatewayFileType()
         {
-            return eGatewayFile.MGW;
+            return eGatewayFile.None;
         }
 
         public bool Used
@@ -631,7 +631,7 @@ namespace LannoTro.Gateway.Base
                 {
                     if (virtualObject_Item.Data is VirtualObject_Delay)
                     {
-                        num += Convert.ToInt32(virtualObject_Item.GetValue(eValue.DELAY, 0));
+                        num += Convert.ToInt32(virtualObject_Item.GetValue(eValue.delay, 0));
                         continue;
                     }
                     // This sets Delay on the list item itself, so the list keeps the summed value
@@ -764,7 +764,7 @@ namespace LannoTro.Gateway.Base
             string empty = string.Empty;
             // The unboxing cast needs SHADE_POS to be stored as an int. Any other boxed numeric
             // type throws InvalidCastException.
-            int num = (int)item.Values[eValue.SHADE_POS];
+            int num = (int)item.Values[eValue.percentuage];
             VirtualObject_Category_Shade virtualObject_Category_Shade = item.Data as VirtualObject_Category_Shade;
             ushort maxRumTime = virtualObject_Category_Shade.GetMaxRumTime();
             Lines lines = new Lines();
@@ -775,8 +775,8 @@ namespace LannoTro.Gateway.Base
                 empty = template.GetContents(SubTags[eSubTag.BOARD_CODE], item.Board_Code, empty);
                 empty = template.GetContents(SubTags[eSubTag.BOARD_TYPE], item.Board_Type, empty);
                 empty = template.GetContents(SubTags[eSubTag.DELAY], item.Delay, empty);
-                WriteRequest.Cluster clusterOne = virtualObject_Category_Shade.WriteRequests.Items[eValue.UP].ClusterOne;
-                empty = template.GetContents(SubTags[eSubTag.SUBCOMMENT], eValue.UP, empty);
+                WriteRequest.Cluster clusterOne = virtualObject_Category_Shade.WriteRequests.Items[eValue.releUp].ClusterOne;
+                empty = template.GetContents(SubTags[eSubTag.SUBCOMMENT], eValue.releUp, empty);
                 // The value and peripheral data are fixed at 1, which activates the chosen
                 // direction's output. The position is expressed only through the run time.
                 empty = template.GetContents(SubTags[eSubTag.VALUE], 1, empty);
@@ -795,8 +795,8 @@ namespace LannoTro.Gateway.Base
                     // 1000. For example, a maximum run time of 30 gives 32000, so the first full
                     // travel ends before the second move starts.
                     empty = template.GetContents(SubTags[eSubTag.DELAY], (maxRumTime + 2) * 1000, empty);
-                    clusterOne = virtualObject_Category_Shade.WriteRequests.Items[eValue.DOWN].ClusterOne;
-                    empty = template.GetContents(SubTags[eSubTag.SUBCOMMENT], eValue.DOWN, empty);
+                    clusterOne = virtualObject_Category_Shade.WriteRequests.Items[eValue.releDown].ClusterOne;
+                    empty = template.GetContents(SubTags[eSubTag.SUBCOMMENT], eValue.releDown, empty);
                     empty = template.GetContents(SubTags[eSubTag.VALUE], 1, empty);
                     empty = template.GetContents(SubTags[eSubTag.PERIPHERAL_DATA], 1, empty);
                     empty = template.GetContents(SubTags[eSubTag.VARIABLE_ID], clusterOne.variable_id, empty);
@@ -812,8 +812,8 @@ namespace LannoTro.Gateway.Base
                 empty = template.GetContents(SubTags[eSubTag.BOARD_CODE], item.Board_Code, empty);
                 empty = template.GetContents(SubTags[eSubTag.BOARD_TYPE], item.Board_Type, empty);
                 empty = template.GetContents(SubTags[eSubTag.DELAY], item.Delay, empty);
-                WriteRequest.Cluster clusterOne = virtualObject_Category_Shade.WriteRequests.Items[eValue.DOWN].ClusterOne;
-                empty = template.GetContents(SubTags[eSubTag.SUBCOMMENT], eValue.DOWN, empty);
+                WriteRequest.Cluster clusterOne = virtualObject_Category_Shade.WriteRequests.Items[eValue.releDown].ClusterOne;
+                empty = template.GetContents(SubTags[eSubTag.SUBCOMMENT], eValue.releDown, empty);
                 empty = template.GetContents(SubTags[eSubTag.VALUE], 1, empty);
                 empty = template.GetContents(SubTags[eSubTag.PERIPHERAL_DATA], 1, empty);
                 empty = template.GetContents(SubTags[eSubTag.VARIABLE_ID], clusterOne.variable_id, empty);
@@ -827,8 +827,8 @@ namespace LannoTro.Gateway.Base
                     empty = template.GetContents(SubTags[eSubTag.BOARD_CODE], item.Board_Code, empty);
                     empty = template.GetContents(SubTags[eSubTag.BOARD_TYPE], item.Board_Type, empty);
                     empty = template.GetContents(SubTags[eSubTag.DELAY], (maxRumTime + 2) * 1000, empty);
-                    clusterOne = virtualObject_Category_Shade.WriteRequests.Items[eValue.UP].ClusterOne;
-                    empty = template.GetContents(SubTags[eSubTag.SUBCOMMENT], eValue.UP, empty);
+                    clusterOne = virtualObject_Category_Shade.WriteRequests.Items[eValue.releUp].ClusterOne;
+                    empty = template.GetContents(SubTags[eSubTag.SUBCOMMENT], eValue.releUp, empty);
                     empty = template.GetContents(SubTags[eSubTag.VALUE], 1, empty);
                     empty = template.GetContents(SubTags[eSubTag.PERIPHERAL_DATA], 1, empty);
                     empty = template.GetContents(SubTags[eSubTag.VARIABLE_ID], clusterOne.variable_id, empty);
@@ -845,7 +845,7 @@ namespace LannoTro.Gateway.Base
         {
             string empty = string.Empty;
             // The unboxing cast needs RGB_COLOR to hold a System.Drawing.Color.
-            Color color = (Color)item.Values[eValue.RGB_COLOR];
+            Color color = (Color)item.Values[eValue.rgb];
             VirtualObject_Category_LightRGB virtualObject_Category_LightRGB = item.Data as VirtualObject_Category_LightRGB;
             Lines lines = new Lines();
             // Color.ToString is used, so the comment reads like "rgb(Color [A=255, R=..., ...])"
@@ -857,7 +857,7 @@ namespace LannoTro.Gateway.Base
             // All three channels share one request line with a time protection of 0.
             empty = template.GetContents(SubTags[eSubTag.TIME_PROTECTION], 0, empty);
             empty = template.GetContents(SubTags[eSubTag.CALCULATE_PERIPHERAL_DATA], calcolatePeripheralData, empty);
-            WriteRequest.Cluster clusterOne = virtualObject_Category_LightRGB.WriteRequests.Items[eValue.RGB_COLOR_R].ClusterOne;
+            WriteRequest.Cluster clusterOne = virtualObject_Category_LightRGB.WriteRequests.Items[eValue.valueR].ClusterOne;
             empty = template.GetContents(SubTags[eSubTag.VALUE_R], color.R, empty);
             // The channel values 0–255 are passed to GetPeripheralData with the item's type. They
             // are scaled only if that type is a dimmer or shade; otherwise they pass through
@@ -865,12 +865,12 @@ namespace LannoTro.Gateway.Base
             empty = template.GetContents(SubTags[eSubTag.PERIPHERAL_DATA_R], GetPeripheralData(color.R, item.Data.Type), empty);
             empty = template.GetContents(SubTags[eSubTag.VARIABLE_ID_R], clusterOne.variable_id, empty);
             empty = template.GetContents(SubTags[eSubTag.CHANNEL_R], clusterOne.channel, empty);
-            clusterOne = virtualObject_Category_LightRGB.WriteRequests.Items[eValue.RGB_COLOR_G].ClusterOne;
+            clusterOne = virtualObject_Category_LightRGB.WriteRequests.Items[eValue.valueG].ClusterOne;
             empty = template.GetContents(SubTags[eSubTag.VALUE_G], color.G, empty);
             empty = template.GetContents(SubTags[eSubTag.PERIPHERAL_DATA_G], GetPeripheralData(color.G, item.Data.Type), empty);
             empty = template.GetContents(SubTags[eSubTag.VARIABLE_ID_G], clusterOne.variable_id, empty);
             empty = template.GetContents(SubTags[eSubTag.CHANNEL_G], clusterOne.channel, empty);
-            clusterOne = virtualObject_Category_LightRGB.WriteRequests.Items[eValue.RGB_COLOR_B].ClusterOne;
+            clusterOne = virtualObject_Category_LightRGB.WriteRequests.Items[eValue.valueB].ClusterOne;
             empty = template.GetContents(SubTags[eSubTag.VALUE_B], color.B, empty);
             empty = template.GetContents(SubTags[eSubTag.PERIPHERAL_DATA_B], GetPeripheralData(color.B, item.Data.Type), empty);
             empty = template.GetContents(SubTags[eSubTag.VARIABLE_ID_B], clusterOne.variable_id, empty);
@@ -931,9 +931,9 @@ namespace LannoTro.Gateway.Base
         {
             switch (type)
             {
-                case eTypeObject.TypeLightDimmer:
+                case eTypeObject.Light_Dimmer:
                     return ((value * 65535) / 100);
-                case eTypeObject.TypeShade:
+                case eTypeObject.Shade:
                     return ((value * 65535) / 100);
                 default:
                     return value;
@@ -982,9 +982,9 @@ namespace LannoTro.Gateway.Base
         {
             TemplateBase template = Templates[eTemplatesFile.VirtualObjects_VO_ReadRequestRGB];
             string label = string.Empty;
-            label = template.GetContents(SubTags[eSubTag.VARIABLE_ID_R], item.Items[eValue.RGB_COLOR_R].variableId);
-            label = template.GetContents(SubTags[eSubTag.VARIABLE_ID_G], item.Items[eValue.RGB_COLOR_G].variableId, label);
-            return template.GetContents(SubTags[eSubTag.VARIABLE_ID_B], item.Items[eValue.RGB_COLOR_B].variableId, label);
+            label = template.GetContents(SubTags[eSubTag.VARIABLE_ID_R], item.Items[eValue.valueR].variableId);
+            label = template.GetContents(SubTags[eSubTag.VARIABLE_ID_G], item.Items[eValue.valueG].variableId, label);
+            return template.GetContents(SubTags[eSubTag.VARIABLE_ID_B], item.Items[eValue.valueB].variableId, label);
         }
 
         /// <summary>
@@ -995,18 +995,18 @@ namespace LannoTro.Gateway.Base
         {
             TemplateBase template = Templates[eTemplatesFile.VirtualObjects_VO_WriteRequestRGB];
             string label = string.Empty;
-            WriteRequest.Cluster clusterOne = item.Items[eValue.RGB_COLOR_R].ClusterOne;
+            WriteRequest.Cluster clusterOne = item.Items[eValue.valueR].ClusterOne;
             label = template.GetContents(SubTags[eSubTag.BOARD_CODE], item.Board_Code);
             label = template.GetContents(SubTags[eSubTag.BOARD_TYPE], board_type, label);
-            label = template.GetContents(SubTags[eSubTag.DELAY], item.Items[eValue.RGB_COLOR_R].delay_from_previous * 1000, label);
+            label = template.GetContents(SubTags[eSubTag.DELAY], item.Items[eValue.valueR].delay_from_previous * 1000, label);
             label = template.GetContents(SubTags[eSubTag.TIME_PROTECTION], 0, label);
             label = template.GetContents(SubTags[eSubTag.CALCULATE_PERIPHERAL_DATA], calcolatePeripheralData, label);
             label = template.GetContents(SubTags[eSubTag.VARIABLE_ID_R], clusterOne.variable_id, label);
             label = template.GetContents(SubTags[eSubTag.CHANNEL_R], clusterOne.channel, label);
-            clusterOne = item.Items[eValue.RGB_COLOR_G].ClusterOne;
+            clusterOne = item.Items[eValue.valueG].ClusterOne;
             label = template.GetContents(SubTags[eSubTag.VARIABLE_ID_G], clusterOne.variable_id, label);
             label = template.GetContents(SubTags[eSubTag.CHANNEL_G], clusterOne.channel, label);
-            clusterOne = item.Items[eValue.RGB_COLOR_B].ClusterOne;
+            clusterOne = item.Items[eValue.valueB].ClusterOne;
             label = template.GetContents(SubTags[eSubTag.VARIABLE_ID_B], clusterOne.variable_id, label);
             return template.GetContents(SubTags[eSubTag.CHANNEL_B], clusterOne.channel, label);
         }

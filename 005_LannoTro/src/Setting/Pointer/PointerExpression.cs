@@ -70,8 +70,8 @@ namespace LannoTro.Setting.Pointer
 
 					switch( operando.Type )
 					{
-						case eTypeOperandoExp.VARIABLE_ID	: 
-						case eTypeOperandoExp.VARIABLECODE_ID	: 
+						case eTypeOperandoExp.Proposition	: 
+						case eTypeOperandoExp.Expression	: 
 							break;
 						// Only variable and variable-code operands refer to something that must be
 						// assigned; constants and other kinds are skipped.

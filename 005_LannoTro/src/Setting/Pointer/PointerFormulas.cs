@@ -42,7 +42,7 @@ namespace LannoTro.Setting.Pointer
                 int indexProp = m_module.FormulaList.IndexOf(formula);
 
                 // Alpha and Beta are checked separately, so one formula can raise two errors.
-                if ( formula.Alpha.Type == ObvaRo.Enum.eTypeOperando.Variabile)
+                if ( formula.Alpha.Type == ObvaRo.Enum.eTypeOperando.Variable_Code)
                 {
                     var variable = formula.Alpha.GetVariableValue();
                     if (variable == null)
@@ -54,7 +54,7 @@ namespace LannoTro.Setting.Pointer
                          );
                 }
 
-                if (formula.Beta.Type == ObvaRo.Enum.eTypeOperando.Variabile)
+                if (formula.Beta.Type == ObvaRo.Enum.eTypeOperando.Variable_Code)
                 {
                     var variable = formula.Beta.GetVariableValue();
                     if (variable == null)

@@ -52,7 +52,7 @@ namespace LannoTro.Setting.Pointer
             {
                 int index = m_module.LedOnOffPatterns.IndexOf(item);
 
-                if (item.Type == ObvaRo.Enum.eTypePattern.Dynamic)
+                if (item.Type == ObvaRo.Enum.eTypePattern.Pattern_2)
                 {
                     if (item.VariableCodeSource == null)
                     {

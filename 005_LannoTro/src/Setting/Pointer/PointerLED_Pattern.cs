@@ -50,7 +50,7 @@ namespace LannoTro.Setting.Pointer
 
                 switch (item.Type)
                 {
-                    case  ObvaRo.Enum.eTypeLedPattern.Standard:
+                    case  ObvaRo.Enum.eTypeLedPattern.Pattern_0:
                         // Start, Stop and Step are checked separately, so one pattern can raise up
                         // to four errors.
                         if (!item.Start.IsValid())
@@ -78,7 +78,7 @@ namespace LannoTro.Setting.Pointer
                                 , new object[] { m_module, TypeForm.LedPattern }
                              );
 
-                        if (item.M == ObvaRo.Enum.ePatternM.StandardUseIndex)
+                        if (item.M == ObvaRo.Enum.ePatternM.Continue)
                         {
                             // 255 is treated as "Index M not defined", but only when M is
                             // StandardUseIndex.
@@ -96,7 +96,7 @@ namespace LannoTro.Setting.Pointer
 
                     // A Force pattern without a feedback code only raises a warning, and the
                     // warning carries no navigation target.
-                    case ObvaRo.Enum.eTypeLedPattern.Force:
+                    case ObvaRo.Enum.eTypeLedPattern.Pattern_1:
                         if (item.VariableCodeFeedback == null)
                         {
                             RaiseEvent(

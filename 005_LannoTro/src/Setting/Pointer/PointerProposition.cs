@@ -57,7 +57,7 @@ namespace LannoTro.Setting.Pointer
                     // indexOperando is the zero-based position shown in the message; with
                     // duplicate operands IndexOf reports the first match.
                     int indexOperando = proposition.OperandoList.IndexOf(operando);
-                    if ( operando.Type == ObvaRo.Enum.eTypeOperando.Variabile)
+                    if ( operando.Type == ObvaRo.Enum.eTypeOperando.Variable_Code)
                     {
                         var variable = operando.GetVariableValue();
                         if (variable == null)

@@ -3,7 +3,6 @@ using System;
 
 using LannoTro.Tools;
 using LannoTro.Data;
-using LannoTro.Setting.PointerIndex;
 using ObvaRo.Data;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Data.Project;

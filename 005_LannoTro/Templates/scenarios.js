@@ -1,0 +1,3 @@
+var scenarios = [
+// [PRILETIX_SCENARIOS]
+];

@@ -1,0 +1,3 @@
+var varsReadConditioning = [
+// [VARS_READ_CONDITIONING]
+];
