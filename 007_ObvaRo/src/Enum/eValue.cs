@@ -22,5 +22,6 @@ namespace ObvaRo.Enum
         sensor,         //current_sensor
         alarm,          //presence_sensor
         delay,
+        VO_SENSOR_TRIGGER_ENABLED,  //scenario step that switches a sensor trigger on or off
     }
 }

@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using DataSourceChange;
+using DataSourceChange.Data;
+using DataSourceChange.Interface;
+using LannoTro;
+using LannoTro.Base;
+using LannoTro.Data;
+using LannoTro.Setting;
+using ObvaRo;
+using ObvaRo.Data;
+using ObvaRo.Data.Project;
+using ObvaRo.Enum;
+using Xunit;
+using Board = ObvaRo.Data.Configuration.Module;
+using Module = ObvaRo.Data.Project.Module;
+
+// Global.Instance, ProjectManager.Instance and the compiler's error flag are shared by the whole process.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests.Part005
+{
+    public class CompilerTests : IRefreshable
+    {
+        readonly List<string> m_messages = new List<string>();
+
+        void IRefreshable.RefreshElementStatus(object sender, Context context, params object[] arg) { m_messages.Add(arg[0].ToString()); }
+
+        static string TempFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        // A project with one room holding a module whose first input is in use and a module left empty.
+        static ProjectEngine2 CreateProject(out Module module, out Module spare)
+        {
+            // Boards all get the same ID, so the one board of the settings is shared with other tests.
+            if (Global.Instance.BoardSettings.ModuleList.Count == 0)
+            {
+                var added = new Board();
+                added.Input.Max = 2;
+                added.Output.Max = 2;
+                Global.Instance.BoardSettings.ModuleList.AddElement(added);
+            }
+            Board board = Global.Instance.BoardSettings.ModuleList[0];
+            var project = (ProjectEngine2)ProjectManager.Create("Plant");
+            project.Initialize("Home", "Ground floor", "Kitchen");
+            module = new Module { Desc = "Board" };
+            module.IDOwner = board.ID;
+            module.Inputs[0].VariableTypeID = Guid.NewGuid();
+            project.Rooms[0].Items.AddElement(module, false);
+            spare = new Module { Desc = "Spare" };
+            spare.IDOwner = board.ID;
+            project.Rooms[0].Items.AddElement(spare, false);
+            Compiler.MapVersion = new List<byte> { 1, 2 };
+            Compiler.ToolVersion = new List<byte> { 3, 4, 5, 6 };
+            return project;
+        }
+
+        static ushort Word(byte[] map, int index) { return (ushort)((map[index] << 8) + map[index + 1]); }
+
+        [Fact]
+        public void CompilingGivesTheConfiguredModuleAMapLaidOutByThePointerTable()
+        {
+            Module module, spare;
+            ProjectEngine2 project = CreateProject(out module, out spare);
+            project.SaveSettingToFile = true;
+            string folder = TempFolder();
+            var manager = new SettingsManager();
+            manager.SetProject(project, folder);
+
+            Assert.True(manager.RunCompile());
+
+            ModuleSetting setting = Assert.Single(Global.Instance.SettingManager);
+            Assert.Equal(module.ID, setting.IdModule);
+            byte[] map = setting.SettingsMap;
+            Assert.Equal(map, File.ReadAllBytes(Path.Combine(folder, string.Format("Plant_Board_{0}.bin", module.Ident.Code.ToText()))));
+            Assert.Single(Directory.GetFiles(folder, "*.bin"));
+            string report = File.ReadAllText(Path.Combine(folder, "Report_Plant.xml"));
+            Assert.Contains("Name=\"Board\"", report);
+            Assert.DoesNotContain("Spare", report);
+
+            // Every area sits where its table entry points, in table order; empty areas point nowhere.
+            var table = new SettingMapPointer();
+            foreach (var pointer in table.Items) pointer.Initialize(project, module);
+            ushort address = (ushort)(2 * (int)ePointer.TOT);
+            for (int i = 0; i < table.Items.Length; i++)
+            {
+                if (i != (int)ePointer.EndMap && table.Items[i].IsEmpty())
+                {
+                    Assert.Equal(ushort.MaxValue, Word(map, 2 * i));
+                    continue;
+                }
+                if (i == (int)ePointer.EndMap) continue;
+                Assert.Equal(address, Word(map, 2 * i));
+                if (i != (int)ePointer.CheckFieldArea)
+                    Assert.Equal(table.Items[i].GetDataArea().ToArray(), map.Skip(address).Take(table.Items[i].GetSize()).ToArray());
+                address += table.Items[i].GetSize();
+            }
+            Assert.Equal(map.Length, Word(map, 2 * (int)ePointer.EndMap));
+            Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6 }, map.Skip(94).Take(6).ToArray());
+
+            // The checksum written into the check field makes the XOR of all the map's words zero.
+            ushort sum = 0;
+            for (int i = 0; i < map.Length; i += 2) sum ^= Word(map, i);
+            Assert.Equal(0, sum);
+        }
+
+        [Fact]
+        public void ADynamicLedPatternWithoutSourceVariableFailsTheCompileWithAnError()
+        {
+            Module module, spare;
+            ProjectEngine2 project = CreateProject(out module, out spare);
+            module.LedOnOffPatterns.AddElement(new LedOnOffPattern { Desc = "Blink", Type = eTypePattern.Pattern_2 });
+            module.RefreshParent();
+            var manager = new SettingsManager();
+            manager.SetProject(project, string.Empty);
+            DataSourceManager.Add(this, eContextCompiler.AddMessage);
+            try
+            {
+                Assert.False(manager.RunCompile());
+            }
+            finally { DataSourceManager.Remove(this); }
+
+            Assert.Empty(Global.Instance.SettingManager);
+            Assert.Contains("Module: \"Board\", LedOnOffPattern [Blink], VariableCode not defined", m_messages);
+        }
+    }
+}
