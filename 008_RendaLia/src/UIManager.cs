@@ -67,20 +67,20 @@ namespace RendaLia
             {
                 return false;
             }
-            Manager[ObvaRo.Data.Gateway.eGatewayFile.JSON].SelectedObject = this.DataSource.Index;
-            Manager[ObvaRo.Data.Gateway.eGatewayFile.JSON_Scenario].SelectedObject = this.DataSource.Scenarios.Compile(this.DataSource.Index);
-            Manager[ObvaRo.Data.Gateway.eGatewayFile.JSON_Config].SelectedObject = this.DataSource.Index.Sections;
-            Manager[ObvaRo.Data.Gateway.eGatewayFile.JSON_SystemConfig].SelectedObject = this.DataSource;
-            Manager[ObvaRo.Data.Gateway.eGatewayFile.MAP_Config].SelectedObject = this.DataSource.Index;
-            Manager[ObvaRo.Data.Gateway.eGatewayFile.DAT_Config].SelectedObject = this.DataSource.ExtraInfo;
-            Manager[ObvaRo.Data.Gateway.eGatewayFile.VersionJs].SelectedObject = InfoSystem;
+            Manager[ObvaRo.Data.Gateway.eGatewayFile.Index].SelectedObject = this.DataSource.Index;
+            Manager[ObvaRo.Data.Gateway.eGatewayFile.Scenarios].SelectedObject = this.DataSource.Scenarios.Compile(this.DataSource.Index);
+            Manager[ObvaRo.Data.Gateway.eGatewayFile.VariablesConditioning].SelectedObject = this.DataSource.Index.Sections;
+            Manager[ObvaRo.Data.Gateway.eGatewayFile.Conf].SelectedObject = this.DataSource;
+            Manager[ObvaRo.Data.Gateway.eGatewayFile.Routing].SelectedObject = this.DataSource.Index;
+            Manager[ObvaRo.Data.Gateway.eGatewayFile.Configuration].SelectedObject = this.DataSource.ExtraInfo;
+            Manager[ObvaRo.Data.Gateway.eGatewayFile.Version].SelectedObject = InfoSystem;
 
-            Manager[ObvaRo.Data.Gateway.eGatewayFile.CSV_Users].SelectedObject = this.DataSource.Users;
-            Manager[ObvaRo.Data.Gateway.eGatewayFile.GRD_Extract].SelectedObject = this.DataSource;
-            Manager[ObvaRo.Data.Gateway.eGatewayFile.JSON_SystemInfo].SelectedObject = this.DataSource;
-            Manager[ObvaRo.Data.Gateway.eGatewayFile.JSON_Locales].Used = (bool)DataSource.GetExtra(ObvaRo.Data.UserInterfaceManager.eExtraInfo.LocalesPaths);
+            Manager[ObvaRo.Data.Gateway.eGatewayFile.Users].SelectedObject = this.DataSource.Users;
+            Manager[ObvaRo.Data.Gateway.eGatewayFile.Triggers].SelectedObject = this.DataSource;
+            Manager[ObvaRo.Data.Gateway.eGatewayFile.VirtualObjects].SelectedObject = this.DataSource;
+            Manager[ObvaRo.Data.Gateway.eGatewayFile.Locales].Used = (bool)DataSource.GetExtra(ObvaRo.Data.UserInterfaceManager.eExtraInfo.LocalesPaths);
 
-            Manager[ObvaRo.Data.Gateway.eGatewayFile.PHP_MachineConfig].SelectedObject = this.DataSource;
+            Manager[ObvaRo.Data.Gateway.eGatewayFile.Locales].SelectedObject = this.DataSource;
 
             if (!Manager.GenerateFiles(folderSource, folderDestination))
             {
@@ -117,7 +117,7 @@ namespace RendaLia
         {
             m_namesUnCorrect.Clear();
             
-            foreach (ObvaRo.Data.UserInterfaceWeb.BaseDataGUI card in this.DataSource.Index.Sections[ObvaRo.Enum.eSection.Configurazione].Items)
+            foreach (ObvaRo.Data.UserInterfaceWeb.BaseDataGUI card in this.DataSource.Index.Sections[ObvaRo.Enum.eSection.rooms].Items)
             {
                 if (!CheckRegex(card.Desc))
                 {
@@ -132,7 +132,7 @@ namespace RendaLia
                 }
             }
             
-            foreach (ObvaRo.Data.UserInterfaceWeb.BaseDataGUI card in this.DataSource.Index.Sections[ObvaRo.Enum.eSection.Eventi].Items)
+            foreach (ObvaRo.Data.UserInterfaceWeb.BaseDataGUI card in this.DataSource.Index.Sections[ObvaRo.Enum.eSection.areas].Items)
             {
                 if (!CheckRegex(card.Desc))
                 {
@@ -146,7 +146,7 @@ namespace RendaLia
                     }
                 }
             }
-            foreach (ObvaRo.Data.UserInterfaceWeb.BaseDataGUI card in this.DataSource.Index.Sections[ObvaRo.Enum.eSection.Virtuali].Items)
+            foreach (ObvaRo.Data.UserInterfaceWeb.BaseDataGUI card in this.DataSource.Index.Sections[ObvaRo.Enum.eSection.categories].Items)
             {
                 if (!CheckRegex(card.Desc))
                 {
@@ -201,7 +201,7 @@ namespace RendaLia
         public bool CheckObjectsAssigned()
         {
             m_objectsUnassigned.Clear();
-            foreach (ObvaRo.Data.UserInterfaceWeb.BaseDataGUI types in this.DataSource.Index.Sections[ObvaRo.Enum.eSection.Virtuali].Items)
+            foreach (ObvaRo.Data.UserInterfaceWeb.BaseDataGUI types in this.DataSource.Index.Sections[ObvaRo.Enum.eSection.categories].Items)
             {
                 foreach (ObvaRo.Data.UserInterfaceWeb.BaseDataGUI cate in (types as ObvaRo.Data.UserInterfaceWeb.IBaseDataGUIItems).Items)
                 {
@@ -227,14 +227,14 @@ namespace RendaLia
         public bool CheckCardsEmpty()
         {
             m_cardsEmpty.Clear();
-            foreach (ObvaRo.Data.UserInterfaceWeb.BaseDataGUI auxiliaries in this.DataSource.Index.Sections[ObvaRo.Enum.eSection.Configurazione].Items)
+            foreach (ObvaRo.Data.UserInterfaceWeb.BaseDataGUI auxiliaries in this.DataSource.Index.Sections[ObvaRo.Enum.eSection.rooms].Items)
             {
                 if ((auxiliaries as ObvaRo.Data.UserInterfaceWeb.IBaseDataGUIItems).Items.Count == 0)
                 {
                     m_cardsEmpty.Add(auxiliaries);
                 }
             }
-            foreach (ObvaRo.Data.UserInterfaceWeb.BaseDataGUI events in this.DataSource.Index.Sections[ObvaRo.Enum.eSection.Eventi].Items)
+            foreach (ObvaRo.Data.UserInterfaceWeb.BaseDataGUI events in this.DataSource.Index.Sections[ObvaRo.Enum.eSection.areas].Items)
             {
                 ObvaRo.Data.UserInterfaceWeb.IBaseDataGUIItems items = events as ObvaRo.Data.UserInterfaceWeb.IBaseDataGUIItems;
                 if (items.Items.Count == 0)
@@ -260,7 +260,7 @@ namespace RendaLia
         public bool CheckTriggersDisabledUsed()
         {
             m_triggersDisableUsed.Clear();
-            foreach (ObvaRo.Data.UserInterfaceWeb.BaseDataGUI ausiliari in this.DataSource.Index.Sections[ObvaRo.Enum.eSection.Ausiliari].Items)
+            foreach (ObvaRo.Data.UserInterfaceWeb.BaseDataGUI ausiliari in this.DataSource.Index.Sections[ObvaRo.Enum.eSection.scenarios].Items)
             {
                 foreach (ObvaRo.Data.UserInterfaceWeb.BaseDataGUI item in (ausiliari as ObvaRo.Data.UserInterfaceWeb.IBaseDataGUIItems).Items)
                 {
@@ -272,10 +272,10 @@ namespace RendaLia
                     }
                 }
             }
-            foreach (ObvaRo.Data.UserInterfaceWeb.BaseDataGUI virtuals in this.DataSource.Index.Sections[ObvaRo.Enum.eSection.Virtuali].Items)
+            foreach (ObvaRo.Data.UserInterfaceWeb.BaseDataGUI virtuals in this.DataSource.Index.Sections[ObvaRo.Enum.eSection.categories].Items)
             {
                 ObvaRo.Data.UserInterfaceWeb.Engine.VirtualObject_Types type = virtuals as ObvaRo.Data.UserInterfaceWeb.Engine.VirtualObject_Types;
-                if (object.Equals(type.Category, ObvaRo.Enum.eCategories.Alarm))
+                if (object.Equals(type.Category, ObvaRo.Enum.eCategories.Alarms))
                 {
                     continue;
                 }

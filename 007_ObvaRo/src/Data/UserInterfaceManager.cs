@@ -47,7 +47,8 @@ namespace ObvaRo.Data
             Voltage,
             Gap,
             NTP,
-            LanguageDefault
+            LanguageDefault,
+            LocalesPaths
         }
         #endregion
 
@@ -232,6 +233,7 @@ namespace ObvaRo.Data
             SetExtraDefault(eExtraInfo.NTP, false);
             SetExtraDefault(eExtraInfo.Gap, 60);
             SetExtraDefault(eExtraInfo.LanguageDefault, Language.Data.eLanguage.IT);
+            SetExtraDefault(eExtraInfo.LocalesPaths, true);
         }
 
         /// <summary>
