@@ -458,7 +458,7 @@ namespace RendaLia
 							VariableCode variable = GetVariable(dataList.GetRange(index, 4), codeBoard);
 							index+=4;
 							
-							dataCount = variable.Type == eTypeVar.t_int8 || variable.Type == eTypeVar.t_uint8 ? 1 : 2;
+							dataCount = variable.Type == eTypeVar.Flag || variable.Type == eTypeVar.Unsigned_Byte ? 1 : 2;
 							
 							result.Add(new [] { " - Variable Name/Code", variable.Desc});
 							result.Add(new [] { " - Variable Value", variable.GetValue(dataList.GetRange(index, dataCount)).ToString()});
