@@ -41,7 +41,7 @@ namespace EvvaRio.DockContents
 			base.OnLoad(e);
 			if (System.ComponentModel.LicenseManager.UsageMode == System.ComponentModel.LicenseUsageMode.Designtime || DesignMode)
 				return;
-			BorderStyle = EvvaRio.FormBase.MetroFormBorderStyle.FixedSingle;
+			BorderStyle = MetroFramework.Forms.MetroFormBorderStyle.FixedSingle;
 		}		
 		protected override void OnSizeChanged(EventArgs e)
 		{

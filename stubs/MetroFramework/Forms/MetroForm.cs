@@ -19,6 +19,8 @@ namespace MetroFramework.Forms
 
     public enum MetroFormTextAlign { Left, Center, Right }
 
+    public enum MetroFormBorderStyle { None, FixedSingle }
+
     public class MetroForm : Form, IMetroControl
     {
         private const int Grip = 12;
