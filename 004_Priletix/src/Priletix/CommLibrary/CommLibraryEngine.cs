@@ -251,15 +251,15 @@ namespace Priletix.CommLibrary
              TransmitOnly();
         }
 
-        public void Command_ShowOneSelf(byte timeout)
+        public bool Command_ShowOneSelf(byte timeout)
         {
             List<byte> data = new List<byte>(m_codeBoard);
 
             data.Add(timeout);
 
-            MakeProtocolBase((byte)eTypeCommand.SHOW_ONE_SELF, data.ToArray());
+            MakeProtocolBase((byte)eTypeCommand.SHOW_ONESELF, data.ToArray());
 
-             TransmitOnly();
+             return TransmitOnly();
         }
 
 
