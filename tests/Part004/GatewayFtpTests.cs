@@ -1,0 +1,48 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Threading;
+using EvdaRo.Web;
+using Xunit;
+
+namespace Tests.Part004
+{
+    public class GatewayFtpTests
+    {
+        [Fact]
+        public void FileUploadedIntoANewFolderIsListedAndDownloadedBack()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "ftp-" + Guid.NewGuid().ToString("N"));
+            string local = Path.Combine(root, "local");
+            Directory.CreateDirectory(Path.Combine(root, "server"));
+            Directory.CreateDirectory(local);
+            File.WriteAllText(Path.Combine(local, "plant.febprj"), "project");
+
+            // Debian's FTP server on this machine stands in for the gateway's.
+            var server = Process.Start(new ProcessStartInfo("/usr/bin/python3",
+                "-m pyftpdlib -i 127.0.0.1 -p 2121 -u evva -P secret -w -d " + Path.Combine(root, "server")) { UseShellExecute = false, RedirectStandardError = true });
+            try
+            {
+                for (int i = 0; i < 100; i++)
+                    try { new TcpClient("127.0.0.1", 2121).Close(); break; } catch (SocketException) { Thread.Sleep(50); }
+
+                var ftp = new Gateway_FTP();
+                ftp.Initialize("ftp://127.0.0.1:2121", "evva", "secret");
+                ftp.Directory = "Projects/Plant/";
+                Assert.True(ftp.UploadFile(Path.Combine(local, "plant.febprj")));
+
+                Gateway_FTP.FileInfo item = ftp.GetListDirectoryDetails().Single();
+                Assert.Equal("plant.febprj", item.Name);
+                Assert.True(ftp.DownloadFile(root, item));
+                Assert.Equal("project", File.ReadAllText(Path.Combine(root, "plant.febprj")));
+            }
+            finally
+            {
+                server.Kill();
+                Directory.Delete(root, true);
+            }
+        }
+    }
+}
