@@ -49,7 +49,7 @@ class Bus:
         os.symlink(os.ttyname(slave), link)
         self.scan_until, self.next_keep_alive = 0, 0
         for m in MODULES:
-            m.update(mode=0, memory={}, resets=0, shown=0, detected=False)
+            m.update(mode=None, memory={}, resets=0, shown=0, detected=False)
         self.save()
 
     def save(self):
@@ -78,7 +78,7 @@ class Bus:
             self.send(ACK, ADAPTER["code"] + [cmd] + sum(([i] + field(t) for i, t in enumerate(ADAPTER["ident"])), []))
         elif cmd == RESET:
             for m in MODULES if not d else [mod] if mod else []:
-                m.update(resets=m["resets"] + 1, mode=0)
+                m.update(resets=m["resets"] + 1, mode=None)
             self.scan_until = 0
         elif cmd == GET_VAR:
             for m in MODULES:
@@ -88,7 +88,7 @@ class Bus:
         elif cmd == IDENTITY and len(d) > 4 and d[4] < len(mod["ident"]):
             self.reply(mod, cmd, [d[4]] + field(mod["ident"][d[4]]))
         elif cmd == SPECIAL:
-            mod["mode"] = (d[4] & 0x7F) if d[5] else 0
+            mod["mode"] = [d[4] & 0x7F, d[5]]  # special mode and its parameter (FF enter, 00 leave)
             self.reply(mod, cmd)
         elif cmd == CLEAR_CNF:
             mod["memory"] = {}
