@@ -89,7 +89,9 @@ namespace RendaLia
 
             if (folderDestination != null)
             {
-                System.Diagnostics.Process.Start(folderDestination);
+                // Showing the folder is a Windows shell call: where nothing opens folders (Mono) it is skipped.
+                try { System.Diagnostics.Process.Start(folderDestination); }
+                catch (System.ComponentModel.Win32Exception) { }
             }
             return true;
         }

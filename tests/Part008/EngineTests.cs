@@ -173,5 +173,28 @@ namespace Tests.Part008
             Assert.Equal("APPLY", log[1]);
             Assert.Equal("EXEC /sbin reboot 20000", log[2]);
         }
+
+        [Fact]
+        public void TheWebFilesOfAProjectCarryItsUsersAndLanguages()
+        {
+            Global.ApplicationStartupPath = AppDomain.CurrentDomain.BaseDirectory;
+            Assert.True(Global.Instance.LoadGatewaySettings() && Global.Instance.LoadUserInterfaceSettings());
+            var project = (ObvaRo.Data.ProjectEngine2)ObvaRo.ProjectManager.Create("Plant");
+            project.Initialize("Home", "Ground floor", "Kitchen");
+            var ui = new ObvaRo.Data.UserInterfaceManager { Project = project };
+            ui.Refresh(Global.Instance.UserInterfaceSettings, eLanguage.IT, true);
+            ui.Locales.Add(eLanguage.EN);
+            foreach (eLanguage language in new[] { eLanguage.IT, eLanguage.EN })
+                if (!ObvaRo.Global.Instance.LocalesManager.Contains(language)) ObvaRo.Global.Instance.LocalesManager.Add(language);
+            ui.Users.Add(new ObvaRo.Data.UserInterfaceWeb.Engine.User { UserName = "anna", Desc = "Anna", Password = "secret", Active = true, Language = eLanguage.EN }, true);
+            string output = TempFolder();
+
+            UIManager manager = Global.Instance.UIManager.Istance(ui, new LannoTro.Gateway.VersionJs.Info { Name = "gateway", Version = "1.0" });
+            Assert.True(manager.GenerateFiles(Files.TemplateUIWebFolder, output));
+
+            Assert.Contains("\"anna\"", File.ReadAllText(Path.Combine(output, "users.json")));
+            Assert.Contains("\"en\"", File.ReadAllText(Path.Combine(output, "locales.json")));
+            Assert.Contains("Kitchen", File.ReadAllText(Path.Combine(output, "locales.json")));
+        }
     }
 }
