@@ -104,7 +104,7 @@ namespace RendaLia.Data
         CommandChanged, Comunications, ConnectedUser, ConnectedUserSilent, Connection, ContextChange, CreateProject,
         CustomParameter, DataBase, DeleteSubItem, DictionaryChange, EditOutProject, Elements,
         FORMEDITORVARIABLE_ADDVARIABLE_1, FORMEDITORVARIABLE_CHANGEMODULEVARIABLE, FormDockOpen, Formula_Ok,
-        From_Database, GeneralOutputChanged, InsertTemplate, InvalidateStatusErrors, IsChangedProject, Language,
+        From_Database, GeneralOutputChanged, InsertTemplate, InvalidateStatusErrors, IsChangedProject,
         LanguageChange, LanguageUpdated, LanguageUpdating, LedOnOffPatternChanged, LedPattern, LibraryChange,
         LoadProject, LoadTable, MessageShowCompile, MessageShowSintax, Module, ModuleAlarmStatus, ModuleChanged,
         ModuleChangedGlobal, ModuleChannelChanged, ModuleChannelVariables, ModuleConnectionStatus, ModuleElementAdd,
