@@ -16,14 +16,14 @@ namespace EvvaRio.CustomControls
             // At design time the combo is not subscribed to any context changes.
             if (LicenseManager.UsageMode == LicenseUsageMode.Designtime || DesignMode) return;
             RaiseEventAdd(eContext.Refresh_BasketList);
-            RaiseEventAdd(eContext.Refresh_Module);
+            RaiseEventAdd(eContext.ModuleLoadChange);
         }
 
         protected override void OnRefreshElementStatus(object sender, Context context, object[] arg)
         {
             // A module reload rebuilds the list. A basket change rebuilds it only when it belongs
             // to this module, and keeps the current selection.
-            if (context == eContext.Refresh_Module) PopItems();
+            if (context == eContext.ModuleLoadChange) PopItems();
             if (context == eContext.Refresh_BasketList && ThisModule(arg)) PopItems(SelectedItem as Basket);
         }
 

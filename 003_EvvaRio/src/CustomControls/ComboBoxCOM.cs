@@ -40,7 +40,7 @@ namespace EvvaRio.CustomControls  {
             base.CreateControl();
 
             // Imposta il solo refresh
-            RaiseEventAdd((Context)eContext.Selected_COM);
+            RaiseEventAdd((Context)eContext.Connection);
 
     }
 
@@ -108,7 +108,7 @@ namespace EvvaRio.CustomControls  {
         public void RefreshElementStatus(object sender, Context context, params object[] arg) {
             
             // Type
-            if (context == (Object)eContext.Selected_COM) LoadElement(sender, context, arg);
+            if (context == (Object)eContext.Connection) LoadElement(sender, context, arg);
         }
 
         /// <summary>

@@ -18,13 +18,13 @@ namespace EvvaRio.CustomControls
             if (LicenseManager.UsageMode == LicenseUsageMode.Designtime || DesignMode)
                 return;
             RaiseEventAdd(eContext.Refresh_LedPatternList);
-            RaiseEventAdd(eContext.Refresh_Module);
+            RaiseEventAdd(eContext.ModuleLoadChange);
         }
 
         protected override void OnRefreshElementStatus(object sender, DataSourceChange.Data.Context context, object[] arg)
         {
             // Any module refresh reloads the list and drops the selection.
-            if (context == eContext.Refresh_Module)
+            if (context == eContext.ModuleLoadChange)
             {
                 PopItems(null);
             }

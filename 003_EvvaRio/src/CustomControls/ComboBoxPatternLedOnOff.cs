@@ -30,7 +30,7 @@ namespace EvvaRio.CustomControls
             {
                 // Subscribes to engine events only at runtime, not in the designer.
                 RaiseEventAdd(RendaLia.Data.eContext.Refresh_LedOnOffList);
-                RaiseEventAdd(RendaLia.Data.eContext.Refresh_Module);
+                RaiseEventAdd(RendaLia.Data.eContext.CollectionDataChanged);
             }
         }
 
@@ -42,7 +42,7 @@ namespace EvvaRio.CustomControls
         /// <param name="arg"></param>
         protected override void OnRefreshElementStatus(object sender, Context context, params object[] arg)
         {
-            if (context == RendaLia.Data.eContext.Refresh_Module)
+            if (context == RendaLia.Data.eContext.CollectionDataChanged)
             {
                 // When the whole data collection changes, the list is rebuilt with null passed in.
                 PopItems(null);

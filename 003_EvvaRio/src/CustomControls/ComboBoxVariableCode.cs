@@ -46,7 +46,7 @@ namespace EvvaRio.CustomControls
                 return;
 
             RaiseEventAdd(eContext.Refresh_VariableCodeList);
-            RaiseEventAdd(eContext.Refresh_Module);
+            RaiseEventAdd(eContext.VariableChanged);
             RaiseEventAdd(eContext.Refresh_VariableCodeOutgoingList);
         }
 
@@ -74,7 +74,7 @@ namespace EvvaRio.CustomControls
         protected override void OnRefreshElementStatus(object sender, Context context, object[] arg)
         {
             // Any variable change reloads the list, whatever module it belongs to.
-            if (context == eContext.Refresh_Module)
+            if (context == eContext.VariableChanged)
                 PopItems();
 
             // Only this control's own module triggers a reload, and the current selection is

@@ -33,14 +33,14 @@ namespace EvvaRio.CustomControls
             if (LicenseManager.UsageMode == LicenseUsageMode.Designtime || this.DesignMode)
                 return;
             this.RaiseEventAdd(RendaLia.Data.eContext.Refresh_WizardList);
-            this.RaiseEventAdd(RendaLia.Data.eContext.Refresh_Module);
+            this.RaiseEventAdd(RendaLia.Data.eContext.Module);
         }
 
         protected override void OnRefreshElementStatus(object sender, Context context, object[] arg)
         {
             // A module change discards the selection, while an image change tries to keep the
             // current item.
-            if (context == RendaLia.Data.eContext.Refresh_Module)
+            if (context == RendaLia.Data.eContext.Module)
             {
                 this.PopItems(null);
             }

@@ -440,7 +440,7 @@ namespace EvvaRio.CustomControls
       if (DataSourceType is VariableCode)
       {
         var DataSource = DataSourceType as VariableCode;
-        if (DataSource.Type == ObvaRo.Enum.eTypeVar.flag)
+        if (DataSource.Type == ObvaRo.Enum.eTypeVar.Flag)
           return true;
       }
 

@@ -292,7 +292,7 @@ namespace EvvaRio.CustomControls
             if (LicenseManager.UsageMode == LicenseUsageMode.Designtime || base.DesignMode)
                 return;
 
-            base.RaiseEventAdd(eContext.Module_Changed_Name);
+            base.RaiseEventAdd(eContext.ModuleReset);
             base.RaiseEventAdd(eContext.ModuleIdent);
             base.RaiseEventAdd(eContextDataStorage.SettingManager_Refresh);
         }
@@ -335,7 +335,7 @@ namespace EvvaRio.CustomControls
             if (arg.Length == 0)
                 return;
 
-            if (context == eContext.Module_Changed_Name)
+            if (context == eContext.ModuleReset)
             {
                 Module module = arg[0] as Module;
                 // Reset events come for every module; only the one this panel shows is refreshed.

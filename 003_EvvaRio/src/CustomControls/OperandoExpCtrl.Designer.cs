@@ -72,7 +72,7 @@ namespace EvvaRio.CustomControls
             this.cbCondition.Size = new System.Drawing.Size(220, 29);
             this.cbCondition.TabIndex = 2;
             this.cbCondition.ToolTipMessage = ComboBoxBaseEdit.eImage.Error;
-            this.cbCondition.TypeConditon = ObvaRo.Enum.eTypeOperandoExp.ScanFree;
+            this.cbCondition.TypeConditon = ObvaRo.Enum.eTypeOperandoExp.Both;
             this.cbCondition.UseSelectable = true;
             this.cbCondition.WithEmptyItem = false;
             this.cbCondition.SelectionChangeCommitted += new System.EventHandler(this.cbCondition_SelectionChangeCommitted);

@@ -25,13 +25,13 @@ namespace EvvaRio.CustomControls
             InitializeComboBox();
         }
         /// <summary>
-        /// ScanFree is left out of the type list, even though the condition combo starts with
-        /// ScanFree as its type.
+        /// Both is left out of the type list, even though the condition combo starts with
+        /// Both as its type.
         /// </summary>
         private void InitializeComboBox()
         {
             object[] exclude = new object[1];
-            exclude[0] = eTypeOperandoExp.ScanFree;
+            exclude[0] = eTypeOperandoExp.Both;
 
             cbType.DataSource = Tables.TypeOperandoExpDefine.ItemsExclude(exclude);
         }

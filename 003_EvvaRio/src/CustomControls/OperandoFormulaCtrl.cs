@@ -61,10 +61,10 @@ namespace EvvaRio.CustomControls
 
             cbType.SelectedItem = TypeOperandoDefine.GetItem((int)type);
 
-            if (type == eTypeOperando.Constant)
-                this.txtValue.InitializeNumericBox(type, this.m_element.Value);
+            if (type == eTypeOperando.Const)
+                Tools.ControlTools.InitializeNumericBox(this.txtValue, type, this.m_element.Value);
             else
-                if (type == eTypeOperando.Variable)
+                if (type == eTypeOperando.Variable_Code)
                     this.cbVariable.SetID((Guid)this.m_element.Value);
 
             this.m_manual = false;
@@ -78,8 +78,8 @@ namespace EvvaRio.CustomControls
             var i2 = this.cbVariable.SelectedItem;
             this.m_manual = true;
             this.cbType.DataSource = null;
-            // Module and Local operand types are never offered to the user.
-            this.cbType.DataSource = TypeOperandoDefine.ItemsExclude(eTypeOperando.Module, eTypeOperando.Local);
+            // A number is offered as Const only (the short types read back as Const).
+            this.cbType.DataSource = TypeOperandoDefine.ItemsExclude(eTypeOperando.Unsigned_Short, eTypeOperando.Signed_Short);
             this.cbVariable.PopItems(null);
             this.cbType.SelectedItem = i1;
             this.cbVariable.SelectedItem = i2;
@@ -95,8 +95,8 @@ namespace EvvaRio.CustomControls
                 return;
             // Every type except Variable shows the numeric box, so the two editors are never
             // visible together.
-            this.txtValue.Visible = this.m_element.GetTypeValue() != eTypeOperando.Variable;
-            this.cbVariable.Visible = this.m_element.GetTypeValue() == eTypeOperando.Variable;
+            this.txtValue.Visible = this.m_element.GetTypeValue() != eTypeOperando.Variable_Code;
+            this.cbVariable.Visible = this.m_element.GetTypeValue() == eTypeOperando.Variable_Code;
         }
 
         private void cbType_SelectionChangeCommitted(object sender, EventArgs e)
@@ -106,7 +106,7 @@ namespace EvvaRio.CustomControls
             // Switching the type resets Value to a default that fits the new type: Guid.Empty for
             // a variable, 0 otherwise.
             eTypeOperando value = (eTypeOperando)TypeOperandoDefine.GetValue(cbType.SelectedItem);
-            if (value == eTypeOperando.Variable)
+            if (value == eTypeOperando.Variable_Code)
             {
                 this.m_element.Value = Guid.Empty;
             }
@@ -116,7 +116,7 @@ namespace EvvaRio.CustomControls
                 // Reinitialising the numeric box raises its ValueChanged; the guard stops that
                 // event from writing the value back a second time.
                 this.m_manual = true;
-                this.txtValue.InitializeNumericBox(m_element.GetTypeValue());
+                Tools.ControlTools.InitializeNumericBox(this.txtValue, m_element.GetTypeValue());
                 this.m_manual = false;
             }
             this.UpDataControlStatus();
@@ -144,7 +144,7 @@ namespace EvvaRio.CustomControls
         {
             // A Variable operand counts as complete only once a variable is selected; other types
             // are always complete.
-            return (this.m_element.GetTypeValue() != eTypeOperando.Variable) || (this.cbVariable.SelectedItem != null);
+            return (this.m_element.GetTypeValue() != eTypeOperando.Variable_Code) || (this.cbVariable.SelectedItem != null);
         }
 
         #region Evento

@@ -52,9 +52,9 @@ namespace EvvaRio.CustomControls
             eTypeOperando ctype = m_element.GetTypeValue();
             cbType.SelectedItem = Tables.TypeOperandoDefine.GetItem((int)ctype);
 
-            if (ctype == eTypeOperando.Int)
+            if (ctype == eTypeOperando.Const)
                 Tools.ControlTools.InitializeNumericBox(txtValue, ctype, m_element.Value);
-            else if (ctype == eTypeOperando.Variable)
+            else if (ctype == eTypeOperando.Variable_Code)
                 cbVariable.SetID(m_element.GetGuidValue());
 
             m_manual = false;
@@ -66,7 +66,7 @@ namespace EvvaRio.CustomControls
         }
         public void ForceTo(eTypeOperando type)
         {
-            if (type == eTypeOperando.Free)
+            if (type == eTypeOperando.TOT)
             {
                 InitializeComboBox();
                 return;
@@ -93,14 +93,14 @@ namespace EvvaRio.CustomControls
             cbVariable.PopItems(null);
             cbVariable.SelectedItemManual(itemVariable);
 
-            Tools.ControlTools.InitializeNumericBox(txtValue, eTypeOperando.Int, value);
+            Tools.ControlTools.InitializeNumericBox(txtValue, eTypeOperando.Const, value);
             
 
             UpDataControlStatus();
             m_manual = false; //Permite que se generen eventos de cambio de valor
         }
         /// <summary>
-        /// Loads every operand type except StackVariable and Undefined. Entered values are carried
+        /// Loads every operand type except the short types, which read back as Const. Entered values are carried
         /// across the reload the same way as in ForceTo.
         /// </summary>
         private void InitializeComboBox()
@@ -108,11 +108,11 @@ namespace EvvaRio.CustomControls
             object type = cbType.SelectedItem;
             object itemVariable = cbVariable.SelectedItem;
             int value = (int)txtValue.Value;
-            eTypeOperando t = eTypeOperando.Int;
+            eTypeOperando t = eTypeOperando.Const;
             
             object[] exclude = new object[2];
-            exclude[0] = eTypeOperando.StackVariable;
-            exclude[1] = eTypeOperando.Undefined;
+            exclude[0] = eTypeOperando.Unsigned_Short;
+            exclude[1] = eTypeOperando.Signed_Short;
 
             m_manual = true;
             cbType.DataSource = null;
@@ -137,8 +137,8 @@ namespace EvvaRio.CustomControls
             // visibility.
             if (m_element == null) return;
 
-            txtValue.Visible = m_element.GetTypeValue() != eTypeOperando.Variable;
-            cbVariable.Visible = m_element.GetTypeValue() == eTypeOperando.Variable;
+            txtValue.Visible = m_element.GetTypeValue() != eTypeOperando.Variable_Code;
+            cbVariable.Visible = m_element.GetTypeValue() == eTypeOperando.Variable_Code;
         }
         private void ckNegate_CheckedChanged(object sender, EventArgs e)
         {
@@ -161,7 +161,7 @@ namespace EvvaRio.CustomControls
             eTypeOperando type = (eTypeOperando)Tables.TypeOperandoDefine.GetValue(cbType.SelectedItem);
             m_element.Type = type;
 
-            if (type != eTypeOperando.Variable) //!= operandos internos OK
+            if (type != eTypeOperando.Variable_Code) //!= operandos internos OK
             {
                 m_manual = true; //invalida eventos de cambio en valor
                 Tools.ControlTools.InitializeNumericBox(txtValue, m_element.GetTypeValue());
@@ -191,7 +191,7 @@ namespace EvvaRio.CustomControls
         public bool IsCompiled()
         {
             //SI NO ES VARIABLE ENTONCES ES OK!
-            if (m_element.Type != eTypeOperando.Variable) return true;
+            if (m_element.Type != eTypeOperando.Variable_Code) return true;
 
             //SI ES VARIABLE COMPROVAR QUE EL VALOR NO SEA VACIO!
             if (cbVariable.SelectedItem != null) return true;

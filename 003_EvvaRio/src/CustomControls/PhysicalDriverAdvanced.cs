@@ -159,7 +159,7 @@ namespace EvvaRio.CustomControls
             {
                 RaiseEvent(FormEvents.Refresh_Module_Outputs, m_element);
             }
-            RaiseEvent(FormEvents.Module_Changed_Physicals, m_element, m_channel);
+            RaiseEvent(FormEvents.ModuleChannelChanged, m_element, m_channel);
             RaiseEventSave();
         }
 
@@ -173,7 +173,7 @@ namespace EvvaRio.CustomControls
                 return;
             // Saves on every keystroke, with the text trimmed.
             m_channel.Desc = txtDescription.Text.Trim();
-            RaiseEvent(FormEvents.Module_Changed_Physicals, m_element, m_channel);
+            RaiseEvent(FormEvents.ModuleChannelChanged, m_element, m_channel);
             RaiseEventSave();
         }
 

@@ -88,9 +88,9 @@ namespace EvvaRio.CustomControls
 
             // Only the editor for the step's own type is loaded. The other one keeps whatever it
             // showed before.
-            if (this.m_element.Type == eTypeStep.Value)
+            if (this.m_element.Type == eTypeStep.Unsigned_Short)
                 ControlTools.InitializeNumericBox(this.nbValue, this.m_element.Type, this.m_element.Value);
-            else if (this.m_element.Type == eTypeStep.Variable)
+            else if (this.m_element.Type == eTypeStep.Variable_Code)
             {
                 this.cbVariable.Module = module;
                 this.cbVariable.SetID(this.m_element.ValueVariableID);
@@ -115,7 +115,7 @@ namespace EvvaRio.CustomControls
             // kept.
             this.cbType.DataSource = null;
             this.cbType.DataSource = TypeStepDefine.ItemsExclude(type);
-            this.cbType.SelectedItem = TypeStepDefine.GetItem(eTypeStep.Value);
+            this.cbType.SelectedItem = TypeStepDefine.GetItem(eTypeStep.Unsigned_Short);
             this.m_manual = false;
         }
 
@@ -149,8 +149,8 @@ namespace EvvaRio.CustomControls
 
             // Only one of the value box and the variable box is ever visible, matching the step
             // type.
-            this.nbValue.Visible = this.m_element.Type == eTypeStep.Value;
-            this.cbVariable.Visible = this.m_element.Type == eTypeStep.Variable;
+            this.nbValue.Visible = this.m_element.Type == eTypeStep.Unsigned_Short;
+            this.cbVariable.Visible = this.m_element.Type == eTypeStep.Variable_Code;
         }
 
         private void cbType_SelectionChangeCommitted(object sender, EventArgs e)
@@ -163,7 +163,7 @@ namespace EvvaRio.CustomControls
             this.m_element.Type = (eTypeStep)TypeStepDefine.GetValue(this.cbType.SelectedItem);
 
             this.m_manual = true;
-            if (this.m_element.Type == eTypeStep.Variable)
+            if (this.m_element.Type == eTypeStep.Variable_Code)
                 this.cbVariable.SetID(this.m_element.ValueVariableID);
             else
             {
@@ -183,7 +183,7 @@ namespace EvvaRio.CustomControls
 
             // Edits are stored only for a step of Value type; otherwise the change is still
             // announced.
-            if (this.m_element.Type == eTypeStep.Value)
+            if (this.m_element.Type == eTypeStep.Unsigned_Short)
                 this.m_element.Value = (ushort)this.nbValue.Value;
 
             this.OnValueChanged();
@@ -220,7 +220,7 @@ namespace EvvaRio.CustomControls
         /// </summary>
         public bool IsCompiled()
         {
-            if (this.m_element.Type == eTypeStep.Variable)
+            if (this.m_element.Type == eTypeStep.Variable_Code)
                 if (this.cbVariable.SelectedItem != null)
                     return true;
                 else

@@ -46,7 +46,7 @@ namespace EvvaRio.CustomControls
             // needs both a registration here and a branch there.
             RaiseEventAdd(eContext.Refresh_CommandList);
             RaiseEventAdd(eContext.Module_Changed);
-            RaiseEventAdd(eContext.Module_Changed_Physicals);
+            RaiseEventAdd(eContext.ModuleChannelChanged);
             RaiseEventAdd(eContext.Module_Changed_Physicals_Output_Pattern);
             RaiseEventAdd(eContext.Module_Changed_General_Output_Pattern);
 
@@ -137,7 +137,7 @@ namespace EvvaRio.CustomControls
                 Initialize_GUI();
             }
 
-            if (context == eContext.Module_Changed_Physicals)
+            if (context == eContext.ModuleChannelChanged)
             {
                 Module module = arg[0] as Module;
 

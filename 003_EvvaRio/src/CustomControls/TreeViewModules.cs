@@ -48,7 +48,7 @@ namespace EvvaRio.CustomControls
 
             // Add an event.
             RaiseEventAdd(eContext.Refresh_ModuleList_Offline);
-            RaiseEventAdd(eContext.Refresh_ModuleList_Online);
+            RaiseEventAdd(eContext.ModuleOnlineUsedChanged);
             RaiseEventAdd(eContext.ChangeUserType);
             RaiseEventAdd(eContext.Download_Completed);
             RaiseEventAdd(eContext.BusConnected);
@@ -150,7 +150,7 @@ namespace EvvaRio.CustomControls
                 InitializeModuleOffline();
             }
 
-            if (context == eContext.Refresh_ModuleList_Online)
+            if (context == eContext.ModuleOnlineUsedChanged)
             {
                 // Sự kiện thay đổi dữ liệu.
                 RefreshModuleOnline();

@@ -137,15 +137,15 @@ namespace EvvaRio.CustomControls
 
             #region Insert wizard events
             RaiseEventAdd(eContext.Load_Prj);
-            RaiseEventAdd(eContext.Module_Add);
+            RaiseEventAdd(eContext.ModuleInitialize);
             RaiseEventAdd(eContext.Module_Changed);
-            RaiseEventAdd(eContext.Load);
-            RaiseEventAdd(eContext.Debug_AddChannel);
-            RaiseEventAdd(eContext.Debug_AddModule);
-            RaiseEventAdd(eContext.Debug_Refresh);
+            RaiseEventAdd(eContext.Refresh_Prj_Layout);
+            RaiseEventAdd(eContext.ModuleAlarmStatus);
+            RaiseEventAdd(eContext.ModuleConnectionStatus);
+            RaiseEventAdd(eContext.SimulationData);
             RaiseEventAdd(eContext.Refresh_WizardList);
             RaiseEventAdd(eContext.Refresh_Modules_Connections);
-            RaiseEventAdd(eContext.Refresh_Connections);
+            RaiseEventAdd(eContext.ModuleChannelVariables);
             #endregion
 
             this.treeView.KeyDown
@@ -200,7 +200,7 @@ namespace EvvaRio.CustomControls
                 return;
 
             // Module, topology and project initialization rebuild the whole tree.
-            if (context == eContext.Module_Add)
+            if (context == eContext.ModuleInitialize)
             {
                 InitializeTreeView(Project.Places, true);
             }
@@ -216,7 +216,7 @@ namespace EvvaRio.CustomControls
             {
                 treeView.Invalidate();
             }
-            if (context == eContext.Load)
+            if (context == eContext.Refresh_Prj_Layout)
             {
                 InitializeTreeView(Project.Places, true);
             }
@@ -254,11 +254,11 @@ namespace EvvaRio.CustomControls
                     treeView.Invalidate();
                 }
             }
-            if (context == eContext.Refresh_Connections)
+            if (context == eContext.ModuleChannelVariables)
             {
                 treeView.Invalidate();
             }
-            if (context == eContext.Debug_AddChannel)
+            if (context == eContext.ModuleAlarmStatus)
             {
                 TreeNodeEx tag = GetNodeByTag(arg[0]);
                 if (tag != null)
@@ -268,7 +268,7 @@ namespace EvvaRio.CustomControls
                     RefreshNode(tag, true);
                 }
             }
-            if (context == eContext.Debug_AddModule)
+            if (context == eContext.ModuleConnectionStatus)
             {
                 TreeNodeEx tag = GetNodeByTag(arg[0]);
                 if (tag != null)
@@ -276,7 +276,7 @@ namespace EvvaRio.CustomControls
                     RefreshNode(tag, true);
                 }
             }
-            if (context == eContext.Debug_Refresh)
+            if (context == eContext.SimulationData)
             {
                 TreeNodeEx tag = GetNodeByTag(arg[0]);
                 if (tag != null)
@@ -1474,7 +1474,7 @@ namespace EvvaRio.CustomControls
                 // plan of a place is numbered 3 because two already exist.
                 item = new Place() { Desc = string.Format("{0} {1}", Global.Instance.DefineLabels.GetValue(ID_Label.NEW_PLACE), (Project.Places.Count + 1)) };
                 Project.Places.AddElement(item as Place, false);
-                RaiseEvent(eContext.Refresh_Prj_Layout, TypeContext.Add, item);
+                RaiseEvent(eContext.Topology, TypeContext.Add, item);
             }
             else
             {
@@ -1484,7 +1484,7 @@ namespace EvvaRio.CustomControls
                     Place place = (Place)itemParent;
                     item = new Plan() { Desc = string.Format("{0} {1}", Global.Instance.DefineLabels.GetValue(ID_Label.NEW_PLAN), (place.Items.Count + 1)) };
                     place.Items.AddElement(item as Plan, false);
-                    RaiseEvent(eContext.Refresh_Prj_Layout, TypeContext.Add, itemParent, item);
+                    RaiseEvent(eContext.Topology, TypeContext.Add, itemParent, item);
                 }
                 if (itemParent is Plan)
                 {
@@ -1498,14 +1498,14 @@ namespace EvvaRio.CustomControls
                         item = new Room() { Desc = info.GetDescription() };
                         (item as Room).Type = RoomsDefine.Parse(info.Type);
                         plan.Items.AddElement(item as Room, false);
-                        RaiseEvent(eContext.Refresh_Prj_Layout, TypeContext.Add, thisNode.Parent.Tag, itemParent, item);
+                        RaiseEvent(eContext.Topology, TypeContext.Add, thisNode.Parent.Tag, itemParent, item);
                     }
                     else
                     {
                         Plan plan = (Plan)itemParent;
                         item = new Room() { Desc = Global.Instance.GetStringLanguage(ID_Label.NEW_ROOM) };
                         plan.Items.AddElement(item as Room, false);
-                        RaiseEvent(eContext.Refresh_Prj_Layout, TypeContext.Add, thisNode.Parent.Tag, itemParent, item);
+                        RaiseEvent(eContext.Topology, TypeContext.Add, thisNode.Parent.Tag, itemParent, item);
                     }
                 }
                 if (itemParent is Room)
@@ -1548,21 +1548,21 @@ namespace EvvaRio.CustomControls
                 // from its parent list.
                 RefreshTemplateManager(item);
                 Project.Places.DeleteElement(item.ID);
-                RaiseEvent(eContext.Refresh_Prj_Layout, TypeContext.Delete);
+                RaiseEvent(eContext.Topology, TypeContext.Delete);
             }
             if (item is Plan)
             {
                 Place place = node.Parent.Tag as Place;
                 RefreshTemplateManager(item);
                 place.Items.DeleteElement(item.ID);
-                RaiseEvent(eContext.Refresh_Prj_Layout, TypeContext.Delete);
+                RaiseEvent(eContext.Topology, TypeContext.Delete);
             }
             if (item is Room)
             {
                 Plan plan = node.Parent.Tag as Plan;
                 RefreshTemplateManager(item);
                 plan.Items.DeleteElement(item.ID);
-                RaiseEvent(eContext.Refresh_Prj_Layout, TypeContext.Delete);
+                RaiseEvent(eContext.Topology, TypeContext.Delete);
             }
             if (item is Module)
             {
@@ -1572,7 +1572,7 @@ namespace EvvaRio.CustomControls
                 (item as Module).UnLinkIdent();
                 RefreshTemplateManager(item);
                 room.Items.DeleteElement(item.ID);
-                RaiseEvent(eContext.Refresh_Prj_Layout, TypeContext.Delete);
+                RaiseEvent(eContext.Topology, TypeContext.Delete);
             }
             node.Remove();
             RaiseEventSave();
@@ -1592,7 +1592,7 @@ namespace EvvaRio.CustomControls
             {
                 WizardManager.Remove(item as Module);
             }
-            RaiseEvent(eContext.Refresh_ModuleVirtualList);
+            RaiseEvent(eContext.DataBase);
         }
 
         private void renameToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1612,7 +1612,7 @@ namespace EvvaRio.CustomControls
             module.UnLinkIdent();
             module.CreateID();
             RaiseEventSave();
-            RaiseEvent(eContext.Refresh_ModuleVirtualList);
+            RaiseEvent(eContext.DataBase);
             RaiseEventAsync(eContext.Module_Changed, module);
         }
 
@@ -1627,7 +1627,7 @@ namespace EvvaRio.CustomControls
             module.CreateID();
             RaiseEventSave();
             // Refresh module wizard types
-            RaiseEvent(eContext.Refresh_ModuleVirtualList);
+            RaiseEvent(eContext.DataBase);
             RaiseEventAsync(eContext.Module_Changed, module);
         }
 
@@ -1818,19 +1818,19 @@ namespace EvvaRio.CustomControls
 
                     if (item is Place)
                     {
-                        RaiseEvent(eContext.Refresh_Prj_Layout, TypeContext.Edit, item);
+                        RaiseEvent(eContext.Topology, TypeContext.Edit, item);
                     }
                     if (item is Plan)
                     {
-                        RaiseEvent(eContext.Refresh_Prj_Layout, TypeContext.Edit, e.Node.Parent.Tag, item);
+                        RaiseEvent(eContext.Topology, TypeContext.Edit, e.Node.Parent.Tag, item);
                     }
                     if (item is Room)
                     {
-                        RaiseEvent(eContext.Refresh_Prj_Layout, TypeContext.Edit, e.Node.Parent.Parent.Tag, e.Node.Parent.Tag, item);
+                        RaiseEvent(eContext.Topology, TypeContext.Edit, e.Node.Parent.Parent.Tag, e.Node.Parent.Tag, item);
                     }
                     if (item is Module)
                     {
-                        RaiseEvent(eContext.Refresh_ModuleVirtualList);
+                        RaiseEvent(eContext.DataBase);
                         RaiseEvent(eContext.Module_Changed, item);
                     }
                 }
@@ -2133,7 +2133,7 @@ namespace EvvaRio.CustomControls
             {
                 nodeDrag.TreeView.Invalidate();
                 nodeOver.TreeView.Invalidate();
-                RaiseEvent(eContext.Refresh_Connections);
+                RaiseEvent(eContext.AssignLists);
                 RaiseEventSave();
             }
             ResetNodeEdit();
@@ -2180,7 +2180,7 @@ namespace EvvaRio.CustomControls
                 IdentTable t = (IdentTable)nodeDrag.Tag;
                 module.Desc = Project.Modules.GetName(t.Owner.Desc, null, t.Code.ToText(), true);
                 module.SetIdent(t);
-                RaiseEvent(eContext.Refresh_ModuleVirtualList);
+                RaiseEvent(eContext.DataBase);
                 dragExternal = true;
             }
             if (!dragExternal)

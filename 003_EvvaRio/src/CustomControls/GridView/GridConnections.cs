@@ -115,7 +115,7 @@ namespace EvvaRio.CustomControls.GridView
             // subscribed or any data loaded.
             if (LicenseManager.UsageMode == LicenseUsageMode.Designtime || DesignMode) return;
             RaiseEventAdd(eContext.Load_Prj);
-            RaiseEventAdd(eContext.Select_Connections);
+            RaiseEventAdd(eContext.SelectElementInTreeLocal);
         }
 
         protected override void OnLoad(EventArgs e)
@@ -483,7 +483,7 @@ namespace EvvaRio.CustomControls.GridView
 
             // Raised with null when no row or a row without a Connection is selected, so listeners
             // must accept a null connection.
-            RaiseEventAsync(eContext.Selected_Connections, connection);
+            RaiseEventAsync(eContext.ShowProperty, connection);
             OnSelectionChanged(connection);
         }
 

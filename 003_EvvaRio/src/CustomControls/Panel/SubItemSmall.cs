@@ -122,7 +122,7 @@ namespace EvvaRio.CustomControls.Panel
 			{
 				item.Dispose();
 				this.RaiseEventSave();
-				this.RaiseEvent((Context)eContext.Refresh_BaseDataGUI);
+				this.RaiseEvent((Context)eContext.WebUpdateComplete);
 
                 if (DeleteEventExtra != null)
                 {
