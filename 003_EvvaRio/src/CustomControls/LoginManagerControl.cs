@@ -64,9 +64,9 @@ namespace EvvaRio.CustomControls
         void UpdateControls()
         {
             // Role order sets what is shown: the Collaborator editor needs a role above Technical,
-            // the Technical editor a role above Viewer.
+            // the Technical editor a role above User.
             lmiCollaborator.Visible = m_user.Type > RendaLia.Enum.UserType.Technical;
-            lmiTechnical.Visible = m_user.Type > RendaLia.Enum.UserType.Viewer;
+            lmiTechnical.Visible = m_user.Type > RendaLia.Enum.UserType.User;
         }
             
         #endregion

@@ -23,21 +23,21 @@ namespace EvvaRio.CustomControls
         protected override void OnRefreshElement(object sender, Context context, params object[] arg)
         {
             base.OnRefreshElement(sender, context, arg);
-            if (context == eContext.UserChanged)
+            if (context == eContext.Selected_UserType)
             {
                 UpdateControlStatus();
             }
         }
 
         /// <summary>
-        /// Hidden for visitors. The credential button also needs a rank above Help, so a Help user
-        /// sees the settings but cannot change the FTP login.
+        /// Hidden for the User type, which is also the rank the credential button needs to pass, so
+        /// whoever sees the settings can change the FTP login.
         /// </summary>
         private void UpdateControlStatus()
         {
             UserType usrType = Global.Instance.UserType;
-            Visible = usrType > UserType.Visitor;
-            btCredential.Enabled = usrType > UserType.Help;
+            Visible = usrType > UserType.User;
+            btCredential.Enabled = usrType > UserType.User;
         }
 
         protected override LanguageElement[] GetLanguageElements()

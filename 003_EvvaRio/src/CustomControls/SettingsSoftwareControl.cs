@@ -12,7 +12,7 @@ using DataSourceChange.Data;
 namespace EvvaRio.CustomControls
 {
     [Designer(typeof(FixedHeightUserControlDesigner))]
-    public partial class SettingsSoftwareControl : Controls.UserControlRefreshable
+    public partial class SettingsSoftwareControl : Priletix.Controls.UserControlRefreshable
     {
         int FIXED_HEIGHT = 104;
         bool m_manual;
@@ -101,7 +101,7 @@ namespace EvvaRio.CustomControls
 
             Global.Instance.AppConfiguration.Style = (MetroColorStyle)Enum.Parse(typeof(MetroColorStyle), cbStyle.SelectedItem.ToString());
 
-            RaiseEvent(eContext.eLanguageRefresh);
+            RaiseEvent(eContext.Refresh_Theme);
         }
 
         private void rbTheme_CheckedChanged(object sender, EventArgs e)
@@ -130,7 +130,7 @@ namespace EvvaRio.CustomControls
                     Global.Instance.AppConfiguration.Theme = MetroThemeStyle.Dark;
                 }
 
-                RaiseEvent(eContext.eLanguageRefresh);
+                RaiseEvent(eContext.Refresh_Theme);
             }
         }
 

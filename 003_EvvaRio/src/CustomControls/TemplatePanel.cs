@@ -19,6 +19,7 @@ using ObvaRo.Data.Project;
 using EvvaRio.Forms.Administrator;
 using ObvaRo.Data.Configuration;
 using ObvaRo.Enum;
+using Module = ObvaRo.Data.Configuration.Module;
 
 namespace EvvaRio.CustomControls
 {

@@ -3,6 +3,7 @@ using ObvaRo.Data;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using EvvaRio.Forms.Login;
 
 namespace EvvaRio.CustomControls
 {
@@ -54,9 +55,9 @@ namespace EvvaRio.CustomControls
 
             pbUser.BackgroundImage = Global.Instance.UserImage;
             lbNameUser.Text = Global.Instance.UserName;
-            // The credential button needs both a user type above None and CanEditCredential;
+            // The credential button needs both a user type above User and CanEditCredential;
             // setting CanEditCredential alone does not refresh it until the next update.
-            btCredential.Visible = Global.Instance.UserType > ObvaRo.Enum.eTypeUser.None && CanEditCredential;
+            btCredential.Visible = Global.Instance.UserType > RendaLia.Enum.UserType.User && CanEditCredential;
         }
         #endregion
 
