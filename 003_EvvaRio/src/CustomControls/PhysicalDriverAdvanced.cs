@@ -131,17 +131,17 @@ namespace EvvaRio.CustomControls
             {
                 if (m_channel is PhysicalInput)
                 {
-                    m_channel.Desc = string.Format(Global.Instance.GetStringLanguage(RendaLia.ID_Label.PhysicalInput), m_channel.Index);
+                    m_channel.Desc = string.Format(Global.Instance.GetStringLanguage(RendaLia.ID_Label.TREENODE_INPUT_i), m_channel.Index);
                 }
                 if (m_channel is PhysicalOutput)
                 {
-                    m_channel.Desc = string.Format(Global.Instance.GetStringLanguage(RendaLia.ID_Label.PhysicalOutput), m_channel.Index);
+                    m_channel.Desc = string.Format(Global.Instance.GetStringLanguage(RendaLia.ID_Label.TREENODE_OUTPUT_i), m_channel.Index);
                 }
                 if (m_channel is GeneralOutput)
                 {
-                    // General outputs are numbered after the protections, so the label index skips
-                    // them: index 5 with 2 protections shows as 3.
-                    m_channel.Desc = string.Format(Global.Instance.GetStringLanguage(RendaLia.ID_Label.GeneralOutput), m_channel.Index - (m_element as IEles<IChannel>).NumProtections);
+                    // General outputs are numbered after the module's other channels, so the label
+                    // counts from the first of them: with the first at index 7, index 9 shows as 3.
+                    m_channel.Desc = string.Format(Global.Instance.GetStringLanguage(RendaLia.ID_Label.TREENODE_GENERAL_OUTPUT_i), m_channel.Index - m_element.OutputsGeneral[0].Index + 1);
                 }
                 // Guarded so the rename does not go back through txtDescription_TextChanged and
                 // save a second time.

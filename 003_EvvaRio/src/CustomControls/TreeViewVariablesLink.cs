@@ -4,13 +4,11 @@ using System.Linq;
 using System.Windows.Forms;
 using ObvaRo.Data;
 using ObvaRo.Data.Base_Class;
-using Language=Language.Library;
 using EvvaRio.Data;
 using ObvaRo.Data.Project.Wizard;
 using ObvaRo.Data.Project;
 using ObvaRo.Interface;
 using MetroFramework.Controls;
-using PRILETIXLocalization = EvvaRio.Globalization.EvvaRio;
 
 namespace EvvaRio.CustomControls
 {
