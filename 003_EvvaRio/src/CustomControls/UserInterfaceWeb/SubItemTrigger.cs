@@ -18,6 +18,29 @@ namespace EvvaRio.CustomControls.UserInterfaceWeb
 
         #endregion
 
+        public string LanguageSection
+        {
+            get { return Name; }
+        }
+
+        public Language.Data.LanguageElement[] LanguageKeys
+        {
+            get { return new Language.Data.LanguageElement[0]; }
+        }
+
+        public void SelectLanguage()
+        {
+            Global.Instance.LanguageManager.SelectLanguage(this);
+        }
+
+        /// <summary>
+        /// Takes no item: the actions of a trigger are dropped on SubItemTrigger2_Action.
+        /// </summary>
+        public Control Drop(object item)
+        {
+            return null;
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

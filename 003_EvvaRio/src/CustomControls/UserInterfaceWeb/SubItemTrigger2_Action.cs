@@ -12,6 +12,7 @@ using Language.Interface;
 using Language.Data;
 using EvvaRio.CustomControls.Panel;
 using EvvaRio.Tools;
+using Control = System.Windows.Forms.Control;
 
 namespace EvvaRio.CustomControls.UserInterfaceWeb
 {
@@ -536,11 +537,11 @@ namespace EvvaRio.CustomControls.UserInterfaceWeb
             // other type leaves the panel empty.
             switch (this.SpecialData.TypeOperator)
             {
-                case eTriggerTypeOperator.SingleTrigger:
+                case eTriggerTypeOperator.Unary:
                     if (m_ValueBool)
                     {
-                        this.flpConditions.Controls.Add(EvvaRio.UserInterfaceWeb.Controls.ControlsTools.CreateGraphControlTrigger(new object[] { "≠", eComparisonOperator.Different }));
-                        this.flpConditions.Controls.Add(EvvaRio.UserInterfaceWeb.Controls.ControlsTools.CreateGraphControlTrigger(new object[] { "=", eComparisonOperator.Equal }));
+                        this.flpConditions.Controls.Add(EvvaRio.UserInterfaceWeb.Controls.ControlsTools.CreateGraphControlTrigger(new object[] { "≠", eComparisonOperator.OPERATOR_NOT_EQUAL_TO }));
+                        this.flpConditions.Controls.Add(EvvaRio.UserInterfaceWeb.Controls.ControlsTools.CreateGraphControlTrigger(new object[] { "=", eComparisonOperator.OPERATOR_EQUAL_TO }));
                     }
                     else
                     {
@@ -549,7 +550,7 @@ namespace EvvaRio.CustomControls.UserInterfaceWeb
                     }
                     break;
 
-                case eTriggerTypeOperator.OffsetTrigger:
+                case eTriggerTypeOperator.Binary:
                     this.flpConditions.Controls.Add(EvvaRio.UserInterfaceWeb.Controls.ControlsTools.CreateGraphControlTrigger(new object[] { "T1", "T2", true, false, false }));
                     this.flpConditions.Controls.Add(EvvaRio.UserInterfaceWeb.Controls.ControlsTools.CreateGraphControlTrigger(new object[] { "T1", "T2", false, true, false }));
                     this.flpConditions.Controls.Add(EvvaRio.UserInterfaceWeb.Controls.ControlsTools.CreateGraphControlTrigger(new object[] { "T1", "T2", false, false, true }));

@@ -79,7 +79,7 @@ namespace EvvaRio.CustomControls.UserInterfaceWeb
 
             //Right policies
             if (SpecialData.Actions.WithContinuousCheckCondition(SpecialData.TypeOperator))
-                cbPolicy.DataSource = Tables.PolicyDefine.ItemsInclude(ePolicy.Checking);
+                cbPolicy.DataSource = Tables.PolicyDefine.ItemsInclude(ePolicy.replace);
 
             //Property specific
             cbPolicy.SelectedItem = Tables.PolicyDefine.GetItem(SpecialData.Policy);

@@ -55,7 +55,7 @@ namespace EvvaRio.CustomControls.UserInterfaceWeb
 
         public System.Drawing.Bitmap BackgroundImageBar
         {
-            get { return sbValue.BackgroundImage; }
+            get { return sbValue.BackgroundImage as System.Drawing.Bitmap; }
             set { sbValue.BackgroundImage = value; }
         }
 
