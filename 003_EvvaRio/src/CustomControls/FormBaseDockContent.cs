@@ -14,6 +14,20 @@ namespace EvvaRio.CustomControls
     {
         public static string[] Languages = new string[] { "Sys001", "Language_English" };
 
+        /// <summary>
+        /// Set while the window fills its controls, so their change handlers do not write back.
+        /// </summary>
+        protected bool m_manual;
+
+        /// <summary>
+        /// Screen point of a control's top-left corner, or of its top-right one with shiftWidth.
+        /// </summary>
+        protected System.Drawing.Point GetLocationControl(System.Windows.Forms.Control control, bool shiftWidth = false)
+        {
+            System.Drawing.Point point = control.Parent.PointToScreen(control.Location);
+            return shiftWidth ? new System.Drawing.Point(point.X + control.Width, point.Y) : point;
+        }
+
         /// <returns></returns>
         protected virtual LanguageElement[] GetLanguageElements()
         {
