@@ -52,6 +52,15 @@ namespace EvvaRio.CustomControls.UserInterfaceWeb
         }
 
         /// <summary>
+        /// A two-state sensor (presence, alarm) triggers on equal or different, without range.
+        /// </summary>
+        public void SetTypeValue(bool boolean)
+        {
+            ctrlSettings.SetTypeValue(boolean);
+            ctrlAction.SetTypeValue(boolean);
+        }
+
+        /// <summary>
         /// Hides the base Tag: assigning the object loads it into the settings and the actions.
         /// </summary>
         new public object Tag
