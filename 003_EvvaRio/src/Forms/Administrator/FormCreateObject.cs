@@ -96,7 +96,7 @@ namespace EvvaRio.Forms.Administrator
 
             Global.Instance.WizardLibrary.ObjectList.AddElement(m_element, false);
 
-            RaiseEvent(eContext.ApplyNow, eAutoSaveType.OnEdit);
+            RaiseEvent(eContext.Autosave, eAutoSaveType.WizardLibrary);
 
             Close();
              

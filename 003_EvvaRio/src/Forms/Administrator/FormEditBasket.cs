@@ -43,7 +43,7 @@ namespace EvvaRio.Forms.Administrator
             //Needed for Designer support
             InitializeComponent();
             //Autosave type
-            m_typeAutoSave = eAutoSaveType.SaveChange;
+            m_typeAutoSave = eAutoSaveType.Project;
         }
 		
         protected override void OnLoad(EventArgs e)
@@ -60,7 +60,7 @@ namespace EvvaRio.Forms.Administrator
         {
         }
         
-        private void UpDateStatusControl(Object data)
+        private void UpDateStatusControl(object data)
         {
             nbTime.Enabled = data == null ? false : true;            
             // A step at 100 percent keeps its percentage locked; only its time can be edited.
@@ -221,7 +221,7 @@ namespace EvvaRio.Forms.Administrator
             RaiseEventSave();
             // Each add or delete notifies the project under the basket-times context so other
             // views can refresh.
-            RaiseEvent((Context)eContext.BasketTimes, Module);
+            RaiseEvent((Context)eContext.Refresh_BasketList, Module);
         }
 
         protected override void OnBtDelete()
@@ -233,7 +233,7 @@ namespace EvvaRio.Forms.Administrator
             OnBtNew();
             
             RaiseEventSave();
-            RaiseEvent((Context)eContext.BasketTimes, Module);
+            RaiseEvent((Context)eContext.Refresh_BasketList, Module);
         }
 
         #endregion //Funçoes Gerais

@@ -12,11 +12,10 @@ using ObvaRo.Data.Project;
 using ObvaRo.Enum;
 using ObvaRo.Data;
 using ObvaRo.Interface;
-using ObvaRo.Data.Assembly;
-using ObvaRo.Data.Element;
 using ObvaRo.Data.Base_Class;
 using Language.Data;
 using DataSourceChange.Data;
+using ID_Label = RendaLia.ID_Label;
 
 namespace EvvaRio.Forms.Administrator
 {
@@ -79,7 +78,7 @@ namespace EvvaRio.Forms.Administrator
             }
             // Registers for command collection changes only at run time; in the designer there is
             // no engine to subscribe to.
-            this.RaiseEventAdd(eContext.ProjectCommandCollectionChanged);
+            this.RaiseEventAdd(eContext.Refresh_CommandList);
         }
 
         /// <summary>
@@ -88,7 +87,7 @@ namespace EvvaRio.Forms.Administrator
         protected override void OnRefreshElementStatus(object sender, Context context, object[] arg)
         {
             base.OnRefreshElementStatus(sender, context, arg);
-            if (context == eContext.ProjectCommandCollectionChanged)
+            if (context == eContext.Refresh_CommandList)
             { 
                 // Other modules raise the same context; only a change to this form's module
                 // reloads the list.
@@ -109,9 +108,9 @@ namespace EvvaRio.Forms.Administrator
 
         private void InitializeComboBoxs()
         {
-            this.cbVariableCode.InitializationFilterNature(eNatureVar.IsInternalVariable);
-            this.cbVariableCode.InitializationFilterType(eTypeVar.IsTypeAssembly);
-            this.cbCondition.TypeConditon = eTypeOperandoExp.isAssembly;
+            this.cbVariableCode.InitializationFilterNature(eNatureVar.Command);
+            this.cbVariableCode.InitializationFilterType(eTypeVar.Unsigned_Byte);
+            this.cbCondition.TypeConditon = eTypeOperandoExp.Both;
         }
 
         protected override void OnInitializeControls()
@@ -295,7 +294,7 @@ namespace EvvaRio.Forms.Administrator
         {
             // A description still equal to the default new label counts as not entered, so the
             // command cannot be accepted until it is renamed.
-            if (this.txtDesc.Text == Global.Instance.DefineLabels.GetValue(ID_Label.Label_New))
+            if (this.txtDesc.Text == Global.Instance.DefineLabels.GetValue(ID_Label.NEW_COMMAND))
             {
                 this.txtDesc.SelectAll();
                 this.txtDesc.Focus();
@@ -325,7 +324,7 @@ namespace EvvaRio.Forms.Administrator
             this.m_element = new Command();
             // New commands start with the localized new label, which CheckDetail rejects until the
             // user changes it.
-            this.m_element.Desc = Global.Instance.DefineLabels.GetValue(ID_Label.Label_New);
+            this.m_element.Desc = Global.Instance.DefineLabels.GetValue(ID_Label.NEW_COMMAND);
             this.m_element.Parent = Module;
             this.txtDesc.SelectAll();
             this.txtDesc.Focus();
@@ -336,8 +335,8 @@ namespace EvvaRio.Forms.Administrator
             // Saving and notifying follow the add so listeners see the updated list.
             this.m_commandList.AddElement((Command)element, true);
             this.RaiseEventSave();
-            this.RaiseEvent(eContext.ProjectCommandListChanged);
-            this.RaiseEvent(eContext.NewCommand, Module, element, false);
+            this.RaiseEvent(eContext.Refresh_LoadIndexSelectedCommand);
+            this.RaiseEvent(eContext.Refresh_CommandList, Module, element, false);
         }
 
         protected override void OnBtDelete()
@@ -348,10 +347,10 @@ namespace EvvaRio.Forms.Administrator
             this.m_commandList.DeleteElement(this.m_element);
             this.OnBtNew();
             this.RaiseEventSave();
-            this.RaiseEvent(eContext.ProjectCommandListChanged);
+            this.RaiseEvent(eContext.Refresh_LoadIndexSelectedCommand);
             // The same event as for an added command is raised, with the last argument true
             // marking a deletion.
-            this.RaiseEvent(eContext.NewCommand, Module, element, true);
+            this.RaiseEvent(eContext.Refresh_CommandList, Module, element, true);
         }
 
         protected override BaseData GetElement()
@@ -671,7 +670,7 @@ namespace EvvaRio.Forms.Administrator
             this.cbCondition.Size = new System.Drawing.Size(220, 29);
             this.cbCondition.TabIndex = 7;
             this.cbCondition.ToolTipMessage = EvvaRio.CustomControls.ComboBoxBaseEdit.eImage.Error;
-            this.cbCondition.TypeConditon = ObvaRo.Enum.eTypeOperandoExp.isAssembly;
+            this.cbCondition.TypeConditon = ObvaRo.Enum.eTypeOperandoExp.Both;
             this.cbCondition.UseSelectable = true;
             this.cbCondition.WithEmptyItem = false;
             this.cbCondition.SelectionChangeCommitted += new System.EventHandler(this.cbCondition_SelectionChangeCommitted);

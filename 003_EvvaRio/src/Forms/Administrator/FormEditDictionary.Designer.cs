@@ -1,5 +1,4 @@
 using EvvaRio.FormBase;
-using ObvaRo.IO;
 
 namespace EvvaRio.Forms.Administrator
 {

@@ -7,8 +7,6 @@ using EvvaRio.CustomControls;
 using EvvaRio.Tools;
 using ObvaRo.Interface;
 using EvvaRio.FormBase;
-using EvvaRio.Forms.HMI;
-using EvvaRio.Forms.Common;
 namespace EvvaRio.Forms.Administrator
 {
     public partial class FormEditDictionary : FormBaseList

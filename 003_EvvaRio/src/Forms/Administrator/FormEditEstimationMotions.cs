@@ -11,6 +11,7 @@ using RendaLia;
 using ObvaRo.Enum;
 using ObvaRo.Data.Base_Class;
 using EvvaRio.FormBase;
+using ID_Label = RendaLia.ID_Label;
 
 namespace EvvaRio.Forms.Administrator
 {
@@ -76,8 +77,8 @@ namespace EvvaRio.Forms.Administrator
         /// </summary>
         void InitializeComboBoxs()
         {
-            cbVariableCode.InitializationFilterNature(eNatureVar._Input);
-            cbVariableCode.InitializationFilterType(eTypeVar._Digital);
+            cbVariableCode.InitializationFilterNature(eNatureVar.Data);
+            cbVariableCode.InitializationFilterType(eTypeVar.Unsigned_Byte);
         }
 
         protected override void OnInitializeControls()
@@ -237,7 +238,7 @@ namespace EvvaRio.Forms.Administrator
         {
             // The placeholder text set by OnBtNew counts as no description, so a new entry cannot
             // pass until it is renamed.
-            if (txtDesc.Text == Global.Instance.DefineLabels.GetValue(ID_Label._20_NewMachine))
+            if (txtDesc.Text == Global.Instance.DefineLabels.GetValue(ID_Label.NEW_ESTIMATION_MOTION))
             {
                 txtDesc.SelectAll();
                 txtDesc.Focus();
@@ -293,7 +294,7 @@ namespace EvvaRio.Forms.Administrator
             // A new entry gets the placeholder description and this module as Parent. It is not
             // added to the list here; OnAddElement does that.
             m_element = new ObvaRo.Data.Project.EstimationMotion();
-            m_element.Desc = Global.Instance.DefineLabels.GetValue(ID_Label._20_NewMachine);
+            m_element.Desc = Global.Instance.DefineLabels.GetValue(ID_Label.NEW_ESTIMATION_MOTION);
             m_element.Parent = Module;
             txtDesc.SelectAll();
             txtDesc.Focus();

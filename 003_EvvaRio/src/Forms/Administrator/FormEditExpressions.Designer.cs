@@ -9,9 +9,9 @@ namespace EvvaRio.Forms.Administrator
 	public class FormEditExpressions : FormBaseListModule
 	{
 		#region Variables
-		private Priletix.ObvaRo.Data.Project.Expression m_element;
+		private ObvaRo.Data.Project.Expression m_element;
 
-		private Priletix.ObvaRo.Data.Project.Expression m_elementOld;
+		private ObvaRo.Data.Project.Expression m_elementOld;
 		private System.ComponentModel.IContainer components;
 		private MetroFramework.Controls.MetroGroupBox gbInfo;
 		private System.Windows.Forms.DBLayoutPanel pnlHeader;
@@ -95,8 +95,8 @@ namespace EvvaRio.Forms.Administrator
 
 		private void InitializeComboBoxs()
 		{
-			this.cbOperator0.DataSource = Priletix.ObvaRo.Enum.Tables.OperatorsExpDefine.GetItems();
-			this.cbOperator1.DataSource = Priletix.ObvaRo.Enum.Tables.OperatorsExpDefine.GetItems();
+			this.cbOperator0.DataSource = ObvaRo.Enum.Tables.OperatorsExpDefine.GetItems();
+			this.cbOperator1.DataSource = ObvaRo.Enum.Tables.OperatorsExpDefine.GetItems();
 		}
 
 		protected override void OnInitializeControls()
@@ -119,7 +119,7 @@ namespace EvvaRio.Forms.Administrator
 				CtrlOperatorArray[i].Visible = (m_element.NOperand > 1 && i < (m_element.NOperand - 1));
 			}
 			ckNegateO.Visible = (m_element.NOperand > 1) ;
-			txtEquation.Text = ((Priletix.ObvaRo.Data.Project.Condition)m_element).ToEquation();
+			txtEquation.Text = ((ObvaRo.Data.Project.Condition)m_element).ToEquation();
 		}
 
 		private void txtDesc_TextChanged(object sender, EventArgs e)
@@ -175,7 +175,7 @@ namespace EvvaRio.Forms.Administrator
 
 				if (cb.Visible && cb == sender)
 				{
-					m_element.OperatorList[i] = (Priletix.ObvaRo.Enum.eOperatorExp)Priletix.ObvaRo.Enum.Tables.OperatorsExpDefine.GetValue(cb.SelectedItem);
+					m_element.OperatorList[i] = (ObvaRo.Enum.eOperatorExp)ObvaRo.Enum.Tables.OperatorsExpDefine.GetValue(cb.SelectedItem);
 				}
 			}
 			
@@ -201,7 +201,7 @@ namespace EvvaRio.Forms.Administrator
 				m_element = null;
 				return;
 			}
-			m_element = this.Copy<Priletix.ObvaRo.Data.Project.Expression>(row.Tag);
+			m_element = this.Copy<ObvaRo.Data.Project.Expression>(row.Tag);
 		}
 
 		protected override void OnDetailUpdate()
@@ -225,7 +225,7 @@ namespace EvvaRio.Forms.Administrator
 			{
 				ComboBox comboBox = (ComboBox)CtrlOperatorArray[i];
 				if (m_element.OperatorList.Count > i)
-					comboBox.SelectedItem = Priletix.ObvaRo.Enum.Tables.OperatorsExpDefine.GetItem(m_element.OperatorList[i]);
+					comboBox.SelectedItem = ObvaRo.Enum.Tables.OperatorsExpDefine.GetItem(m_element.OperatorList[i]);
 				else
 					comboBox.SelectedItem = null;
 			}
@@ -256,7 +256,7 @@ namespace EvvaRio.Forms.Administrator
 		protected override void OnInitializeColumns()
 		{
 			DataGridViewColumn colTitle = CreateColumnNumber(
-				Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.Number));
+				Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.CH_nOperando));
 
 			lw_elements.Columns.Add(colTitle);
 
@@ -274,7 +274,7 @@ namespace EvvaRio.Forms.Administrator
 		protected override bool CheckDetail()
 		{
 
-			if (this.txtDesc.Text == Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.Default))
+			if (this.txtDesc.Text == Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.NEW_EXPRESSION))
 			{
 				this.txtDesc.SelectAll();
 				this.txtDesc.Focus();
@@ -297,8 +297,8 @@ namespace EvvaRio.Forms.Administrator
 
 		protected override void OnBtNew()
 		{
-			m_element = new Priletix.ObvaRo.Data.Project.Expression();
-			m_element.Desc = Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.Default);
+			m_element = new ObvaRo.Data.Project.Expression();
+			m_element.Desc = Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.NEW_EXPRESSION);
 			m_element.Parent = Module;
 			txtDesc.SelectAll();
 			txtDesc.Focus();
@@ -307,11 +307,11 @@ namespace EvvaRio.Forms.Administrator
 
 		protected override void OnAddElement(ObvaRo.Data.Base_Class.BaseData element)
 		{
-			Module.Expressions.AddElement((Priletix.ObvaRo.Data.Project.Expression)element, true);
+			Module.Expressions.AddElement((ObvaRo.Data.Project.Expression)element, true);
 
 			RaiseEventSave();
 
-			RaiseEvent(Priletix.RendaLia.Data.eContext.DoExpressionChangeProject, Module);
+			RaiseEvent(RendaLia.Data.eContext.Refresh_ConditionList, Module);
 		}
 
 		protected override void OnBtDelete()
@@ -320,27 +320,27 @@ namespace EvvaRio.Forms.Administrator
 			OnBtNew();
 			RaiseEventSave();
 
-			RaiseEvent(Priletix.RendaLia.Data.eContext.DoExpressionChangeProject, Module);
+			RaiseEvent(RendaLia.Data.eContext.Refresh_ConditionList, Module);
 		}
 
-		protected override Priletix.ObvaRo.Data.Base_Class.BaseData GetElement()
+		protected override ObvaRo.Data.Base_Class.BaseData GetElement()
 		{
 			return m_element;
 		}
 
-		protected override Priletix.ObvaRo.Data.Base_Class.BaseData GetElementOld()
+		protected override ObvaRo.Data.Base_Class.BaseData GetElementOld()
 		{
 			return m_elementOld;
 		}
 
-		protected override void SetElement(Priletix.ObvaRo.Data.Base_Class.BaseData value)
+		protected override void SetElement(ObvaRo.Data.Base_Class.BaseData value)
 		{
-			m_element = (Priletix.ObvaRo.Data.Project.Expression)value;
+			m_element = (ObvaRo.Data.Project.Expression)value;
 		}
 
-		protected override void SetElementOld(Priletix.ObvaRo.Data.Base_Class.BaseData value)
+		protected override void SetElementOld(ObvaRo.Data.Base_Class.BaseData value)
 		{
-			m_elementOld = (Priletix.ObvaRo.Data.Project.Expression)value;
+			m_elementOld = (ObvaRo.Data.Project.Expression)value;
 		}
 
 

@@ -183,7 +183,7 @@ namespace EvvaRio.Forms.Administrator
         /// </summary>
         protected override bool CheckDetail()
         {
-            if (txtDesc.Text == Global.Instance.DefineLabels.GetValue(ID_Label.ID_New))
+            if (txtDesc.Text == Global.Instance.DefineLabels.GetValue(ID_Label.NEW_FORMULA))
             {
                 txtDesc.SelectAll();
                 txtDesc.Focus();
@@ -218,21 +218,21 @@ namespace EvvaRio.Forms.Administrator
         protected override void OnBtNew()
         {
             m_element = new ObvaRo.Data.Project.Formula();
-            m_element.Desc = Global.Instance.DefineLabels.GetValue(ID_Label.ID_New);
+            m_element.Desc = Global.Instance.DefineLabels.GetValue(ID_Label.NEW_FORMULA);
             m_element.Parent = Module;
             txtDesc.SelectAll();
             txtDesc.Focus();
         }
 
         /// <summary>
-        /// Save first, then tell other views listening on eContext.Elements so they reload the
+        /// Save first, then tell other views listening on eContext.Refresh_FormulaList so they reload the
         /// saved list.
         /// </summary>
         protected override void OnAddElement(BaseData element)
         {
             Module.FormulaList.AddElement((ObvaRo.Data.Project.Formula)element, true);
             RaiseEventSave();
-            RaiseEvent(eContext.Elements, Module);
+            RaiseEvent(eContext.Refresh_FormulaList, Module);
         }
 
         /// <summary>
@@ -245,7 +245,7 @@ namespace EvvaRio.Forms.Administrator
             Module.FormulaList.DeleteElement(m_element);
             OnBtNew();
             RaiseEventSave();
-            RaiseEvent(eContext.Elements,Module);
+            RaiseEvent(eContext.Refresh_FormulaList,Module);
         }
 
         protected override BaseData GetElement()

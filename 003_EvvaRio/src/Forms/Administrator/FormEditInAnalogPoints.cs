@@ -12,7 +12,7 @@ namespace EvvaRio.Forms.Administrator
     /// <summary>
     /// Formulario para editar Puntos Entradas Analógicas
     /// </summary>
-    public class FormEditInAnalogPoints : Interface.FormBase.FormBaseListModule
+    public class FormEditInAnalogPoints : FormBase.FormBaseListModule
     {
         #region Private Members
 
@@ -56,8 +56,8 @@ namespace EvvaRio.Forms.Administrator
         {
             InitializeComponent();
 
-            // Undo auto-save mode is set after InitializeComponent, once the controls exist.
-            m_typeAutoSave = RendaLia.Enum.eAutoSaveType.Undo;
+            // Project auto-save mode is set after InitializeComponent, once the controls exist.
+            m_typeAutoSave = RendaLia.Enum.eAutoSaveType.Project;
         }
 
         #region Load
@@ -147,7 +147,7 @@ namespace EvvaRio.Forms.Administrator
         {
             base.OnInitializeButtons();
 
-            // Undo and redo buttons are hidden although the form uses Undo auto-save and still
+            // Undo and redo buttons are hidden although the form still
             // records history on each edit.
             btUndo.Visible = false;
             btRedo.Visible = false;

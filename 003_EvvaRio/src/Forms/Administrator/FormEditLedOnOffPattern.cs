@@ -14,6 +14,8 @@ using ObvaRo.Enum;
 using RendaLia;
 using RendaLia.Data;
 using Language.Data;
+using ID_Label = RendaLia.ID_Label;
+using Tables = ObvaRo.Enum.Tables;
 
 #endregion
 
@@ -66,10 +68,10 @@ namespace EvvaRio.Forms.Administrator
         /// </summary>
         private void UpDateStatusControl()
         {
-            pnlPattern0.Visible = m_element.Type == eTypePattern.Pattern;
-            pnlPattern1.Visible = m_element.Type == eTypePattern.UserValue;
-            pnlPattern2.Visible = m_element.Type == eTypePattern.Variable;
-            ledControl.Visible = m_element.Type == eTypePattern.Pattern || m_element.Type == eTypePattern.UserValue;
+            pnlPattern0.Visible = m_element.Type == eTypePattern.Pattern_0;
+            pnlPattern1.Visible = m_element.Type == eTypePattern.Pattern_1;
+            pnlPattern2.Visible = m_element.Type == eTypePattern.Pattern_2;
+            ledControl.Visible = m_element.Type == eTypePattern.Pattern_0 || m_element.Type == eTypePattern.Pattern_1;
             // Blinking is stopped before the preview is restarted, so a type change never leaves
             // the previous pattern's intervals running, even when the LED is hidden for the
             // Variable type.
@@ -84,7 +86,7 @@ namespace EvvaRio.Forms.Administrator
                 // The preview only runs for Pattern and UserValue; the last argument marks the
                 // UserValue case, which uses the on and off times instead of the bit sequence.
                 ledControl.BlinkEnable(m_element.GetIntevalArray(), m_element.GetStatusArray(),
-                                       m_element.Type == eTypePattern.UserValue);
+                                       m_element.Type == eTypePattern.Pattern_1);
             }
         }
 
@@ -261,7 +263,7 @@ namespace EvvaRio.Forms.Administrator
 
         protected override void OnInitializeColumns()
         {
-            DataGridViewColumn col = CreateColumnText((Global.Instance.DefineLabels.GetValue(ID_Label.Label_034)));
+            DataGridViewColumn col = CreateColumnText((Global.Instance.DefineLabels.GetValue(ID_Label.CH_Type)));
             lw_elements.Columns.Add(col);
         }
 
@@ -274,7 +276,7 @@ namespace EvvaRio.Forms.Administrator
         {
             // A description still equal to the placeholder set by OnBtNew is rejected, so a new
             // pattern must be named before saving.
-            if (txtDesc.Text == Global.Instance.DefineLabels.GetValue(ID_Label.Label_012))
+            if (txtDesc.Text == Global.Instance.DefineLabels.GetValue(ID_Label.NEW_PATTERN))
             {
                 txtDesc.SelectAll();
                 txtDesc.Focus();
@@ -284,7 +286,7 @@ namespace EvvaRio.Forms.Administrator
             {
                 // Only the Variable type needs a choice beyond the description; Pattern and
                 // UserValue always pass.
-                case eTypePattern.Variable:
+                case eTypePattern.Pattern_2:
                     if (cbVariable.SelectedItem == null)
                     {
                         cbVariable.Focus();
@@ -293,10 +295,10 @@ namespace EvvaRio.Forms.Administrator
 
                     break;
 
-                case eTypePattern.Pattern:
+                case eTypePattern.Pattern_0:
                     break;
 
-                case eTypePattern.UserValue:
+                case eTypePattern.Pattern_1:
                     break;
             }
             return true;
@@ -309,7 +311,7 @@ namespace EvvaRio.Forms.Administrator
         protected override void OnBtNew()
         {
             m_element = new LedOnOffPattern();
-            m_element.Desc = Global.Instance.DefineLabels.GetValue(ID_Label.Label_012);
+            m_element.Desc = Global.Instance.DefineLabels.GetValue(ID_Label.NEW_PATTERN);
             m_element.Parent = Module;
             txtDesc.SelectAll();
             txtDesc.Focus();
@@ -321,7 +323,7 @@ namespace EvvaRio.Forms.Administrator
             // the pattern list changed, in that order.
             Module.LedOnOffPatterns.AddElement((LedOnOffPattern)element,true);
             RaiseEventSave();
-            RaiseEvent(eContext.LedOnOffPatternChanged, Module);
+            RaiseEvent(eContext.Refresh_LedOnOffList, Module);
         }
 
         protected override void OnBtDelete()
@@ -332,7 +334,7 @@ namespace EvvaRio.Forms.Administrator
             // the removed pattern.
             OnBtNew();
             RaiseEventSave();
-            RaiseEvent(eContext.LedOnOffPatternChanged, Module);
+            RaiseEvent(eContext.Refresh_LedOnOffList, Module);
         }
 
         protected override BaseData GetElement()

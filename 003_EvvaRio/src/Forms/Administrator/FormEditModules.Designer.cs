@@ -595,7 +595,7 @@ namespace EvvaRio.Forms.Administrator
         private MetroFramework.Controls.MetroLabel metroLabel2;
         private MetroFramework.Controls.MetroSplitContainer scMain;
         private MetroFramework.Controls.MetroLabel metroLabel6;
-        private Controls.PictureBoxCustom pbImage;
+        private Priletix.Controls.PictureBoxCustom pbImage;
         private MetroFramework.Controls.MetroLabel metroLabel5;
         private MetroFramework.Controls.MetroSplitContainer scSubMain;
         private MetroFramework.Controls.MetroGroupBox metroGroupBox6;

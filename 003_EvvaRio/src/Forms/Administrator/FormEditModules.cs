@@ -35,7 +35,7 @@ namespace EvvaRio.Forms.Administrator
         {
             InitializeComponent();
             
-            m_typeAutoSave = eAutoSaveType.OnContextChange;
+            m_typeAutoSave = eAutoSaveType.ConfigurationEngine;
 
             m_enableCopyPaste = false;
 
@@ -307,7 +307,7 @@ namespace EvvaRio.Forms.Administrator
         {
             // The description must not stay equal to the placeholder label set for a new module,
             // or the check fails.
-            if (txtDesc.Text == Global.Instance.DefineLabels.GetValue(ID_Label.New))
+            if (txtDesc.Text == Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.NEW_BOARD))
             {
                 txtDesc.SelectAll();
                 txtDesc.Focus();
@@ -321,7 +321,7 @@ namespace EvvaRio.Forms.Administrator
         {
             m_element = new Module();
             // The placeholder description makes CheckDetail reject the module until it is renamed.
-            m_element.Desc = Global.Instance.DefineLabels.GetValue(ID_Label.New);
+            m_element.Desc = Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.NEW_BOARD);
 
             txtDesc.SelectAll();
             txtDesc.Focus();
@@ -330,18 +330,18 @@ namespace EvvaRio.Forms.Administrator
         protected override void OnAddElement(BaseData element)
         {
             Global.Instance.BoardSettings.ModuleList.AddElement(element as Module, true);
-            this.RaiseEvent(eContext.Modules, TypeContext.Add);
+            this.RaiseEvent(eContext.Refresh_ModuleList_Offline, TypeContext.Add);
         }
 
         protected override void OnBtDelete()
         {
             Global.Instance.BoardSettings.ModuleList.DeleteElement(m_element);
-            this.RaiseEvent(eContext.Modules, TypeContext.Delete);
+            this.RaiseEvent(eContext.Refresh_ModuleList_Offline, TypeContext.Delete);
 
             // After a delete, the detail area holds a fresh placeholder module instead of the
             // removed one.
             m_element = new Module();
-            m_element.Desc = Global.Instance.DefineLabels.GetValue(ID_Label.New);
+            m_element.Desc = Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.NEW_BOARD);
         }
 
         protected override BaseData GetElement()
