@@ -8,14 +8,12 @@ using ObvaRo.Data.Project;
 using ObvaRo.Enum;
 using RendaLia;
 using RendaLia.Data;
-using RendaLia.Forms;
-using RendaLia.Forms.Editors;
 using EvvaRio.CustomControls;
-using EvvaRio.CustomControls.ColumnsDefinition;
 using EvvaRio.FormBase;
-using Language.Controls.Base;
 using Language.Data;
 using MetroFramework.Controls;
+using ID_Label = RendaLia.ID_Label;
+using Tables = ObvaRo.Enum.Tables;
 
 namespace EvvaRio.Forms.Administrator
 {
@@ -65,9 +63,9 @@ namespace EvvaRio.Forms.Administrator
             cbType.DataSource = Tables.TypeLedPatternDefine;
             cbM.DataSource = Tables.PatternMDefine;
             cbIndexM.Module = Module;
-            stepStop.ExcludeTo(eTypeStep.Input);
-            stepStep.ExcludeTo(eTypeStep.Input);
-            voReferenceValue.ExcludeTo(eTypeStep.Input);
+            stepStop.ExcludeTo(eTypeStep.Current_Value);
+            stepStep.ExcludeTo(eTypeStep.Current_Value);
+            voReferenceValue.ExcludeTo(eTypeStep.Current_Value);
         }
 
         protected override void OnInitializeControls() {
@@ -82,11 +80,11 @@ namespace EvvaRio.Forms.Administrator
         private void UpDateStatusControl() {
 	        // Only one block is shown at a time. Set shows the sequence fields, Calc shows the
 	        // calculated fields, and any other type shows neither.
-	        pnlBlock0.Visible = m_element.Type == eTypeLedPattern.Set;
-	        pnlBlock1.Visible = m_element.Type == eTypeLedPattern.Calc;
+	        pnlBlock0.Visible = m_element.Type == eTypeLedPattern.Pattern_0;
+	        pnlBlock1.Visible = m_element.Type == eTypeLedPattern.Pattern_1;
 	        // A linked pattern applies only to Alternating mode, and CheckDetail requires one in
 	        // that mode.
-	        cbIndexM.Enabled = m_element.M == ePatternM.Alternating;
+	        cbIndexM.Enabled = m_element.M == ePatternM.Continue;
         }
 
         private void txtDesc_TextChanged(object sender, EventArgs e) {
@@ -229,7 +227,7 @@ namespace EvvaRio.Forms.Administrator
 	        }
 	        // The editor works on a copy of the row's object, so the listed entry stays unchanged
 	        // until it is added or saved.
-	        m_element = Copy((LedPattern) row.Tag);
+	        m_element = Copy<LedPattern>(row.Tag);
         }
 
         protected override void OnDetailUpdate()
@@ -282,7 +280,7 @@ namespace EvvaRio.Forms.Administrator
 		protected override void OnInitializeColumns()
 		{
             // The list shows the description as its single column.
-            DataGridViewColumn column = CreateColumnText(Global.Instance.DefineLabels.GetValue(ID_Label.Desc));
+            DataGridViewColumn column = CreateColumnText(Global.Instance.DefineLabels.GetValue(ID_Label.CH_Description));
             lw_elements.Columns.Add(column);
 		}
 
@@ -292,7 +290,7 @@ namespace EvvaRio.Forms.Administrator
 		{
 			// A description still equal to the placeholder label is rejected, so a new entry must
 			// be renamed before it can be stored.
-			if (txtDesc.Text == Global.Instance.DefineLabels.GetValue(ID_Label.New))
+			if (txtDesc.Text == Global.Instance.DefineLabels.GetValue(ID_Label.NEW_PATTERN))
 			{
 				txtDesc.SelectAll();
 				txtDesc.Focus();
@@ -302,7 +300,7 @@ namespace EvvaRio.Forms.Administrator
 			// Only the fields of the active type are checked. Hidden fields of the other type are
 			// not validated.
 			switch (m_element.Type) {
-				case eTypeLedPattern.Set : {
+				case eTypeLedPattern.Pattern_0 : {
 					if (!stepStart.IsValid()) {
 						stepStart.Focus();
 						return false;
@@ -316,13 +314,13 @@ namespace EvvaRio.Forms.Administrator
 						return false;
 					}
 					// Alternating mode needs a linked pattern; Guid.Empty means none is chosen.
-					if (m_element.M == ePatternM.Alternating && m_element.IndexMID == Guid.Empty) {
+					if (m_element.M == ePatternM.Continue && m_element.IndexMID == Guid.Empty) {
 						cbIndexM.Focus();
 						return false;
 					}
 					break;
 				}
-				case eTypeLedPattern.Calc : {
+				case eTypeLedPattern.Pattern_1 : {
 					if (!voReferenceValue.IsValid()) {
 						voReferenceValue.Focus();
 						return false;
@@ -337,7 +335,7 @@ namespace EvvaRio.Forms.Administrator
 		{
 			// The new entry starts with the placeholder description, which CheckDetail refuses
 			// until the user changes it.
-			m_element = new LedPattern {Desc = Global.Instance.DefineLabels.GetValue(ID_Label.New), Parent = Module };
+			m_element = new LedPattern {Desc = Global.Instance.DefineLabels.GetValue(ID_Label.NEW_PATTERN), Parent = Module };
 			txtDesc.SelectAll();
 			txtDesc.Focus();
 		}
@@ -346,7 +344,7 @@ namespace EvvaRio.Forms.Administrator
 	    {
             Module.LedPatterns.AddElement((LedPattern) element, true);
 	        RaiseEventSave();
-            RaiseEvent(eContext.ModuleElementAdd, Module);
+            RaiseEvent(eContext.Refresh_LedPatternList, Module);
 	    }
 
 	    protected override void OnBtDelete()
@@ -356,7 +354,7 @@ namespace EvvaRio.Forms.Administrator
 		    // removed object.
 		    OnBtNew();
             RaiseEventSave();
-            RaiseEvent(eContext.ModuleElementAdd, Module);
+            RaiseEvent(eContext.Refresh_LedPatternList, Module);
 	    }
 
 	    protected override BaseData GetElement()

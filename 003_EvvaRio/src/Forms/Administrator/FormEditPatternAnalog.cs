@@ -220,7 +220,7 @@ namespace EvvaRio.Forms.Administrator
         {
             // A description still equal to the placeholder label set by OnBtNew is rejected, and
             // focus goes back to the text box.
-            if (txtDesc.Text == Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.New))
+            if (txtDesc.Text == Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.NEW_PATTERN))
             {
                 txtDesc.SelectAll(); txtDesc.Focus();
                 return false;
@@ -239,7 +239,7 @@ namespace EvvaRio.Forms.Administrator
             m_element = new DriverHigh_Output_Analog.Pattern();
             // New patterns start with the placeholder label, which CheckDetail refuses until the
             // user changes it.
-            m_element.Desc = Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.New);
+            m_element.Desc = Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.NEW_PATTERN);
             m_element.Parent = Module;
             txtDesc.SelectAll();
             txtDesc.Focus();

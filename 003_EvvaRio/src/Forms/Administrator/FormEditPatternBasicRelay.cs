@@ -563,7 +563,7 @@ namespace EvvaRio.Forms.Administrator
         {
             // A pattern still carrying the default label given by OnBtNew is rejected, and focus
             // goes back to the description so it can be renamed.
-            if (txtDesc.Text == Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.NEW))
+            if (txtDesc.Text == Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.NEW_PATTERN))
             {
                 txtDesc.SelectAll();
                 txtDesc.Focus();
@@ -578,7 +578,7 @@ namespace EvvaRio.Forms.Administrator
 			// A fresh pattern starts with the default label and this form's module as its parent;
 			// CheckDetail refuses to save it until the label is changed.
 			m_element = new ObvaRo.Data.Project.DriverHigh_Output_Basic_Relay.Pattern();
-			m_element.Desc = Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.NEW);
+			m_element.Desc = Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.NEW_PATTERN);
 			m_element.Parent = Module;
 			txtDesc.SelectAll();
 			txtDesc.Focus();

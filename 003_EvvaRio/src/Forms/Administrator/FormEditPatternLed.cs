@@ -3,13 +3,9 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
-using EvvaRio.Classes;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using DataSourceChange.Converter;
-using EvvaRio.Classes.LoadCodeItem;
-using EvvaRio.Classes.SwitchItems;
-using ObvaRo.Converter;
+using ObvaRo.Data;
 using Language.Data;
 using Language;
 using System.Reflection;
@@ -20,6 +16,8 @@ using ObvaRo.Data.Base_Class;
 using EvvaRio.CustomControls;
 using MetroFramework;
 using RendaLia;
+using ID_Label = RendaLia.ID_Label;
+using Tables = ObvaRo.Enum.Tables;
 
 namespace EvvaRio.Forms.Administrator
 {
@@ -480,7 +478,7 @@ namespace EvvaRio.Forms.Administrator
             {
                 // The list lives on the physical output, so Initialize must run before the list is
                 // used.
-                return m_physical.DataDriverHigh.Type.PatternList;
+                return (m_physical.DataDriverHigh.Type as DriverHigh_Output_Base).PatternList;
             }
         }
         DriverHigh_Output_Led.Pattern m_element;
@@ -688,7 +686,7 @@ namespace EvvaRio.Forms.Administrator
         {
             // A description still equal to the default label that OnBtNew assigns counts as not
             // entered, and the pattern is refused.
-            if (txtDesc.Text == Global.Instance.DefineLabels.GetValue(ID_Label.Pattern))
+            if (txtDesc.Text == Global.Instance.DefineLabels.GetValue(ID_Label.NEW_PATTERN))
             {
                 txtDesc.SelectAll();
                 txtDesc.Focus();
@@ -708,7 +706,7 @@ namespace EvvaRio.Forms.Administrator
             // A new pattern starts with the default description label and is parented to the
             // current module. It is not added to the list here.
             m_element = new DriverHigh_Output_Led.Pattern();
-            m_element.Desc = Global.Instance.DefineLabels.GetValue(ID_Label.Pattern);
+            m_element.Desc = Global.Instance.DefineLabels.GetValue(ID_Label.NEW_PATTERN);
             m_element.SetParent(Module);
 
             txtDesc.SelectAll();

@@ -4,7 +4,7 @@ namespace EvvaRio.Forms.Administrator
     using ObvaRo.Data;
     using ObvaRo.Data.Base_Class;
     using ObvaRo.Data.Project;
-    using ObvaRo.Data.Project.DriverHigh_Output_Relay;
+    using static ObvaRo.Data.Project.DriverHigh_Output_Relay;
     using ObvaRo.Enum;
     using RendaLia;
     using EvvaRio.CustomControls;
@@ -15,6 +15,9 @@ namespace EvvaRio.Forms.Administrator
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
+    using Global = EvvaRio.Global;
+    using ID_Label = RendaLia.ID_Label;
+    using Tables = ObvaRo.Enum.Tables;
 
     public class FormEditPatternRelay : FormBaseListModule
     {
@@ -546,7 +549,7 @@ namespace EvvaRio.Forms.Administrator
         {
             // A description equal to the NoName label, which OnBtNew assigns, is rejected. A new
             // pattern cannot be accepted until it is renamed.
-            if (this.txtDesc.Text == Global.Instance.DefineLabels.GetValue(ID_Label.NoName))
+            if (this.txtDesc.Text == Global.Instance.DefineLabels.GetValue(ID_Label.NEW_PATTERN))
             {
                 this.txtDesc.SelectAll();
                 this.txtDesc.Focus();
@@ -558,7 +561,7 @@ namespace EvvaRio.Forms.Administrator
         protected override void OnBtNew()
         {
             this.m_element = new Pattern();
-            this.m_element.Desc = Global.Instance.DefineLabels.GetValue(ID_Label.NoName);
+            this.m_element.Desc = Global.Instance.DefineLabels.GetValue(ID_Label.NEW_PATTERN);
             this.m_element.Parent = Module;
             this.txtDesc.SelectAll();
             this.txtDesc.Focus();

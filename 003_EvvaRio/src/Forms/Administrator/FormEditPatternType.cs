@@ -6,13 +6,8 @@ using ObvaRo.Enum;
 using ObvaRo.Data.Project;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Data;
-using RendaLia.UI;
 using Language;
-using RendaLia.Project;
-using LannoTro.Template;
-using CommLibrary.Database;
 
-using ObvaRo.Data.Inline;
 using System.Drawing;
 using EvvaRio.FormBase;
 using EvvaRio.CustomControls;

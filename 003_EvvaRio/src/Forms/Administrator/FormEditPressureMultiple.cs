@@ -8,7 +8,6 @@ using ObvaRo.Enum;
 using RendaLia.Base;
 using RendaLia.Enum;
 using EvvaRio.FormBase;
-using EvvaRio.Singleton;
 using Language.Data;
 
 #endregion
@@ -61,8 +60,8 @@ namespace EvvaRio.Forms.Administrator
         public FormEditPressureMultiple()
         {
             InitializeComponent();
-            // Changes are saved automatically when the form is left.
-            m_typeAutoSave = eAutoSaveType.OnLeave;
+            // Changes are saved with the project.
+            m_typeAutoSave = eAutoSaveType.Project;
         }
         #endregion
 
@@ -80,9 +79,9 @@ namespace EvvaRio.Forms.Administrator
         private void InitializeComboBoxs()
         {                       
             cbVariable.Module = Module;
-            // Only internal variables of type Number_Integer_2U00 can be chosen.
-            cbVariable.InitializationFilterType(eTypeVar.Number_Integer_2U00);
-            cbVariable.InitializationFilterNature(eNatureVar.Internal);
+            // Only data variables of type Unsigned_Byte can be chosen.
+            cbVariable.InitializationFilterType(eTypeVar.Unsigned_Byte);
+            cbVariable.InitializationFilterNature(eNatureVar.Data);
         }
         /// <summary>
         /// Init controls

@@ -5,7 +5,7 @@ namespace EvvaRio.Forms.Administrator
     using ObvaRo.Data;
     using ObvaRo.Data.Base_Class;
     using ObvaRo.Data.Project;
-    using ObvaRo.Data.Project.DriverHigh_Input_Button.Block;
+    using static ObvaRo.Data.Project.DriverHigh_Input_Button.Block;
     using ObvaRo.Enum;
     using ObvaRo.Interface;
     using RendaLia.Enum;
@@ -78,8 +78,8 @@ namespace EvvaRio.Forms.Administrator
 		public FormEditPressureVariable()
 		{
             InitializeComponent();
-			// Type_2 sets the automatic save behaviour for this editor.
-			m_typeAutoSave = eAutoSaveType.Type_2;
+			// Project sets the automatic save behaviour for this editor.
+			m_typeAutoSave = eAutoSaveType.Project;
 		}
 
         protected override void OnLoad(EventArgs e)
@@ -91,8 +91,8 @@ namespace EvvaRio.Forms.Administrator
         void InitializeComboBoxs()
         {
             cbVariable.Module = Module;
-            cbVariable.InitializationFilterType(eTypeVar.Unknown);
-            cbVariable.InitializationFilterNature(eNatureVar.Unknown);
+            cbVariable.InitializationFilterType(eTypeVar.Unsigned_Byte);
+            cbVariable.InitializationFilterNature(eNatureVar.Data);
         }
 
         protected override void OnInitializeControls()

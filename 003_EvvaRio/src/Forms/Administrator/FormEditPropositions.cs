@@ -67,13 +67,13 @@ namespace EvvaRio.Forms.Administrator
 
             if (m_element != null)
             {
-                // Hysteresis is offered only with three operands, and DeltaA and SlopePositive
+                // Hysteresis is offered only with three operands, and Delta and Delta2
                 // only with two. The second operator never offers any of the three.
                 if (m_element.NOperand == 2)
-                    cbOperator0.DataSource = OperatorsPropDefine.ItemsExclude(eOperatorProp.HISTERESYS);
+                    cbOperator0.DataSource = OperatorsPropDefine.ItemsExclude(eOperatorProp.Hysteresis);
                 if (m_element.NOperand == 3)
-                    cbOperator0.DataSource = OperatorsPropDefine.ItemsExclude(eOperatorProp.DeltaA, eOperatorProp.SlopePositive);
-                cbOperator1.DataSource = OperatorsPropDefine.ItemsExclude(eOperatorProp.DeltaA, eOperatorProp.SlopePositive, eOperatorProp.HISTERESYS);
+                    cbOperator0.DataSource = OperatorsPropDefine.ItemsExclude(eOperatorProp.Delta, eOperatorProp.Delta2);
+                cbOperator1.DataSource = OperatorsPropDefine.ItemsExclude(eOperatorProp.Delta, eOperatorProp.Delta2, eOperatorProp.Hysteresis);
             }
             else
             {
@@ -93,30 +93,30 @@ namespace EvvaRio.Forms.Administrator
 
         private void UpDateStatusControl()
         {
-            // The trigger row shows only for two operands whose first operator is DeltaA or
-            // SlopePositive. SlopePositive uses the checkbox; the other operators use the combo.
-            pnlTrigger.Visible = lbTrigger.Visible = m_element.NOperand == 2 && ((eOperatorProp)m_element.OperatorList[0] == eOperatorProp.DeltaA || (eOperatorProp)m_element.OperatorList[0] == eOperatorProp.SlopePositive);
-            cbTrigger.Visible = (eOperatorProp)m_element.OperatorList[0] != eOperatorProp.SlopePositive;
-            ckTrigger.Visible = (eOperatorProp)m_element.OperatorList[0] == eOperatorProp.SlopePositive;
-            cbHysteresisMode.Visible = (eOperatorProp)m_element.OperatorList[0] == eOperatorProp.HISTERESYS;
+            // The trigger row shows only for two operands whose first operator is Delta or
+            // Delta2. Delta2 uses the checkbox; the other operators use the combo.
+            pnlTrigger.Visible = lbTrigger.Visible = m_element.NOperand == 2 && ((eOperatorProp)m_element.OperatorList[0] == eOperatorProp.Delta || (eOperatorProp)m_element.OperatorList[0] == eOperatorProp.Delta2);
+            cbTrigger.Visible = (eOperatorProp)m_element.OperatorList[0] != eOperatorProp.Delta2;
+            ckTrigger.Visible = (eOperatorProp)m_element.OperatorList[0] == eOperatorProp.Delta2;
+            cbHysteresisMode.Visible = (eOperatorProp)m_element.OperatorList[0] == eOperatorProp.Hysteresis;
             for (int n = 0; n < CtrlOperandArray.Length; n++)
             {
                 CtrlOperandArray[n].Visible = n < m_element.NOperand;
                 // With three operands Extra ends false. With two, the check below overrides it:
-                // true unless the first operator is DeltaA or SlopePositive.
+                // true unless the first operator is Delta or Delta2.
                 CtrlOperandArray[n].Extra = !cbHysteresisMode.Visible && m_element.NOperand == 2;
                 CtrlOperandLabelArray[n].Visible = CtrlOperandArray[n].Visible;
                 if (m_element.NOperand == 2)
-                    CtrlOperandArray[n].Extra = (eOperatorProp)m_element.OperatorList[0] != eOperatorProp.DeltaA && (eOperatorProp)m_element.OperatorList[0] != eOperatorProp.SlopePositive;
+                    CtrlOperandArray[n].Extra = (eOperatorProp)m_element.OperatorList[0] != eOperatorProp.Delta && (eOperatorProp)m_element.OperatorList[0] != eOperatorProp.Delta2;
             }
             // The operator combos shown are one fewer than the operands, for example 2 operands
             // show 1 combo and 3 show 2.
             for (int n = 0; n < CtrlOperatorArray.Length; n++)
                 CtrlOperatorArray[n].Visible = n < m_element.NOperand - 1;
-            // With three operands under HISTERESYS, the third operand belongs to the hysteresis
+            // With three operands under Hysteresis, the third operand belongs to the hysteresis
             // mode, so the second operator is hidden.
             if (m_element.NOperand == 3)
-                CtrlOperatorArray[1].Visible = (eOperatorProp)m_element.OperatorList[0] != eOperatorProp.HISTERESYS;
+                CtrlOperatorArray[1].Visible = (eOperatorProp)m_element.OperatorList[0] != eOperatorProp.Hysteresis;
             UpDateEquation();
         }
 
@@ -127,31 +127,31 @@ namespace EvvaRio.Forms.Administrator
 
         private void UpDateStatusComboBox()
         {
-            // Operand 1 is forced to KPI for DeltaA or SlopePositive with two operands and for
-            // HISTERESYS with three. Every other case uses KPIS.
-            if ((m_element.NOperand == 2 && (eOperatorProp)m_element.OperatorList[0] == eOperatorProp.DeltaA) ||
-                (m_element.NOperand == 2 && (eOperatorProp)m_element.OperatorList[0] == eOperatorProp.SlopePositive) ||
-                (m_element.NOperand == 3 && (eOperatorProp)m_element.OperatorList[0] == eOperatorProp.HISTERESYS))
-                CtrlOperandArray[0].ForceTo(eTypeOperando.KPI);
-            else CtrlOperandArray[0].ForceTo(eTypeOperando.KPIS);
+            // Operand 1 is forced to Variable_Code for Delta or Delta2 with two operands and for
+            // Hysteresis with three. Every other case uses TOT (any type).
+            if ((m_element.NOperand == 2 && (eOperatorProp)m_element.OperatorList[0] == eOperatorProp.Delta) ||
+                (m_element.NOperand == 2 && (eOperatorProp)m_element.OperatorList[0] == eOperatorProp.Delta2) ||
+                (m_element.NOperand == 3 && (eOperatorProp)m_element.OperatorList[0] == eOperatorProp.Hysteresis))
+                CtrlOperandArray[0].ForceTo(eTypeOperando.Variable_Code);
+            else CtrlOperandArray[0].ForceTo(eTypeOperando.TOT);
             UpDateStatusComboBoxHysteresis();
         }
 
         private void UpDateStatusComboBoxHysteresis()
         {
-            // Operands 2 and 3 start as KPIS, and the mode then turns one into a number.
-            // HysteresySum numbers operand 2, the MinMaxTo modes number operand 3, and
-            // HysteresyMinMax keeps both as KPIS.
-            if (m_element.NOperand == 3 && (eOperatorProp)m_element.OperatorList[0] == eOperatorProp.HISTERESYS)
+            // Operands 2 and 3 start as TOT (any type), and the mode then turns one into a number.
+            // Mode_1 numbers operand 2, the Mode_2 and Mode_3 number operand 3, and
+            // Mode_0 keeps both as TOT (any type).
+            if (m_element.NOperand == 3 && (eOperatorProp)m_element.OperatorList[0] == eOperatorProp.Hysteresis)
             {
-                CtrlOperandArray[1].ForceTo(eTypeOperando.KPIS);
-                CtrlOperandArray[2].ForceTo(eTypeOperando.KPIS);
+                CtrlOperandArray[1].ForceTo(eTypeOperando.TOT);
+                CtrlOperandArray[2].ForceTo(eTypeOperando.TOT);
 
                 switch (m_element.HysteresisMode)
                 {
-                    case eHysteresis.HysteresySum: CtrlOperandArray[1].ForceTo(eTypeOperando.NumericUpDown); break;
-                    case eHysteresis.MinMaxToMax: CtrlOperandArray[2].ForceTo(eTypeOperando.NumericUpDown); break;
-                    case eHysteresis.MinMaxToMin: CtrlOperandArray[2].ForceTo(eTypeOperando.NumericUpDown); break;
+                    case eHysteresis.Mode_1: CtrlOperandArray[1].ForceTo(eTypeOperando.Const); break;
+                    case eHysteresis.Mode_2: CtrlOperandArray[2].ForceTo(eTypeOperando.Const); break;
+                    case eHysteresis.Mode_3: CtrlOperandArray[2].ForceTo(eTypeOperando.Const); break;
                 }
             }
         }
@@ -218,39 +218,39 @@ namespace EvvaRio.Forms.Administrator
 
         /// <summary>
         /// Every label is reset to OpN first. Only indexes 1 and 2 get special captions, taken from
-        /// the first operator and, for HISTERESYS, the mode in extra.
+        /// the first operator and, for Hysteresis, the mode in extra.
         /// </summary>
         public void SetTitle(eOperatorProp type, int index, object extra = null)
         {
             CtrlOperandLabelArray[index].Text = string.Format("Op{0}", index + 1);
-            if (type == eOperatorProp.DeltaA && index == 1)
+            if (type == eOperatorProp.Delta && index == 1)
                 CtrlOperandLabelArray[index].Text = string.Format("Value ∆", index);
-            if (type == eOperatorProp.SlopePositive && index == 1)
+            if (type == eOperatorProp.Delta2 && index == 1)
                 CtrlOperandLabelArray[index].Text = string.Format("Value ↑", index);
-            if (type == eOperatorProp.HISTERESYS && index == 1)
+            if (type == eOperatorProp.Hysteresis && index == 1)
             {
-                // extra is unboxed to eHysteresis, so a HISTERESYS call with a null extra throws.
+                // extra is unboxed to eHysteresis, so a Hysteresis call with a null extra throws.
                 eHysteresis hye = (eHysteresis)extra;
                 string str = string.Empty;
                 switch (hye)
                 {
-                    case eHysteresis.HysteresyMinMax: str = "Value Inf."; break;
-                    case eHysteresis.HysteresySum: str = "Hysteresis"; break;
-                    case eHysteresis.MinMaxToMax: str = "Value Min"; break;
-                    case eHysteresis.MinMaxToMin: str = "Value Cent."; break;
+                    case eHysteresis.Mode_0: str = "Value Inf."; break;
+                    case eHysteresis.Mode_1: str = "Hysteresis"; break;
+                    case eHysteresis.Mode_2: str = "Value Min"; break;
+                    case eHysteresis.Mode_3: str = "Value Cent."; break;
                 }
                 CtrlOperandLabelArray[index].Text = string.Format(str, index);
             }
-            if (type == eOperatorProp.HISTERESYS && index == 2)
+            if (type == eOperatorProp.Hysteresis && index == 2)
             {
                 eHysteresis hye = (eHysteresis)extra;
                 string str = string.Empty;
                 switch (hye)
                 {
-                    case eHysteresis.HysteresyMinMax: str = "Value Max"; break;
-                    case eHysteresis.HysteresySum: str = "Value Max"; break;
-                    case eHysteresis.MinMaxToMax: str = "Hysteresis"; break;
-                    case eHysteresis.MinMaxToMin: str = "Hysteresis"; break;
+                    case eHysteresis.Mode_0: str = "Value Max"; break;
+                    case eHysteresis.Mode_1: str = "Value Max"; break;
+                    case eHysteresis.Mode_2: str = "Hysteresis"; break;
+                    case eHysteresis.Mode_3: str = "Hysteresis"; break;
                 }
                 CtrlOperandLabelArray[index].Text = string.Format(str, index);
             }
@@ -347,7 +347,7 @@ namespace EvvaRio.Forms.Administrator
 
         protected override void OnInitializeColumns()
         {
-            DataGridViewColumn clnInstance = CreateColumnNumber(Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.Instances));
+            DataGridViewColumn clnInstance = CreateColumnNumber(Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.CH_nOperando));
             lw_elements.Columns.Add(clnInstance);
         }
 
@@ -363,7 +363,7 @@ namespace EvvaRio.Forms.Administrator
         protected override bool CheckDetail()
         {
             // Desc Default
-            if (txtDesc.Text == Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.NewProposition))
+            if (txtDesc.Text == Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.NEW_PROPOSITION))
             {
                 txtDesc.SelectAll();
                 txtDesc.Focus();
@@ -387,7 +387,7 @@ namespace EvvaRio.Forms.Administrator
             // The new element gets the default label, which CheckDetail rejects until the user
             // changes it.
             m_element = new Proposition();
-            m_element.Desc = Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.NewProposition);
+            m_element.Desc = Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.NEW_PROPOSITION);
             m_element.Parent = Module;
             txtDesc.SelectAll();
             txtDesc.Focus();
@@ -398,7 +398,7 @@ namespace EvvaRio.Forms.Administrator
             // Adding saves and asks the layout of Module to refresh, the same as deleting does.
             Module.Propositions.AddElement((Proposition)element, true);
             RaiseEventSave();
-            RaiseEvent((Context)eContext.UPDATE_LAYOUT, new object[] { Module });
+            RaiseEvent((Context)eContext.Refresh_ConditionList, new object[] { Module });
         }
 
         protected override void OnBtDelete()
@@ -408,7 +408,7 @@ namespace EvvaRio.Forms.Administrator
             // removed one.
             OnBtNew();
             RaiseEventSave();
-            RaiseEvent((Context)eContext.UPDATE_LAYOUT, new object[] { Module });
+            RaiseEvent((Context)eContext.Refresh_ConditionList, new object[] { Module });
         }
 
         // -----------------------

@@ -235,7 +235,7 @@ namespace EvvaRio.Forms.Administrator
             ((System.Windows.Forms.Control)cbCondition).Size = new System.Drawing.Size(268, 29);
             ((System.Windows.Forms.Control)cbCondition).TabIndex = 7;
             ((EvvaRio.CustomControls.ComboBoxBaseEdit)cbCondition).ToolTipMessage = EvvaRio.CustomControls.ComboBoxBaseEdit.eImage.Error;
-            ((EvvaRio.CustomControls.ComboBoxCondition)cbCondition).TypeConditon = ObvaRo.Enum.eTypeOperandoExp.Temporal;
+            ((EvvaRio.CustomControls.ComboBoxCondition)cbCondition).TypeConditon = ObvaRo.Enum.eTypeOperandoExp.Both;
             ((MetroFramework.Controls.MetroUserControl)cbCondition).UseSelectable = true;
             ((EvvaRio.CustomControls.ComboBoxBaseEdit)cbCondition).WithEmptyItem = false;
             ((EvvaRio.CustomControls.ComboBoxBaseEdit)cbCondition).SelectionChangeCommitted += new System.EventHandler(cbCondition_SelectionChangeCommitted);

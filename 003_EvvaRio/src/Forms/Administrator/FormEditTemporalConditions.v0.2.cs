@@ -7,6 +7,9 @@ using ObvaRo.Data.Base_Class;
 using ObvaRo.Data.Project;
 using ObvaRo.Enum;
 using RendaLia;
+using Control = System.Windows.Forms.Control;
+using ID_Label = RendaLia.ID_Label;
+using Tables = ObvaRo.Enum.Tables;
 
 namespace EvvaRio.Forms.Administrator
 {
@@ -47,10 +50,10 @@ namespace EvvaRio.Forms.Administrator
         private void InitializeComboBoxs()
         {
             cbVariableCode.Module = base.Module;
-            ((EvvaRio.CustomControls.ComboBoxVariableCode)cbVariableCode).InitializationFilterNature(eNatureVar.Internal);
-            ((EvvaRio.CustomControls.ComboBoxVariableCode)cbVariableCode).InitializationFilterType(eTypeVar.Logic);
+            ((EvvaRio.CustomControls.ComboBoxVariableCode)cbVariableCode).InitializationFilterNature(eNatureVar.Data);
+            ((EvvaRio.CustomControls.ComboBoxVariableCode)cbVariableCode).InitializationFilterType(eTypeVar.Flag);
             cbCondition.Module = base.Module;
-            ((EvvaRio.CustomControls.ComboBoxCondition)cbCondition).TypeConditon = eTypeOperandoExp.Temporal;
+            ((EvvaRio.CustomControls.ComboBoxCondition)cbCondition).TypeConditon = eTypeOperandoExp.Both;
             cbTScale.DataSource = Tables.TScaleDefine;
         }
 
@@ -87,9 +90,9 @@ namespace EvvaRio.Forms.Administrator
             if (!m_manual)
             {
                 OnHistoryDo();
-                // A checked box maps to On and an unchecked one to Off. The reverse mapping in
+                // A checked box maps to XOR_1 and an unchecked one to XOR_0. The reverse mapping in
                 // OnDetailUpdate must stay the same.
-                m_element.LogicStatus = (ckNegate.Checked ? eLogicStatus.On : eLogicStatus.Off);
+                m_element.LogicStatus = (ckNegate.Checked ? eLogicStatus.XOR_1 : eLogicStatus.XOR_0);
                 SetButtonsStatus();
             }
         }
@@ -176,7 +179,7 @@ namespace EvvaRio.Forms.Administrator
             ((Control)(object)txtDesc).Focus();
             // This must match the mapping in ckNegate_CheckedChanged, or loading and then editing
             // would flip the flag.
-            ckNegate.Checked = ((m_element.LogicStatus == eLogicStatus.On) ? true : false);
+            ckNegate.Checked = ((m_element.LogicStatus == eLogicStatus.XOR_1) ? true : false);
             cbCondition.SetID(m_element.ConditionID);
             ((EvvaRio.CustomControls.ComboBoxVariableCode)cbVariableCode).SetID(m_element.VariableCodeID);
             ckDefaultValue.Checked = m_element.DefaultValue;
@@ -201,7 +204,7 @@ namespace EvvaRio.Forms.Administrator
         {
             // A description still equal to the "New" label means the user has not named the
             // condition yet, so the check fails and focus goes back to the text box.
-            if (((Control)(object)txtDesc).Text == Global.Instance.DefineLabels.GetValue(ID_Label.New))
+            if (((Control)(object)txtDesc).Text == Global.Instance.DefineLabels.GetValue(ID_Label.NEW_TEMPORAL_CONDITION))
             {
                 txtDesc.SelectAll();
                 ((Control)(object)txtDesc).Focus();
@@ -224,7 +227,7 @@ namespace EvvaRio.Forms.Administrator
         {
             // Parent is set to the current module. If no module is loaded, that value is null.
             m_element = new ObvaRo.Data.Project.TemporalCondition();
-            ((BaseData)m_element).Desc = Global.Instance.DefineLabels.GetValue(ID_Label.New);
+            ((BaseData)m_element).Desc = Global.Instance.DefineLabels.GetValue(ID_Label.NEW_TEMPORAL_CONDITION);
             ((BaseData)m_element).Parent = base.Module;
             txtDesc.SelectAll();
             ((Control)(object)txtDesc).Focus();

@@ -80,7 +80,7 @@ namespace EvvaRio.Forms.Administrator
 
         private void UpDateStatusControl()
         {
-            this.ckWriteable.Visible = m_element.Nature == ObvaRo.Enum.eNatureVar.Static;
+            this.ckWriteable.Visible = m_element.Nature == ObvaRo.Enum.eNatureVar.Data;
         }
 
         private void InitComboNature(ObvaRo.Enum.eTypeVar type)
@@ -94,19 +94,19 @@ namespace EvvaRio.Forms.Administrator
                 switch (value)
                 {
                     case ObvaRo.Enum.eNatureVar.Command:
-                    case ObvaRo.Enum.eNatureVar.Static:
+                    case ObvaRo.Enum.eNatureVar.Data:
                         cbNature.Items.Add(item);
                         break;
-                    case ObvaRo.Enum.eNatureVar.State:
-                        if (type == ObvaRo.Enum.eTypeVar.BOOLEAN)
+                    case ObvaRo.Enum.eNatureVar.Timer:
+                        if (type == ObvaRo.Enum.eTypeVar.Flag)
                             cbNature.Items.Add(item);
                         break;
                     case ObvaRo.Enum.eNatureVar.Event:
-                        if (type == ObvaRo.Enum.eTypeVar.BYTE)
+                        if (type == ObvaRo.Enum.eTypeVar.Unsigned_Byte)
                             cbNature.Items.Add(item);
                         break;
-                    case ObvaRo.Enum.eNatureVar.Info:
-                        if (type == ObvaRo.Enum.eTypeVar.DWORD)
+                    case ObvaRo.Enum.eNatureVar.Parameter:
+                        if (type == ObvaRo.Enum.eTypeVar.Unsigned_Short)
                             cbNature.Items.Add(item);
                         break;
                 }
@@ -122,19 +122,19 @@ namespace EvvaRio.Forms.Administrator
             foreach (Language.Data.LanguageEnum item in ObvaRo.Enum.Tables.TypeVarDefine)
             {
                 ObvaRo.Enum.eTypeVar value = (ObvaRo.Enum.eTypeVar)item.Value;
-                if (nature == ObvaRo.Enum.eNatureVar.State)
+                if (nature == ObvaRo.Enum.eNatureVar.Timer)
                 {
-                    if (value == ObvaRo.Enum.eTypeVar.BOOLEAN)
+                    if (value == ObvaRo.Enum.eTypeVar.Flag)
                         cbTypeVar.Items.Add(item);
                 }
                 else if (nature == ObvaRo.Enum.eNatureVar.Event)
                 {
-                    if (value == ObvaRo.Enum.eTypeVar.BYTE)
+                    if (value == ObvaRo.Enum.eTypeVar.Unsigned_Byte)
                         cbTypeVar.Items.Add(item);
                 }
-                else if (nature == ObvaRo.Enum.eNatureVar.Info)
+                else if (nature == ObvaRo.Enum.eNatureVar.Parameter)
                 {
-                    if (value == ObvaRo.Enum.eTypeVar.DWORD)
+                    if (value == ObvaRo.Enum.eTypeVar.Unsigned_Short)
                         cbTypeVar.Items.Add(item);
                 }
                 else
@@ -174,7 +174,7 @@ namespace EvvaRio.Forms.Administrator
             get
             {
                 if (this.cbNature.SelectedItem == null)
-                    return Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.VariableCodeDefaultDesc);
+                    return Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.NEW_VARIABLE_CODE);
                 return string.Format("{0}_{1}", this.cbNature.SelectedItem, Module.Variables.GetNatureCount((ObvaRo.Enum.eNatureVar)ObvaRo.Enum.Tables.NatureVarDefine.GetValue(this.cbNature.SelectedItem)));
             }
         }
@@ -298,7 +298,7 @@ namespace EvvaRio.Forms.Administrator
             string name = txtDesc.Text.Trim();
 
             // Check if the name is the default one or empty.
-            if (name == Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.VariableCodeDefaultDesc) || name == string.Empty)
+            if (name == Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.NEW_VARIABLE_CODE) || name == string.Empty)
             {
                 txtDesc.SelectAll();
                 txtDesc.Focus();
@@ -306,26 +306,26 @@ namespace EvvaRio.Forms.Administrator
             }
             if (this.cbNature.SelectedItem.ToString() == ObvaRo.Enum.eNatureVar.Event.ToString())
             {
-                if (this.cbTypeVar.SelectedItem.ToString() != ObvaRo.Enum.eTypeVar.BYTE.ToString())
+                if (this.cbTypeVar.SelectedItem.ToString() != ObvaRo.Enum.eTypeVar.Unsigned_Byte.ToString())
                 {
-                    this.cbTypeVar.SelectedItem = ObvaRo.Enum.eTypeVar.BYTE.ToString();
-                    m_element.Type = ObvaRo.Enum.eTypeVar.BYTE;
+                    this.cbTypeVar.SelectedItem = ObvaRo.Enum.eTypeVar.Unsigned_Byte.ToString();
+                    m_element.Type = ObvaRo.Enum.eTypeVar.Unsigned_Byte;
                 }
             }
-            if (this.cbNature.SelectedItem.ToString() == ObvaRo.Enum.eNatureVar.State.ToString())
+            if (this.cbNature.SelectedItem.ToString() == ObvaRo.Enum.eNatureVar.Timer.ToString())
             {
-                if (this.cbTypeVar.SelectedItem.ToString() != ObvaRo.Enum.eTypeVar.BOOLEAN.ToString())
+                if (this.cbTypeVar.SelectedItem.ToString() != ObvaRo.Enum.eTypeVar.Flag.ToString())
                 {
-                    this.cbTypeVar.SelectedItem = ObvaRo.Enum.eTypeVar.BOOLEAN.ToString();
-                    m_element.Type = ObvaRo.Enum.eTypeVar.BOOLEAN;
+                    this.cbTypeVar.SelectedItem = ObvaRo.Enum.eTypeVar.Flag.ToString();
+                    m_element.Type = ObvaRo.Enum.eTypeVar.Flag;
                 }
             }
-            if (this.cbNature.SelectedItem.ToString() == ObvaRo.Enum.eNatureVar.Info.ToString())
+            if (this.cbNature.SelectedItem.ToString() == ObvaRo.Enum.eNatureVar.Parameter.ToString())
             {
-                if (this.cbTypeVar.SelectedItem.ToString() != ObvaRo.Enum.eTypeVar.DWORD.ToString())
+                if (this.cbTypeVar.SelectedItem.ToString() != ObvaRo.Enum.eTypeVar.Unsigned_Short.ToString())
                 {
-                    this.cbTypeVar.SelectedItem = ObvaRo.Enum.eTypeVar.DWORD.ToString();
-                    m_element.Type = ObvaRo.Enum.eTypeVar.DWORD;
+                    this.cbTypeVar.SelectedItem = ObvaRo.Enum.eTypeVar.Unsigned_Short.ToString();
+                    m_element.Type = ObvaRo.Enum.eTypeVar.Unsigned_Short;
                 }
             }
             return true;
@@ -341,7 +341,7 @@ namespace EvvaRio.Forms.Administrator
             m_element.Data = 0;
 
             // Name the new element.
-            m_element.Desc = Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.VariableCodeDefaultDesc);
+            m_element.Desc = Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.NEW_VARIABLE_CODE);
             m_element.Parent = Module;
 
             // Sets the focus.
@@ -360,7 +360,7 @@ namespace EvvaRio.Forms.Administrator
             Module.Variables.AddElement(variableCode, false);
             Module.Variables.Sort(ObvaRo.Data.VariableCode.DelegateSort);
 
-            RaiseEvent((DataSourceChange.Data.Context)(System.Enum)RendaLia.Data.eContext.VarialbeList, Module);
+            RaiseEvent((DataSourceChange.Data.Context)(System.Enum)RendaLia.Data.eContext.Refresh_VariableCodeList, Module);
             RaiseEventSave();
         }
 
@@ -373,7 +373,7 @@ namespace EvvaRio.Forms.Administrator
             Module.Variables.AlignOrder();
             OnBtNew();
             RaiseEventSave();
-            RaiseEvent((DataSourceChange.Data.Context)(System.Enum)RendaLia.Data.eContext.VarialbeList, Module);
+            RaiseEvent((DataSourceChange.Data.Context)(System.Enum)RendaLia.Data.eContext.Refresh_VariableCodeList, Module);
         }
 
         /// <summary>

@@ -45,7 +45,7 @@ namespace EvvaRio.Forms.Administrator
         public FormEditVariableCodesIncomingData():base()
         {
             InitializeComponent();
-            m_typeAutoSave = RendaLia.Enum.eAutoSaveType.BothClickChangeValue;
+            m_typeAutoSave = RendaLia.Enum.eAutoSaveType.Project;
             if (LicenseManager.UsageMode == LicenseUsageMode.Designtime && DesignMode) return;
         }
         
@@ -64,9 +64,9 @@ namespace EvvaRio.Forms.Administrator
             m_manual = true;
             cbVariableCode.InitializationFilterNature(new object[]
                                                           {
-                                                              ObvaRo.Enum.eNatureVar.Setpoint,
-                                                              ObvaRo.Enum.eNatureVar.ActualValue,
-                                                              ObvaRo.Enum.eNatureVar.StateVariableWithOptions,
+                                                              ObvaRo.Enum.eNatureVar.Parameter,
+                                                              ObvaRo.Enum.eNatureVar.Data,
+                                                              ObvaRo.Enum.eNatureVar.Event,
                                                               ObvaRo.Enum.eNatureVar.Timer
                                                           });
             cbVariableCodeTimer.InitializationFilterNature(new object[] { ObvaRo.Enum.eNatureVar.Timer });

@@ -389,19 +389,19 @@ namespace EvvaRio.Forms.Administrator
         private MetroFramework.Controls.MetroGroupBox gbInfo;
         private MetroFramework.Controls.MetroSplitContainer scMain;
         private System.Windows.Forms.DBLayoutPanel metroDBLayoutPanel1;
-        private Interface.CustomControls.ControlValue txtDeltaValue;
+        private CustomControls.ControlValue txtDeltaValue;
         private MetroFramework.Controls.MetroLabel lbDelta;
         private MetroFramework.Controls.MetroLabel lbVariable;
-        private Interface.CustomControls.ComboBoxVariableCode cbVariableCode;
-        private Interface.CustomControls.ComboBoxVariableCode cbVariableCodeTimer;
+        private CustomControls.ComboBoxVariableCode cbVariableCode;
+        private CustomControls.ComboBoxVariableCode cbVariableCodeTimer;
         private MetroFramework.Controls.MetroLabel lbVariableTimer;
         private MetroFramework.Controls.MetroLabel lbDeltaType;
         private MetroFramework.Controls.MetroLabel lbMT;
-        private Interface.CustomControls.ComboBoxBase cbMT;
-        private Interface.CustomControls.ComboBoxBase cbDeltaType;
+        private CustomControls.ComboBoxBase cbMT;
+        private CustomControls.ComboBoxBase cbDeltaType;
         private MetroFramework.Controls.MetroCheckBox ckDelta;
         private MetroFramework.Controls.MetroLabel lbDeltaValue;
         private MetroFramework.Controls.MetroLabel lbVariableEvent;
-        private Interface.CustomControls.ComboBoxVariableCode cbVariableCodeEvent;
+        private CustomControls.ComboBoxVariableCode cbVariableCodeEvent;
     }
 }

@@ -36,8 +36,8 @@ namespace EvvaRio.Forms.Administrator
     public FormEditVariableCodesIncomingNoData()
     {
       InitializeComponent();
-      // Changes are written directly rather than held for a later save.
-      m_typeAutoSave = RendaLia.Enum.eAutoSaveType.DirectWrite;
+      // Changes are saved with the project.
+      m_typeAutoSave = RendaLia.Enum.eAutoSaveType.Project;
       if (LicenseManager.UsageMode == LicenseUsageMode.Designtime && DesignMode)
         return;
     }
@@ -63,12 +63,12 @@ namespace EvvaRio.Forms.Administrator
       cbMT.DataSource = ObvaRo.Enum.Tables.MTDefine;
       cbDeltaType.DataSource = ObvaRo.Enum.Tables.DeltaTypeDefine;
 
-      // The event variable may only be an immediate bit variable; the timer list below is limited
-      // to external variables.
-      cbVariableCodeEvent.InitializationFilterNature(ObvaRo.Enum.eNatureVar.Immediate);
-      cbVariableCodeEvent.InitializationFilterType(ObvaRo.Enum.eTypeVar.Bit);
+      // The event variable may only be an event flag variable; the timer list below is limited
+      // to timer variables.
+      cbVariableCodeEvent.InitializationFilterNature(ObvaRo.Enum.eNatureVar.Event);
+      cbVariableCodeEvent.InitializationFilterType(ObvaRo.Enum.eTypeVar.Flag);
 
-      cbVariableCodeTimer.InitializationFilterNature(ObvaRo.Enum.eNatureVar.External);
+      cbVariableCodeTimer.InitializationFilterNature(ObvaRo.Enum.eNatureVar.Timer);
 
       // At load m_element is usually still null, so this returns without touching the delta value
       // control.
@@ -86,7 +86,7 @@ namespace EvvaRio.Forms.Administrator
     {
       // Delta controls apply only when the message type is Variable; for any other type the
       // checkbox and its dependent fields stay hidden.
-      var okMT = m_element.MT == ObvaRo.Enum.eMT.Variable;
+      var okMT = m_element.MT == ObvaRo.Enum.eMT.Variable_Data;
 
       lbDelta.Visible = ckDelta.Visible = okMT;
       lbDeltaType.Visible = cbDeltaType.Visible = okMT && ckDelta.Checked;

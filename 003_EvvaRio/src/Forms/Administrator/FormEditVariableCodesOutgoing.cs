@@ -43,7 +43,7 @@ namespace EvvaRio.Forms.Administrator
         {
             InitializeComponent();
             // Changes are saved automatically rather than through an explicit save.
-            m_typeAutoSave = eAutoSaveType.AutoSave;
+            m_typeAutoSave = eAutoSaveType.Project;
         }
 
         #endregion
@@ -227,7 +227,7 @@ namespace EvvaRio.Forms.Administrator
             m_variableList.AddElement((VariableCodeOutgoing)element, true);
             RaiseEventSave();
             // Lets other screens reload the outgoing variable list after the change.
-            RaiseEvent((Context)eContext.ProtocolVariableListOutgoingUpDate);
+            RaiseEvent((Context)eContext.Refresh_VariableCodeOutgoingList);
         }
 
         protected override void OnBtDelete()
@@ -236,7 +236,7 @@ namespace EvvaRio.Forms.Administrator
             // After deletion the editor starts a fresh element for the same module.
             OnBtNew();
             RaiseEventSave();
-            RaiseEvent((Context)eContext.ProtocolVariableListOutgoingUpDate);
+            RaiseEvent((Context)eContext.Refresh_VariableCodeOutgoingList);
         }
 
         protected override ObvaRo.Data.Base_Class.BaseData GetElement()

@@ -378,7 +378,7 @@ namespace EvvaRio.Forms.Administrator
         {
             InitializeComponent();
             // This list is saved by hand and does not take copy and paste.
-            m_typeAutoSave = eAutoSaveType.NoSave;
+            m_typeAutoSave = eAutoSaveType.None;
             m_enableCopyPaste = false;
         }
 
@@ -637,7 +637,7 @@ namespace EvvaRio.Forms.Administrator
             {
                 // Each read sorts the shared list, then refills it in sorted order, so the grid
                 // and the stored list keep the same order.
-                var list = Global.Instance.BoardSettings.VariableTypeList.SortListA(VariableType.GetSortProperty());
+                var list = SharedMethods.SortListA(Global.Instance.BoardSettings.VariableTypeList, VariableType.GetSortProperty());
                 Global.Instance.BoardSettings.VariableTypeList.Clear();
                 // The second argument is false here but true in OnAddElement; the list's AddRange
                 // and AddElement decide what that flag changes.
@@ -653,7 +653,7 @@ namespace EvvaRio.Forms.Administrator
         {
             // A type whose description is still the default "new" label is refused and the text is
             // selected, so the user must type a real description before it is kept.
-            if (txtDesc.Text == Global.Instance.DefineLabels.GetValue(ID_Label.New)) 
+            if (txtDesc.Text == Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.NEW_VARIABLE_TYPE)) 
             {
                 txtDesc.SelectAll();
                 txtDesc.Focus();
@@ -671,7 +671,7 @@ namespace EvvaRio.Forms.Administrator
             m_element = new VariableType();
             // The default label is later read by CheckDetail to tell an unedited new type from a
             // named one.
-            m_element.Desc = Global.Instance.DefineLabels.GetValue(ID_Label.New);
+            m_element.Desc = Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.NEW_VARIABLE_TYPE);
             txtDesc.SelectAll();
             txtDesc.Focus();
         }

@@ -58,10 +58,10 @@ namespace EvvaRio.Forms.Administrator
             m_element.Desc = txtDesc.Text.Trim();
             BaseDataList.AddElement(m_element, false);
 
-            // TypeList tells listeners which dictionary changed; the topology event is raised
+            // TypeList tells listeners which dictionary changed; the selection event is raised
             // asynchronously with the new element.
-            RaiseEvent(RendaLia.Data.eContext.DictionaryChange, TypeList);
-            Global.Instance.RaiseEventAsync(Sender, RendaLia.Data.eContext.ProjectTopologyChange,
+            RaiseEvent(RendaLia.Data.eContext.Refresh_BaseDataList, TypeList);
+            Global.Instance.RaiseEventAsync(Sender, RendaLia.Data.eContext.Select_BaseData,
                 new object[] { m_element });
 
             DialogResult = DialogResult.OK;
@@ -78,8 +78,8 @@ namespace EvvaRio.Forms.Administrator
 
                 // Save and refresh run however the editor was closed, and the dialog always
                 // returns OK.
-                RaiseEvent(RendaLia.Data.eContext.SaveData, RendaLia.Enum.eAutoSaveType.Normal);
-                RaiseEvent(RendaLia.Data.eContext.DictionaryChange, TypeList);
+                RaiseEvent(RendaLia.Data.eContext.Autosave, RendaLia.Enum.eAutoSaveType.WizardLibrary);
+                RaiseEvent(RendaLia.Data.eContext.Refresh_BaseDataList, TypeList);
 
                 DialogResult = DialogResult.OK;
             }

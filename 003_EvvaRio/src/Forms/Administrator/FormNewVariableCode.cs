@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Language.Data;
 using System.Data;
 using DataSourceChange.Data;
-using EvvaRio.Forms.Base;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Data.Project;
 using ObvaRo.Enum;
@@ -13,8 +12,9 @@ using RendaLia;
 using RendaLia.Data;
 using ObvaRo.Data;
 using EvdaRo;
-using ObvaRo.Write;
 using EvvaRio.FormBase;
+using ID_Label = RendaLia.ID_Label;
+using Tables = ObvaRo.Enum.Tables;
 
 namespace EvvaRio.Forms.Administrator
 {
@@ -46,7 +46,7 @@ namespace EvvaRio.Forms.Administrator
             else cbTypeVar.DataSource = Tables.TypeVarDefine.ItemsInclude(m_filterType.ToArray());
             if (m_filterNature.Count == 0) cbNature.DataSource = Tables.NatureVarDefine;
             else cbNature.DataSource = Tables.NatureVarDefine.ItemsInclude(m_filterNature.ToArray());
-            txtDesc.Text = Global.Instance.DefineLabels.GetValue(ID_Label.variable) as string;
+            txtDesc.Text = Global.Instance.DefineLabels.GetValue(ID_Label.NEW_VARIABLE_CODE) as string;
         }
 
         /// <summary>
@@ -63,18 +63,18 @@ namespace EvvaRio.Forms.Administrator
             {
                 switch ((eNatureVar)l.Value)
                 {
-                    case eNatureVar.input: 
-                    case eNatureVar.memory:
+                    case eNatureVar.Command: 
+                    case eNatureVar.Data:
                         cbNature.Items.Add(l);
                         break;
-                    case eNatureVar.output:
-                        if (type == eTypeVar.Bit) cbNature.Items.Add(l);
+                    case eNatureVar.Timer:
+                        if (type == eTypeVar.Flag) cbNature.Items.Add(l);
                         break;
-                    case eNatureVar.constant:
-                        if (type == eTypeVar.Int) cbNature.Items.Add(l);
+                    case eNatureVar.Event:
+                        if (type == eTypeVar.Unsigned_Byte) cbNature.Items.Add(l);
                         break;
-                    case eNatureVar.parameter:
-                        if (type == eTypeVar.Float) cbNature.Items.Add(l);
+                    case eNatureVar.Parameter:
+                        if (type == eTypeVar.Unsigned_Short) cbNature.Items.Add(l);
                         break;
                 }
             }
@@ -100,11 +100,11 @@ namespace EvvaRio.Forms.Administrator
                 eTypeVar t = (eTypeVar)le.Value;
                 switch (nature)
                 {
-                    case eNatureVar.input: cbTypeVar.Items.Add(le); break;
-                    case eNatureVar.output: if (t == eTypeVar.Bit) cbTypeVar.Items.Add(le); break;
-                    case eNatureVar.memory: cbTypeVar.Items.Add(le); break;
-                    case eNatureVar.constant: if (t == eTypeVar.Int) cbTypeVar.Items.Add(le); break;
-                    case eNatureVar.parameter: if (t == eTypeVar.Float) cbTypeVar.Items.Add(le); break;
+                    case eNatureVar.Command: cbTypeVar.Items.Add(le); break;
+                    case eNatureVar.Timer: if (t == eTypeVar.Flag) cbTypeVar.Items.Add(le); break;
+                    case eNatureVar.Data: cbTypeVar.Items.Add(le); break;
+                    case eNatureVar.Event: if (t == eTypeVar.Unsigned_Byte) cbTypeVar.Items.Add(le); break;
+                    case eNatureVar.Parameter: if (t == eTypeVar.Unsigned_Short) cbTypeVar.Items.Add(le); break;
                     // Natures with no rule here offer every type.
                     default: cbTypeVar.Items.Add(le); break;
                 }
@@ -123,7 +123,7 @@ namespace EvvaRio.Forms.Administrator
             {
                 // With no nature selected the generic label is suggested, which CreateNewVariable
                 // then refuses until the user edits it.
-                if (cbNature.SelectedItem == null) return Global.Instance.DefineLabels.GetValue(ID_Label.variable) as string;
+                if (cbNature.SelectedItem == null) return Global.Instance.DefineLabels.GetValue(ID_Label.NEW_VARIABLE_CODE) as string;
                 else return String.Format("{0}_{1}", cbNature.SelectedItem, Module.Variables.GetNatureCount((eNatureVar)Tables.NatureVarDefine.GetValue(cbNature.SelectedItem)));
             }
         }
@@ -138,7 +138,7 @@ namespace EvvaRio.Forms.Administrator
             string s = txtDesc.Text.Trim();
             // Rejects an empty description or one left at the generic variable label; the text is
             // selected and focused so the user can retype it at once.
-            if (s == Global.Instance.DefineLabels.GetValue(ID_Label.variable) as string || s == string.Empty)
+            if (s == Global.Instance.DefineLabels.GetValue(ID_Label.NEW_VARIABLE_CODE) as string || s == string.Empty)
             {
                 txtDesc.SelectAll();
                 txtDesc.Focus();
@@ -155,9 +155,9 @@ namespace EvvaRio.Forms.Administrator
             m_element.Nature = (eNatureVar)Tables.NatureVarDefine.GetValue(cbNature.SelectedItem);
             m_element.Readable = ckReadable.Checked;
             m_element.Parent = Module;
-            // Writable is taken from the checkbox only for memory variables; for any other nature
+            // Writable is taken from the checkbox only for Data variables; for any other nature
             // the value VariableCode already holds is kept, whatever the box shows.
-            if (m_element.Nature == eNatureVar.memory) m_element.Writable = ckWriteable.Checked;
+            if (m_element.Nature == eNatureVar.Data) m_element.Writable = ckWriteable.Checked;
             return true;
         }
 
@@ -172,10 +172,10 @@ namespace EvvaRio.Forms.Administrator
                 
                 // Listeners of this context receive the whole module, so they can refresh its
                 // variable list.
-                this.RaiseEvent(eContext.FORMEDITORVARIABLE_CHANGEMODULEVARIABLE, new object[] { Module });
+                this.RaiseEvent(eContext.Refresh_VariableCodeList, new object[] { Module });
 
                 // Sent asynchronously with the new element and the caller-supplied Sender.
-                Global.Instance.RaiseEventAsync(Sender, eContext.FORMEDITORVARIABLE_ADDVARIABLE_1, new object[] { m_element });
+                Global.Instance.RaiseEventAsync(Sender, eContext.Select_BaseData, new object[] { m_element });
 
                 DialogResult = DialogResult.OK;
             }

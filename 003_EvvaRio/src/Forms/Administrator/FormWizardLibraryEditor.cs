@@ -172,8 +172,8 @@ namespace EvvaRio.Forms.Administrator
       // Both events are raised after the change to the list: first the data-change event, then the
       // library autosave.
       Global.Instance.WizardLibrary.ObjectList.AddElement(ro, false);
-      RaiseEvent(RendaLia.Data.eContext.SomethingDataChangeInLibrary);
-      RaiseEvent(RendaLia.Data.eContext.Save, eAutoSaveType.Library);
+      RaiseEvent(RendaLia.Data.eContext.Refresh_WizardList);
+      RaiseEvent(RendaLia.Data.eContext.Autosave, eAutoSaveType.WizardLibrary);
       UpdateWindowsProperty();
     }
 
@@ -183,8 +183,8 @@ namespace EvvaRio.Forms.Administrator
       // delete.
       Global.Instance.WizardLibrary.ObjectList.DeleteElement(m_element.ID);
       OnBtNew();
-      RaiseEvent(RendaLia.Data.eContext.SomethingDataChangeInLibrary);
-      RaiseEvent(RendaLia.Data.eContext.Save, eAutoSaveType.Library);
+      RaiseEvent(RendaLia.Data.eContext.Refresh_WizardList);
+      RaiseEvent(RendaLia.Data.eContext.Autosave, eAutoSaveType.WizardLibrary);
       UpdateWindowsProperty();
     }
 
@@ -217,7 +217,7 @@ namespace EvvaRio.Forms.Administrator
       // Always added under the first place's first item's first item; the project must already
       // have that path.
       Global.Instance.Project.Places[0].Items[0].Items[0].Items.Add(m, true);
-      RaiseEvent(RendaLia.Data.eContext.CustomParameter);
+      RaiseEvent(RendaLia.Data.eContext.Refresh_Prj_Layout);
       RaiseEventSave();
     }
 
@@ -229,7 +229,7 @@ namespace EvvaRio.Forms.Administrator
 
     private void btEditSettings_Click(object sender, EventArgs e)
     {
-      using(FormWizardSettingsEditor f = new FormWizardSettingsEditor())
+      using(FormWizardSettingsActions f = new FormWizardSettingsActions())
         f.ShowDialog();
     }
 
@@ -285,19 +285,19 @@ namespace EvvaRio.Forms.Administrator
       if (dr == System.Windows.Forms.DialogResult.Cancel)
         return;
       if (dr == System.Windows.Forms.DialogResult.Yes)
-        Global.Instance.LanguageManager.SelectLanguage(Global.Instance.WizardLibrary, RendaLia.LanguageManager.eSectionWizard.SubCategoryCollection);
+        Global.Instance.LanguageManager.SelectLanguage(Global.Instance.WizardLibrary, RendaLia.LanguageManager.eSectionWizard.SubCategory_Collection);
 
       dr = MessageBox.Show("Prendi (ActionCollection)?", "", MessageBoxButtons.YesNoCancel);
       if (dr == System.Windows.Forms.DialogResult.Cancel)
         return;
       if (dr == System.Windows.Forms.DialogResult.Yes)
-        Global.Instance.LanguageManager.SelectLanguage(Global.Instance.WizardLibrary, RendaLia.LanguageManager.eSectionWizard.ActionCollection);
+        Global.Instance.LanguageManager.SelectLanguage(Global.Instance.WizardLibrary, RendaLia.LanguageManager.eSectionWizard.Action_Collection);
 
       dr = MessageBox.Show("Prendi (CategoryCollection)?", "", MessageBoxButtons.YesNoCancel);
       if (dr == System.Windows.Forms.DialogResult.Cancel)
         return;
       if (dr == System.Windows.Forms.DialogResult.Yes)
-        Global.Instance.LanguageManager.SelectLanguage(Global.Instance.WizardLibrary, RendaLia.LanguageManager.eSectionWizard.CategoryCollection);
+        Global.Instance.LanguageManager.SelectLanguage(Global.Instance.WizardLibrary, RendaLia.LanguageManager.eSectionWizard.Category_Collection);
 
       
     }

@@ -191,7 +191,7 @@ namespace EvvaRio.Forms.Administrator
             dataItem.Image = img;
             ctrl.Image = img;
 
-            RaiseEvent(RendaLia.Data.eContext.LibraryChange, RendaLia.Enum.eAutoSaveType.LibraryWizard);
+            RaiseEvent(RendaLia.Data.eContext.Autosave, RendaLia.Enum.eAutoSaveType.WizardLibrary);
         }
 
         private void deleteToolStripMenuItem_Click(object sender, EventArgs e)
@@ -205,7 +205,7 @@ namespace EvvaRio.Forms.Administrator
             ctrl.Dispose();
             //
 
-            RaiseEvent(RendaLia.Data.eContext.LibraryChange, RendaLia.Enum.eAutoSaveType.LibraryWizard);
+            RaiseEvent(RendaLia.Data.eContext.Autosave, RendaLia.Enum.eAutoSaveType.WizardLibrary);
         }
 
         #endregion
@@ -226,7 +226,7 @@ namespace EvvaRio.Forms.Administrator
             // in the library.
             Items.AddElement(item, true);
             AddControlItem(item);
-            RaiseEvent(RendaLia.Data.eContext.LibraryChange, RendaLia.Enum.eAutoSaveType.LibraryWizard);
+            RaiseEvent(RendaLia.Data.eContext.Autosave, RendaLia.Enum.eAutoSaveType.WizardLibrary);
         }
 
         #endregion

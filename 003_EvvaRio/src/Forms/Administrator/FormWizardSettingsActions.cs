@@ -104,7 +104,7 @@ namespace EvvaRio.Forms.Administrator
             m_ownerElement.ActionList.AddElement(rel, true);
             // The wizard-settings auto-save type is raised after the list changes, so the project
             // is marked modified.
-            RaiseEvent(DataSourceChange.Data.Context.Project_Modified, RendaLia.Enum.eAutoSaveType.Settings_Wizards);
+            RaiseEvent(RendaLia.Data.eContext.Autosave, RendaLia.Enum.eAutoSaveType.WizardSettings);
         }
 
         protected override void OnBtDelete()
@@ -113,7 +113,7 @@ namespace EvvaRio.Forms.Administrator
             // After a delete the detail is reset to a fresh empty action instead of staying on the
             // removed one.
             OnBtNew();
-            RaiseEvent(DataSourceChange.Data.Context.Project_Modified, RendaLia.Enum.eAutoSaveType.Settings_Wizards);
+            RaiseEvent(RendaLia.Data.eContext.Autosave, RendaLia.Enum.eAutoSaveType.WizardSettings);
         }
 
         protected override ObvaRo.Data.Base_Class.BaseData GetElement()
