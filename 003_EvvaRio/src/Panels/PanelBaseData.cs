@@ -4,9 +4,6 @@ using Priletix.Controls;
 using ObvaRo.Data.Base_Class;
 using EvvaRio.Tools;
 using ObvaRo.Data.Project;
-using ObvaRo.Data.Project.DriverHigh_Output_Relay;
-using ObvaRo.Data.Project.DriverHigh_Output_Led;
-using ObvaRo.Data.Project.DriverHigh_Output_Analog;
 
 namespace EvvaRio.Panels
 {

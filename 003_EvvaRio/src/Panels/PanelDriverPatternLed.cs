@@ -1,6 +1,5 @@
-using EvvaRio.Language;
 using ObvaRo.Data.Base_Class;
-using ObvaRo.Data.Project.DriverHigh_Output_Led;
+using static ObvaRo.Data.Project.DriverHigh_Output_Led;
 using System;
 using System.Windows.Forms;
 

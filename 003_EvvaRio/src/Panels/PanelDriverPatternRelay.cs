@@ -1,14 +1,11 @@
 using System;
 using System.Windows.Forms;
 using ObvaRo.Data.Project;
-using EvvaRio.Views;
 using EvvaRio.CustomControls;
 using Language.Data;
 using ObvaRo.Data;
 using Language;
-using EvvaRio.Dialogs;
 using EvvaRio;
-using ZenbeVel.SimpleTextEditor;
 using ObvaRo.Data.Base_Class;
 using MetroFramework.Controls;
 

@@ -7,7 +7,6 @@ using ObvaRo.Data.Base_Class;
 using EvvaRio.CustomControls;
 using ObvaRo.Enum;
 using ObvaRo.Data.Project;
-using ObvaRo.Data.Formulas;
 
 namespace EvvaRio.Panels
 {
@@ -32,14 +31,14 @@ namespace EvvaRio.Panels
         }
 
         /// <summary>
-        /// Only one block is visible at a time: pnlBlock0 for Timing, pnlBlock1 for Controlled.
-        /// cbIndexM stays usable only while M is M_One.
+        /// Only one block is visible at a time: pnlBlock0 for Pattern_0, pnlBlock1 for Pattern_1.
+        /// cbIndexM stays usable only while M is Continue.
         /// </summary>
         protected override void UpDateStatusControl()
         {
-            pnlBlock0.Visible = m_element.Type == eTypeLedPattern.Timing;
-            pnlBlock1.Visible = m_element.Type == eTypeLedPattern.Controlled;
-            cbIndexM.Enabled = m_element.M == ePatternM.M_One;
+            pnlBlock0.Visible = m_element.Type == eTypeLedPattern.Pattern_0;
+            pnlBlock1.Visible = m_element.Type == eTypeLedPattern.Pattern_1;
+            cbIndexM.Enabled = m_element.M == ePatternM.Continue;
         }
 
         protected override Control[] GetControlAdvancedV()
@@ -58,11 +57,11 @@ namespace EvvaRio.Panels
             cbM.DataSource = Tables.PatternMDefine;
             cbIndexM.Module = Module;
 
-            // Stop, Step and the reference value can't take the Dependence step type; Start keeps
+            // Stop, Step and the reference value can't take the Current_Value step type; Start keeps
             // it.
-            stepStop.ExcludeTo(eTypeStep.Dependence);
-            stepStep.ExcludeTo(eTypeStep.Dependence);
-            voReferenceValue.ExcludeTo(eTypeStep.Dependence);
+            stepStop.ExcludeTo(eTypeStep.Current_Value);
+            stepStep.ExcludeTo(eTypeStep.Current_Value);
+            voReferenceValue.ExcludeTo(eTypeStep.Current_Value);
 
             cbFormulaC.Module = Module;
             cbFormulaFB.Module = Module;
@@ -88,7 +87,7 @@ namespace EvvaRio.Panels
             // The current pattern is excluded before the list is filled, so it can't pick itself
             // as its own index source; Exclude has to come before PopItems.
             cbIndexM.Exclude(m_element.ID);
-            cbIndexM.PopItems();
+            cbIndexM.PopItems(null);
             // SetID comes after PopItems so the ID can match an item in the filled list.
             cbIndexM.SetID(m_element.IndexMID);
 

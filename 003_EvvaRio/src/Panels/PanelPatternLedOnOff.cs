@@ -8,10 +8,8 @@ using EvvaRio.CustomControls;
 
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Data.Project;
-using ObvaRo.Data.Runtime;
 using ObvaRo.Data;
 using ObvaRo;
-using ObvaRo.Data.Map;
 using ObvaRo.Enum;
 using System.Drawing;
 using MetroFramework.Controls;
@@ -47,10 +45,10 @@ namespace EvvaRio.Panels
         {
             // Exactly one pattern panel is visible for each type. The preview LED is shown only
             // for the two kinds with timed on/off steps.
-            pnlPattern0.Visible = m_element.Type == eTypePattern.Discontinous;
-            pnlPattern1.Visible = m_element.Type == eTypePattern.Sequence;
-            pnlPattern2.Visible = m_element.Type == eTypePattern.VariableFreq;
-            ledControl.Visible = m_element.Type == eTypePattern.Discontinous || m_element.Type == eTypePattern.Sequence;
+            pnlPattern0.Visible = m_element.Type == eTypePattern.Pattern_0;
+            pnlPattern1.Visible = m_element.Type == eTypePattern.Pattern_1;
+            pnlPattern2.Visible = m_element.Type == eTypePattern.Pattern_2;
+            ledControl.Visible = m_element.Type == eTypePattern.Pattern_0 || m_element.Type == eTypePattern.Pattern_1;
 
             // The running blink is always stopped first. For VariableFreq the LED is hidden, so it
             // stays stopped; for the other kinds it restarts with the current values.
@@ -68,7 +66,7 @@ namespace EvvaRio.Panels
                 var status = m_element.GetStatusArray();
                 // Only Sequence passes repeat, so the preview loops; Discontinous hands the same
                 // call repeat set to false.
-                bool repeat = m_element.Type == eTypePattern.Sequence;
+                bool repeat = m_element.Type == eTypePattern.Pattern_1;
                 ledControl.BlinkEnable(intervals, status, repeat);
             }
         }

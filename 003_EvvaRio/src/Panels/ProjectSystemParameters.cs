@@ -13,7 +13,7 @@ using Context = DataSourceChange.Data.Context;
 namespace EvvaRio.Panels
 {
     [Designer(typeof (FixedHeightUserControlDesigner))]
-    public class ProjectSystemParameters : Controls.UserControlRefreshable
+    public class ProjectSystemParameters : Priletix.Controls.UserControlRefreshable
     {
         private CustomControls.ComboBoxBase cbCriterion;
         private MetroLabel lbCommandCriterion;
@@ -215,7 +215,7 @@ namespace EvvaRio.Panels
             // In the designer there is no project to subscribe to, so registration for refresh
             // events is skipped.
             if (LicenseManager.UsageMode == LicenseUsageMode.Designtime || DesignMode) return;
-            RaiseEventAdd((Context)(Enum)eContext.ProjectSystemParameters);
+            RaiseEventAdd((Context)(Enum)eContext.Load_Prj);
         }
         protected override void OnCreateControl()
         {
@@ -229,8 +229,8 @@ namespace EvvaRio.Panels
         {
             base.OnRefreshElement(sender, context, arg);
 
-            // Only this panel's context reloads the values; other refresh contexts are ignored.
-            if (context == (object)eContext.ProjectSystemParameters)
+            // Only the project's opening reloads the values; other refresh contexts are ignored.
+            if (context == (object)eContext.Load_Prj)
             {
                 Refresh(m_element);
             }

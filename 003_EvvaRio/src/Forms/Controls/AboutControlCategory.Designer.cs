@@ -3,17 +3,13 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using EvvaRio.Controls;
-using EvvaRio.Controls.BaseClass;
 using EvvaRio.Controls.ToolTip;
-using EvvaRio.Forms.Design.UserControls;
-using EvvaRio.TabContainer.Views;
 using ObvaRo.Data;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Data.UserInterfaceWeb.Engine;
 using ObvaRo.Interface;
 using ZenbeVel.Tools;
 using ObvaRo.Data.Project;
-using EvvaRio.FrameworkBase;
 
 namespace EvvaRio.Forms.Controls
 {

@@ -95,9 +95,9 @@ namespace EvvaRio.Forms.Controls
             protected override void OnRefreshElement(object sender, DataSourceChange.Data.Context context, object[] arg)
             {
                 base.OnRefreshElement(sender, context, arg);
-                // Capture sections ignore communication changes, so their items keep their enabled
+                // Scenario sections ignore card changes, so their items keep their enabled
                 // state.
-                if (context == eContext.Comunications && m_element.Type != eSection.Capture)
+                if (context == eContext.Refresh_BaseDataGUI && m_element.Type != eSection.scenarios)
                     RefreshItems();
             }
 
@@ -128,7 +128,7 @@ namespace EvvaRio.Forms.Controls
                 m_styleItem.ThemaLight = false;
 
                 if (LicenseManager.UsageMode == LicenseUsageMode.Designtime || DesignMode) return;
-                RaiseEventAdd(eContext.Comunications);
+                RaiseEventAdd(eContext.Refresh_BaseDataGUI);
             }
 
             #endregion
@@ -168,34 +168,34 @@ namespace EvvaRio.Forms.Controls
                 {
                     BaseDataGUIList list = new BaseDataGUIList();
 
-                    // MaskWeb and any section not listed start from an empty list, before triggers
+                    // programming and any section not listed start from an empty list, before triggers
                     // and the delay are added.
                     switch (m_typeSection)
                     {
-                        case eSection.MapGroupsWeb:
-                            list = Global.Instance.ProjectUI.Index.Sections[eSection.Object].GetAllItems(eRequest.Select, eMethod.Instantiate, eCategories.Virtual);
+                        case eSection.dashboard:
+                            list = Global.Instance.ProjectUI.Index.Sections[eSection.categories].GetAllItems(eRequest.read, eMethod.Exclude, eCategories.Alarms);
                             list.Sort(VirtualObject_Category.DelegateSortCategoryAndImage);
                             break;
-                        case eSection.CaptureWeb:
-                            list = Global.Instance.ProjectUI.Index.Sections[eSection.AudioWeb].GetAllItems(eRequest.Search);
+                        case eSection.areas:
+                            list = Global.Instance.ProjectUI.Index.Sections[eSection.rooms].GetAllItems(eRequest.all);
                             break;
-                        case eSection.AudioWeb:
-                            list = Global.Instance.ProjectUI.Index.Sections[eSection.Object].GetAllItems(eRequest.Search, eMethod.Instantiate, eCategories.Virtual);
+                        case eSection.rooms:
+                            list = Global.Instance.ProjectUI.Index.Sections[eSection.categories].GetAllItems(eRequest.all, eMethod.Exclude, eCategories.Alarms);
                             list.Sort(VirtualObject_Category.DelegateSortCategoryAndImage);
                             break;
-                        case eSection.Object:
-                            list = Global.Instance.ProjectUI.Index.Sections[eSection.Object].GetAllItems(eRequest.Ignore, eMethod.Instantiate, eCategories.Virtual);
+                        case eSection.categories:
+                            list = Global.Instance.ProjectUI.Index.Sections[eSection.categories].GetAllItems(eRequest.write, eMethod.Exclude, eCategories.Alarms);
                             list.Sort(VirtualObject_Category.DelegateSortCategoryAndImage);
                             break;
-                        case eSection.Capture:
-                            list.AddRange(Global.Instance.ProjectUI.Index.Sections[eSection.Object].GetAllItems(eRequest.Ignore, eMethod.Instantiate, eCategories.Virtual), false);
+                        case eSection.scenarios:
+                            list.AddRange(Global.Instance.ProjectUI.Index.Sections[eSection.categories].GetAllItems(eRequest.write, eMethod.Exclude, eCategories.Alarms), false);
                             list.Sort(VirtualObject_Category.DelegateSortCategoryAndImage);
                             break;
-                        case eSection.BasketWeb:
-                            list = Global.Instance.ProjectUI.Index.Sections[eSection.Object].GetAllItems(eRequest.Search, eMethod.Control, eCategories.Virtual);
+                        case eSection.alarms:
+                            list = Global.Instance.ProjectUI.Index.Sections[eSection.categories].GetAllItems(eRequest.all, eMethod.Include, eCategories.Alarms);
                             list.Sort(VirtualObject_Category.DelegateSortCategoryAndImage);
                             break;
-                        case eSection.MaskWeb:
+                        case eSection.programming:
                             break;
                     }
 
@@ -203,7 +203,7 @@ namespace EvvaRio.Forms.Controls
                     // them, and the delay is inserted last. That keeps the delay first and stops
                     // the filter from removing it.
                     if (InsertTriggers(m_typeSection))
-                        list.InsertRange(0, FilterTriggers(Global.Instance.ProjectUI.Index.Sections[eSection.Object].GetAllItems(eRequest.GetTriggers, eMethod.Instantiate, eCategories.Virtual)));
+                        list.InsertRange(0, FilterTriggers(Global.Instance.ProjectUI.Index.Sections[eSection.categories].GetAllItems(eRequest.specialData, eMethod.Exclude, eCategories.Alarms)));
 
                     if (OnlyDimmer(m_typeSection, itemExclude, specificData))
                         list = FilterDimmer(list);
@@ -231,7 +231,7 @@ namespace EvvaRio.Forms.Controls
             }
             
             /// <summary>
-            /// Only Object sections restrict the list to dimmers. A category restricts it when it
+            /// Only categories sections restrict the list to dimmers. A category restricts it when it
             /// is not a trigger for specificData; any other item, including null, always restricts
             /// it.
             /// </summary>
@@ -239,7 +239,7 @@ namespace EvvaRio.Forms.Controls
             {
                 switch (type)
                 {
-                    case eSection.Object:
+                    case eSection.categories:
                         if (item is VirtualObject_Category)
                         {
                             VirtualObject_Category category = item as VirtualObject_Category;
@@ -255,12 +255,12 @@ namespace EvvaRio.Forms.Controls
             {
                 switch (type)
                 {
-                    case eSection.Object:
-                        // In Object sections the delay is offered unless specificData is
+                    case eSection.categories:
+                        // In categories sections the delay is offered unless specificData is
                         // luminosity dimming.
                         return (specificData == null || !(specificData is SpecificData_Dimming_Luminosity));
 
-                    case eSection.Capture:
+                    case eSection.scenarios:
                         return true;
                 }
                 return false;
@@ -270,8 +270,8 @@ namespace EvvaRio.Forms.Controls
             {
                 switch (type)
                 {
-                    case eSection.Object:
-                    case eSection.Capture:
+                    case eSection.categories:
+                    case eSection.scenarios:
                         return true;
                 }
                 return false;
@@ -312,15 +312,15 @@ namespace EvvaRio.Forms.Controls
             {
                 // These sections never recompute Enable here; it keeps its default of true or the
                 // value set through EnableItem.
-                if (m_typeSection == eSection.Capture) return; 
-                if (m_typeSection == eSection.BasketWeb) return;
-                if (m_typeSection == eSection.Object) return;
+                if (m_typeSection == eSection.scenarios) return; 
+                if (m_typeSection == eSection.alarms) return;
+                if (m_typeSection == eSection.categories) return;
 
                 ItemInfo itemInfo = m_itemsGUI[item];
-                // An item already in this section is disabled. In CaptureWeb an item with no
+                // An item already in this section is disabled. In areas an item with no
                 // sub-items is disabled as well.
                 itemInfo.Enable = !m_element.Contains(item as BaseDataGUI);
-                if (m_typeSection == eSection.CaptureWeb && (item as ObvaRo.Data.UserInterfaceWeb.Engine.VirtualObject_Base).Items.Count == 0)
+                if (m_typeSection == eSection.areas && (item as ObvaRo.Data.UserInterfaceWeb.Engine.VirtualObject_Base).Items.Count == 0)
                     itemInfo.Enable = false;
 
                 if (refresh)
