@@ -97,7 +97,37 @@ namespace RendaLia.Data
         URL_Changed,
         ReadVersion_USB,
         CheckLogicFunctions,
-        Refresh_ContinuousCheckCondition        
+        Refresh_ContinuousCheckCondition,
+        // The events the screens of EvvaRio and SeldaRio raise and listen to among themselves.
+        AdapterCommFail, ApplicationSave, ApplyNow, AssignLists, AutoSave, AutoSaveSettings, Basket, BasketTimes,
+        CARD_LOADED, ChangeHighDetectionType, ChangeShowOnSelf, ChangeShowOneselft, CollectionDataChanged,
+        CommandChanged, Comunications, ConnectedUser, ConnectedUserSilent, Connection, ContextChange, CreateProject,
+        CustomParameter, DataBase, DeleteSubItem, DictionaryChange, EditOutProject, Elements,
+        FORMEDITORVARIABLE_ADDVARIABLE_1, FORMEDITORVARIABLE_CHANGEMODULEVARIABLE, FormDockOpen, Formula_Ok,
+        From_Database, GeneralOutputChanged, InsertTemplate, InvalidateStatusErrors, IsChangedProject,
+        LanguageChange, LanguageUpdated, LanguageUpdating, LedOnOffPatternChanged, LedPattern, LibraryChange,
+        LoadProject, LoadTable, MessageShowCompile, MessageShowSintax, Module, ModuleAlarmStatus, ModuleChanged,
+        ModuleChangedGlobal, ModuleChannelChanged, ModuleChannelVariables, ModuleConnectionStatus, ModuleElementAdd,
+        ModuleInitialize, ModuleList, ModuleLoadChange, ModuleModify, ModuleOnlineUsedChanged, ModuleReset,
+        ModuleShowOne, ModuleUpdatingList, ModuleUserChanged, Modules, NewCommand, NotifyModule, OpenFormDock,
+        OpenFormDockModuleEditor, OpenFormSelected, OpenProjec, PhysicalOutputChanged, PrjConfigChange, ProfileObj,
+        ProjectAdjust, ProjectBaseVariableChanged, ProjectClosed, ProjectCommandCollectionChanged,
+        ProjectCommandListChanged, ProjectInitialize, ProjectLoadedByFTP, ProjectSaved, ProjectSystemParameters,
+        ProjectTopologyChange, ProjectUpdated, Project_Load, PropertiesProject, ProtocolVariableListOutgoingUpDate,
+        RefreshContext, RefreshDashboardItems, RemoveElementFromTree, ReorderControls, RequestPage, ResponeCode,
+        ResultProjectNew, SaveData, SelectElementInTreeLocal, SelectLanguage, ShowFormError,
+        ShowFormModule, ShowFormModule_After, ShowProperty, SimulationData, SomethingDataChangeInLibrary, StatusOpen,
+        Style, StyleChange, Topology, TopologyInitialize, TreeView_Update, TriggerValueConditionDetailsRequestUpdate,
+        UI_DELAY_VISIBLE, UPDATE_LAYOUT, UpdateDictionaryCategory, UpdateLogicFunctionFromWizard, UpdateUI,
+        UsedSaveToFlash, UserChanged, VariableChanged, VariableCodeOnBusListChanged, VarialbeList, Version,
+        WebUpdateComplete, WizardConnectionRefresh, WizardTemplateDelete, cDesignForm_DataChanged, eLanguage,
+        eLanguageRefresh,
+        // The names the screens listen to for the events raised above.
+        ActionToRun = BusManager_Status, BusConnected = BusManager_Status, Changed = BusManager_Clear,
+        BusDisconnected = BusManager_Clear, ModuleAdded = BusManager_Refreshed, RefreshTitle = BusManager_TimeSpam,
+        Information = BusManager_Error, Action = Communication_Error, ModuleIdent = Ident_Changed_Info,
+        SetElementOnFocus = Module_ShowOneSelf, TreeView_SelectIdent = Modules_Marge, DowloaderManager = Download_Status,
+        Download = Download_Completed, UserTypeChange = Selected_UserType, ChangeUserType = Selected_UserType
 
     }
 }
