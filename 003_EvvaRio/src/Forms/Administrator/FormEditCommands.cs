@@ -335,7 +335,7 @@ namespace EvvaRio.Forms.Administrator
             // Saving and notifying follow the add so listeners see the updated list.
             this.m_commandList.AddElement((Command)element, true);
             this.RaiseEventSave();
-            this.RaiseEvent(eContext.Refresh_LoadIndexSelectedCommand);
+            this.RaiseEvent(eContext.ProjectCommandListChanged);
             this.RaiseEvent(eContext.Refresh_CommandList, Module, element, false);
         }
 
@@ -347,7 +347,7 @@ namespace EvvaRio.Forms.Administrator
             this.m_commandList.DeleteElement(this.m_element);
             this.OnBtNew();
             this.RaiseEventSave();
-            this.RaiseEvent(eContext.Refresh_LoadIndexSelectedCommand);
+            this.RaiseEvent(eContext.ProjectCommandListChanged);
             // The same event as for an added command is raised, with the last argument true
             // marking a deletion.
             this.RaiseEvent(eContext.Refresh_CommandList, Module, element, true);
