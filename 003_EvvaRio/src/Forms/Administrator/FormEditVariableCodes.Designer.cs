@@ -97,15 +97,15 @@ namespace EvvaRio.Forms.Administrator
                     case ObvaRo.Enum.eNatureVar.Data:
                         cbNature.Items.Add(item);
                         break;
-                    case ObvaRo.Enum.eNatureVar.Timer:
+                    case ObvaRo.Enum.eNatureVar.Event:
                         if (type == ObvaRo.Enum.eTypeVar.Flag)
                             cbNature.Items.Add(item);
                         break;
-                    case ObvaRo.Enum.eNatureVar.Event:
+                    case ObvaRo.Enum.eNatureVar.Parameter:
                         if (type == ObvaRo.Enum.eTypeVar.Unsigned_Byte)
                             cbNature.Items.Add(item);
                         break;
-                    case ObvaRo.Enum.eNatureVar.Parameter:
+                    case ObvaRo.Enum.eNatureVar.Timer:
                         if (type == ObvaRo.Enum.eTypeVar.Unsigned_Short)
                             cbNature.Items.Add(item);
                         break;
@@ -122,17 +122,17 @@ namespace EvvaRio.Forms.Administrator
             foreach (Language.Data.LanguageEnum item in ObvaRo.Enum.Tables.TypeVarDefine)
             {
                 ObvaRo.Enum.eTypeVar value = (ObvaRo.Enum.eTypeVar)item.Value;
-                if (nature == ObvaRo.Enum.eNatureVar.Timer)
+                if (nature == ObvaRo.Enum.eNatureVar.Event)
                 {
                     if (value == ObvaRo.Enum.eTypeVar.Flag)
                         cbTypeVar.Items.Add(item);
                 }
-                else if (nature == ObvaRo.Enum.eNatureVar.Event)
+                else if (nature == ObvaRo.Enum.eNatureVar.Parameter)
                 {
                     if (value == ObvaRo.Enum.eTypeVar.Unsigned_Byte)
                         cbTypeVar.Items.Add(item);
                 }
-                else if (nature == ObvaRo.Enum.eNatureVar.Parameter)
+                else if (nature == ObvaRo.Enum.eNatureVar.Timer)
                 {
                     if (value == ObvaRo.Enum.eTypeVar.Unsigned_Short)
                         cbTypeVar.Items.Add(item);
@@ -304,7 +304,7 @@ namespace EvvaRio.Forms.Administrator
                 txtDesc.Focus();
                 return false;
             }
-            if (this.cbNature.SelectedItem.ToString() == ObvaRo.Enum.eNatureVar.Event.ToString())
+            if (this.cbNature.SelectedItem.ToString() == ObvaRo.Enum.eNatureVar.Parameter.ToString())
             {
                 if (this.cbTypeVar.SelectedItem.ToString() != ObvaRo.Enum.eTypeVar.Unsigned_Byte.ToString())
                 {
@@ -312,7 +312,7 @@ namespace EvvaRio.Forms.Administrator
                     m_element.Type = ObvaRo.Enum.eTypeVar.Unsigned_Byte;
                 }
             }
-            if (this.cbNature.SelectedItem.ToString() == ObvaRo.Enum.eNatureVar.Timer.ToString())
+            if (this.cbNature.SelectedItem.ToString() == ObvaRo.Enum.eNatureVar.Event.ToString())
             {
                 if (this.cbTypeVar.SelectedItem.ToString() != ObvaRo.Enum.eTypeVar.Flag.ToString())
                 {
@@ -320,7 +320,7 @@ namespace EvvaRio.Forms.Administrator
                     m_element.Type = ObvaRo.Enum.eTypeVar.Flag;
                 }
             }
-            if (this.cbNature.SelectedItem.ToString() == ObvaRo.Enum.eNatureVar.Parameter.ToString())
+            if (this.cbNature.SelectedItem.ToString() == ObvaRo.Enum.eNatureVar.Timer.ToString())
             {
                 if (this.cbTypeVar.SelectedItem.ToString() != ObvaRo.Enum.eTypeVar.Unsigned_Short.ToString())
                 {

@@ -67,14 +67,14 @@ namespace EvvaRio.Forms.Administrator
                     case eNatureVar.Data:
                         cbNature.Items.Add(l);
                         break;
-                    case eNatureVar.Timer:
+                    case eNatureVar.Event:
                         if (type == eTypeVar.Flag) cbNature.Items.Add(l);
                         break;
-                    case eNatureVar.Event:
-                        if (type == eTypeVar.Unsigned_Byte) cbNature.Items.Add(l);
+                    case eNatureVar.Timer:
+                        if (type == eTypeVar.Unsigned_Short) cbNature.Items.Add(l);
                         break;
                     case eNatureVar.Parameter:
-                        if (type == eTypeVar.Unsigned_Short) cbNature.Items.Add(l);
+                        if (type == eTypeVar.Unsigned_Byte) cbNature.Items.Add(l);
                         break;
                 }
             }
@@ -101,10 +101,10 @@ namespace EvvaRio.Forms.Administrator
                 switch (nature)
                 {
                     case eNatureVar.Command: cbTypeVar.Items.Add(le); break;
-                    case eNatureVar.Timer: if (t == eTypeVar.Flag) cbTypeVar.Items.Add(le); break;
+                    case eNatureVar.Event: if (t == eTypeVar.Flag) cbTypeVar.Items.Add(le); break;
                     case eNatureVar.Data: cbTypeVar.Items.Add(le); break;
-                    case eNatureVar.Event: if (t == eTypeVar.Unsigned_Byte) cbTypeVar.Items.Add(le); break;
-                    case eNatureVar.Parameter: if (t == eTypeVar.Unsigned_Short) cbTypeVar.Items.Add(le); break;
+                    case eNatureVar.Timer: if (t == eTypeVar.Unsigned_Short) cbTypeVar.Items.Add(le); break;
+                    case eNatureVar.Parameter: if (t == eTypeVar.Unsigned_Byte) cbTypeVar.Items.Add(le); break;
                     // Natures with no rule here offer every type.
                     default: cbTypeVar.Items.Add(le); break;
                 }
