@@ -377,8 +377,8 @@ namespace EvvaRio.Forms.Administrator
         public FormEditVariableTypes()
         {
             InitializeComponent();
-            // This list is saved by hand and does not take copy and paste.
-            m_typeAutoSave = eAutoSaveType.None;
+            // This list is saved with the board settings and does not take copy and paste.
+            m_typeAutoSave = eAutoSaveType.ConfigurationEngine;
             m_enableCopyPaste = false;
         }
 
