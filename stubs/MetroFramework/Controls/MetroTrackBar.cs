@@ -32,6 +32,15 @@ namespace MetroFramework.Controls
         [DefaultValue(false)] public bool UseStyleColors { get; set; }
         [DefaultValue(false)] public bool UseSelectable { get; set; }
 
+        /// <summary>Raised when the thumb moves, with the new value.</summary>
+        public new event ScrollEventHandler Scroll;
+
+        protected override void OnScroll(EventArgs e)
+        {
+            base.OnScroll(e);
+            if (Scroll != null) Scroll(this, new ScrollEventArgs(ScrollEventType.ThumbPosition, Value));
+        }
+
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ApplyLook(); }
 
         private void ApplyLook()
