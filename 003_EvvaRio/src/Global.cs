@@ -1,11 +1,11 @@
 #region Using directives
 
 using DataSourceChange;
-using DataSourceChange.BackgroundWorkerManager;
+using static DataSourceChange.BackgroundWorkerManager;
 using DataSourceChange.Data;
 using DataSourceChange.Interface;
 using LannoTro;
-using LannoTro.Gateway.VersionJs;
+using static LannoTro.Gateway.VersionJs;
 using ZenbeVel.Interface;
 using ObvaRo;
 using ObvaRo.Data;
@@ -15,8 +15,8 @@ using ObvaRo.Data.UserInterfaceWeb;
 using ObvaRo.Data.UserInterfaceWeb.Engine;
 using ObvaRo.Enum;
 using ObvaRo.Interface;
-using ObvaRo.Manager;
-using ObvaRo.Tools.SharedMethods;
+using static ObvaRo.Manager;
+using static ObvaRo.Tools.SharedMethods;
 using RendaLia;
 using RendaLia.Data;
 using RendaLia.Enum;
@@ -28,12 +28,9 @@ using EvvaRio.DockContents;
 using EvvaRio.Forms;
 using EvvaRio.Forms.Development;
 using EvvaRio.Forms.Login;
-using EvvaRio.Forms.Programming.Debugger;
 using EvvaRio.Forms.Tools;
 using EvvaRio.Forms.UserInterfaceWeb;
 using EvvaRio.Forms.Wizard;
-using EvvaRio.Forms.Wizard.Advanced;
-using EvvaRio.Forms.Wizard.Houses;
 using EvvaRio.FormBase;
 using EvvaRio.Properties;
 using EvvaRio.Tools;
@@ -51,6 +48,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 
 #endregion Using directives
 
@@ -122,7 +120,7 @@ namespace EvvaRio
         {
             // Every start resets to Advanced; callers that need another mode must set
             // DevelopmentType after Initialize.
-            m_DevelopmentType = eGlobalType.Advanced;
+            m_DevelopmentType = eGlobalType.Development_Advanced;
 
             LoadFile();
 
@@ -247,7 +245,7 @@ namespace EvvaRio
             if (form != null)
                 title = form.Text;
 
-            return EvvaRio.Tools.MyMessageBox.Show(control, DefineMessages.GetValue(RendaLia.ID_Message.NewElementSintax, itemName), title, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            return EvvaRio.Tools.MyMessageBox.Show(control, DefineMessages.GetValue(RendaLia.ID_Message.MSG_INITIALIZE_ITEM_i, itemName), title, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
         }
 
         public DialogResult ShowMessage_Initialize(Control control, BaseData element)
@@ -264,7 +262,7 @@ namespace EvvaRio
             if (form != null)
                 title = form.Text;
 
-            return EvvaRio.Tools.MyMessageBox.Show(control, DefineMessages.GetValue(RendaLia.ID_Message.DeleteElementSintax, itemName), title, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+            return EvvaRio.Tools.MyMessageBox.Show(control, DefineMessages.GetValue(RendaLia.ID_Message.MSG_DELETE_ITEM_i, itemName), title, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
         }
 
         public DialogResult ShowMessage_Delete(Control control, BaseData element)
@@ -320,7 +318,7 @@ namespace EvvaRio
         {
             get
             {
-                ProjectUI.SetExtra(ObvaRo.Data.UserInterfaceManager.eExtraInfo.Language, LanguageManager.LanguageSelected);
+                ProjectUI.SetExtra(ObvaRo.Data.UserInterfaceManager.eExtraInfo.LanguageDefault, LanguageManager.LanguageSelected);
                 // The manager is obtained for the current ProjectUI and system info; which project
                 // it serves depends on when the property is read.
                 return Engine.UIManager.Istance(ProjectUI, InfoSystem);
@@ -481,7 +479,7 @@ namespace EvvaRio
                 GooglePolymer.Define.ForeColorSelected = Color.FromArgb(255, 14, 187, 214);
                 // This reads through Instance, so it assumes the singleton already exists; it is
                 // called during Initialize.
-                GooglePolymer.Define.ForeColorDisable = Global.Instance.UserInterfaceSettings.Colors[eImageDataType.Default].Background;
+                GooglePolymer.Define.ForeColorDisable = Global.Instance.UserInterfaceSettings.Colors[eImageDataType.Menu_Item_ForeColor_Disable].Background;
 
                 return true;
             }
@@ -527,7 +525,7 @@ namespace EvvaRio
 
             Process current = Process.GetCurrentProcess();
 
-            string args = AutoUpdateCore.Global.Instance.GetArgs(current.Id, text, AboutBox.Version, AccessToken, ApplicationStartupPath, Instance.GetStringLanguage(RendaLia.ID_Message.UpdateDownloading));
+            string args = AutoUpdateCore.Global.Instance.GetArgs(current.Id, text, AboutBox.Version, AccessToken, ApplicationStartupPath, Instance.GetStringLanguage(RendaLia.ID_Message.MSG_DOWNLOADING_WAITING));
 
             Process.Start(fileName, args);
         }
@@ -651,12 +649,12 @@ namespace EvvaRio
         /// </summary>
         IProject NewProject()
         {
-            IProject project = ProjectManager.Create(DefineLabels.GetValue(ID_Label.Object_New));
+            IProject project = ProjectManager.Create(DefineLabels.GetValue(RendaLia.ID_Label.NEW_PRJ_NAME));
             project.VersionTool = AboutBox.Version;
             // Falls back to the desktop when no folder has been remembered yet.
             project.PathFolder = (string.IsNullOrEmpty(Settings.Default.Last_Folder_Path) ? Environment.GetFolderPath(Environment.SpecialFolder.Desktop) : Settings.Default.Last_Folder_Path);
 
-            project.Initialize(DefineLabels.GetValue(ID_Label.TypeObject_Place), DefineLabels.GetValue(ID_Label.TypeObject_Plan), DefineLabels.GetValue(ID_Label.TypeObject_Room));
+            project.Initialize(DefineLabels.GetValue(RendaLia.ID_Label.NEW_PLACE), DefineLabels.GetValue(RendaLia.ID_Label.NEW_PLAN), DefineLabels.GetValue(RendaLia.ID_Label.NEW_ROOM));
             // The backup is taken immediately, so a fresh project starts as "unchanged" for the
             // save prompt.
             project.Backup();
@@ -676,7 +674,7 @@ namespace EvvaRio
         /// </summary>
         bool LoadProject(string path, bool raiseEvent = false)
         {
-            bool result = (bool)WaitWindow.Show(m_owner, LoadProject, GetStringLanguage(RendaLia.ID_Message.LoadProject), path, raiseEvent);
+            bool result = (bool)WaitWindow.Show(m_owner, LoadProject, GetStringLanguage(RendaLia.ID_Message.MSG_PLEASE_WAIT_LOADING), path, raiseEvent);
             m_owner = null;
             return result;
         }
@@ -692,7 +690,7 @@ namespace EvvaRio
             if (!File.Exists(path))
             {
                 e.Result = false;
-                MyMessageBox.Show(Instance.DefineMessages.GetValue(ID_Message.Error_Load_Progetct), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MyMessageBox.Show(Instance.DefineMessages.GetValue(ID_Message.MSG_WARNING_FILE_NOT_EXISTS), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
@@ -712,16 +710,16 @@ namespace EvvaRio
             // again.
             ProjectManager.InLoading = true;
 
-            if (Binary.Deserialize(path, ref projectAdv, ref fileName, true))
+            if (Binary.Deserialize(path, ref projectAdv, out fileName, true))
             {
                 #region Wizard Advanced
 
                 // In Advanced mode a wizard project must be converted. The user is asked first;
                 // the prompt also lists any wizard package build errors.
-                if (DevelopmentType == eGlobalType.Advanced && projectAdv.WizardMode)
+                if (DevelopmentType == eGlobalType.Development_Advanced && projectAdv.WizardMode)
                 {
                     MessageBoxIcon msgIcon = MessageBoxIcon.Question;
-                    fileName += Instance.DefineMessages.GetValue(ID_Message.ConvertToMainMode);
+                    fileName += Instance.DefineMessages.GetValue(ID_Message.MSG_DO_YOU_WANT_CONVERT);
 
                     // The project being loaded is made the active instance only to check its
                     // wizard build, then the previous instance is restored.
@@ -732,14 +730,14 @@ namespace EvvaRio
                         BaseDataList list = projectAdv.WizardManager.GetErrorBuilder();
                         if ((list != null) && (list.Count != 0))
                         {
-                            fileName += "\n" + Instance.DefineMessages.GetValue(ID_Message.ErrorWithWizardPackages);
+                            fileName += "\n" + Instance.DefineMessages.GetValue(ID_Message.MSG_WARNING_OBJECTS);
                             fileName += "\n" + list.ToStringJoin("\n - ");
                             msgIcon = MessageBoxIcon.Warning;
                         }
                     }
                     ProjectManager.RestoreIstance();
 
-                    if (MyMessageBox.Show(fileName, Instance.DefineMessages.GetValue(ID_Message.ConvertProject), MessageBoxButtons.YesNo, msgIcon) == DialogResult.No)
+                    if (MyMessageBox.Show(fileName, Instance.DefineMessages.GetValue(ID_Message.MSG_TITLE_CONVERT), MessageBoxButtons.YesNo, msgIcon) == DialogResult.No)
                     {
                         e.Result = false;
                         return;
@@ -762,7 +760,7 @@ namespace EvvaRio
 
                     if (!ConvertProject.WithoutError())
                     {
-                        MyMessageBox.Show(ConvertProject.GetError(), Instance.DefineMessages.GetValue(ID_Message.ConvertProject), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MyMessageBox.Show(ConvertProject.GetError(), Instance.DefineMessages.GetValue(ID_Message.MSG_TITLE_CONVERT), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         e.Result = false;
                         return;
                     }
@@ -771,9 +769,9 @@ namespace EvvaRio
                 {
                     // Wizard mode refuses a non-wizard project. The file extension is changed
                     // before reporting failure.
-                    if (DevelopmentType == eGlobalType.Wizard && projectAdv.WizardMode == false)
+                    if (DevelopmentType == eGlobalType.Development_Wizard && projectAdv.WizardMode == false)
                     {
-                        MyMessageBox.Show(Instance.GetStringLanguage(RendaLia.ID_Message.ErrorPrjFormat), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MyMessageBox.Show(Instance.GetStringLanguage(RendaLia.ID_Message.MSG_PROJECT_CANT_OPEN), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                         ProjectManager.ChangeExtension(false, ref path, true);
                         e.Result = false;
@@ -783,18 +781,18 @@ namespace EvvaRio
 
                 // Web interface modes need at least one module and usable pictures; otherwise the
                 // load is rejected.
-                if (DevelopmentType == eGlobalType.InterfaceWeb || DevelopmentType == eGlobalType.InterfaceWebProfessional)
+                if (DevelopmentType == eGlobalType.Development_UserInterfaceWeb || DevelopmentType == eGlobalType.Development_UserInterfaceWeb_Users)
                 {
                     if (projectAdv.Modules.Count == 0)
                     {
-                        MyMessageBox.Show(Instance.GetStringLanguage(RendaLia.ID_Message.ErrorPrjFormat, "  - ", RendaLia.ID_Message.TaskNoModules), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MyMessageBox.Show(Instance.GetStringLanguage(RendaLia.ID_Message.MSG_PROJECT_CANT_OPEN, "  - ", RendaLia.ID_Message.MSG_PROJECT_WITHOUT_MODULES), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         e.Result = false;
                         return;
                     }
 
                     if (!projectAdv.UserInterfaceManager.CanUse())
                     {
-                        MyMessageBox.Show(Instance.GetStringLanguage(RendaLia.ID_Message.ErrorPrjFormat, "  - ", RendaLia.ID_Message.NoPictures), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MyMessageBox.Show(Instance.GetStringLanguage(RendaLia.ID_Message.MSG_PROJECT_CANT_OPEN, "  - ", RendaLia.ID_Message.MSG_PROJECT_NOT_COMPILED), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         e.Result = false;
                         return;
                     }
@@ -813,7 +811,7 @@ namespace EvvaRio
                 ProjectEngine projectBase = new ProjectEngine();
                 // Older format. The version compatibility check runs only if deserialisation
                 // succeeded.
-                bool loaded = Binary.Deserialize(path, ref projectBase, ref fileName, true);
+                bool loaded = Binary.Deserialize(path, ref projectBase, out fileName, true);
 
                 if (loaded)
                 {
@@ -823,7 +821,7 @@ namespace EvvaRio
 
                 if (!loaded)
                 {
-                    MyMessageBox.Show(Instance.DefineMessages.GetValue(ID_Message.NotExcuteLoad), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MyMessageBox.Show(Instance.DefineMessages.GetValue(ID_Message.MSG_PROJECT_NOT_COMPATIBLE), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     // The status bar is updated with the file name even on failure.
                     RaiseEvent(this, eContext.StatusOpen, fileName, true);
                     e.Result = false;
@@ -833,9 +831,9 @@ namespace EvvaRio
                 projectBase.SetName(fileInfo);
                 ProjectFixManager.Fix(projectBase);
 
-                if (DevelopmentType == eGlobalType.Advanced && projectBase.WizardMode)
+                if (DevelopmentType == eGlobalType.Development_Advanced && projectBase.WizardMode)
                 {
-                    if (MyMessageBox.Show(Instance.DefineMessages.GetValue(ID_Message.ConvertToMainMode), Instance.DefineMessages.GetValue(ID_Message.ConvertProject), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+                    if (MyMessageBox.Show(Instance.DefineMessages.GetValue(ID_Message.MSG_DO_YOU_WANT_CONVERT), Instance.DefineMessages.GetValue(ID_Message.MSG_TITLE_CONVERT), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                     {
                         e.Result = false;
                         return;
@@ -848,7 +846,7 @@ namespace EvvaRio
 
                     if (projectBase == null)
                     {
-                        MyMessageBox.Show(Instance.GetStringLanguage(RendaLia.ID_Message.ErrorPrjFormat, "  - ", RendaLia.ID_Message.TaskNoModules), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MyMessageBox.Show(Instance.GetStringLanguage(RendaLia.ID_Message.MSG_PROJECT_CANT_OPEN, "  - ", RendaLia.ID_Message.MSG_PROJECT_WITHOUT_MODULES), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         e.Result = false;
                         return;
                     }
@@ -860,18 +858,18 @@ namespace EvvaRio
                 }
 
 
-                if (DevelopmentType == eGlobalType.InterfaceWeb || DevelopmentType == eGlobalType.InterfaceWebProfessional)
+                if (DevelopmentType == eGlobalType.Development_UserInterfaceWeb || DevelopmentType == eGlobalType.Development_UserInterfaceWeb_Users)
                 {
                     if (projectBase.Modules.Count == 0)
                     {
-                        MyMessageBox.Show(Instance.GetStringLanguage(RendaLia.ID_Message.ErrorPrjFormat, "  - ", RendaLia.ID_Message.TaskNoModules), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MyMessageBox.Show(Instance.GetStringLanguage(RendaLia.ID_Message.MSG_PROJECT_CANT_OPEN, "  - ", RendaLia.ID_Message.MSG_PROJECT_WITHOUT_MODULES), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         e.Result = false;
                         return;
                     }
 
                     if (!projectBase.UserInterfaceManager.CanUse())
                     {
-                        MyMessageBox.Show(Instance.GetStringLanguage(RendaLia.ID_Message.ErrorPrjFormat, "  - ", RendaLia.ID_Message.NoPictures), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MyMessageBox.Show(Instance.GetStringLanguage(RendaLia.ID_Message.MSG_PROJECT_CANT_OPEN, "  - ", RendaLia.ID_Message.MSG_PROJECT_NOT_COMPILED), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         e.Result = false;
                         return;
                     }
@@ -882,7 +880,7 @@ namespace EvvaRio
                 projectBase.PathFolder = Settings.Default.Last_Folder_Path;
                 // Old-format projects always need the user to confirm conversion to the new
                 // format; answering No cancels the load.
-                if (MyMessageBox.Show(Instance.DefineMessages.GetValue(ID_Message.ConvertIn2_0), Instance.DefineMessages.GetValue(ID_Message.ConvertProject), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
+                if (MyMessageBox.Show(Instance.DefineMessages.GetValue(ID_Message.MSG_DO_YOU_WANT_CONVERT_OLDPRJ), Instance.DefineMessages.GetValue(ID_Message.MSG_TITLE_CONVERT), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
                 {
                     e.Result = false;
                     return;
@@ -912,7 +910,7 @@ namespace EvvaRio
 
             if (raiseEvent) RaiseEvent(eContext.OpenProjec);
 
-            RaiseEvent(this, eContext.StatusOpen, Instance.DefineMessages.GetValue(ID_Message.Load_Progect_Complete, path), true);
+            RaiseEvent(this, eContext.StatusOpen, Instance.DefineMessages.GetValue(ID_Message.MSG_FILE_LOADED_i, path), true);
 
             e.Result = true;
         }
@@ -942,7 +940,7 @@ namespace EvvaRio
             }
 
             // Uses and then clears the owner set by the public entry point.
-            WaitWindow.Show(m_owner, SaveProject, GetStringLanguage(RendaLia.ID_Message.SaveProject));
+            WaitWindow.Show(m_owner, SaveProject, GetStringLanguage(RendaLia.ID_Message.MSG_PLEASE_WAIT_SAVING));
             m_owner = null;
         }
 
@@ -1029,7 +1027,7 @@ namespace EvvaRio
 
                 // Advanced mode can open both project extensions; the other modes only open wizard
                 // projects.
-                if (DevelopmentType == eGlobalType.Advanced)
+                if (DevelopmentType == eGlobalType.Development_Advanced)
                     openFileDialog.Filter = "File Project PRILETIX|*.febprj;*.febwprj";
                 else
                     openFileDialog.Filter = "File Project PRILETIX|*.febwprj";
@@ -1053,7 +1051,7 @@ namespace EvvaRio
             m_owner = owner;
             using (SaveFileDialog saveFileDialog = new SaveFileDialog())
             {
-                if (DevelopmentType == eGlobalType.Advanced)
+                if (DevelopmentType == eGlobalType.Development_Advanced)
                     saveFileDialog.Filter = "File Project PRILETIX|*.febprj;*.febwprj";
                 else
                     saveFileDialog.Filter = "File Project PRILETIX|*.febwprj";
@@ -1110,7 +1108,7 @@ namespace EvvaRio
             if (list.Count == 0)
                 return false;
 
-            string msg = string.Format(GetStringLanguage(ID_Message.InItemEditing), string.Join("\n\r", list.ToArray()));
+            string msg = string.Format(GetStringLanguage(ID_Message.MSG_WARNING_LOST_EDITING), string.Join("\n\r", list.ToArray()));
 
             if (MyMessageBox.Show(msg, string.Empty, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                 return false;
@@ -1151,7 +1149,7 @@ namespace EvvaRio
         {
             if (!Instance.Project.IsEqual())
             {                
-                DialogResult result = MyMessageBox.Show(owner, DefineMessages.GetValue(ID_Message.ProjectToSave), title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                DialogResult result = MyMessageBox.Show(owner, DefineMessages.GetValue(ID_Message.MSG_SAVE_CLOSING), title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                 if (result == DialogResult.Yes)
                 {
                     ProjectSave(owner);
@@ -1171,7 +1169,7 @@ namespace EvvaRio
             {
                 // Reached only after the save check, so unsaved work has been saved or discarded.
                 Project = NewProject();
-                Project.WizardMode = (DevelopmentType == eGlobalType.Wizard);
+                Project.WizardMode = (DevelopmentType == eGlobalType.Development_Wizard);
                 RaiseEvent(eContext.OpenProjec);
             }
         }
@@ -1223,7 +1221,7 @@ namespace EvvaRio
 
         public void ProjectFix()
         {
-            if (DevelopmentType == eGlobalType.InterfaceWeb)
+            if (DevelopmentType == eGlobalType.Development_UserInterfaceWeb)
             {
                 ProjectFixManager.Align(ProjectUI, UserInterfaceSettings);
                 UIManager.CheckNamesAndReplace();
@@ -2103,7 +2101,7 @@ namespace EvvaRio
             {
                 // In Advanced mode, outside conversion, list refresh is switched off and the user
                 // is told the library was replaced.
-                if (DevelopmentType == eGlobalType.Advanced && !ConvertProject.ConversionInProgress)
+                if (DevelopmentType == eGlobalType.Development_Advanced && !ConvertProject.ConversionInProgress)
                 {
                     FormBase.FormBaseList.CanRefresh = false;
 
@@ -2147,10 +2145,10 @@ namespace EvvaRio
             #region Context Message Show Sintax
 
             if (context == eContext.MessageShowSintax)
-                MyMessageBox.Show(args[0], Instance.DefineMessages.GetValue(ID_Message.ErrorSintax), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MyMessageBox.Show(args[0], Instance.DefineMessages.GetValue(ID_Message.MSG_COMPILE_FAILED), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             if (context == eContext.MessageShowCompile)
-                MyMessageBox.Show(Instance.DefineMessages.GetValue(ID_Message.CompileSuccessFull), Instance.DefineMessages.GetValue(ID_Message.CompileProject), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MyMessageBox.Show(Instance.DefineMessages.GetValue(ID_Message.MSG_COMPILE_COMPLITED), Instance.DefineMessages.GetValue(ID_Message.MSG_COMPILE_COMPLITED), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             #endregion Context Message Show Sintax
         }

@@ -155,7 +155,7 @@ namespace EvvaRio.Data
                 {
                     // Outside the Standard development type, only ".febwprj" projects are offered;
                     // the check is case-sensitive.
-                    if (Global.Instance.DevelopmentType != RendaLia.Enum.eGlobalType.Standard)
+                    if (Global.Instance.DevelopmentType != RendaLia.Enum.eGlobalType.Development_Advanced)
                     {
                         if (recent.FileInfo.Extension != ".febwprj")
                             continue;

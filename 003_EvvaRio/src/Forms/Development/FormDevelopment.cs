@@ -62,7 +62,7 @@ namespace EvvaRio.Forms.Development
         {
             // This is set before base.OnLoad so that anything the base load reads already sees
             // this form as the development variant.
-            Global.Instance.DevelopmentType = RendaLia.Enum.eGlobalType.PriletixDev;
+            Global.Instance.DevelopmentType = RendaLia.Enum.eGlobalType.Development_Advanced;
 
             base.OnLoad(e);
 
