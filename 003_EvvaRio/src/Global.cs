@@ -823,7 +823,7 @@ namespace EvvaRio
                 {
                     MyMessageBox.Show(Instance.DefineMessages.GetValue(ID_Message.MSG_PROJECT_NOT_COMPATIBLE), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     // The status bar is updated with the file name even on failure.
-                    RaiseEvent(this, eContext.StatusOpen, fileName, true);
+                    RaiseEvent(this, eContext.InsertMessage, fileName, true);
                     e.Result = false;
                     return;
                 }
@@ -908,9 +908,9 @@ namespace EvvaRio
             CloseOldFormModules();
             BusManager.Clear();
 
-            if (raiseEvent) RaiseEvent(eContext.OpenProjec);
+            if (raiseEvent) RaiseEvent(eContext.Load_Prj);
 
-            RaiseEvent(this, eContext.StatusOpen, Instance.DefineMessages.GetValue(ID_Message.MSG_FILE_LOADED_i, path), true);
+            RaiseEvent(this, eContext.InsertMessage, Instance.DefineMessages.GetValue(ID_Message.MSG_FILE_LOADED_i, path), true);
 
             e.Result = true;
         }
@@ -980,7 +980,7 @@ namespace EvvaRio
                 if (Binary.Serialize(tempNamePath, m_project, true))
                     return;
 
-            RaiseEvent(eContext.ProjectSaved);
+            RaiseEvent(eContext.Refresh_Prj_Name);
             RaiseEventSave();
         }
 
@@ -1001,7 +1001,7 @@ namespace EvvaRio
                     settingsManager.SetProject(prj, prj.PathFolder, true);
                     settingsManager.SetDevelopment(true);
                     if (withThread)
-                        DataSourceManager.BackgroundWorker.DoWorkBool(this, LannoTro.Data.eContextCompiler.Start, LannoTro.Data.eContextCompiler.Close, settingsManager.RunCompile);
+                        DataSourceManager.BackgroundWorker.DoWorkBool(this, LannoTro.Data.eContextCompiler.Completed, LannoTro.Data.eContextCompiler.Fail, settingsManager.RunCompile);
                     else return settingsManager.RunCompile();
                 }
             }
@@ -1170,7 +1170,7 @@ namespace EvvaRio
                 // Reached only after the save check, so unsaved work has been saved or discarded.
                 Project = NewProject();
                 Project.WizardMode = (DevelopmentType == eGlobalType.Development_Wizard);
-                RaiseEvent(eContext.OpenProjec);
+                RaiseEvent(eContext.Load_Prj);
             }
         }
 
@@ -1914,7 +1914,7 @@ namespace EvvaRio
                 if (m_showOneSelf.ContainsKey(code))
                     m_showOneSelf.Remove(code);
 
-            RaiseEventAsync(eContext.ChangeShowOnSelf, code);
+            RaiseEventAsync(eContext.Module_ShowOneSelf_Status, code);
         }
 
         /// <summary>
@@ -1929,7 +1929,7 @@ namespace EvvaRio
 
             m_showOneSelf.Remove(code);
 
-            RaiseEventAsync(eContext.ChangeShowOnSelf, code);
+            RaiseEventAsync(eContext.Module_ShowOneSelf_Status, code);
         }
 
         /// <summary>
@@ -1972,12 +1972,12 @@ namespace EvvaRio
         /// </summary>
         void InitializeRaiserEvent()
         {
-            UserControlRefreshable.ContextSave = eContext.ApplicationSave;
+            UserControlRefreshable.ContextSave = eContext.Save;
             UserControlRefreshable.ContextUserType = eContext.UserTypeChange;
-            UserControlRefreshable.ContextSelectLanguage = eContext.SelectLanguage;
+            UserControlRefreshable.ContextSelectLanguage = eContext.Selected_Language;
 
-            RendaLia.Base.BaseManager.ContextSave = eContext.ApplicationSave;
-            GooglePolymer.Base.UserControlBase.ContextSave = eContext.ApplicationSave;
+            RendaLia.Base.BaseManager.ContextSave = eContext.Save;
+            GooglePolymer.Base.UserControlBase.ContextSave = eContext.Save;
 
             DataSourceManager.Clear();
 
@@ -1985,8 +1985,8 @@ namespace EvvaRio
 
             RaiseEventAdd(this, eContext.TreeView_SelectIdent);
             RaiseEventAdd(this, eContext.SetElementOnFocus);
-            RaiseEventAdd(this, eContext.ShowFormModule);
-            RaiseEventAdd(this, eContext.ShowFormError);
+            RaiseEventAdd(this, eContext.Show_Form);
+            RaiseEventAdd(this, eContext.Show_Message);
 
 
             RaiseEventAdd(this, eContextDataStorage.Replace);
@@ -1995,7 +1995,7 @@ namespace EvvaRio
 
             #region CallBack Method
 
-            DataSourceManager.AddCallback(this, eContextDataStorage.CallBack);
+            DataSourceManager.AddCallback(this, eContextDataStorage.Callback_Error);
 
             #endregion CallBack Method
         }
@@ -2037,7 +2037,7 @@ namespace EvvaRio
 
         public void RaiseEventSave(object sender)
         {
-            DataSourceManager.RaiseEventAsync(sender, eContext.ApplicationSave);
+            DataSourceManager.RaiseEventAsync(sender, eContext.Save);
         }
 
         public void RaiseEvent(object sender, Context context, params object[] args)
@@ -2083,10 +2083,10 @@ namespace EvvaRio
                 IdentList list = arg[0] as IdentList;
 
                 Project.Modules.Merge(list);
-                RaiseEvent(eContext.TreeView_Update);
+                RaiseEvent(eContext.Refresh_Prj_Layout);
             }
 
-            if (context == eContext.ShowFormModule)
+            if (context == eContext.Show_Form)
             {
                 // Only the single-argument form is handled here; calls with more arguments are
                 // left to other listeners.
@@ -2094,7 +2094,7 @@ namespace EvvaRio
                     return;
 
                 Form frm = GetFormConnectionsModules(arg[0] as BaseData);
-                RaiseEvent(eContext.ShowFormModule_After, frm);
+                RaiseEvent(eContext.Show_FormDock, frm);
             }
 
             if (context == eContextDataStorage.Replace)
@@ -2111,7 +2111,7 @@ namespace EvvaRio
             }
 
             // Expects the arguments (message, title).
-            if (context == eContext.ShowFormError)
+            if (context == eContext.Show_Message)
             {
                 string msg = arg[0].ToString();
                 string title = arg[1].ToString();
@@ -2144,10 +2144,10 @@ namespace EvvaRio
         {
             #region Context Message Show Sintax
 
-            if (context == eContext.MessageShowSintax)
+            if (context == LannoTro.Data.eContextCompiler.Fail)
                 MyMessageBox.Show(args[0], Instance.DefineMessages.GetValue(ID_Message.MSG_COMPILE_FAILED), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-            if (context == eContext.MessageShowCompile)
+            if (context == LannoTro.Data.eContextCompiler.Completed)
                 MyMessageBox.Show(Instance.DefineMessages.GetValue(ID_Message.MSG_COMPILE_COMPLITED), Instance.DefineMessages.GetValue(ID_Message.MSG_COMPILE_COMPLITED), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             #endregion Context Message Show Sintax
