@@ -26,7 +26,7 @@ namespace EvvaRio.Controls
         private ElementVirtual Title = ElementVirtual.Create("Title", "Credential");
         protected override LanguageElement[] GetLanguageElements()
         {
-            return new[]
+            return new LanguageElement[]
             {
                 Title,
                 lbUser,

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 using ObvaRo.Data.UserInterfaceWeb;
 using System.Drawing.Drawing2D;
 using DataSourceChange.Data;
@@ -12,7 +13,7 @@ using EvvaRio;
 namespace EvvaRio.Controls
 {
     /// <summary>
-    /// Icon grid meant to sit in a drop-down. It expects its Parent to be a PoperContainer, which
+    /// Icon grid meant to sit in a drop-down. It expects its Parent to be a ToolStripDropDown, which
     /// it closes after an icon is clicked.
     /// </summary>
     public class ToolStripIconCollections : UserControl
@@ -131,7 +132,7 @@ namespace EvvaRio.Controls
             // The sender is the clicked PictureBox, whose Tag holds its ImageData. The handler
             // always gets empty event args.
             m_eventClick(sender, System.EventArgs.Empty);
-            (Parent as PoperContainer).Close();
+            (Parent as ToolStripDropDown).Close();
         }
 
         private Control ControlsAdd(ImageData item)

@@ -34,7 +34,7 @@ namespace EvvaRio.Controls
             {
                 return;
             }
-            RaiseEventAdd(eContext.Version);
+            RaiseEventAdd(eContext.CheckVersionComplete);
 
         }
         bool m_checkNewVersion = false;
@@ -95,7 +95,7 @@ namespace EvvaRio.Controls
                 m_newVersion = AutoUpdateCore.Global.Instance.CheckUpdate(AboutBox.Version, "YOUR_UPDATE_ACCESS_TOKEN", false);
                 // Notifies all instances through the Version context, so each one refreshes its
                 // icon in OnRefreshElement.
-                RaiseEvent(eContext.Version);
+                RaiseEvent(eContext.CheckVersionComplete);
             }
             catch
             {
@@ -106,7 +106,7 @@ namespace EvvaRio.Controls
         protected override void OnRefreshElement(object sender, Context context, params object[] arg)
         {
             base.OnRefreshElement(sender, context, arg);
-            if (context == eContext.Version)
+            if (context == eContext.CheckVersionComplete)
             {
                 UpdateStatusControl();
             }

@@ -27,7 +27,7 @@ namespace EvvaRio.FormBase
             base.OnRefreshElementStatus(sender, context, arg);
             // The dock panel is restyled only on style changes raised by this form or by a
             // settings control.
-            if(context == (Context)eContext.Style)
+            if(context == (Context)eContext.Refresh_Theme)
             {
                 if(sender == this || sender is SettingsSoftwareControl)
                 {

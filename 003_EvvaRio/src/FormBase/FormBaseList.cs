@@ -11,9 +11,7 @@ using ObvaRo.Tools;
 using EvvaRio.Data;
 
 using ObvaRo;
-using ObvaRo.Prototype.Base_Class;
 using ObvaRo.Data;
-using ObvaRo.User_Control;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Interface;
 
@@ -21,7 +19,6 @@ using RendaLia;
 using RendaLia.Data;
 using RendaLia.Enum;
 
-using Language.Class;
 using Language.Data;
 
 using MetroFramework;
@@ -51,7 +48,7 @@ namespace EvvaRio.FormBase
         private static bool m_canRefresh = true;
 
         protected bool m_enableCopyPaste = true;
-        protected eAutoSaveType m_typeAutoSave = eAutoSaveType.delete;
+        protected eAutoSaveType m_typeAutoSave = eAutoSaveType.None;
 
         private bool m_forceClose;
 
@@ -120,20 +117,20 @@ namespace EvvaRio.FormBase
         {
             base.SelectLanguage();
 
-            btClose.Text = Global.Instance.GetStringLanguage(ID_Label.Label_Close); //Close";
-            CH_nElement.HeaderText = Global.Instance.GetStringLanguage(ID_Label.Label_nElement); //"n°";
-            CH_Description.HeaderText = Global.Instance.GetStringLanguage(ID_Label.Label_Description); //"Description";
+            btClose.Text = Global.Instance.GetStringLanguage(ID_Label.Close); //Close";
+            CH_nElement.HeaderText = Global.Instance.GetStringLanguage(ID_Label.CH_nElement); //"n°";
+            CH_Description.HeaderText = Global.Instance.GetStringLanguage(ID_Label.CH_Description); //"Description";
 
-            btCopy.Text = Global.Instance.GetStringLanguage(ID_Label.Label_Copy); //"Copy";
-            btPaste.Text = Global.Instance.GetStringLanguage(ID_Label.Label_Paste); //"Paste";
-            btMoveBefore.Text = Global.Instance.GetStringLanguage(ID_Label.Label_MoveBefore); //"Move before";
-            btMoveAfter.Text = Global.Instance.GetStringLanguage(ID_Label.Label_MoveAfter); //"Move after";
+            btCopy.Text = Global.Instance.GetStringLanguage(ID_Label.Copy); //"Copy";
+            btPaste.Text = Global.Instance.GetStringLanguage(ID_Label.Paste); //"Paste";
+            btMoveBefore.Text = Global.Instance.GetStringLanguage(ID_Label.Move_Before); //"Move before";
+            btMoveAfter.Text = Global.Instance.GetStringLanguage(ID_Label.Move_After); //"Move after";
 
-            metroToolTip.SetToolTip(btNew, Global.Instance.GetStringLanguage(ID_Label.Label_NewElement));
-            metroToolTip.SetToolTip(btSave, Global.Instance.GetStringLanguage(ID_Label.Label_Close));
-            metroToolTip.SetToolTip(btDelete, Global.Instance.GetStringLanguage(ID_Label.Label_DeleteElement));
+            metroToolTip.SetToolTip(btNew, Global.Instance.GetStringLanguage(ID_Label.Add));
+            metroToolTip.SetToolTip(btSave, Global.Instance.GetStringLanguage(ID_Label.Close));
+            metroToolTip.SetToolTip(btDelete, Global.Instance.GetStringLanguage(ID_Label.Delete));
 
-            metroToolTip.SetToolTip(btLockPointWindows, Global.Instance.GetStringLanguage(ID_Label.Label_LockWindows));
+            metroToolTip.SetToolTip(btLockPointWindows, Global.Instance.GetStringLanguage(ID_Label.LockWindows));
         }
 
         protected override LanguageElement[] GetLanguageElements()
@@ -272,7 +269,7 @@ namespace EvvaRio.FormBase
 
                 InitializeElements();
 
-                RaiseEvent(eContext.From_Database, m_typeAutoSave);
+                RaiseEvent(eContext.Autosave, m_typeAutoSave);
             }
         }
 
@@ -652,7 +649,7 @@ namespace EvvaRio.FormBase
 
             // The count label is taken from the grid's row count after filling, so it shows how
             // many rows are shown.
-            toolStripLabel_elementNumber.Text = Global.Instance.DefineLabels.GetValue(ID_Label.Label_nElements, lw_elements.RowCount);
+            toolStripLabel_elementNumber.Text = Global.Instance.DefineLabels.GetValue(ID_Label.ElmentNumber_i, lw_elements.RowCount);
 
             SetButtonsStatus();
         }
@@ -851,7 +848,7 @@ namespace EvvaRio.FormBase
                 OnBackUpElement();
                 InitializeElements();
 
-                RaiseEvent(eContext.From_Database, m_typeAutoSave);
+                RaiseEvent(eContext.Autosave, m_typeAutoSave);
 
                 return true;
             }

@@ -6,14 +6,9 @@ using System.Windows.Forms;
 using DataSourceChange.Data;
 using RendaLia.Data;
 using ObvaRo.Data.Project;
-using RendaLia.Modules;
-using ObvaRo.Data.Situation.Conditions;
 using ZenbeVel;
 using ObvaRo;
-using ZenbeVel.Function;
-using ObvaRo.Data.BaseClass;
 using GooglePolymer;
-using EvvaRio.FormModule;
 using ObvaRo.Data.Base_Class;
 
 namespace EvvaRio.FormBase
@@ -26,7 +21,7 @@ namespace EvvaRio.FormBase
 			if (LicenseManager.UsageMode == LicenseUsageMode.Designtime || DesignMode)
 				return;
 
-            RaiseEventAdd(eContext.Module);
+            RaiseEventAdd(eContext.Module_Changed_Name);
         }
 
         ObvaRo.Data.Project.Module m_module = null;
@@ -35,7 +30,7 @@ namespace EvvaRio.FormBase
         {
             base.OnRefreshElementStatus(sender, context, arg);
 
-            if (context == eContext.Module)
+            if (context == eContext.Module_Changed_Name)
             {
                 // Only a change to this window's own module retitles it; arg[0] is compared by
                 // reference.

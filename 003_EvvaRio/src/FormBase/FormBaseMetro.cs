@@ -11,6 +11,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 using EvvaRio.CustomControls;
 
 namespace EvvaRio.FormBase
@@ -33,9 +34,9 @@ namespace EvvaRio.FormBase
 
             // Registers this form with the global dispatcher for the three contexts handled in
             // OnRefreshElementStatus; any other context is not routed here.
-            RaiseEventAdd(eContext.StyleChange);
+            RaiseEventAdd(eContext.Refresh_Theme);
             RaiseEventAdd(eContext.UserTypeChange);
-            RaiseEventAdd(eContext.LanguageChange);
+            RaiseEventAdd(eContext.Selected_Language);
             // Applied here as well as on load so the style manager has the configured theme before
             // the first layout and paint.
             RefreshTheme();
@@ -96,7 +97,7 @@ namespace EvvaRio.FormBase
         protected virtual void OnRefreshElementStatus(object sender, Context context, object[] arg)
         {
             //Refresh status
-            if (context == eContext.StyleChange)
+            if (context == eContext.Refresh_Theme)
             {
                 // Only this form or the settings control trigger a re-theme, so style broadcasts
                 // from other senders are ignored here.
@@ -107,7 +108,7 @@ namespace EvvaRio.FormBase
             }
 
             //Refresh language
-            if (context == eContext.LanguageChange)
+            if (context == eContext.Selected_Language)
             {
                 // Language changes are applied only when raised by this form or the language combo
                 // box; help handlers are rewired at the same time.
@@ -150,8 +151,8 @@ namespace EvvaRio.FormBase
             }
 
             //Send event to refresh "This" object
-            RaiseEventOnlySender(eContext.StyleChange);
-            RaiseEventOnlySender(eContext.LanguageChange);
+            RaiseEventOnlySender(eContext.Refresh_Theme);
+            RaiseEventOnlySender(eContext.Selected_Language);
         }
 
         /// <summary>

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 using System.Drawing.Drawing2D;
 using DataSourceChange.Interface;
 using Language.Interface;
@@ -64,7 +65,7 @@ namespace EvvaRio.FormBase
             // In the designer the form skips registering with Global.
             if (LicenseUsageMode.Designtime == LicenseManager.UsageMode && DesignMode) return;
 
-            RaiseEventAdd(eContext.ProfileObj);
+            RaiseEventAdd(eContext.Selected_Language);
         }
 
         #endregion Constructors
@@ -457,7 +458,7 @@ namespace EvvaRio.FormBase
 
             // Only this form is notified, which makes it apply the current language once it is
             // loaded.
-            RaiseEventOnlySender(eContext.ProfileObj);
+            RaiseEventOnlySender(eContext.Selected_Language);
         }
 
         #endregion Methods
@@ -499,9 +500,9 @@ namespace EvvaRio.FormBase
 
         protected virtual void OnRefreshElementStatus(object sender, Context context, object[] arg)
         {
-            if (context == eContext.ProfileObj)
+            if (context == eContext.Selected_Language)
             {
-                // The language is applied for the form's own ProfileObj event or for a change from
+                // The language is applied for the form's own language event or for a change from
                 // the language combo.
                 if (sender == this || sender is EvvaRio.CustomControls.ComboBoxLanguage)
                 {

@@ -384,13 +384,13 @@ namespace EvvaRio.FormBase
         /// Looked up on every read, so button captions follow the language active when
         /// ArrangeApperance runs.
         /// </summary>
-        public string TEXT_OK { get { return Global.Instance.GetStringLanguage(RendaLia.ID_Label.Ok); } }
-        public string TEXT_YES { get { return Global.Instance.GetStringLanguage(RendaLia.ID_Label.Yes); } }
-        public string TEXT_NO { get { return Global.Instance.GetStringLanguage(RendaLia.ID_Label.No); } }
-        public string TEXT_CANCEL { get { return Global.Instance.GetStringLanguage(RendaLia.ID_Label.Cancel); } }
-        public string TEXT_ABORT { get { return Global.Instance.GetStringLanguage(RendaLia.ID_Label.Abort); } }
-        public string TEXT_RETRY { get { return Global.Instance.GetStringLanguage(RendaLia.ID_Label.Retry); } }
-        public string TEXT_IGNORE { get { return Global.Instance.GetStringLanguage(RendaLia.ID_Label.Ignore); } }
+        public string TEXT_OK { get { return Global.Instance.GetStringLanguage(RendaLia.ID_Label.TEXT_OK); } }
+        public string TEXT_YES { get { return Global.Instance.GetStringLanguage(RendaLia.ID_Label.TEXT_YES); } }
+        public string TEXT_NO { get { return Global.Instance.GetStringLanguage(RendaLia.ID_Label.TEXT_NO); } }
+        public string TEXT_CANCEL { get { return Global.Instance.GetStringLanguage(RendaLia.ID_Label.TEXT_CANCEL); } }
+        public string TEXT_ABORT { get { return Global.Instance.GetStringLanguage(RendaLia.ID_Label.TEXT_ABORT); } }
+        public string TEXT_RETRY { get { return Global.Instance.GetStringLanguage(RendaLia.ID_Label.TEXT_RETRY); } }
+        public string TEXT_IGNORE { get { return Global.Instance.GetStringLanguage(RendaLia.ID_Label.TEXT_IGNORE); } }
 
         private void InitializeComponent()
         {

@@ -158,7 +158,7 @@ namespace EvvaRio.Forms
 			Application.DoEvents();
 			// Application.DoEvents lets the form finish painting before the context refresh and
 			// the login prompt.
-			RaiseEvent(RendaLia.Data.eContext.RefreshContext);			
+			RaiseEvent(RendaLia.Data.eContext.Load);			
 			// The gateway tile starts disabled in the designer and is enabled only when Global
 			// reports gateway tools are available.
 			btGatewayConfig.Enabled = Global.Instance.GatewayToolsEnable();

@@ -19,7 +19,7 @@ namespace EvvaRio.Tools
         {
             // Read from the settings on every access, so a change to the selected-module colour
             // shows up at once.
-            get { return Global.Instance.UserInterfaceSettings.Colors[eImageDataType.SelectedModule].Background; }
+            get { return Global.Instance.UserInterfaceSettings.Colors[eImageDataType.Menu_Item_BackColor_Selected].Background; }
         }
 
         /// <summary>
@@ -28,7 +28,7 @@ namespace EvvaRio.Tools
         public static SolidBrush BrushSelected
         {
             // Returns the brush held by the settings, so callers should not dispose it.
-            get { return Global.Instance.UserInterfaceSettings.Colors[eImageDataType.SelectedModule].SolidBrushBackground; }
+            get { return Global.Instance.UserInterfaceSettings.Colors[eImageDataType.Menu_Item_BackColor_Selected].SolidBrushBackground; }
         }
 
         /// <summary>
@@ -44,17 +44,17 @@ namespace EvvaRio.Tools
 
             switch (type)
             {
-                case ObvaRo.Enum.eTypeOperando.Bit8:
+                case ObvaRo.Enum.eTypeOperando.Unsigned_Short:
                     minValue = 0;
                     maxValue = 65535;
                     break;
 
-                case ObvaRo.Enum.eTypeOperando.Int16:
+                case ObvaRo.Enum.eTypeOperando.Signed_Short:
                     minValue = -32768;
                     maxValue = 32767;
                     break;
 
-                case ObvaRo.Enum.eTypeOperando.Int32:
+                case ObvaRo.Enum.eTypeOperando.Const:
                     minValue = -2147483648;
                     maxValue = 2147483647;
                     break;
@@ -90,10 +90,10 @@ namespace EvvaRio.Tools
             ControlTools.InitializeNumericBox(ctrl, type);
 
             // The casts unbox, so valueSet must be boxed as exactly that type: a boxed int passed
-            // for Int16 throws InvalidCastException. For other types valueSet is ignored.
+            // for Signed_Short throws InvalidCastException. For other types valueSet is ignored.
             switch (type)
             {
-                case ObvaRo.Enum.eTypeOperando.Bit8:
+                case ObvaRo.Enum.eTypeOperando.Unsigned_Short:
                     ushort value08 = (ushort)valueSet;
 
                     if (value08 >= ctrl.Minimum && value08 <= ctrl.Maximum)
@@ -101,7 +101,7 @@ namespace EvvaRio.Tools
 
                     break;
 
-                case ObvaRo.Enum.eTypeOperando.Int16:
+                case ObvaRo.Enum.eTypeOperando.Signed_Short:
                     short value16 = (short)valueSet;
 
                     if (value16 >= ctrl.Minimum && value16 <= ctrl.Maximum)
@@ -109,7 +109,7 @@ namespace EvvaRio.Tools
 
                     break;
 
-                case ObvaRo.Enum.eTypeOperando.Int32:
+                case ObvaRo.Enum.eTypeOperando.Const:
                     int value32 = (int)valueSet;
 
                     if (value32 >= ctrl.Minimum && value32 <= ctrl.Maximum)
@@ -132,7 +132,7 @@ namespace EvvaRio.Tools
 
             switch (type)
             {
-                case ObvaRo.Enum.eTypeStep.Untimed:
+                case ObvaRo.Enum.eTypeStep.Unsigned_Short:
                     minValue = 0;
                     maxValue = 65535;
                     break;
@@ -161,12 +161,12 @@ namespace EvvaRio.Tools
         /// <param name="valueSet">初始化值</param>
         public static void InitializeNumericBox(MetroNumericUpDown ctrl, eTypeStep type, object valueSet)
         {
-            // Only Untimed uses valueSet, which must be a boxed ushort.
+            // Only Unsigned_Short uses valueSet, which must be a boxed ushort.
             ControlTools.InitializeNumericBox(ctrl, type);
 
             switch (type)
             {
-                case ObvaRo.Enum.eTypeStep.Untimed:
+                case ObvaRo.Enum.eTypeStep.Unsigned_Short:
                     ushort value = (ushort)valueSet;
 
                     if (value >= ctrl.Minimum && value <= ctrl.Maximum)

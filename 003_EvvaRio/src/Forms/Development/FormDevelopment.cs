@@ -50,7 +50,7 @@ namespace EvvaRio.Forms.Development
             // to this list before raising them.
             RaiseEventAdd(eContext.ModuleUpdatingList);
             RaiseEventAdd(eContext.ProjectAdjust);
-            RaiseEventAdd(eContext.AutoSaveSettings);
+            RaiseEventAdd(eContext.Autosave);
             RaiseEventAdd(eContext.LanguageUpdating);
             RaiseEventAdd(eContext.LanguageUpdated);
             RaiseEventAdd(eContextCompiler.ProjectCompilationSuccess);
@@ -137,26 +137,26 @@ namespace EvvaRio.Forms.Development
                 InitilizeProjectUI(Global.Instance.Project);
             }
 
-            if (context == eContext.AutoSaveSettings)
+            if (context == eContext.Autosave)
             {
                 // arg[0] must carry an eAutoSaveType. Values not listed below are ignored.
                 eAutoSaveType type = (eAutoSaveType)arg[0];
 
                 switch (type)
                 {
-                    case eAutoSaveType.UserInterface:
+                    case eAutoSaveType.ConfigurationEngine:
                         Global.Instance.Engine.SaveBoardSettings();
                         break;
-                    case eAutoSaveType.UserInterfaceData:
+                    case eAutoSaveType.UserInterfaceSettings:
                         Global.Instance.Engine.SaveUserInterfaceSettings();
                         break;
-                    case eAutoSaveType.WizardLibraryData:
+                    case eAutoSaveType.WizardLibrary:
                         Global.Instance.Engine.SaveWizardLibrary();
                         break;
-                    case eAutoSaveType.WizardData:
+                    case eAutoSaveType.WizardSettings:
                         Global.Instance.Engine.SaveWizardSettings();
                         break;
-                    case eAutoSaveType.ProjectData:
+                    case eAutoSaveType.Project:
                         SavePrj();
                         break;
                     default:

@@ -14,7 +14,7 @@ namespace System.Windows.Forms
          DoubleBuffered = true ;
       }
 
-      public DBLayoutPanel(ComponentModel.IContainer container) : this()
+      public DBLayoutPanel(global::System.ComponentModel.IContainer container) : this()
       {
          container.Add(this) ;
       }
