@@ -75,6 +75,9 @@ namespace EvvaRio
                         case eRunForm.DownloadSettings:
                             Application.Run(new FormDownloadSettings());
                             break;
+
+                        case eRunForm.Exit:
+                            return;
                     }
 
                     // With ProjectKeep set, the same screen is run again on the next pass.
