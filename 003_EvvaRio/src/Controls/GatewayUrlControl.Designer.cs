@@ -1,6 +1,6 @@
 namespace EvvaRio.Controls
 {
-    partial class GatewayUrlControl
+    partial class URLControl
     {
         /// <summary> 
         /// Variabile di progettazione necessaria.
@@ -105,7 +105,7 @@ namespace EvvaRio.Controls
             this.gatewayPortControl1.Type = EvvaRio.Data.eTypeURL_Control.URL;
             this.gatewayPortControl1.UseSelectable = true;
             // 
-            // GatewayUrlControl
+            // URLControl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

@@ -488,7 +488,7 @@ namespace EvvaRio.Forms.Download
             if (m_downloadManager.IsRun() == true)
             {
                 e.Cancel = true;
-                MyMessageBox.Show(this, Global.Instance.DefineMessages.GetValue(ID_Message.Wait), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MyMessageBox.Show(this, Global.Instance.DefineMessages.GetValue(ID_Message.MSG_DOWNLOADING_WAITING), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             base.OnClosing(e);
         }
@@ -702,7 +702,7 @@ namespace EvvaRio.Forms.Download
                     UpDataControls();
 
                     // Log
-                    AddLog(Global.Instance.DefineMessages.GetValue(ID_Message.FileBinNotFound));
+                    AddLog(Global.Instance.DefineMessages.GetValue(ID_Message.MSG_FILE_INCORRECT));
                     return;
                 }
                 // Set Settings
@@ -718,7 +718,7 @@ namespace EvvaRio.Forms.Download
                 UpDataControls();
 
                 // Log
-                AddLog(Global.Instance.DefineMessages.GetValue(ID_Message.FileBinLoaded));
+                AddLog(Global.Instance.DefineMessages.GetValue(ID_Message.MSG_FILE_LOADED));
             }
         }
 

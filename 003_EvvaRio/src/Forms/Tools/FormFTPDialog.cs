@@ -97,19 +97,12 @@ namespace EvvaRio.Forms.Tools
             base.OnFormClosed(e);
         }
 
-        /// <summary>
-        /// The FTP events come from worker threads, so they are handled on the dialog's thread.
-        /// </summary>
         protected override void OnRefreshElementStatus(object sender, Context context, object[] arg)
         {
             base.OnRefreshElementStatus(sender, context, arg);
-            if ((sender != FTP && sender != (object)this) || IsDisposed || !IsHandleCreated)
+            if (sender != FTP && sender != (object)this)
                 return;
-            BeginInvoke(new MethodInvoker(() => OnFtpEvent(context, arg)));
-        }
 
-        void OnFtpEvent(Context context, object[] arg)
-        {
             if (context == eContext.FTP_GetFiles_Done)
             {
                 lvFiles.Items.Clear();
