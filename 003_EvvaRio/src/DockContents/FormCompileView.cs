@@ -1,3 +1,4 @@
+using EvvaRio.CustomControls;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

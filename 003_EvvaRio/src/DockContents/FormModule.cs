@@ -1,5 +1,6 @@
 #region USING DIRECTIVES
 
+using EvvaRio.CustomControls;
 using System;
 using System.ComponentModel;
 using System.Drawing;

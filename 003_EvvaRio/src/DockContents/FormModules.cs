@@ -1,3 +1,4 @@
+using EvvaRio.CustomControls;
 using System;
 
 namespace EvvaRio.DockContents

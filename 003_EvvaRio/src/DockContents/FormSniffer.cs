@@ -1,5 +1,6 @@
 #region USING_DIRECTIVES
 
+using EvvaRio.CustomControls;
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;
