@@ -9,29 +9,26 @@ using System.Windows.Forms;
 using DataSourceChange.Data;
 using ObvaRo;
 using ObvaRo.Tools;
-using EvvaRio.CustomControls.BaseData;
-using EvvaRio.Enum;
 using EvvaRio.Forms.Administrator;
 using LannoTro.Data;
 using LannoTro.Tools;
 using ZenbeVel.Controls;
-using PriletixCPUDatastorage.Delegates;
 using ObvaRo.Data;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Data.Configuration;
 using ObvaRo.Data.Project;
 using ObvaRo.Enum;
-using ObvaRo.Factory;
 using ObvaRo.Interface;
-using ObvaRo.Tools.ProjectVelocity;
-using ObvaRo.Tools.ProjectVelocity.Data;
 using RendaLia;
 using RendaLia.Data;
-using RendaLia.Tools;
 using EvvaRio.Properties;
 using Language.Data;
 using MetroFramework.Components;
 using System.Collections.Generic;
+using Module = ObvaRo.Data.Project.Module;
+using Physical = ObvaRo.Data.Configuration.Physical;
+using General = ObvaRo.Data.Configuration.General;
+using ID_Label = RendaLia.ID_Label;
 
 #endregion USING DIRECTIVES
 
@@ -268,20 +265,20 @@ namespace EvvaRio.DockContents
             base.OnRefreshElementStatus(sender,context, arg);
             // arg[0] is expected to be the Module that changed. The whole GUI is rebuilt,
             // including after this form's own rename notification.
-            if (context == eContext.NotifyModule)
+            if (context == eContext.Module_Changed)
             {
                 Module element = arg[0] as Module;
                 if (element != Element) return;
                 InitializeGUI();
             }
-            if (context == eContext.ProjectClosed)
+            if (context == eContext.Load_Prj)
             {
                 // The form stays open only while its module still belongs to the project.
                 if (!Global.Instance.Project.Modules.Contains(Element))
                     Close();
             }
             //Change to other form
-            if (context == eContext.OpenFormSelected)
+            if (context == eContext.Show_Form)
             {
                 Module element = arg[0] as Module;
                 if (element != Element) return;
@@ -320,25 +317,25 @@ namespace EvvaRio.DockContents
                 gui = FormEditExpressionsRef;
             if ((typeForm & (int)TypeForm.Command) == (int)TypeForm.Command)
                 gui = FormEditCommandsRef;
-            if ((typeForm & (int)TypeForm.Formula) == (int)TypeForm.Formula)
+            if ((typeForm & (int)TypeForm.Formulas) == (int)TypeForm.Formulas)
                 gui = FormEditFormulasRef;
-            if ((typeForm & (int)TypeForm.VariableCode) == (int)TypeForm.VariableCode)
+            if ((typeForm & (int)TypeForm.Variables) == (int)TypeForm.Variables)
                 gui = FormEditVariableCodesRef;
             if ((typeForm & (int)TypeForm.LedOnOffPattern) == (int)TypeForm.LedOnOffPattern)
                 gui = FormEditLedOnOffPatternRef;
             if ((typeForm & (int)TypeForm.LedPattern) == (int)TypeForm.LedPattern)
                 gui = FormEditLedPatternRef;
-            if ((typeForm & (int)TypeForm.BasketStatus) == (int)TypeForm.BasketStatus)
+            if ((typeForm & (int)TypeForm.Basket) == (int)TypeForm.Basket)
                 gui = FormEditBasket;
-            if ((typeForm & (int)TypeForm.OutgoingVariables) == (int)TypeForm.OutgoingVariables)
+            if ((typeForm & (int)TypeForm.Outgoing) == (int)TypeForm.Outgoing)
                 gui = FormOutgoingRef;
-            if ((typeForm & (int)TypeForm.IncomingVariablesData) == (int)TypeForm.IncomingVariablesData)
+            if ((typeForm & (int)TypeForm.Incoming_Data) == (int)TypeForm.Incoming_Data)
                 gui = FormIncomingDataRef;
-            if ((typeForm & (int)TypeForm.IncomingVariablesNoData) == (int)TypeForm.IncomingVariablesNoData)
+            if ((typeForm & (int)TypeForm.Incoming_NoData) == (int)TypeForm.Incoming_NoData)
                 gui = FormIncomingNoDataRef;
             if ((typeForm & (int)TypeForm.EstimationMotion) == (int)TypeForm.EstimationMotion)
                 gui = FormEditEstimationMotions;
-            if ((typeForm & (int)TypeForm.TemporalCondition) == (int)TypeForm.TemporalCondition)
+            if ((typeForm & (int)TypeForm.TemporalConditions) == (int)TypeForm.TemporalConditions)
                 gui = FormEditTemporalConditions;
             // Reset before Show so the cursor does not stay busy while the child form is open.
             Cursor.Current = Cursors.Default;
@@ -367,11 +364,11 @@ namespace EvvaRio.DockContents
             // images there.
             if (DesignMode || LicenseManager.UsageMode == LicenseUsageMode.Designtime) return;
                        
-            RaiseEventAdd(eContext.OpenFormSelected);
-            RaiseEventAdd(eContext.NotifyModule);
-            RaiseEventAdd(eContext.ProjectClosed);
+            RaiseEventAdd(eContext.Show_Form);
+            RaiseEventAdd(eContext.Module_Changed);
+            RaiseEventAdd(eContext.Load_Prj);
 
-            btEstimationMotion.Image = Global.Instance.GetImage(eTypeObject.Motion);
+            btEstimationMotion.Image = Global.Instance.GetImage(eTypeObject.Shade);
             btOutgoingVar.Image = Resources.Outgoing_Data_48;
             btIncomingVarData.Image = Resources.Incoming_Data_48;
             btIncomingVarNoData.Image = Resources.Incoming_Data_48;
@@ -481,16 +478,16 @@ namespace EvvaRio.DockContents
         private void InitializeGUI_Menu()
         {
             btCommandList.Enabled = ((Physical)m_element.Owner.Output).HasItems() || ((General)m_element.Owner.OutputGeneral).HasItems();
-            btEstimationMotion.Enabled = ((Physical)m_element.Owner.Output).HasItems((byte)TypeConnection.Motor);
-            btLedPatternList.Enabled = ((Physical)m_element.Owner.Output).HasItems((byte)TypeConnection.RGB) ||
-                                       ((Physical)m_element.Owner.Output).HasItems((byte)TypeConnection.WHITE);
-            btLedOnOffPatternList.Enabled = ((Physical)m_element.Owner.Output).HasItems((byte)TypeConnection.Led);
+            btEstimationMotion.Enabled = ((Physical)m_element.Owner.Output).HasItems((byte)eOutputVariableType.Relay);
+            btLedPatternList.Enabled = ((Physical)m_element.Owner.Output).HasItems((byte)eOutputVariableType.RGB) ||
+                                       ((Physical)m_element.Owner.Output).HasItems((byte)eOutputVariableType.PWM);
+            btLedOnOffPatternList.Enabled = ((Physical)m_element.Owner.Output).HasItems((byte)eOutputVariableType.Led);
             btFormulaList.Enabled = btLedPatternList.Enabled || btLedOnOffPatternList.Enabled;
         }
 
         private void SetTitle()
         {
-            Text = Global.Instance.DefineLabels.GetValue(ID_Label.TitleModuleX, m_element.Desc);
+            Text = Global.Instance.DefineLabels.GetValue(ID_Label.Module_i, m_element.Desc);
             Icon = Global.Instance.GetIcon(m_element.Owner.Image);
         }
         #endregion Initialize GUI
@@ -519,10 +516,10 @@ namespace EvvaRio.DockContents
             }
             m_element.Desc = newName;
             SetTitle();
-            // The save and the NotifyModule broadcast come after the name is stored. This form
+            // The save and the Module_Changed broadcast come after the name is stored. This form
             // receives the broadcast as well and rebuilds its GUI with the new name.
             RaiseEventSave();
-            RaiseEventAsync(eContext.NotifyModule, m_element);
+            RaiseEventAsync(eContext.Module_Changed, m_element);
         }
 
         #endregion GUI Event
@@ -545,7 +542,7 @@ namespace EvvaRio.DockContents
         private void InitializeGUI_Physical(IChannel item)
         {
             // Set the label
-            gbProperty.Text = Global.Instance.DefineLabels.GetValue(ID_Label.PropertyX, item != null ? item.ToString() : "---");
+            gbProperty.Text = Global.Instance.DefineLabels.GetValue(ID_Label.Propery_i, item != null ? item.ToString() : "---");
             physicalDriverAdvanced.Initialize(item);
         }
         /// <summary>
@@ -647,17 +644,17 @@ namespace EvvaRio.DockContents
 
         private void btOutgoingVar_Click(object sender, EventArgs e)
         {
-            ShowChildForm((int)TypeForm.OutgoingVariables);
+            ShowChildForm((int)TypeForm.Outgoing);
         }
 
         private void btIncomingVarData_Click(object sender, EventArgs e)
         {
-            ShowChildForm((int)TypeForm.IncomingVariablesData);
+            ShowChildForm((int)TypeForm.Incoming_Data);
         }
 
         private void btIncomingVarNoData_Click(object sender, EventArgs e)
         {
-            ShowChildForm((int)TypeForm.IncomingVariablesNoData);
+            ShowChildForm((int)TypeForm.Incoming_NoData);
         }
 
         private void btCommandList_Click(object sender, EventArgs e)
@@ -667,7 +664,7 @@ namespace EvvaRio.DockContents
 
         private void btVariableCodeList_Click(object sender, EventArgs e)
         {
-            ShowChildForm((int)TypeForm.VariableCode);
+            ShowChildForm((int)TypeForm.Variables);
         }
 
         private void btPropositionList_Click(object sender, EventArgs e)
@@ -682,7 +679,7 @@ namespace EvvaRio.DockContents
 
         private void btFormulaList_Click(object sender, EventArgs e)
         {
-            ShowChildForm((int)TypeForm.Formula);
+            ShowChildForm((int)TypeForm.Formulas);
         }
 
         private void btLedOnOffPatternList_Click(object sender, EventArgs e)
@@ -704,7 +701,7 @@ namespace EvvaRio.DockContents
 
         private void btTemporalConditions_Click(object sender, EventArgs e)
         {
-            ShowChildForm((int)TypeForm.TemporalCondition);
+            ShowChildForm((int)TypeForm.TemporalConditions);
         }
 
 
