@@ -131,9 +131,9 @@ namespace EvvaRio.DockContents
 			// Under the designer the form is built without subscribing to compiler events.
 			if ( (LicenseManager.UsageMode == LicenseUsageMode.Designtime) || DesignMode ) return;
 			
-            RaiseEventAdd((eContextCompiler)eContextCompiler.Clear);
-            RaiseEventAdd((eContextCompiler)eContextCompiler.CompileComplete);
-            RaiseEventAdd((eContextCompiler)eContextCompiler.CompileFail);
+            RaiseEventAdd((eContextCompiler)eContextCompiler.Init);
+            RaiseEventAdd((eContextCompiler)eContextCompiler.Completed);
+            RaiseEventAdd((eContextCompiler)eContextCompiler.Fail);
 			RaiseEventAdd((eContextCompiler)eContextCompiler.AddMessage);
 		}
 
@@ -143,12 +143,12 @@ namespace EvvaRio.DockContents
 
 			// Each context is tested on its own rather than with else-if chaining; only one of
 			// them can match a given context.
-			if (context == (eContextCompiler)eContextCompiler.Clear)
+			if (context == (eContextCompiler)eContextCompiler.Init)
 			{
 				ClearAllMessages();
 			}
 
-			if (context == (eContextCompiler)eContextCompiler.CompileComplete)
+			if (context == (eContextCompiler)eContextCompiler.Completed)
 			{
 				// Uses the one-argument overload, so the line gets DefIconType and the default
 				// font and colours.
@@ -156,7 +156,7 @@ namespace EvvaRio.DockContents
 				BringToFront();
 			}
 
-			if (context == (eContextCompiler)eContextCompiler.CompileFail)
+			if (context == (eContextCompiler)eContextCompiler.Fail)
 			{
 				InsertMessage("Compiled failed!");
 				BringToFront();
@@ -630,7 +630,7 @@ namespace EvvaRio.DockContents
             this.listView_Messages.AllowUserToOrderColumns = true;
             this.listView_Messages.AllowUserToResizeRows = false;
             this.listView_Messages.BackgroundColor = Color.FromArgb(238, 238, 238);
-            this.listView_Messages.BorderStyle = BorderStyle.None;
+            this.listView_Messages.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.listView_Messages.CellBorderStyle = DataGridViewCellBorderStyle.None;
             this.listView_Messages.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
             columnHeadersStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;

@@ -29,7 +29,7 @@ namespace EvvaRio.DockContents
             // 
             // lbMessages
             // 
-            this.lbMessages.BorderStyle = BorderStyle.None;
+            this.lbMessages.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.lbMessages.Dock = DockStyle.Fill;
             this.lbMessages.IntegralHeight = false;
             this.lbMessages.Name = "lbMessages";

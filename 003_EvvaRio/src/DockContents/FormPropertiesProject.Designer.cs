@@ -34,7 +34,7 @@ namespace EvvaRio.DockContents
 			InitializeComponent();
             if (System.ComponentModel.LicenseManager.UsageMode == System.ComponentModel.LicenseUsageMode.Designtime || DesignMode)
                 return;
-			RaiseEventAdd(RendaLia.Data.eContext.PropertiesProject);
+			RaiseEventAdd(RendaLia.Data.eContext.Load_Prj);
 		}
 		protected override void OnLoad(System.EventArgs e)
 		{
@@ -51,7 +51,7 @@ namespace EvvaRio.DockContents
 		protected override void OnRefreshElementStatus(object sender, DataSourceChange.Data.Context context, object[] arg)
 		{
 			base.OnRefreshElementStatus(sender, context, arg);
-			if (context == (object)RendaLia.Data.eContext.PropertiesProject) 
+			if (context == (object)RendaLia.Data.eContext.Load_Prj) 
 				RefreshProperties(m_element);			
 		}
 		private void RefreshProperties(ObvaRo.Data.IProject project)

@@ -72,7 +72,7 @@ namespace EvvaRio.DockContents
             if (context == (DataSourceChange.Data.Context)(RendaLia.Data.eContext.RefreshTitle))
             {
                 // arg[0] must be a boxed int, or the cast throws InvalidCastException.
-                lbTimeToEnd.Text = Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.TimeToEnd, ((int)arg[0]).ToString());
+                lbTimeToEnd.Text = Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.TimeToEnd_i, ((int)arg[0]).ToString());
                 return;
             }
 

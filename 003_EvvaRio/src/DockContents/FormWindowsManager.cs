@@ -27,7 +27,7 @@ namespace EvvaRio.DockContents
             // 
             // lbWindows
             // 
-            this.lbWindows.BorderStyle = BorderStyle.None;
+            this.lbWindows.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.lbWindows.DisplayMember = "Text";
             this.lbWindows.Dock = DockStyle.Fill;
             this.lbWindows.IntegralHeight = false;

@@ -6,6 +6,7 @@ using EvvaRio.Forms.UserInterfaceWeb;
 using MetroFramework.Controls;
 using System;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 using WeifenLuo.WinFormsUI;
 using WeifenLuo.WinFormsUI.Docking;
 using DataSourceChange;
@@ -17,11 +18,9 @@ using EvvaRio.Forms.Development;
 using DataSourceChange.Data;
 using System.ComponentModel;
 using EvvaRio.Tools;
-using DataSourceChange.Data.EventArgsExtension;
 using Language.Data;
-using ObvaRo.Manager;
+using static ObvaRo.Manager;
 using ObvaRo.Data.Project;
-using ObvaRo.Data.Project.Module;
 
 namespace EvvaRio.Forms.Development
 {
@@ -45,17 +44,17 @@ namespace EvvaRio.Forms.Development
             }
 
             // Register event raised
-            RaiseEventAdd(eContext.ProjectUpdated);
+            RaiseEventAdd(eContext.Refresh_Prj_Name);
             // Every context raised from this form must be registered here first. Add new contexts
             // to this list before raising them.
-            RaiseEventAdd(eContext.ModuleUpdatingList);
-            RaiseEventAdd(eContext.ProjectAdjust);
+            RaiseEventAdd(eContext.Module_Changed);
+            RaiseEventAdd(eContext.Load_Prj);
             RaiseEventAdd(eContext.Autosave);
-            RaiseEventAdd(eContext.LanguageUpdating);
-            RaiseEventAdd(eContext.LanguageUpdated);
-            RaiseEventAdd(eContextCompiler.ProjectCompilationSuccess);
-            RaiseEventAdd(eContextCompiler.ProjectCompilationFail);
-            RaiseEventAdd(eContext.FormDockOpen);
+            RaiseEventAdd(eContext.Selected_Language);
+            RaiseEventAdd(eContext.Selected_Language);
+            RaiseEventAdd(eContextCompiler.Completed);
+            RaiseEventAdd(eContextCompiler.Fail);
+            RaiseEventAdd(eContext.Show_FormDock);
         }
 
         protected override void OnLoad(EventArgs e)
@@ -91,7 +90,7 @@ namespace EvvaRio.Forms.Development
 
         private void TimerLoadRun()
         {
-            RaiseEvent(eContext.ProjectAdjust);
+            RaiseEvent(eContext.Load_Prj);
         }
 
         /// <summary>
@@ -100,7 +99,7 @@ namespace EvvaRio.Forms.Development
         /// </summary>
         private void TimerLoad_Tick(object sender, EventArgs e)
         {
-            RaiseEvent(eContext.ProjectAdjust);
+            RaiseEvent(eContext.Load_Prj);
 
             // The cast assumes this handler is only wired to a Windows Forms Timer.
             System.Windows.Forms.Timer timer = sender as System.Windows.Forms.Timer;
@@ -124,12 +123,12 @@ namespace EvvaRio.Forms.Development
         {
             base.OnRefreshElementStatus(sender, context, arg);
 
-            if (context == eContext.ModuleUpdatingList)
+            if (context == eContext.Module_Changed)
             {
                 UpdateStatusControl();
             }
 
-            if (context == eContext.ProjectAdjust)
+            if (context == eContext.Load_Prj)
             {
                 UpdateStatusControl();
                 // A project swap or adjust rebuilds the title and reopens the visible module
@@ -164,12 +163,12 @@ namespace EvvaRio.Forms.Development
                 }
             }
 
-            if (context == eContext.LanguageUpdated)
+            if (context == eContext.Selected_Language)
             {
                 SetTitle();
             }
 
-            if (context == eContextCompiler.ProjectCompilationSuccess)
+            if (context == eContextCompiler.Completed)
             {
                 // A successful compile saves the project at once, so the save button state is
                 // refreshed after the save.
@@ -177,18 +176,18 @@ namespace EvvaRio.Forms.Development
 
                 UpdateStatusControl();
 
-                MyMessageBox.Show(this, Global.Instance.DefineMessages.GetValue(RendaLia.ID_Message.ProjectCompilationSuccess), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MyMessageBox.Show(this, Global.Instance.DefineMessages.GetValue(RendaLia.ID_Message.MSG_COMPILE_COMPLITED), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
-            if (context == eContextCompiler.ProjectCompilationFail)
+            if (context == eContextCompiler.Fail)
             {
-                MyMessageBox.Show(this, Global.Instance.DefineMessages.GetValue(RendaLia.ID_Message.ProjectCompilationFail), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MyMessageBox.Show(this, Global.Instance.DefineMessages.GetValue(RendaLia.ID_Message.MSG_COMPILE_FAILED), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // On failure the compile view is brought up from auto-hide so the errors are
                 // visible.
                 Global.Instance.FormCompileViewRef.Show();
             }
 
-            if (context == eContext.FormDockOpen)
+            if (context == eContext.Show_FormDock)
             {
                 // arg[0] must be a DockContent. Editors opened this way are closable and disposed
                 // on close rather than hidden.
@@ -333,7 +332,7 @@ namespace EvvaRio.Forms.Development
             {
                 if (module.Show)
                 {
-                    RaiseEvent(eContext.OpenFormDockModuleEditor, module);
+                    RaiseEvent(eContext.Show_Form, module);
                 }
                 m_infoProgress.Increase(1);
             }
@@ -348,11 +347,11 @@ namespace EvvaRio.Forms.Development
 
             if (sender is Module)
             {
-                RaiseEvent(eContext.OpenFormDockModuleEditor, sender as Module);
+                RaiseEvent(eContext.Show_Form, sender as Module);
             }
             if (sender is object[])
             {
-                RaiseEvent(eContext.OpenFormDockModuleEditor, sender as object[]);
+                RaiseEvent(eContext.Show_Form, sender as object[]);
             }
         }
         #endregion DockPanel
