@@ -14,17 +14,14 @@ using MetroFramework.Controls;
 using MetroFramework.Forms;
 
 using DataSourceChange.Data;
-using ObvaRo.Helpers.DataStorageManager;
 
 #region Priletix
 
 using DataSourceChange;
 
-using Priletix.CommLibrary.CommLibraryEngine;
+using static Priletix.CommLibrary.CommLibraryEngine;
 using ObvaRo.Tools;
-using Priletix.Forms;
 using Language.Data;
-using Priletix.Designer.DockContent;
 
 #endregion
 
@@ -174,7 +171,7 @@ namespace EvvaRio.DockContents
             if (!this.m_snifferManager.Connection())
             {
                 Global.Instance.ShowMessageTaskWindows(this.StyleManager,
-                    eContext.AdapterCommFail);
+                    eContext.Communication_Error);
                 return;
             }
 

@@ -19,7 +19,7 @@ namespace EvvaRio.Forms.Development
         {
             // The caption is set before base.OnLoad so the base load already sees the localized
             // title.
-            this.Text = Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.TB_Properties);
+            this.Text = Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.Property);
 
             base.OnLoad(e);
 
