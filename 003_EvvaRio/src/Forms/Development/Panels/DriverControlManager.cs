@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using EvvaRio.Forms.Development.Dialog.PhysicalStage;
 using MetroFramework.Components;
 using RendaLia;
 using System.Reflection;
@@ -95,7 +94,7 @@ namespace EvvaRio.Forms.Development.Panels
 				typekey = ePhysical.Output;			
 			}else if (channel is GeneralOutput)
 			{
-				typekey =  ePhysical.GeneralOutput;
+				typekey =  ePhysical.Output_General;
 			}
 
             int keytype = (int)typekey;

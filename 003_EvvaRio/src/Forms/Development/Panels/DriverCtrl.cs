@@ -1,4 +1,3 @@
-using Priletix.Communication;
 using ObvaRo.Data.Project;
 using System.ComponentModel;
 using System;
@@ -280,8 +279,8 @@ namespace EvvaRio.Forms.Development.Panels
                             ret = new DriverLowInputAnalog();
                              break;
                        
-                        // VarDigital uses the same panel as Digital.
-                        case eClassType.VarDigital:
+                        // EventCounter uses the same panel as Digital.
+                        case eClassType.EventCounter:
                             ret = new DriverLowInputDigitalCtrl();
                              break;
 
@@ -304,10 +303,10 @@ namespace EvvaRio.Forms.Development.Panels
 
                     } break;
 
-                case ePhysical.VarRoute:
+                case ePhysical.Output_General:
                     switch (classType)
                     {
-                        case eClassType.Basic_Digital:
+                        case eClassType.Digital:
                             ret = null;
                             break;
                     } break;
@@ -335,20 +334,20 @@ namespace EvvaRio.Forms.Development.Panels
 
                     switch (vt)
                     {
-                        case eInputVariableType.HP_Switch:
+                        case eInputVariableType.Switch:
                             ret = new DriverHighInputSwitchCtrl();
                             break;
-                        case eInputVariableType.HP_Button:
-                        // The HP and VR button types share one panel.
-                        case eInputVariableType.VR_Button:    ret = new DriverHighInputButtonCtrl();
+                        case eInputVariableType.Button:
+                        // Both button types share one panel.
+                        case eInputVariableType.Button_v2:    ret = new DriverHighInputButtonCtrl();
                             break;
-                        case eInputVariableType.HP_Variator:
+                        case eInputVariableType.Variator:
                            ret = new DriverHighInputVariatorCtrl();
                             break;
-                        case eInputVariableType.HP_Analog:
+                        case eInputVariableType.Analog:
                             ret = new DriverHighInputAnalogCtrl();
                             break;
-                        case eInputVariableType.HP_PulseCounter:
+                        case eInputVariableType.Pulse_Counter:
                             ret = new DriverHighInputPulseCounterCtrl();
                             break;
                         default:
@@ -364,26 +363,26 @@ namespace EvvaRio.Forms.Development.Panels
 
                     switch (ot)
                     {
-                        case eOutputVariableType.HP_Led:
+                        case eOutputVariableType.Led:
                             ret = new DriverHighOutputLedCtrl();
                             break;
-                        case eOutputVariableType.HP_Relay:
+                        case eOutputVariableType.Relay:
                             ret = new DriverHighOutputRelayCtrl();
                             break;
-                        case eOutputVariableType.HP_AnalogOutput:
+                        case eOutputVariableType.Analog:
                             ret = new DriverHighOutputAnalogCtrl();
                             break;
-                        case eOutputVariableType.HP_Modulate:
-                            // For HP_Modulate the driver type picks the panel. AnalogHalf uses the
-                            // analog panel and Pwm uses the PWM panel. Any other driver type
+                        case eOutputVariableType.PWM:
+                            // For PWM the driver type picks the panel. IIC uses the
+                            // analog panel and Timer uses the PWM panel. Any other driver type
                             // leaves the plain DriverCtrl.
-                            if (od == eOutputDriverType.AnalogHalf)
+                            if (od == eOutputDriverType.IIC)
                                 ret = new DriverHighOutputAnalogCtrl();
-                            else if (od == eOutputDriverType.Pwm)
+                            else if (od == eOutputDriverType.Timer)
                                 ret = new DriverHighOutputPWMCtrl();
                             break;
 
-                        case eOutputVariableType.ModulatePWM:
+                        case eOutputVariableType.RGB:
                              ret = new DriverHighOutputPWMCtrl();
                             break;
 
@@ -393,12 +392,12 @@ namespace EvvaRio.Forms.Development.Panels
 
                     break;
 
-                case ePhysical.VarRoute:
-                    // VarRoute values are read as output variable types.
+                case ePhysical.Output_General:
+                    // General output values are read as output variable types.
                     eOutputVariableType vr = (eOutputVariableType)varType;
                     switch (vr)
                     {
-                        case eOutputVariableType.VR_Basic_Relay:
+                        case eOutputVariableType.Basic_Relay:
                             ret = new DriverHighOutputBasicRelayCtrl();
                             break;
                     }

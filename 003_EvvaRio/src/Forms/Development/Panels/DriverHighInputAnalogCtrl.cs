@@ -7,7 +7,7 @@ using Language.Data;
 using DataSourceChange.Data;
 using RendaLia.Data;
 using EvvaRio.Forms.Administrator;
-using Language.Component;
+
 
 namespace EvvaRio.Forms.Development.Panels
 {
@@ -42,7 +42,7 @@ namespace EvvaRio.Forms.Development.Panels
             cbVariable.Module = m_module;
             cbVariableTime.Module = m_module;
 
-            cbVariableTime.InitializationFilterNature(eNatureVar.Local);
+            cbVariableTime.InitializationFilterNature(eNatureVar.Timer);
             // Overrides the designer maximum of 0; with the minimum at 0 the shift ranges 0 to 15,
             // which fits the byte written back through ValueByte.
             nbShift.Maximum = 15;

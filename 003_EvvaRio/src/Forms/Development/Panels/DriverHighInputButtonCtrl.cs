@@ -67,8 +67,8 @@ namespace EvvaRio.Forms.Development.Panels
 
         /// <summary>
         /// This runs against m_module, so the combo boxes only list variables of the current
-        /// module. The event variable accepts only Remote_Input. The block variable accepts Output,
-        /// Output_Enclave or Internal. Both timer variables accept only the Sistema nature.
+        /// module. The event and block variables accept only flags. Both timer variables accept
+        /// only the Timer nature.
         /// </summary>
         protected override void InitializeControls()
         {
@@ -76,18 +76,16 @@ namespace EvvaRio.Forms.Development.Panels
             gridPMultiple.AutoSizeHeight = true;
 
             cbVariableE.Module = m_module;
-            cbVariableE.InitializationFilterType(ObvaRo.Enum.eTypeVar.Remote_Input);
+            cbVariableE.InitializationFilterType(ObvaRo.Enum.eTypeVar.Flag);
 
             cbVariableTimeE.Module = m_module;
-            cbVariableTimeE.InitializationFilterNature(ObvaRo.Enum.eNatureVar.Sistema);
+            cbVariableTimeE.InitializationFilterNature(ObvaRo.Enum.eNatureVar.Timer);
 
             cbVariableB.Module = m_module;
-            cbVariableB.InitializationFilterType(ObvaRo.Enum.eTypeVar.Output , 
-                                                    ObvaRo.Enum.eTypeVar.Output_Enclave,
-                                                    ObvaRo.Enum.eTypeVar.Internal);
+            cbVariableB.InitializationFilterType(ObvaRo.Enum.eTypeVar.Flag);
 
             cbVariableTimeB.Module = m_module;
-            cbVariableTimeB.InitializationFilterNature(ObvaRo.Enum.eNatureVar.Sistema);           
+            cbVariableTimeB.InitializationFilterNature(ObvaRo.Enum.eNatureVar.Timer);           
 
             // The designer leaves both count fields at 0..0, so these limits are what allow 0 to 7
             // entries. ForceRange keeps typed values inside that range.

@@ -142,7 +142,7 @@ namespace EvvaRio.Forms.Development.Panels
             cbVariableCodeTimer.Module = m_module;
             // Restricts the timer combo to variables of nature Variable; the counted variable
             // combo has no filter.
-            cbVariableCodeTimer.InitializationFilterNature(eNatureVar.Variable);
+            cbVariableCodeTimer.InitializationFilterNature(eNatureVar.Data);
         }
         protected override void DetailUpdate()
         {

@@ -1,6 +1,5 @@
 using System;
 using ObvaRo.Data.Project;
-using Priletix.Communication;
 using ObvaRo.Enum;
 using ObvaRo.Data;
 
@@ -33,11 +32,11 @@ namespace EvvaRio.Forms.Development.Panels
         protected override void InitializeControls()
         {
             cbVariableCode.Module = m_module;
-            cbVariableCode.InitializationFilterType(eTypeVar.Button);
+            cbVariableCode.InitializationFilterType(eTypeVar.Flag);
            
 
             cbVariableCodeTimer.Module = m_module;
-            cbVariableCodeTimer.InitializationFilterNature(eNatureVar.Extra);
+            cbVariableCodeTimer.InitializationFilterNature(eNatureVar.Parameter);
         }
 
         #endregion

@@ -43,12 +43,10 @@ namespace EvvaRio.Forms.Development.Panels
         protected override void InitializeControls()
         {
             cbVariableCode.Module = m_module;
-            cbVariableCode.InitializationFilterType(eTypeVar.DI,
-                                                    eTypeVar.TIMER_BLINK,
-                                                    eTypeVar.TIMER_TIME);
+            cbVariableCode.InitializationFilterType(eTypeVar.Flag, eTypeVar.Unsigned_Short);
 
             cbVariableCodeTimer.Module = m_module;
-            cbVariableCodeTimer.InitializationFilterNature(eNatureVar.TIMER);
+            cbVariableCodeTimer.InitializationFilterNature(eNatureVar.Timer);
 
             cbCyclical.DataSource = Tables.CyclicalDefine;
         }

@@ -45,8 +45,8 @@ namespace EvvaRio.Forms.Development.Panels
             cbVariableCode.Module = m_module;
             cbVariableEvent.Module = m_module;
             // The event variable list is restricted to bit variables of in/out nature.
-            cbVariableEvent.InitializationFilterType(ObvaRo.Enum.eTypeVar.VAR_BIT);
-            cbVariableEvent.InitializationFilterNature(ObvaRo.Enum.eNatureVar.InOut);
+            cbVariableEvent.InitializationFilterType(ObvaRo.Enum.eTypeVar.Flag);
+            cbVariableEvent.InitializationFilterNature(ObvaRo.Enum.eNatureVar.Event);
             cbFormula.Module = m_module;
             // Caps the block formula at 3, replacing the designer's range of zero; minimum stays
             // at zero.

@@ -49,10 +49,10 @@ namespace EvvaRio.Forms.Development.Panels
         protected override void InitializeControls()
         {
             cbVariableCode.Module = m_module;
-            cbVariableCode.InitializationFilterType(eTypeVar.Boolean);
+            cbVariableCode.InitializationFilterType(eTypeVar.Flag);
             cbVariableCodeEvent.Module = m_module;
-            cbVariableCodeEvent.InitializationFilterType(eTypeVar.Boolean);
-            cbVariableCodeEvent.InitializationFilterNature(eNatureVar.Intern);
+            cbVariableCodeEvent.InitializationFilterType(eTypeVar.Flag);
+            cbVariableCodeEvent.InitializationFilterNature(eNatureVar.Data);
         }
 
         protected override void DetailUpdate()

@@ -42,7 +42,7 @@ namespace EvvaRio.Forms.Development.Panels
             // The module must be set before filtering, since the list is built from that module's
             // variables.
             this.cbVariableCode.Module = m_module;
-            this.cbVariableCode.InitializationFilterType(eTypeVar.Internal);
+            this.cbVariableCode.InitializationFilterType(eTypeVar.Flag);
         }
         protected override void DetailUpdate()
         {

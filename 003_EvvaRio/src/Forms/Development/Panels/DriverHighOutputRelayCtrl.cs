@@ -43,12 +43,12 @@ namespace EvvaRio.Forms.Development.Panels
         protected override void InitializeControls()
         {
             this.cbVariableCode.Module = m_module; 
-            this.cbVariableCode.InitializationFilterType(ObvaRo.Enum.eTypeVar.Base);
+            this.cbVariableCode.InitializationFilterType(ObvaRo.Enum.eTypeVar.Unsigned_Byte);
 
             this.cbVariableCodeEvent.Module = m_module;
             // The event variable lists only pulse-bit variables, while the main variable is
             // filtered by base type.
-            this.cbVariableCodeEvent.InitializationFilterNature(ObvaRo.Enum.eNatureVar.PulseBit);
+            this.cbVariableCodeEvent.InitializationFilterNature(ObvaRo.Enum.eNatureVar.Event);
         }
 
         protected override void DetailUpdate()

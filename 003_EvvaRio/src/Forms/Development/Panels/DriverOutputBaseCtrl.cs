@@ -1,4 +1,3 @@
-using Priletix.Communication;
 using ObvaRo.Data.Project;
 using ObvaRo.Enum;
 
