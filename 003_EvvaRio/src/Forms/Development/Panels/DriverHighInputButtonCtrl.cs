@@ -169,8 +169,8 @@ namespace EvvaRio.Forms.Development.Panels
             }
             else
             {
-                gridPVariable.Warning = !m_driver.BlockStruct.IsValidV(m_driver.Type);
-                gridPMultiple.Warning = !m_driver.BlockStruct.IsValidM(m_driver.Type);
+                gridPVariable.Warning = !m_driver.BlockStruct.IsValidV((ObvaRo.Enum.eInputVariableType)m_driver.Type);
+                gridPMultiple.Warning = !m_driver.BlockStruct.IsValidM((ObvaRo.Enum.eInputVariableType)m_driver.Type);
             }
            
 
@@ -281,21 +281,21 @@ namespace EvvaRio.Forms.Development.Panels
             List<string> list = new List<string>();
             if (!ObvaRo.Tools.Compatible.IsCompatible(m_driver.BlockStruct.VariableCode, m_driver.BlockStruct.GetPressureVaribleValueList()))
             {
-                string message = string.Format(Global.Instance.DefineMessages.GetValue(RendaLia.ID_Message.CompatibilityX), lbPressureVariable.Text);
+                string message = string.Format(Global.Instance.DefineMessages.GetValue(RendaLia.ID_Message.MSG_WARNING_PRESSURE_i_VALUE_INCORRECT), lbPressureVariable.Text);
                
                 list.Add(message);
             }
 
             if (!ObvaRo.Tools.Compatible.IsCompatible(m_driver.BlockStruct.VariableCode, m_driver.BlockStruct.GetPressureMultipleValueList()))
             {
-                string message = string.Format(Global.Instance.DefineMessages.GetValue(RendaLia.ID_Message.CompatibilityX), lbPressureMultiple.Text);
+                string message = string.Format(Global.Instance.DefineMessages.GetValue(RendaLia.ID_Message.MSG_WARNING_PRESSURE_i_VALUE_INCORRECT), lbPressureMultiple.Text);
 
                 list.Add(message);
             }
 
             if (list.Count == 0) return;
 
-            Tools.MyMessageBox.Show( this ,string.Join("\n", list.ToArray()), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            EvvaRio.Tools.MyMessageBox.Show( this ,string.Join("\n", list.ToArray()), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
         }
 

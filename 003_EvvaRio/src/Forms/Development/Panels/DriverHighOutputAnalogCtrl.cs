@@ -152,7 +152,7 @@ namespace EvvaRio.Forms.Development.Panels
                 f.ShowDialog();
                 gridList.Initialiaze(m_physical.GetPatternList());
 
-                RaiseEvent(RendaLia.Data.eContext.EditOutProject, m_physical);
+                RaiseEvent(RendaLia.Data.eContext.Module_Changed_Physicals_Output_Pattern, m_physical);
 
                 OnValueChanged();
             }

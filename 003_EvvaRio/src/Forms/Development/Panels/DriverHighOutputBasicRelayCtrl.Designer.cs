@@ -123,7 +123,7 @@ namespace EvvaRio.Forms.Development.Panels
                 f.Initialize(m_general);
                 f.ShowDialog();
                 gridList.Initialiaze(m_general.GetPatternList());
-                RaiseEvent(RendaLia.Data.eContext.ChangeHighDetectionType, m_general);
+                RaiseEvent(RendaLia.Data.eContext.Module_Changed_General_Output_Pattern, m_general);
                 OnValueChanged();
             }
 

@@ -109,7 +109,7 @@ namespace EvvaRio.Forms.Development.Panels
 
                 // Other panels are notified of the LED pattern context before the general value
                 // change is raised.
-                base.RaiseEvent(RendaLia.Data.eContext.LedPattern, m_physical);
+                base.RaiseEvent(RendaLia.Data.eContext.Module_Changed_Physicals_Output_Pattern, m_physical);
                 OnValueChanged();
             }
         }

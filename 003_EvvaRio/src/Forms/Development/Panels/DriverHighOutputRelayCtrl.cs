@@ -179,7 +179,7 @@ namespace EvvaRio.Forms.Development.Panels
                 gridList.Initialiaze(m_physical.GetPatternList());
                 // Raised so other views tracking project variables see the pattern change, then
                 // the panel's own change is signalled.
-                base.RaiseEvent(eContext.ProjectBaseVariableChanged, m_physical);
+                base.RaiseEvent(eContext.Module_Changed_Physicals_Output_Pattern, m_physical);
                 OnValueChanged();
             }
         }

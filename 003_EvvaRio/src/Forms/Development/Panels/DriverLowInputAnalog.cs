@@ -1,7 +1,7 @@
 using ObvaRo;
 using ObvaRo.Data.Project;
 using ObvaRo.Enum;
-using ObvaRo.Enum.Tables;
+using static ObvaRo.Enum.Tables;
 using System;
 using System.Data;
 using System.Drawing;
@@ -399,8 +399,8 @@ namespace EvvaRio.Forms.Development.Panels
 
         protected override void InitializeControls()
         {
-            // eNone is left out of the list, so the user can never pick "no filter" here.
-            cbFilterType.DataSource = FilterTypeDefineDefine.ItemsExclude(eFilterType.eNone);
+            // No_Filter is left out of the list, so the user can never pick "no filter" here.
+            cbFilterType.DataSource = FilterTypeDefineDefine.ItemsExclude(eFilterType.No_Filter);
         }
         protected override void DetailUpdate()
         {
@@ -433,9 +433,9 @@ namespace EvvaRio.Forms.Development.Panels
         }
         void UpDateStatusControls()
         {
-            // Sample count and its label appear only for the Average filter. Other filters keep
+            // Sample count and its label appear only for the Average_Fixed filter. Other filters keep
             // their stored NSamples without showing it.
-            lbNSamples.Visible = nbNSamples.Visible = m_driver.FilterType == eFilterType.Average;
+            lbNSamples.Visible = nbNSamples.Visible = m_driver.FilterType == eFilterType.Average_Fixed;
         }
         /// <summary>
         /// The cast is evaluated on every access. It throws if the physical channel's driver data

@@ -14,7 +14,7 @@ namespace EvvaRio.Forms.Development.Panels
         private System.Windows.Forms.DBLayoutPanel metroDBLayoutPanel1;
         private MetroFramework.Controls.MetroLabel lbPolarityFlag;
         private MetroFramework.Controls.MetroLabel lbDefaultValue;
-        private Interface.CustomControls.ComboBoxBase cbFlagPolarita;
+        private EvvaRio.CustomControls.ComboBoxBase cbFlagPolarita;
         private MetroFramework.Controls.MetroCheckBox ckDefaultValue;
 
         #region Component Designer generated code

@@ -176,7 +176,7 @@ namespace EvvaRio.Forms.Development.Panels
             this.ctrlExtraInfo.Name = "ctrlExtraInfo";
             this.ctrlExtraInfo.Size = new System.Drawing.Size(143, 32);
             this.ctrlExtraInfo.TabIndex = 15;
-            this.ctrlExtraInfo.TypePilot = ObvaRo.Enum.eTypePilot.OnOff;
+            this.ctrlExtraInfo.TypePilot = ObvaRo.Enum.eTypePilot.Normal;
             this.ctrlExtraInfo.UseSelectable = true;
             this.ctrlExtraInfo.ValueChanged += new System.EventHandler(this.ctrlExtraInfo1_ValueChanged);
             // 

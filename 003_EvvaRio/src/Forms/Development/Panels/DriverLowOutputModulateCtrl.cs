@@ -39,9 +39,9 @@ namespace EvvaRio.Forms.Development.Panels
         {
 
             cbFlagPolarita.DataSource = Tables.FlagPolaritaDefine;
-            // PWM is left out of the list, so DetailUpdate finds no matching item when the stored
-            // TypePilot is PWM.
-            cbTypePilot.DataSource = Tables.TypePilotDefineDefine.ItemsExclude(eTypePilot.PWM);
+            // Normal is left out of the list, so DetailUpdate finds no matching item when the stored
+            // TypePilot is Normal.
+            cbTypePilot.DataSource = Tables.TypePilotDefineDefine.ItemsExclude(eTypePilot.Normal);
         }
 
         protected override void DetailUpdate()

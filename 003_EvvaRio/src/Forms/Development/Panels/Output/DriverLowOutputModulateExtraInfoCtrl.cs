@@ -328,15 +328,15 @@ namespace EvvaRio.Forms.Development.Panels.Output
         }
 
         /// <summary>
-        /// Frequency is shown only for GrindWheel. EqualX, EqualY and the angle are shown only for
-        /// Square and SquareInverted. Any other drive type hides every row.
+        /// Frequency is shown only for Control_Wave. EqualX, EqualY and the angle are shown only for
+        /// Forward_Phase and Reverse_Phase. Any other drive type hides every row.
         /// </summary>
         private void UpdateControls()
         {
-            lbFrequency.Visible = nbFrequency.Visible =  TypePilot == ObvaRo.Enum.eTypePilot.GrindWheel;
-            lbEqualX.Visible = nbEqualX.Visible  = TypePilot == ObvaRo.Enum.eTypePilot.Square || TypePilot == ObvaRo.Enum.eTypePilot.SquareInverted;
-            lbEqualY.Visible = nbEqualY.Visible =  TypePilot == ObvaRo.Enum.eTypePilot.Square || TypePilot == ObvaRo.Enum.eTypePilot.SquareInverted;
-            lbAngleInnection.Visible = nbAngleInnection.Visible  = TypePilot == ObvaRo.Enum.eTypePilot.Square || TypePilot == ObvaRo.Enum.eTypePilot.SquareInverted;
+            lbFrequency.Visible = nbFrequency.Visible =  TypePilot == ObvaRo.Enum.eTypePilot.Control_Wave;
+            lbEqualX.Visible = nbEqualX.Visible  = TypePilot == ObvaRo.Enum.eTypePilot.Forward_Phase || TypePilot == ObvaRo.Enum.eTypePilot.Reverse_Phase;
+            lbEqualY.Visible = nbEqualY.Visible =  TypePilot == ObvaRo.Enum.eTypePilot.Forward_Phase || TypePilot == ObvaRo.Enum.eTypePilot.Reverse_Phase;
+            lbAngleInnection.Visible = nbAngleInnection.Visible  = TypePilot == ObvaRo.Enum.eTypePilot.Forward_Phase || TypePilot == ObvaRo.Enum.eTypePilot.Reverse_Phase;
         }
 
 
