@@ -2394,6 +2394,10 @@ namespace EvvaRio
 
             public static string GetOSServicePack()
             {
+                // kernel32 exists only on Windows; elsewhere the runtime's own value is used.
+                if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                    return " " + Environment.OSVersion.ServicePack;
+
                 OSVERSIONINFOEX osVersionInfo = new OSVERSIONINFOEX();
 
                 osVersionInfo.dwOSVersionInfoSize = Marshal.SizeOf(typeof(OSVERSIONINFOEX));
