@@ -100,7 +100,7 @@ namespace EvvaRio.Controls
                         break;
                     case eTypeURL_Control.FTP_URL:
                     case eTypeURL_Control.FTP_PORT:
-                        GatewayManager.SetPortHTTP(value);
+                        GatewayManager.SetPortFTP(value);
                         break;
                }
             }

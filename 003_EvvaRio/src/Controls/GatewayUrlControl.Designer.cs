@@ -1,6 +1,6 @@
 namespace EvvaRio.Controls
 {
-    partial class URLControl
+    partial class GatewayUrlControl
     {
         /// <summary> 
         /// Variabile di progettazione necessaria.
@@ -105,7 +105,7 @@ namespace EvvaRio.Controls
             this.gatewayPortControl1.Type = EvvaRio.Data.eTypeURL_Control.URL;
             this.gatewayPortControl1.UseSelectable = true;
             // 
-            // URLControl
+            // GatewayUrlControl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

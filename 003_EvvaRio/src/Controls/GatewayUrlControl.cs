@@ -7,7 +7,7 @@ using ZenbeVel.Base;
 
 namespace EvvaRio.Controls
 {
-    public partial class URLControl : Priletix.Controls.UserControlRefreshable, IControl
+    public partial class GatewayUrlControl : Priletix.Controls.UserControlRefreshable, IControl
     {
         private Language.Data.ElementVirtual Title = Language.Data.ElementVirtual.Create("Title", "Set URL");
 
@@ -25,7 +25,7 @@ namespace EvvaRio.Controls
 
         #endregion
 
-        public URLControl()
+        public GatewayUrlControl()
         {
             InitializeComponent();
         }
