@@ -34,7 +34,7 @@ namespace EvvaRio.Controls
         {
             // Only roles above USER may edit the first three address octets; the fourth box is
             // always locked by the designer setup, so plain users can change nothing.
-            bool LockBox = ((int)Global.Instance.UserType > (int)RendaLia.Enum.UserType.User);
+            bool LockBox = ((int)Global.Instance.UserType <= (int)RendaLia.Enum.UserType.User);
 
             this.txt.StyleManager = this.StyleManager;
             this.txt.LockBox1 = LockBox;
