@@ -49,10 +49,10 @@ namespace EvvaRio.Forms.Development.Panels
         protected override void InitializeControls()
         {
             cbVariableCode.Module = m_module;
-            cbVariableCode.InitializationFilterType(eTypeVar.Boolean);
+            cbVariableCode.InitializationFilterType(eTypeVar.Flag);
             cbVariableCodeEvent.Module = m_module;
-            cbVariableCodeEvent.InitializationFilterType(eTypeVar.Boolean);
-            cbVariableCodeEvent.InitializationFilterNature(eNatureVar.Intern);
+            cbVariableCodeEvent.InitializationFilterType(eTypeVar.Flag);
+            cbVariableCodeEvent.InitializationFilterNature(eNatureVar.Data);
         }
 
         protected override void DetailUpdate()
@@ -123,7 +123,7 @@ namespace EvvaRio.Forms.Development.Panels
                 f.Initialize(m_general);
                 f.ShowDialog();
                 gridList.Initialiaze(m_general.GetPatternList());
-                RaiseEvent(RendaLia.Data.eContext.ChangeHighDetectionType, m_general);
+                RaiseEvent(RendaLia.Data.eContext.Module_Changed_General_Output_Pattern, m_general);
                 OnValueChanged();
             }
 

@@ -42,7 +42,7 @@ namespace EvvaRio.Forms.Development.Panels
             // The module must be set before filtering, since the list is built from that module's
             // variables.
             this.cbVariableCode.Module = m_module;
-            this.cbVariableCode.InitializationFilterType(eTypeVar.Internal);
+            this.cbVariableCode.InitializationFilterType(eTypeVar.Flag);
         }
         protected override void DetailUpdate()
         {
@@ -109,7 +109,7 @@ namespace EvvaRio.Forms.Development.Panels
 
                 // Other panels are notified of the LED pattern context before the general value
                 // change is raised.
-                base.RaiseEvent(RendaLia.Data.eContext.LedPattern, m_physical);
+                base.RaiseEvent(RendaLia.Data.eContext.Module_Changed_Physicals_Output_Pattern, m_physical);
                 OnValueChanged();
             }
         }

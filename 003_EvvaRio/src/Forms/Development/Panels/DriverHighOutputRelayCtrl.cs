@@ -43,12 +43,12 @@ namespace EvvaRio.Forms.Development.Panels
         protected override void InitializeControls()
         {
             this.cbVariableCode.Module = m_module; 
-            this.cbVariableCode.InitializationFilterType(ObvaRo.Enum.eTypeVar.Base);
+            this.cbVariableCode.InitializationFilterType(ObvaRo.Enum.eTypeVar.Unsigned_Byte);
 
             this.cbVariableCodeEvent.Module = m_module;
             // The event variable lists only pulse-bit variables, while the main variable is
             // filtered by base type.
-            this.cbVariableCodeEvent.InitializationFilterNature(ObvaRo.Enum.eNatureVar.PulseBit);
+            this.cbVariableCodeEvent.InitializationFilterNature(ObvaRo.Enum.eNatureVar.Event);
         }
 
         protected override void DetailUpdate()
@@ -179,7 +179,7 @@ namespace EvvaRio.Forms.Development.Panels
                 gridList.Initialiaze(m_physical.GetPatternList());
                 // Raised so other views tracking project variables see the pattern change, then
                 // the panel's own change is signalled.
-                base.RaiseEvent(eContext.ProjectBaseVariableChanged, m_physical);
+                base.RaiseEvent(eContext.Module_Changed_Physicals_Output_Pattern, m_physical);
                 OnValueChanged();
             }
         }
