@@ -185,7 +185,8 @@ namespace RendaLia
         MSG_WARNING_OPERANDO_SIMILAR,
         MSG_WARNING_FILE_NOT_EXISTS,
         MSG_WARNING_LOST_EDITING,
-        MSG_INITIALIZE_ITEM_i
+        MSG_INITIALIZE_ITEM_i,
+        Warning_ReplaceLib
     }
 
     /// <summary>

@@ -6,6 +6,16 @@ namespace RendaLia
 {
     public class SettingsManager : LannoTro.SettingsManager
     {
+        /// <summary>
+        /// Set when the compile is started from the development screens.
+        /// </summary>
+        public bool Development { get; private set; }
+
+        public void SetDevelopment(bool development)
+        {
+            Development = development;
+        }
+
         protected override void Initialize()
         {
             base.Initialize();

@@ -21,6 +21,7 @@ namespace ObvaRo.Enum
         ProgressBar_Show,
         ProgressBar_Increase,
         Build_Error,
+        Replace,
 
         // The names the progress bars (PrepareTransfer, PercentCompleted) and the FTP transfers
         // of RendaLia (Busy, Progress) give the two progress events.
