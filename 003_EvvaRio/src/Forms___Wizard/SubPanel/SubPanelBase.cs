@@ -8,7 +8,7 @@ using ObvaRo.Data.Project;
 
 namespace EvvaRio.Forms___Wizard.SubPanel
 {
-    public class SubPanelBase : Controls.UserControlRefreshable 
+    public class SubPanelBase : Priletix.Controls.UserControlRefreshable 
     {
 
         public SubPanelBase()

@@ -215,8 +215,8 @@ namespace EvvaRio.Forms___Wizard.SubPanel
 
         protected override void OnConvertToClass()
         {
-            // Every Output_Low pattern of the driver gets the same time.
-            var patterns = Driver.GetPatterns(ePatternType.Output_Low);
+            // Every On pattern of the driver gets the same time.
+            var patterns = Driver.GetPatterns(ePatternType.On);
             foreach (var item in patterns)
             {
                 ObvaRo.Interface.IPattern pattern = item as ObvaRo.Interface.IPattern;
@@ -226,9 +226,9 @@ namespace EvvaRio.Forms___Wizard.SubPanel
 
         protected override void OnConvertToInfoVariable()
         {
-            // The limits and time come from one Output_Low pattern; with none, Element keeps its
+            // The limits and time come from one On pattern; with none, Element keeps its
             // earlier values.
-            var pattern = Driver.GetPattern(ePatternType.Output_Low);
+            var pattern = Driver.GetPattern(ePatternType.On);
             if (pattern != null)
             {
                 ObvaRo.Interface.IPattern patternInterface = pattern;

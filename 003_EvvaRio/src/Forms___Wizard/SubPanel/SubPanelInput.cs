@@ -319,8 +319,8 @@ namespace EvvaRio.Forms___Wizard.SubPanel
         }
         private bool IsButton()
         {
-            return this.Element.Type == eInputVariableType.WithoutVariableButton ||
-                this.Element.Type == eInputVariableType.WithVariableButton;
+            return this.Element.Type == eInputVariableType.Button ||
+                this.Element.Type == eInputVariableType.Button_v2;
         }
         private bool IsButtonWithVariablePressure()
         {

@@ -7,23 +7,19 @@ using ObvaRo;
 using ObvaRo.Data;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Enum;
-using ObvaRo.Entity;
 using ObvaRo.Settings.Wizard;
 using ObvaRo.Settings;
-using ObvaRo.Enum.Tables;
-using ObvaRo.Enum.Tools;
+using static ObvaRo.Enum.Tables;
 using ObvaRo.Interface;
-using ObvaRo.Data.Interface;
 using ObvaRo.Data.Project.Wizard;
 using ObvaRo.Data.Project;
 using RendaLia;
 using RendaLia.Data;
 using Priletix.Controls;
 using EvvaRio.CustomControls;
-using ObvaRo.Data.Project.LogicFunction;
+using static ObvaRo.Data.Project.LogicFunction;
 using ObvaRo.Tools;
 using ObvaRo.Tools;
-using ObvaRo.Data.Project.Stimuli;
 
 namespace EvvaRio.Forms___Wizard.SubPanel
 {
@@ -68,12 +64,12 @@ namespace EvvaRio.Forms___Wizard.SubPanel
                 {
                     if (item.IsEmpty())
                     {
-                        message = ID_Message.MSG_122;
+                        message = ID_Message.MSG_WARNING_OPERANDO_EMPTY;
                         return false;
                     }
                     if (Global.Instance.Project.WizardManager.CheckIsRecursive(logicFunction, item))
                     {
-                        message = ID_Message.MSG_123;
+                        message = ID_Message.MSG_WARNING_OPERANDO_RECURSIVE;
                         return false;
                     }
                 }
@@ -86,7 +82,7 @@ namespace EvvaRio.Forms___Wizard.SubPanel
                     {
                         if ((item != op2) && (item.LikeTo(op2)))
                         {
-                            message = ID_Message.MSG_124;
+                            message = ID_Message.MSG_WARNING_OPERANDO_SIMILAR;
                             return false;
                         }
                     }
@@ -231,9 +227,9 @@ namespace EvvaRio.Forms___Wizard.SubPanel
         private void UpdateMessage(ID_Message message)
         {
             lbMessage.Text = Global.Instance.GetStringLanguage(message);
-            // The warning icon and text show only when a real message is set; UNDEFINED hides
+            // The warning icon and text show only when a real message is set; MSG_NONE hides
             // both.
-            lbMessage.Visible = pictureBox1.Visible = (message != ID_Message.UNDEFINED);
+            lbMessage.Visible = pictureBox1.Visible = (message != ID_Message.MSG_NONE);
         }
 
         protected override void OnUpdateStatusControls()
@@ -277,7 +273,7 @@ namespace EvvaRio.Forms___Wizard.SubPanel
 
         private bool IsValid(bool updateMessage = true)
         {
-            ID_Message message = ID_Message.UNDEFINED;
+            ID_Message message = ID_Message.MSG_NONE;
             bool valid = Element.IsValid(LogicFunction, ref message);
             UpdateMessage(message);
             return valid;
@@ -320,7 +316,7 @@ namespace EvvaRio.Forms___Wizard.SubPanel
 
         protected override void OnBeforeSave()
         {
-            RaiseEventAsync(eContext.LoadTable);
+            RaiseEventAsync(eContext.Refresh_WizardList);
         }
         #endregion
         #endregion

@@ -9,9 +9,8 @@ using ObvaRo.Data.Base_Class;
 using ObvaRo.Data.Project;
 using ObvaRo.Data.Project.Wizard;
 using ObvaRo.Enum;
-using ObvaRo.Enum.Tables;
+using static ObvaRo.Enum.Tables;
 using ObvaRo.Interface;
-using ObvaRo.Interface.Data.Project;
 using ObvaRo.Settings.Wizard;
 using MetroFramework.Controls;
 using RendaLia;
@@ -20,6 +19,7 @@ using EvvaRio.Properties;
 using Language.Data;
 using LogicFunction = ObvaRo.Data.Project.LogicFunction;
 using Operando = ObvaRo.Data.Project.LogicFunction.Operando;
+using Control = System.Windows.Forms.Control;
 
 namespace EvvaRio.Forms___Wizard.SubPanel
 {
@@ -58,7 +58,7 @@ namespace EvvaRio.Forms___Wizard.SubPanel
             protected override int OnCompareTo(object obj)
             {
                 var base_ = obj as InfoVariables;
-                if (base_.Negate == Negate && base_.OperandoList.AreListsEquals(OperandoList, true) && base_.OperatorList.AreListsEquals(OperatorList))
+                if (base_.Negate == Negate && base_.OperandoList.AreListsEquals(OperandoList, true) && SharedMethods.AreListsEquals(base_.OperatorList, OperatorList))
                     return 0;
 
                 return -1;
@@ -76,14 +76,14 @@ namespace EvvaRio.Forms___Wizard.SubPanel
                     //Error: vuoto
                     if (operando.IsEmpty())
                     {
-                        message = ID_Message.MSG_WARN_LOGICFUNCTION_EMPTY;
+                        message = ID_Message.MSG_WARNING_OPERANDO_EMPTY;
                         return false;
                     }
 
                     //Error: ricorsivo
                     if (Global.Instance.Project.WizardManager.CheckIsRecursive(logicFunction, operando))
                     {
-                        message = ID_Message.MSG_WARN_LOGICFUNCTION_RECURSIVE;
+                        message = ID_Message.MSG_WARNING_OPERANDO_RECURSIVE;
                         return false;
                     }
                 }
@@ -93,7 +93,7 @@ namespace EvvaRio.Forms___Wizard.SubPanel
                     foreach (var operando2 in OperandoList)
                         if (operando1 != operando2 && operando1.LikeTo(operando2))
                         {
-                            message = ID_Message.MSG_WARN_LOGICFUNCTION_OR_COMMAND_DOUBLE_VARIABLE;
+                            message = ID_Message.MSG_WARNING_OPERANDO_SIMILAR;
                             return false;
                         }
                 return true;
@@ -106,7 +106,7 @@ namespace EvvaRio.Forms___Wizard.SubPanel
         private IContainer components;
         private DBLayoutPanel lpMain;
         private Label lbSubTitle;
-        private Controls.ImageLabel cbOp0;
+        private Priletix.Controls.ImageLabel cbOp0;
         private CustomControls.ComboBoxBase cbO0;
         private MetroContextMenu cmOperando;
         private NumericUpDownEx nbValue1;
@@ -488,7 +488,7 @@ namespace EvvaRio.Forms___Wizard.SubPanel
         {
             lbMessage.Text = Global.Instance.GetStringLanguage(message);
             // The warning icon and text are shown only for an actual message.
-            lbMessage.Visible = pictureBox1.Visible = message != ID_Message.NONE;
+            lbMessage.Visible = pictureBox1.Visible = message != ID_Message.MSG_NONE;
         }
 
         object GetOperatorDataSource()
@@ -509,9 +509,9 @@ namespace EvvaRio.Forms___Wizard.SubPanel
         void SetTextOperando(int index, List<Operando> list)
         {
             var ctrl = CtrlOperandArray[index];
-            if (ctrl is Controls.ImageLabel)
+            if (ctrl is Priletix.Controls.ImageLabel)
             {
-                var labelCtrl = ctrl as Controls.ImageLabel;
+                var labelCtrl = ctrl as Priletix.Controls.ImageLabel;
                 labelCtrl.Image = Global.Instance.GetImageTreeView(list[index].Tag);
                 labelCtrl.Text = list[index].ToString();
                 ToolTip.SetToolTip(labelCtrl, labelCtrl.Text);
@@ -527,7 +527,7 @@ namespace EvvaRio.Forms___Wizard.SubPanel
         void menuItemV_Click(object sender, EventArgs e)
         {
             var item = sender as ToolStripMenuItem;
-            var parentCtrl = cmOperando.Tag as Controls.ImageLabel;
+            var parentCtrl = cmOperando.Tag as Priletix.Controls.ImageLabel;
             var index = CtrlOperandArray.IndexOf(parentCtrl);
             var link = item.Tag as VariableLink;
             // Index 0 is set and then both index 0 and 1 are redrawn, because the new variable
@@ -577,7 +577,7 @@ namespace EvvaRio.Forms___Wizard.SubPanel
         /// </summary>
         bool IsValid(bool updateMessage = true)
         {
-            ID_Message message = ID_Message.NONE;
+            ID_Message message = ID_Message.MSG_NONE;
             var ret = Element.IsValid(LogicFunction, ref message);
             UpdateMessage(message);
             return ret;
@@ -612,7 +612,7 @@ namespace EvvaRio.Forms___Wizard.SubPanel
 
         protected override void OnBeforeSave()
         {
-            RaiseEventAsync(RendaLia.Data.eContext.UpdateLogicFunctionFromWizard);
+            RaiseEventAsync(RendaLia.Data.eContext.Refresh_WizardList);
         }
 
         protected override InfoVariablesBase GetInstance()
@@ -635,7 +635,7 @@ namespace EvvaRio.Forms___Wizard.SubPanel
             m_tableControlAndIDVariableOutgoing.Clear();
             var stimulusList = WizardManager.GetAllStimulus(true, true, LogicFunction);
             ToolStripMenuItem moduleItem = null;
-            eObjectType type = eObjectType.None;
+            eObjectType type = default(eObjectType);
             foreach (var item in stimulusList)
             {
                 if (item is Module)
@@ -649,7 +649,7 @@ namespace EvvaRio.Forms___Wizard.SubPanel
                     var objVirtual = item as ObjectVirtual;
                     // Logic objects are left out, so another logic function can't be picked as an
                     // input here.
-                    if (objVirtual.Type == eObjectType.Logic)
+                    if (objVirtual.Type == eObjectType.LogicFunction)
                         continue;
 
                     var template = Global.Instance.Project.WizardManager.GetItem(objVirtual);
@@ -717,7 +717,7 @@ namespace EvvaRio.Forms___Wizard.SubPanel
 
         private void cbOp_Click(object sender, EventArgs e)
         {
-            var cbOp = GetControl<Controls.ImageLabel>(sender as Control);
+            var cbOp = GetControl<Priletix.Controls.ImageLabel>(sender as Control);
             cmOperando.Tag = cbOp;
             cmOperando.Show(cbOp, new Point(-1, cbOp.Height - 2));
         }

@@ -38,12 +38,12 @@ namespace EvvaRio.Forms___Wizard.SubPanel
                         else obj = Global.Instance.Project.WizardManager.GetObjectVirtual(connection.ChannelOut, null);
                     }
 
-            // Unknown is returned when no key is present or no object could be resolved.
+            // None is returned when no key is present or no object could be resolved.
             if (obj != null) 
                 return settings.GetType(obj);
 
 
-            return ObjectVirtual.eType.Unknown;
+            return ObjectVirtual.eType.None;
         }
 
         public static Control GetControl(ObvaRo.Tools.HashtableEx data)
@@ -60,14 +60,14 @@ namespace EvvaRio.Forms___Wizard.SubPanel
             else
             {
                 ObjectVirtual.eType type = GetType(data);
-                if (type == ObjectVirtual.eType.Unknown) return null;
+                if (type == ObjectVirtual.eType.None) return null;
 
 
                 switch (type)
                 {
                     case ObjectVirtual.eType.Variator: sub = new SubPanelVariator(); break;
-                    case ObjectVirtual.eType.Input: sub = new SubPanelInput(); break;
-                    case ObjectVirtual.eType.OnOff: sub = new SubPanelOnOff(); break;
+                    case ObjectVirtual.eType.Input_Generic: sub = new SubPanelInput(); break;
+                    case ObjectVirtual.eType.Relay: sub = new SubPanelOnOff(); break;
                     case ObjectVirtual.eType.Shade:
                         // A shade reached through a connection gets the on/off panel, one set up
                         // directly gets the full shade panel.
@@ -77,9 +77,9 @@ namespace EvvaRio.Forms___Wizard.SubPanel
                             sub = new SubPanelShade(); break;
                     case ObjectVirtual.eType.Dimmer: sub = new SubPanelDimmer(); break;
                     case ObjectVirtual.eType.RGB: sub = new SubPanelRGB(); break;
-                    // Permanent and squarer inputs share the on/off panel.
-                    case ObjectVirtual.eType.InputPermanent: sub = new SubPanelOnOff(); break;
-                    case ObjectVirtual.eType.InputSquarer: sub = new SubPanelOnOff(); break;
+                    // LEDs switched on and off share the on/off panel.
+                    case ObjectVirtual.eType.LedOnOff: sub = new SubPanelOnOff(); break;
+                    case ObjectVirtual.eType.Led_like_Relay: sub = new SubPanelOnOff(); break;
                     case ObjectVirtual.eType.DoorLock: sub = new SubPanelDoorLock(); break;
                 }
             }

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using EvvaRio.Forms.Wizard.Data;
 using ObvaRo.Data;
 using ObvaRo.Interface;
 using ObvaRo.Data.Project_Advanced;
@@ -267,7 +266,7 @@ namespace EvvaRio.Forms___Wizard.SubPanel
         {
             get 
             {
-                IPattern pattern = PatternManager.GetType(ePatternType.ON, PatternList);
+                IPattern pattern = PatternManager.GetType(ePatternType.On, PatternList);
                 if (pattern == null)
                 {
                     return null;
@@ -280,7 +279,7 @@ namespace EvvaRio.Forms___Wizard.SubPanel
         {
             get
             {
-                IPattern pattern = PatternManager.GetType(ePatternType.OFF, PatternList);
+                IPattern pattern = PatternManager.GetType(ePatternType.Off, PatternList);
                 if (pattern == null)
                 {
                     return null;

@@ -1,7 +1,6 @@
 using ZenbeVel.Controls;
 using ZenbeVel.Controls.Items;
 using ObvaRo.Data;
-using ObvaRo.Data.Base;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Data.Project;
 using ObvaRo.Data.Project_Advanced;

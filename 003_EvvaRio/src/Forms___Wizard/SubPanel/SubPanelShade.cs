@@ -226,7 +226,7 @@ namespace EvvaRio.Forms___Wizard.SubPanel
                 return;
             EstimationMotion.TimeOpenValueToSecond = Element.TimeOpen;
             IPattern pattern;
-            pattern = DriverUp.GetPattern(ePatternType.Time);
+            pattern = DriverUp.GetPattern(ePatternType.On);
             if (pattern != null)
             {
                 pattern.TimeToSecond = Element.TimeOpen;
@@ -239,14 +239,14 @@ namespace EvvaRio.Forms___Wizard.SubPanel
                 {
                     if (conn.CheckLabel(Global.Instance.WizardSettings.ActionID_ShadeManualUp))
                     {
-                        IPattern pt = conn.GetPattern(ePatternType.Time);
+                        IPattern pt = conn.GetPattern(ePatternType.On);
                         if (pt != null)
                             pt.TimeToSecond = Element.TimeOpen;
                     }
                 }
             }
             EstimationMotion.TimeCloseValueToSecond = Element.TimeClose;
-            pattern = DriverDown.GetPattern(ePatternType.Time);
+            pattern = DriverDown.GetPattern(ePatternType.On);
             if (pattern != null)
             {
                 pattern.TimeToSecond = Element.TimeClose;
@@ -258,7 +258,7 @@ namespace EvvaRio.Forms___Wizard.SubPanel
                 {
                     if (conn.CheckLabel(Global.Instance.WizardSettings.ActionID_ShadeManualDown))
                     {
-                        IPattern pt = conn.GetPattern(ePatternType.Time);
+                        IPattern pt = conn.GetPattern(ePatternType.On);
                         if (pt != null)
                             pt.TimeToSecond = Element.TimeClose;
                     }

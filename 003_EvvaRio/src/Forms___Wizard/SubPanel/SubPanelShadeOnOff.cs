@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ObvaRo.Interface;
 using ObvaRo.Data.Project;
-using ObvaRo.Data.Project_Items;
 using ObvaRo.Enum;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Data;
@@ -198,7 +197,7 @@ namespace EvvaRio.Forms___Wizard.SubPanel
             {
                 // Looked up again on each access, so the six reads in OnConvertToInfoVariable each
                 // search PatternList.
-                IPattern pattern = PatternManager.GetType(ePatternType.ShadeOnOff, PatternList);
+                IPattern pattern = PatternManager.GetType(ePatternType.On, PatternList);
                 // Both branches yield the same value; callers only test for null.
                 return pattern == null ? null : pattern;
             }
@@ -223,7 +222,7 @@ namespace EvvaRio.Forms___Wizard.SubPanel
         }
         protected override void OnUpdateStatusControls()
         {
-            // Without a ShadeOnOff pattern both fields are hidden and OnConvertToClass writes
+            // Without a On pattern both fields are hidden and OnConvertToClass writes
             // nothing.
             ControlTools.ControlShow(this.PatternOn != null, this.nbDelay, false);
             ControlTools.ControlShow(this.PatternOn != null, this.nbTimeToKeep, false);

@@ -12,7 +12,7 @@ using EvvaRio.CustomControls;
 using ObvaRo.Data.Project;
 using ObvaRo.Enum;
 
-using EvvaRio.Forms.Data;
+using ComboBoxItem = ZenbeVel.Controls.Items.ComboBoxItem;
 
 namespace EvvaRio.Forms___Wizard.SubPanel
 	{
@@ -253,7 +253,7 @@ namespace EvvaRio.Forms___Wizard.SubPanel
 		protected override void OnBeforeSave()
 			{
 			Cursor.Current = Cursors.WaitCursor;
-			RaiseEvent(DataSourceChange.Data.Context.LocalVariableTypeChanged);
+			RaiseEvent(RendaLia.Data.eContext.Module_Changed_Physicals);
 			Cursor.Current = Cursors.Default;
 			}
 
