@@ -255,7 +255,7 @@ namespace EvvaRio.Forms.Wizard
                     var lf = channel as LogicFunction;
                     // Labels a logic function by its 1-based position in collection; IndexOf
                     // returns -1 if absent, giving 0.
-                    lf.Desc = string.Format(Global.Instance.GetStringLanguage(ID_Label.DESIGN_LBL30), collection.IndexOf(channel) + 1);
+                    lf.Desc = string.Format(Global.Instance.GetStringLanguage(ID_Label.TREENODE_LOGIC_FUNCTION_i), collection.IndexOf(channel) + 1);
                     lf.Initialize(data2);
                 }
 

@@ -153,7 +153,7 @@ namespace EvvaRio.Forms.Wizard
             // an existing link and needs confirmation; No closes with Cancel.
             if (Global.Instance.Project.WizardManager.Contains(m_connection))
             {
-                if (MyMessageBox.Show(Global.Instance.DefineMessages.GetValue(ID_Message.Modify_connected), Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+                if (MyMessageBox.Show(Global.Instance.DefineMessages.GetValue(ID_Message.MSG_CONNECTION_ALREADY_EXISTS), Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 {
                     DialogResult = DialogResult.Cancel;
                     Close();

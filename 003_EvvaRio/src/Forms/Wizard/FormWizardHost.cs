@@ -14,6 +14,7 @@ using EvvaRio.Tools;
 using RendaLia;
 using RendaLia.Data;
 using EvvaRio.Properties;
+using Control = System.Windows.Forms.Control;
 
 namespace EvvaRio.Forms.Wizard {
 	public partial class FormWizardHost : FormBase.FormBase {
@@ -60,12 +61,12 @@ namespace EvvaRio.Forms.Wizard {
 			base.OnRefreshElementStatus(sender, context, arg);
 
 			// da FTP
-			if (context == eContext.ProjectLoadedByFTP) {
+			if (context == eContext.Load_Prj) {
 				SetTitle();
 				UpdateStatusControl();
 			}
 			// nuovo progetto
-			if (context == eContext.ResultProjectNew) {
+			if (context == eContext.Load_Prj) {
 				SetTitle();
 				UpdateStatusControl();
 				// The flag is cleared around MovePageFirst so LoadNextPage does not save the page
@@ -225,8 +226,8 @@ namespace EvvaRio.Forms.Wizard {
 				return;
 			}
 
-			RaiseEventAdd(eContext.ProjectLoadedByFTP);
-			RaiseEventAdd(eContext.ResultProjectNew);
+			RaiseEventAdd(eContext.Load_Prj);
+			RaiseEventAdd(eContext.Load_Prj);
 			Initialize();
 		}
 		#endregion

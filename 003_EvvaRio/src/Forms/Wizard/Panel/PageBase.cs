@@ -8,12 +8,11 @@ using Jacksonsoft;
 
 using DataSourceChange;
 
-using FObj = ObvaRo.Objects;
 using System.Drawing;
 
 namespace EvvaRio.Forms.Wizard.Panel
 {
-    public class PageBase : Controls.UserControlRefreshable, IWizardPage
+    public class PageBase : Priletix.Controls.UserControlRefreshable, IWizardPage
     {
         private System.ComponentModel.IContainer components = null;
 

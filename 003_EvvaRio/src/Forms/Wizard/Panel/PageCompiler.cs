@@ -8,12 +8,10 @@ using ObvaRo.Data;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Data.Project;
 using ObvaRo.Enum;
-using ObvaRo.Manager;
+using static ObvaRo.Manager;
 using RendaLia;
-using EvvaRio.CustomControls.Selector_Control;
-using EvvaRio.Forms.Compiler;
 using EvvaRio.Forms.Download;
-using EvvaRio.Global;
+using static EvvaRio.Global;
 using EvvaRio.Tools;
 using Jacksonsoft;
 using DataSourceChange;
@@ -39,8 +37,8 @@ namespace EvvaRio.Forms.Wizard.Panel
         {
             InitializeComponent();
             if (DesignMode || LicenseManager.UsageMode == LicenseUsageMode.Designtime) { return; }
-            RaiseEventAdd(eContextCompiler.COMPILER);
-            RaiseEventAdd(eContextDataStorage.PROJECT);
+            RaiseEventAdd(eContextCompiler.Completed);
+            RaiseEventAdd(eContextDataStorage.SettingManager_Refresh);
         }
 
         #endregion
@@ -62,14 +60,14 @@ namespace EvvaRio.Forms.Wizard.Panel
         #region METHODS
 
         /// <summary>
-        /// Runs when the background build raises the COMPILER context; it stops the timer, enables
+        /// Runs when the background build raises the Completed context; it stops the timer, enables
         /// the parent form again after the click disabled it, then reports the result.
         /// </summary>
         protected override void OnRefreshElement(object sender, Context context, object[] arg)
         {
             base.OnRefreshElement(sender, context, arg);
 
-            if (context == eContextCompiler.COMPILER)
+            if (context == eContextCompiler.Completed)
             {
                 Global.Instance.TimeManager.Stop(this);
                 ParentForm.Enabled = true;
@@ -78,7 +76,7 @@ namespace EvvaRio.Forms.Wizard.Panel
 
                 if (m_compiledOK)
                 {
-                    string s = Global.Instance.DefineMessages.GetValue(ID_Message.DEFMSG_COMPILED_OK);
+                    string s = Global.Instance.DefineMessages.GetValue(ID_Message.MSG_COMPILE_COMPLITED);
                     MyMessageBox.Show(this, s, ParentForm.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                     // The project is saved only after the success message has been closed.
@@ -86,7 +84,7 @@ namespace EvvaRio.Forms.Wizard.Panel
                 }
                 else
                 {
-                    string s = Global.Instance.DefineMessages.GetValue(ID_Message.DEFMSG_COMPIL_FAILED);
+                    string s = Global.Instance.DefineMessages.GetValue(ID_Message.MSG_COMPILE_FAILED);
 
 
                     // Builder errors are added only when the list is non-null and non-empty;
@@ -95,7 +93,7 @@ namespace EvvaRio.Forms.Wizard.Panel
                     BaseDataList erreursBuilder = m_prjWizard.WizardManager.GetErrorBuilder();
                     if (erreursBuilder != null && erreursBuilder.Count != 0)
                     {
-                        s += "\n" + Global.Instance.DefineMessages.GetValue(ID_Message.DEFMSG_ERR_BUILD);
+                        s += "\n" + Global.Instance.DefineMessages.GetValue(ID_Message.MSG_WARNING_OBJECTS);
                         s += "\n" + erreursBuilder.ToStringJoin("\n - ");
                     }
 
@@ -318,10 +316,10 @@ namespace EvvaRio.Forms.Wizard.Panel
                 Global.DebugMode = true; //SAVE & DEBUG MODE
             }
 
-            // The form stays disabled until OnRefreshElement receives the COMPILER context and
+            // The form stays disabled until OnRefreshElement receives the Completed context and
             // enables it again.
             ParentForm.Enabled = false;
-            DataSourceManager.BackgroundWorker.DoWorkVoid(this, eContextCompiler.COMPILER, new BackgroundWorkerManager.Void_Methods(Rebuild));
+            DataSourceManager.BackgroundWorker.DoWorkVoid(this, eContextCompiler.Completed, new BackgroundWorkerManager.Void_Methods(Rebuild));
         }
 
 
@@ -333,7 +331,7 @@ namespace EvvaRio.Forms.Wizard.Panel
             }
 
             ParentForm.Enabled = false;
-            DataSourceManager.BackgroundWorker.DoWorkVoid(this, eContextCompiler.COMPILER, new BackgroundWorkerManager.Void_Methods(Build));
+            DataSourceManager.BackgroundWorker.DoWorkVoid(this, eContextCompiler.Completed, new BackgroundWorkerManager.Void_Methods(Build));
         }
 
         private void btDownload_Click(object sender, EventArgs e)

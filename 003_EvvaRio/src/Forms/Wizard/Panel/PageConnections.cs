@@ -1,9 +1,7 @@
 using EvvaRio.CustomControls;
-using EvvaRio.CustomControls.Designer;
 using Language.Data;
-using Language.Lex;
 using System;
-using System.Windows.Forms.Ex.TreeViewEx;
+using static System.Windows.Forms.Ex.TreeViewEx;
 
 namespace EvvaRio.Forms.Wizard.Panel
 {
@@ -23,10 +21,13 @@ namespace EvvaRio.Forms.Wizard.Panel
 
         protected override void _load()
         {
-            // Stimuli tree hides groups, design, general and physical-output nodes so only source
-            // items are listed.
-            tvStimuli.Filter = TreeViewProject.eFilterNode.All & ~TreeViewProject.eFilterNode.Group & ~TreeViewProject.eFilterNode.Design & 
-                ~TreeViewProject.eFilterNode.General & ~TreeViewProject.eFilterNode.PhysicalOutput;
+            // Both trees list the modules' objects (no topology, no channel groups) and link across.
+            // The stimuli tree lists the source objects: inputs, outputs read as stimuli, logic
+            // functions.
+            var objects = TreeViewProject.eFilterNode.Modules | TreeViewProject.eFilterNode.Module_Info | TreeViewProject.eFilterNode.JoinObjectVirtual
+                | TreeViewProject.eFilterNode.LinkByExtern | TreeViewProject.eFilterNode.Node_NoSwap | TreeViewProject.eFilterNode.Node_WithStatus;
+            tvStimuli.Filter = objects | TreeViewProject.eFilterNode.Module_Info_Stimuli_Input | TreeViewProject.eFilterNode.Module_Info_Stimuli_Output
+                | TreeViewProject.eFilterNode.Module_Info_Stimuli_LogicFunctions;
             
             // Dragging modules is allowed from the outputs tree only.
             tvStimuli.EnableDragModule = false;
@@ -36,10 +37,8 @@ namespace EvvaRio.Forms.Wizard.Panel
             tvStimuli.ShowLine = false;
             tvStimuli.Initialize_Async();
 
-            // Outputs tree is the mirror filter: physical inputs and stimuli are hidden instead of
-            // general and physical outputs.
-            tvOutputs.Filter = TreeViewProject.eFilterNode.All & ~TreeViewProject.eFilterNode.Group &
-                ~TreeViewProject.eFilterNode.Design & ~TreeViewProject.eFilterNode.PhysicalInput & ~TreeViewProject.eFilterNode.Stiuli;
+            // Outputs tree is the mirror filter: the actuators (physical and general outputs) only.
+            tvOutputs.Filter = objects | TreeViewProject.eFilterNode.Module_Info_Actuators;
             tvOutputs.EnableDragModule = true;
             tvOutputs.LabelEdit = false;
             tvOutputs.Project = m_project;

@@ -19,10 +19,9 @@ namespace EvvaRio.Forms.Wizard.Panel
 
         protected override void _load()
         {
-            // The topology tree shows only sub-tree nodes, boards, projects and computers; any
-            // other node kind is filtered out.
-            var topologyFilter =TreeViewProject.eFilterNode.SubTreeNode| TreeViewProject.eFilterNode.Boards 
-                |TreeViewProject.eFilterNode.Projects |TreeViewProject.eFilterNode.Computers;
+            // The topology tree shows places, plans, rooms and the boards in them; any other node
+            // kind is filtered out.
+            var topologyFilter = TreeViewProject.eFilterNode.Domotica;
             tvTopology.Filter = topologyFilter;
             tvTopology.EnableDragModule = true;
             tvTopology.LabelEdit = true;

@@ -22,7 +22,10 @@ namespace EvvaRio.Forms.Wizard.Panel
         {
             // Filter and options are set before Project and Initialize_Async so the tree builds
             // with these settings.
-            tvTopology.Filter = CustomControls.TreeViewProject.eFilterNode.Templates;
+            tvTopology.Filter = CustomControls.TreeViewProject.eFilterNode.Domotica | CustomControls.TreeViewProject.eFilterNode.Module_Info
+                | CustomControls.TreeViewProject.eFilterNode.Module_Inputs | CustomControls.TreeViewProject.eFilterNode.Module_Outputs
+                | CustomControls.TreeViewProject.eFilterNode.Module_OutputsGeneral | CustomControls.TreeViewProject.eFilterNode.Module_LogicFunctions
+                | CustomControls.TreeViewProject.eFilterNode.Node_NoSwap;
             // Overrides the designer value, which turns label editing off.
             tvTopology.LabelEdit = true;
             tvTopology.EnableDragModule = true;
