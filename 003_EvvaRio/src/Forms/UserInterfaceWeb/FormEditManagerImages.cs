@@ -38,7 +38,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
         {
             InitializeComponent();
 
-            m_typeAutoSave = RendaLia.Enum.eAutoSaveType.UserInterface;
+            m_typeAutoSave = RendaLia.Enum.eAutoSaveType.UserInterfaceSettings;
             m_enableCopyPaste = false;
         }
 
@@ -247,11 +247,11 @@ namespace EvvaRio.Forms.UserInterfaceWeb
 
                     // The prefixes do not overlap, so at most one of these tests sets the type. A
                     // name with none of them keeps the type ImageData starts with.
-                    if (name.StartsWith("luogo_")) tmpItem.Type = eImageDataType.Location_General;
-                    if (name.StartsWith("oggetto_")) tmpItem.Type = eImageDataType.Item_General;
-                    if (name.StartsWith("scenario_")) tmpItem.Type = eImageDataType.Scenario_General;
-                    if (name.StartsWith("zona_")) tmpItem.Type = eImageDataType.Layout_General;
-                    if (name.StartsWith("allarme_")) tmpItem.Type = eImageDataType.Alarm_General;
+                    if (name.StartsWith("luogo_")) tmpItem.Type = eImageDataType.Card_Room;
+                    if (name.StartsWith("oggetto_")) tmpItem.Type = eImageDataType.Card_Object;
+                    if (name.StartsWith("scenario_")) tmpItem.Type = eImageDataType.Card_Scenario;
+                    if (name.StartsWith("zona_")) tmpItem.Type = eImageDataType.Card_Zone;
+                    if (name.StartsWith("allarme_")) tmpItem.Type = eImageDataType.Card_Alarm;
 
 
                     m_uiSettings.Images.AddElement(tmpItem, true);

@@ -4,14 +4,12 @@ using System.Data;
 using System.Windows.Forms;
 using MetroFramework;
 
-using RendaLia.Engine.Controller;
 
 using ObvaRo.Data;
 
 using RendaLia.Enum;
 
 using System.Drawing.Imaging;
-using EvvaRio.Classes;
 using ObvaRo.Enum;
 using ObvaRo.Data.UserInterfaceWeb;
 using EvdaRo;
@@ -47,7 +45,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
         {
             InitializeComponent();
             // Autosave and copy/paste are turned off for this form.
-            m_typeAutoSave = eAutoSaveType.FobiddenAutosave;
+            m_typeAutoSave = eAutoSaveType.None;
             m_enableCopyPaste = false;
         }
         #endregion

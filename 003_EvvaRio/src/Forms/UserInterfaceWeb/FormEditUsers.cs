@@ -8,16 +8,14 @@ using Language.Data;
 using ObvaRo.Data;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Data.UserInterfaceWeb.Engine;
-using ObvaRo.Engine;
 using ObvaRo.Interface;
-using RendaLia.FormControl.Interface;
 using EvvaRio.CustomControls;
 using ObvaRo.Enum;
 using System.Linq;
 using EvvaRio.CustomControls;
 using EvvaRio;
-using ZenbeVel.Auxiliars;
 using RendaLia;
+using Tables = ObvaRo.Enum.Tables;
 
 namespace EvvaRio.Forms.UserInterfaceWeb
 {
@@ -81,7 +79,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
             // itself.
             if (m_loadPrj)
             {
-                Global.Instance.DevelopmentType = RendaLia.Enum.eGlobalType.USER_INTERFACE_WEB_UGS;
+                Global.Instance.DevelopmentType = RendaLia.Enum.eGlobalType.Development_UserInterfaceWeb_Users;
                 Global.Instance.ShowWindowsManager = false;
                 //Cargamos configuración y proyecto.
                 if (!Global.Instance.ProjectLoad(this, Text, null))
@@ -401,7 +399,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
             // A new user's description is the localised new-user label plus the list count plus
             // one, so with 3 users it ends in "4". Focus goes to the description box because the
             // login name starts empty.
-            m_element.Desc = String.Format("{0} {1}", Global.Instance.DefineLabels.GetValue(ID_Label.NEW_User), Elements.Count + 1);
+            m_element.Desc = String.Format("{0} {1}", Global.Instance.DefineLabels.GetValue(RendaLia.ID_Label.NEW_USER), Elements.Count + 1);
 
             txtName.SelectAll();
             txtName.Focus();

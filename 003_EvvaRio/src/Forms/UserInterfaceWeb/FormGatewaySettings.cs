@@ -96,7 +96,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb {
 
             /// <summary>
             /// Data sources are cleared first so rebinding starts from empty lists; with exactly
-            /// one user the NotDefined mode is not offered.
+            /// one user (the guest) the user mode is not offered.
             /// </summary>
             private void InitializeControls() {
 
@@ -107,8 +107,8 @@ namespace EvvaRio.Forms.UserInterfaceWeb {
                 // Cycle
                 if (m_projectUIE.Users.Count == 1) {
 
-                    // Set - Exclude None
-                    cbAuthenticationMode.DataSource = Tables.AuthenticationModeDefine.ItemsExclude(eAuthenticationMode.NotDefined);
+                    // Set - Exclude user
+                    cbAuthenticationMode.DataSource = Tables.AuthenticationModeDefine.ItemsExclude(eAuthenticationMode.user);
                 }
                 else {
 
@@ -131,8 +131,8 @@ namespace EvvaRio.Forms.UserInterfaceWeb {
                 // The casts assume the extras hold a decimal and booleans; a different type throws
                 // here. Voltage must be within 1 to 330 set in the designer.
                 nbVoltage.Value                   = (Decimal) m_projectUIE.GetExtra(UserInterfaceManager.eExtraInfo.Voltage);
-                ckResetTimeProg.Checked           = (Boolean) m_projectUIE.GetExtra(UserInterfaceManager.eExtraInfo.ResetTimeProg);
-                ckHasNTP.Checked                  = (Boolean) m_projectUIE.GetExtra(UserInterfaceManager.eExtraInfo.HasNTP);
+                ckResetTimeProg.Checked           = (Boolean) m_projectUIE.GetExtra(UserInterfaceManager.eExtraInfo.ResetTimeProgramming);
+                ckHasNTP.Checked                  = (Boolean) m_projectUIE.GetExtra(UserInterfaceManager.eExtraInfo.NTP);
             }
 
             /// <summary>
@@ -147,8 +147,8 @@ namespace EvvaRio.Forms.UserInterfaceWeb {
                 // SelectedItem must be non-null here; the combo is set not to allow null.
                 m_projectUIE.SetExtra(UserInterfaceManager.eExtraInfo.TimeZone, cbTimeZones.SelectedItem.ToString());
                 m_projectUIE.SetExtra(UserInterfaceManager.eExtraInfo.Voltage, nbVoltage.Value);
-                m_projectUIE.SetExtra(UserInterfaceManager.eExtraInfo.ResetTimeProg, ckResetTimeProg.Checked);
-                m_projectUIE.SetExtra(UserInterfaceManager.eExtraInfo.HasNTP, ckHasNTP.Checked);
+                m_projectUIE.SetExtra(UserInterfaceManager.eExtraInfo.ResetTimeProgramming, ckResetTimeProg.Checked);
+                m_projectUIE.SetExtra(UserInterfaceManager.eExtraInfo.NTP, ckHasNTP.Checked);
             }
 
             #endregion

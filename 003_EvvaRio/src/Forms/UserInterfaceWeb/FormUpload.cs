@@ -44,7 +44,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private MetroButton btUpload;
         private System.Windows.Forms.PictureBox pbIcon;
-        private Controls.URLControl lbURL;
+        private EvvaRio.Controls.URLControl lbURL;
 
         private void InitializeComponent()
         {
@@ -58,7 +58,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.btUpload = new MetroButton();
             this.pbIcon = new System.Windows.Forms.PictureBox();
-            this.lbURL = new Controls.URLControl();
+            this.lbURL = new EvvaRio.Controls.URLControl();
             ((System.ComponentModel.ISupportInitialize)(this.metroStyleManager)).BeginInit();
             this.metroDBLayoutPanel2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbGateway)).BeginInit();
@@ -330,8 +330,8 @@ namespace EvvaRio.Forms.UserInterfaceWeb
         {
             switch (m_status)
             {
-                case eStatus.Uploading: return Global.Instance.GetStringLanguage(RendaLia.ID_Message.FilesUploadCompleted);
-                case eStatus.InstallingUpdates: return Global.Instance.GetStringLanguage(RendaLia.ID_Message.DownloadUpdatesCompleted);
+                case eStatus.Uploading: return Global.Instance.GetStringLanguage(RendaLia.ID_Message.MSG_UPLOAD_COMPLETED);
+                case eStatus.InstallingUpdates: return Global.Instance.GetStringLanguage(RendaLia.ID_Message.MSG_UPDATE_COMPLETED);
                 default: return string.Empty;
             }
         }
@@ -339,8 +339,8 @@ namespace EvvaRio.Forms.UserInterfaceWeb
         {
             switch (m_status)
             {
-                case eStatus.Uploading: return Global.Instance.GetStringLanguage(RendaLia.ID_Message.ErrorFileUpload);
-                case eStatus.InstallingUpdates: return Global.Instance.GetStringLanguage(RendaLia.ID_Message.ErrorDownloadUpdates);
+                case eStatus.Uploading: return Global.Instance.GetStringLanguage(RendaLia.ID_Message.MSG_UPLOAD_FAIL);
+                case eStatus.InstallingUpdates: return Global.Instance.GetStringLanguage(RendaLia.ID_Message.MSG_UPDATE_FAIL);
                 default: return string.Empty;
             }
         }
@@ -384,7 +384,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
                 return;
             }
 
-            var value = Global.Instance.ShowMessage(RendaLia.ID_Message.AskRebootBridge, MessageBoxButtons.YesNo, MessageBoxIcon.Question, this);
+            var value = Global.Instance.ShowMessage(RendaLia.ID_Message.MSG_BRIDGE_REBOOT, MessageBoxButtons.YesNo, MessageBoxIcon.Question, this);
 
             if (value == DialogResult.Yes)
             {

@@ -4,24 +4,19 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using Communication.Data;
 using WeifenLuo.WinFormsUI.Docking;
 using DataSourceChange.Data;
 using Language.Data;
-using RendaLia.ID_TypeFunController;
 using RendaLia.Data;
 using RendaLia;
 using RendaLia.Enum;
-using RendaLia.Data.Features;
-using RendaLia.Function;
 using ObvaRo.Data;
 using ObvaRo.Json;
 using LannoTro.Data;
 using EvdaRo;
-using EvvaRio.CustomControls.Dialogs;
-using EvvaRio.Manager;
 using EvvaRio.Forms.Tools;
 using EvvaRio.Tools;
+using Control = System.Windows.Forms.Control;
 
 namespace EvvaRio.Forms.UserInterfaceWeb
 {
@@ -334,14 +329,14 @@ namespace EvvaRio.Forms.UserInterfaceWeb
 
             // These are the contexts this form listens for; OnRefreshElementStatus handles the
             // project ones, so a new context must be added both here and there.
-            RaiseEventAdd(eContext.PrjConfigChange);
-            RaiseEventAdd(eContext.IsChangedProject);
-            RaiseEventAdd(eContext.UpdateUI);
-            RaiseEventAdd(eContext.AutoSave);
+            RaiseEventAdd(eContext.Refresh_Prj_Layout);
             RaiseEventAdd(eContext.Save);
-            RaiseEventAdd(eContextCompiler.Compiling);
-            RaiseEventAdd(eContextCompiler.Compiled);
-            RaiseEventAdd(eContext.OpenFormDock);
+            RaiseEventAdd(eContext.Load_Prj);
+            RaiseEventAdd(eContext.Autosave);
+            RaiseEventAdd(eContext.Save);
+            RaiseEventAdd(eContextCompiler.Init);
+            RaiseEventAdd(eContextCompiler.Completed);
+            RaiseEventAdd(eContext.Show_FormDock);
         }
 
         #endregion
@@ -390,7 +385,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
         {
             // These are set before base.OnLoad so that the base form already sees the web UI
             // development type and the hidden windows manager while it loads.
-            Global.Instance.DevelopmentType = eGlobalType.UserInterfaceWeb;
+            Global.Instance.DevelopmentType = eGlobalType.Development_UserInterfaceWeb;
             Global.Instance.ShowWindowsManager = false;
             base.OnLoad(e);
 
@@ -429,12 +424,12 @@ namespace EvvaRio.Forms.UserInterfaceWeb
         {
             base.OnRefreshElementStatus(sender, context, arg);
 
-            if (context == eContext.IsChangedProject)
+            if (context == eContext.Save)
             {
                 UpdateStatusControl();
             }
 
-            if (context == eContext.UpdateUI)
+            if (context == eContext.Load_Prj)
             {
                 // The order matters: the project is fixed up first, then the dock panel is shown,
                 // then button states are computed from the fixed project.
@@ -455,14 +450,14 @@ namespace EvvaRio.Forms.UserInterfaceWeb
                     this.Close();
             }
 
-            if (context == eContext.AutoSave)
+            if (context == eContext.Autosave)
             {
                 // The first argument must be an eAutoSaveType; any value not listed below is
                 // ignored without saving.
                 eAutoSaveType type = (eAutoSaveType)arg[0];
                 switch (type)
                 {
-                    case eAutoSaveType.UserInterface:
+                    case eAutoSaveType.UserInterfaceSettings:
                         Global.Instance.Engine.SaveUserInterfaceSettings();
                         break;
 
@@ -472,7 +467,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
                 }
             }
 
-            if (context == eContext.OpenFormDock)
+            if (context == eContext.Show_FormDock)
             {
                 // The first argument is expected to be a DockContent; with any other type the cast
                 // gives null and the next line throws a NullReferenceException.
@@ -592,7 +587,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
         /// <param name="e"></param>
         private void btInizializeProject_Click(object sender, EventArgs e)
         {
-            string msg = Global.Instance.GetStringLanguage(ID_Message.ResetDefaultStructure);
+            string msg = Global.Instance.GetStringLanguage(ID_Message.MSG_WARNING_INITIALIZE_PROJECT);
             if (MyMessageBox.Show(this,
                                   msg,
                                   this.Text,
@@ -605,7 +600,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
                                               Global.Instance.LanguageManager.LanguageSelected,
                                               true);
             // UpdateUI rebuilds the dock panel and the buttons from the reset project.
-            RaiseEvent(eContext.UpdateUI);
+            RaiseEvent(eContext.Load_Prj);
         }
 
         /// <summary>
@@ -647,7 +642,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
             // The flag is cleared first so that the kept project is taken over only once, and a
             // later load does not repeat it.
             Global.Instance.ProjectKeep = false;
-            RaiseEvent(eContext.UpdateUI);
+            RaiseEvent(eContext.Load_Prj);
         }
 
         /// <summary>
@@ -758,8 +753,8 @@ namespace EvvaRio.Forms.UserInterfaceWeb
             if (!Global.Instance.UIManager.Manager.IsCompiled())
             {
                 string msg = string.Format("{0}\n\n{1}:\n{2}",
-                    Global.Instance.DefineMessages.GetValue(ID_Message.CompilationNOK),
-                    Global.Instance.DefineMessages.GetValue(ID_Message.Errors),
+                    Global.Instance.DefineMessages.GetValue(ID_Message.MSG_COMPILE_FAILED),
+                    Global.Instance.DefineMessages.GetValue(ID_Message.MSG_WARNING_OBJECTS),
                     Global.Instance.UIManager.Manager.GetErrors());
                 MyMessageBox.Show(this, msg, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
@@ -768,7 +763,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
             // A success message appears only when requested, so Upload goes straight to its dialog
             // after a good compile.
             if (showMessage)
-                MyMessageBox.Show(this, Global.Instance.DefineMessages.GetValue(ID_Message.CompilationOk), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MyMessageBox.Show(this, Global.Instance.DefineMessages.GetValue(ID_Message.MSG_COMPILE_COMPLITED), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             return true;
         }
@@ -788,7 +783,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
                 var items = Global.Instance.UIManager.GetNamesUncorrect();
                 string errors = items.ToStringJoin(comma);
                 string msg = string.Format(fCritical,
-                                           Global.Instance.DefineMessages.GetValue(ID_Message.DuplicateNames),
+                                           Global.Instance.DefineMessages.GetValue(ID_Message.MSG_ERROR_UNCORRECT_NAME),
                                            errors);
                 lines.Add(msg);
             }
@@ -799,7 +794,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
                 var items = Global.Instance.UIManager.GetTriggersDisabledUsed();
                 string errors = items.ToStringJoin(comma);
                 string msg = string.Format(fCritical,
-                                           Global.Instance.DefineMessages.GetValue(ID_Message.ReferenceDisabledNotAllowed),
+                                           Global.Instance.DefineMessages.GetValue(ID_Message.MSG_WARNING_TRIGGERS_DISABLED_USED),
                                            errors);
                 lines.Add(msg);
             }
@@ -831,7 +826,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
                 var items = Global.Instance.UIManager.GetLanguageUndefined();
                 string errors = items.ToStringJoin(comma);
                 string msg = string.Format(fWarning,
-                                           Global.Instance.DefineMessages.GetValue(ID_Message.LanguageNotDefined),
+                                           Global.Instance.DefineMessages.GetValue(ID_Message.MSG_WARNING_LANGUAGE_NOT_DEFINED),
                                            errors);
                 lines.Add(msg);
             }
@@ -842,7 +837,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
                 var items = Global.Instance.UIManager.GetObjectsUnassigned();
                 string errors = items.ToStringJoin(comma);
                 string msg = string.Format(fWarning,
-                                           Global.Instance.DefineMessages.GetValue(ID_Message.ControlsUnassigned),
+                                           Global.Instance.DefineMessages.GetValue(ID_Message.MSG_WARNING_OBJECTS_NOT_ASSIGNED),
                                            errors);
                 lines.Add(msg);
             }
@@ -852,7 +847,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
                 var items = Global.Instance.UIManager.GetCardsEmpty();
                 string errors = items.ToStringJoin(comma);
                 string msg = string.Format(fWarning,
-                                           Global.Instance.DefineMessages.GetValue(ID_Message.EmptyCards),
+                                           Global.Instance.DefineMessages.GetValue(ID_Message.MSG_WARNING_CARDS_EMPTY),
                                            errors);
                 lines.Add(msg);
             }
