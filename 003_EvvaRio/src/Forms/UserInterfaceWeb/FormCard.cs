@@ -13,22 +13,21 @@ using DataSourceChange.Data;
 using GooglePolymer.Controls;
 using GooglePolymer.Data;
 using GooglePolymer.Base;
-using GooglePolymer.Extenders;
 using GooglePolymer.Designer;
 using Language.Data;
 
 using RendaLia.Data;
-using RendaLia.Data.extensions;
 
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Data;
 using ObvaRo.Data.UserInterfaceWeb;
 using ObvaRo.Data.UserInterfaceWeb.Engine;
 using ObvaRo.Enum;
-using ObvaRo.Enum.Tables;
+using static ObvaRo.Enum.Tables;
 using EvvaRio.FormBase;
 using EvvaRio.CustomControls.Panel;
 using EvvaRio.UserInterfaceWeb.Controls;
+using Control = System.Windows.Forms.Control;
 
 namespace EvvaRio.Forms.UserInterfaceWeb
 {
@@ -39,13 +38,13 @@ namespace EvvaRio.Forms.UserInterfaceWeb
         {
             InitializeComponent();
             // Events
-            RaiseEventAdd(eContext.UI_DELAY_VISIBLE);
+            RaiseEventAdd(eContext.Refresh_ContinuousCheckCondition);
         }
 
         protected override void OnRefreshElementStatus(object sender, Context context, object[] arg)
         {
             base.OnRefreshElementStatus(sender, context, arg);
-            if (context == eContext.UI_DELAY_VISIBLE)
+            if (context == eContext.Refresh_ContinuousCheckCondition)
             {
                 pnlItems.EnableItem(typeof(VirtualObject_Delay), !(Boolean)arg[0]);
             }
@@ -128,7 +127,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
             Clear();
             foreach (var item in m_subItems)
             {
-                // In the Area section, items whose DataList is empty are not shown. Every other
+                // In the areas section, items whose DataList is empty are not shown. Every other
                 // section shows all items.
                 if (CanAdd(item))
                 {
@@ -136,7 +135,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
                     Application.DoEvents();
                 }
             }
-            RaiseEvent(eContext.CARD_LOADED);
+            RaiseEvent(eContext.Refresh_BaseDataGUI);
             m_busy = false;
             m_doneL = true;
             CheckCursors();
@@ -173,9 +172,9 @@ namespace EvvaRio.Forms.UserInterfaceWeb
                 else
                 {
                     cbButton.Items.Clear();
-                    if (m_section == eSection.Home)
+                    if (m_section == eSection.dashboard)
                     {
-                        // Only Home cards get an empty entry, so their button can be unlinked. In
+                        // Only dashboard cards get an empty entry, so their button can be unlinked. In
                         // that case GetComboBoxItem returns the entry's ID rather than Guid.Empty.
                         cbButton.Items.Add(BaseDataGUI.Empty);
                     }
@@ -218,19 +217,19 @@ namespace EvvaRio.Forms.UserInterfaceWeb
         }
         private void DropItem(BaseDataGUI item)
         {
-            // Each section turns the dropped object into a different stored item. ProgramMacro
-            // makes a new item from it. Home and Area wrap categories in per-category items.
-            // Script passes the object to the last added control. Other sections keep the dropped
+            // Each section turns the dropped object into a different stored item. The scenarios
+            // section makes a new item from it. Dashboard and areas wrap categories in per-category items.
+            // Categories pass the object to the last added control. Other sections keep the dropped
             // object.
-            if (m_section == eSection.ProgramMacro)
+            if (m_section == eSection.scenarios)
             {
                 item = Global.Instance.CreateNewVirtualObject_Item(item);
             }
-            else if (m_section == eSection.Home)
+            else if (m_section == eSection.dashboard)
             {
                 var virtualObject = new VirtualObject_Home_Item();
                 virtualObject.CreateID();
-                // For Home a category object is expected here. Any other type makes the cast null,
+                // For the dashboard a category object is expected here. Any other type makes the cast null,
                 // and the next line throws.
                 virtualObject.Category = (item as VirtualObject_Category).GetCategory();
                 var description = CategoriesDefine.GetItem(virtualObject.Category);
@@ -253,7 +252,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
                 virtualObject.DataList.Add(item, false);
                 item = virtualObject;
             }
-            else if (m_section == eSection.Area)
+            else if (m_section == eSection.areas)
             {
                 // The dropped room is registered on the area header, and each of its categories
                 // becomes or merges into an Area item. Save and refresh run once after the loop,
@@ -285,13 +284,13 @@ namespace EvvaRio.Forms.UserInterfaceWeb
                     AddItemGUI(item);
                 }
 
-                RaiseEvent(eContext.CARD_LOADED);
+                RaiseEvent(eContext.Refresh_BaseDataGUI);
                 RaiseEventSave();
                 return;
             }
-            else if (m_section == eSection.Script)
+            else if (m_section == eSection.categories)
             {
-                // Script drops go into the last control added on the left, if it implements
+                // Category drops go into the last control added on the left, if it implements
                 // IDropItem. The item is not added to the card itself.
                 if (ControlDronItem != null)
                 {
@@ -304,10 +303,10 @@ namespace EvvaRio.Forms.UserInterfaceWeb
                 }
                 return;
             }
-            else if (m_section != eSection.Favorites && m_section != eSection.Area)
+            else if (m_section != eSection.alarms && m_section != eSection.areas)
             {
-                // Favorites items never get an Owner here. The Area check never applies at this
-                // point, because Area returned above.
+                // Alarm items never get an Owner here. The areas check never applies at this
+                // point, because areas returned above.
                 item.Owner = m_header;
             }
 
@@ -332,7 +331,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
             }
             if (raiseEvent)
             {
-                RaiseEvent(eContext.CARD_LOADED);
+                RaiseEvent(eContext.Refresh_BaseDataGUI);
                 RaiseEventSave();
             }
         }
@@ -343,7 +342,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
         }
         private bool CanAdd(BaseDataGUI item)
         {
-            return m_section != eSection.Area || (item as VirtualObject_Area_Item).DataList.Count != 0;
+            return m_section != eSection.areas || (item as VirtualObject_Area_Item).DataList.Count != 0;
         }
         private void Enabled(Control ctrl, bool enable)
         {
@@ -395,25 +394,25 @@ namespace EvvaRio.Forms.UserInterfaceWeb
                     item.Owner = null;
                     m_subItems.Remove(item);
                     RemoveToHeader();
-                    RaiseEvent(eContext.CARD_LOADED);
+                    RaiseEvent(eContext.Refresh_BaseDataGUI);
                     RefreshSection(item);
                 }
             }
             else
             {
                 RemoveToHeader();
-                RaiseEvent(eContext.CARD_LOADED);
+                RaiseEvent(eContext.Refresh_BaseDataGUI);
             }
             RaiseEventSave();
             flpItems.Invalidate();
         }
         private void RefreshSection(BaseDataGUI item)
         {
-            // Removing an item from a Room can change which rooms an Area lists, so the Area
+            // Removing an item from a room can change which rooms an area lists, so the areas
             // section is refreshed.
-            if (m_section == eSection.Room)
+            if (m_section == eSection.rooms)
             {
-                Global.Instance.Project.UserInterfaceManager.Index.Sections[eSection.Area].Refresh();
+                Global.Instance.Project.UserInterfaceManager.Index.Sections[eSection.areas].Refresh();
             }
         }
         private void AddToHeader(BaseDataGUI item)
@@ -466,8 +465,8 @@ namespace EvvaRio.Forms.UserInterfaceWeb
         {
             switch (m_section)
             {
-                case eSection.Script:
-                case eSection.ProgramMacro:
+                case eSection.categories:
+                case eSection.scenarios:
                     return true;
                 default:
                     return false;
@@ -616,7 +615,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
         private Dictionary<BaseDataGUI, Control> m_itemsGUI = new Dictionary<BaseDataGUI, Control>();
         private BaseDataGUI m_header = null;
         private ColorData m_colorData = null;
-        private eSection m_section = eSection.Undefined;
+        private eSection m_section;
         private Info m_editItems = null;
         private Info m_editButton = null;
         private BaseDataGUIList m_parent = null;

@@ -19,7 +19,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
 
         private MetroFramework.Controls.MetroPanel pnlLineV;
 
-        private Interface.CustomControls.Panel.CardContainerTab pnlTabPages;
+        private EvvaRio.CustomControls.Panel.CardContainerTab pnlTabPages;
 
         private GooglePolymer.Controls.Header pnlHeader;
 

@@ -5,7 +5,7 @@ using ObvaRo.Data.UserInterfaceWeb.Engine;
 using ObvaRo.Enum;
 using RendaLia.Data;
 using EvvaRio.Data;
-using EvvaRio.DockContents;
+using EvvaRio.CustomControls;
 using EvvaRio.Forms.Controls;
 using GooglePolymer.Controls;
 using GooglePolymer.Data;
@@ -17,6 +17,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 
 namespace EvvaRio.Forms.UserInterfaceWeb
 {
@@ -52,7 +53,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
             base.OnRefreshElementStatus(sender, context, arg);
 
             // arg[0] is expected to be the section to show. Its Items are read as an IndexSection.
-            if (context == eContext.RefreshDashboardItems)
+            if (context == eContext.Selected_Section)
                 this.Refresh(arg[0] as BaseDataGUI);
         }
 
@@ -64,7 +65,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
             if (LicenseManager.UsageMode == LicenseUsageMode.Designtime || this.DesignMode)
                 return;
 
-            this.RaiseEventAdd(eContext.RefreshDashboardItems);
+            this.RaiseEventAdd(eContext.Selected_Section);
             // At runtime this replaces the designer's top padding of 6 with zero.
             this.Padding = new Padding(0);
         }
@@ -147,7 +148,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
                 if (item is VirtualObject_Base)
                     controlsAdd.Add(this.AddControl(item));
 
-                if (item is VirtualObject_Types && item.Visible && !Equals(((VirtualObject_Types)item).Category, eCategories.Unknow))
+                if (item is VirtualObject_Types && item.Visible && !Equals(((VirtualObject_Types)item).Category, eCategories.All))
                     controlsAdd.Add(this.AddTabPage(item));
             }
             if (refreshCards)
@@ -266,17 +267,17 @@ namespace EvvaRio.Forms.UserInterfaceWeb
 
             switch (type)
             {
-                case eSection.Areas:
+                case eSection.areas:
                     return new VirtualObject_Area();
 
-                case eSection.Plans:
+                case eSection.rooms:
                     BaseDataGUI retValue = new VirtualObject_Room();
                     // A new room belongs to the tab page selected at that moment. It is null when
                     // no tab has been selected since the last Refresh.
                     retValue.Owner = m_subElement;
                     return retValue;
 
-                case eSection.Scenarios:
+                case eSection.scenarios:
                     return new VirtualObject_Scenario();
             }
 
@@ -287,23 +288,23 @@ namespace EvvaRio.Forms.UserInterfaceWeb
         {
             switch (type)
             {
-                case eSection.Areas:
-                    AddControlPlug(m_element, eImageDataType.PlasticCard_MenuAreasDashboard, eAreasDefine.None, EvvaRio.Global.Instance.UserInterfaceSettings.DefaultAreas);
+                case eSection.areas:
+                    AddControlPlug(m_element, eImageDataType.Card_Zone, eAreasDefine.New_Area, EvvaRio.Global.Instance.UserInterfaceSettings.DefaultAreas);
                     break;
 
-                case eSection.Scenarios:
-                    AddControlPlug(m_element, eImageDataType.PlasticCard_MenuScenariosDashboard, eScenariosDefine.None, EvvaRio.Global.Instance.UserInterfaceSettings.DefaultScenarios);
+                case eSection.scenarios:
+                    AddControlPlug(m_element, eImageDataType.Card_Scenario, eScenariosDefine.New_Scenario, EvvaRio.Global.Instance.UserInterfaceSettings.DefaultScenarios);
                     break;
 
-                case eSection.Alarms:
-                    AddControlPlug(m_element, eImageDataType.PlasticCard_MenuAlarmsDashboard, eAlarmDefine.CaldaieNoRisc, EvvaRio.Global.Instance.UserInterfaceSettings.DefaultAlarms);
+                case eSection.alarms:
+                    AddControlPlug(m_element, eImageDataType.Card_Alarm, eAlarmDefine.New_Alarm, EvvaRio.Global.Instance.UserInterfaceSettings.DefaultAlarms);
                     break;
 
-                case eSection.Plans:
-                    AddControlPlug(m_element, eImageDataType.PlasticCard_MenuPlansDashboard, eRoomsDefine.PiantaQuotata, EvvaRio.Global.Instance.UserInterfaceSettings.DefaultRooms);
+                case eSection.rooms:
+                    AddControlPlug(m_element, eImageDataType.Card_Room, eRoomsDefine.New_Room, EvvaRio.Global.Instance.UserInterfaceSettings.DefaultRooms);
                     // Plans get both a card template and a tab template. The tab "+" is created
                     // once per tab rebuild because of the null check in AddControlPlug.
-                    AddControlPlug(m_element, eImageDataType.PlasticCard_MenuPlansDashboard, ePlansDefine.GroundPlans, EvvaRio.Global.Instance.UserInterfaceSettings.DefaultPlans, true);
+                    AddControlPlug(m_element, eImageDataType.Card_Room, ePlansDefine.New_Plan, EvvaRio.Global.Instance.UserInterfaceSettings.DefaultPlans, true);
                     break;
             }
         }
@@ -400,9 +401,9 @@ namespace EvvaRio.Forms.UserInterfaceWeb
 
         private ContextMenuStrip GetContextMenuTabPage()
         {
-            // Tabs in the Devices section get no context menu, so they can't be renamed or
+            // Tabs in the categories section get no context menu, so they can't be renamed or
             // deleted.
-            if (m_element.Type == eSection.Devices)
+            if (m_element.Type == eSection.categories)
                 return null;
 
             return cmTabPage;
@@ -415,21 +416,21 @@ namespace EvvaRio.Forms.UserInterfaceWeb
             // Image types not listed here keep the Info defaults.
             switch (card.ImageData.Type)
             {
-                case eImageDataType.PlasticCard_MenuInit:
+                case eImageDataType.Card_Home:
                     retValue.CanMove = false;
                     retValue.CanDelete = false;
                     retValue.CanEditIcon = false;
                     retValue.CanEditText = false;
                     break;
 
-                case eImageDataType.PlasticCard_MenuPlansDashboard:
+                case eImageDataType.Card_Room:
                     retValue.CanMove = true;
                     retValue.CanDelete = true;
                     retValue.CanEditIcon = true;
                     retValue.CanEditText = true;
                     break;
 
-                case eImageDataType.PlasticCard_MenuPlansAggiungi:
+                case eImageDataType.Card_Object:
                     retValue.CanMove = true;
                     retValue.CanShowHide = true;
                     retValue.CanDelete = false;
@@ -437,20 +438,20 @@ namespace EvvaRio.Forms.UserInterfaceWeb
                     retValue.CanEditText = true;
                     break;
 
-                case eImageDataType.PlasticCard_MenuScenariosDashboard:
+                case eImageDataType.Card_Scenario:
                     retValue.CanMove = true;
                     retValue.CanDelete = true;
                     retValue.CanEditIcon = true;
                     retValue.CanEditText = true;
                     break;
 
-                case eImageDataType.PlasticCard_MenuAreasDashboard:
+                case eImageDataType.Card_Zone:
                     retValue.CanMove = true;
                     retValue.CanDelete = true;
                     retValue.CanEditIcon = true;
                     retValue.CanEditText = true;
                     break;
-                case eImageDataType.PlasticCard_MenuAlarmsDashboard:
+                case eImageDataType.Card_Alarm:
                     retValue.CanMove = true;
 
                     // Alarm categories can be renamed, but not deleted or given a new icon.
@@ -480,14 +481,14 @@ namespace EvvaRio.Forms.UserInterfaceWeb
             // defaults.
             switch (card.ImageData.Type)
             {
-                case eImageDataType.PlasticCard_MenuInit:
+                case eImageDataType.Card_Home:
                     retValue.CanDelete = true;
                     retValue.CanEditIcon = false;
                     retValue.CanEditText = true;
                     retValue.CanDrop = true;
                     break;
 
-                case eImageDataType.PlasticCard_MenuPlansDashboard:
+                case eImageDataType.Card_Room:
                     retValue.CanDelete = true;
                     retValue.CanEditIcon = false;
                     retValue.CanEditText = false;
@@ -495,28 +496,28 @@ namespace EvvaRio.Forms.UserInterfaceWeb
                     retValue.ShowDescription = false;
                     break;
 
-                case eImageDataType.PlasticCard_MenuPlansAggiungi:
+                case eImageDataType.Card_Object:
                     retValue.CanDelete = false;
                     retValue.CanEditIcon = false;
                     retValue.CanEditText = false;
                     retValue.CanDrop = true;
                     break;
 
-                case eImageDataType.PlasticCard_MenuScenariosDashboard:
+                case eImageDataType.Card_Scenario:
                     retValue.CanDelete = true;
                     retValue.CanEditIcon = false;
                     retValue.CanEditText = true;
                     retValue.CanDrop = true;
                     break;
 
-                case eImageDataType.PlasticCard_MenuAreasDashboard:
+                case eImageDataType.Card_Zone:
                     retValue.CanDelete = true;
                     retValue.CanEditIcon = false;
                     retValue.CanEditText = true;
                     retValue.CanDrop = true;
                     break;
 
-                case eImageDataType.PlasticCard_MenuAlarmsDashboard:
+                case eImageDataType.Card_Alarm:
                     if (card is VirtualObject_Category_Alarm)
                     {
                         retValue.CanDelete = false;
@@ -545,18 +546,18 @@ namespace EvvaRio.Forms.UserInterfaceWeb
             // locked.
             switch (card.ImageData.Type)
             {
-                case eImageDataType.PlasticCard_MenuInit:
-                case eImageDataType.PlasticCard_MenuPlansDashboard:
-                case eImageDataType.PlasticCard_MenuPlansAggiungi:
-                case eImageDataType.PlasticCard_MenuAreasDashboard:
-                case eImageDataType.PlasticCard_MenuAlarmsDashboard:
+                case eImageDataType.Card_Home:
+                case eImageDataType.Card_Room:
+                case eImageDataType.Card_Object:
+                case eImageDataType.Card_Zone:
+                case eImageDataType.Card_Alarm:
                     retValue.CanDelete = false;
                     retValue.CanEditIcon = false;
                     retValue.CanEditText = false;
                     retValue.CanDrop = false;
                     break;
 
-                case eImageDataType.PlasticCard_MenuScenariosDashboard:
+                case eImageDataType.Card_Scenario:
                     retValue.CanDelete = false;
                     retValue.CanEditIcon = false;
                     retValue.CanEditText = true;
@@ -569,7 +570,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
 
         private void pnlMenu_Paint(object sender, PaintEventArgs e)
         {
-            var c = Global.Instance.UserInterfaceSettings.Colors[eImageDataType.Background].Background;
+            var c = Global.Instance.UserInterfaceSettings.Colors[eImageDataType.Menu_Header].Background;
             using (Pen p = new Pen(c))
             {
                 // This paints a 2-pixel strip on the right edge of the menu, the full height of
@@ -631,7 +632,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
 
             m_element.Items.Remove(subElement);
 
-            this.RaiseEvent(eContext.DeleteSubItem);
+            this.RaiseEvent(eContext.Refresh_BaseDataGUI);
             this.RaiseEventSave();
         }
     }

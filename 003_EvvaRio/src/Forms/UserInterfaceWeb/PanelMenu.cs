@@ -8,14 +8,15 @@ using ObvaRo.Data.UserInterfaceWeb.Engine;
 using ObvaRo.Enum;
 using RendaLia.Data;
 using GooglePolymer.Controls;
+using Control = System.Windows.Forms.Control;
 
 namespace EvvaRio.Forms.UserInterfaceWeb
 {
 	/// <summary>
 	/// Side menu built from the project's visible UI sections; clicking an item raises a
-	/// RequestPage event.
+	/// Selected_Section event.
 	/// </summary>
-	public class PanelMenu : Controls.UserControlRefreshable
+	public class PanelMenu : Priletix.Controls.UserControlRefreshable
 	{
 		private Control m_lastControlSelected;
 		private System.ComponentModel.IContainer components;
@@ -24,7 +25,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
 		protected override void OnRefreshElement(object sender, Context context, object[] arg)
 		{
 			base.OnRefreshElement(sender, context, arg);
-			if (context == eContext.InsertTemplate)
+			if (context == eContext.Load_Prj)
 			{
 				InitializeMenu();
 			}
@@ -35,7 +36,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
 			InitializeComponent();
 			// In the designer no global project exists, so the event subscription is skipped.
 			if (LicenseManager.UsageMode == LicenseUsageMode.Designtime || this.DesignMode) return;
-			RaiseEventAdd(eContext.InsertTemplate);
+			RaiseEventAdd(eContext.Load_Prj);
 		}
 
 		protected override void OnFontChanged(EventArgs e)
@@ -49,7 +50,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
 			base.OnLoad(e);
 		}
 		/// <summary>
-		/// Rebuilt on each InsertTemplate refresh; old items are cleared first so sections are not
+		/// Rebuilt on each project load; old items are cleared first so sections are not
 		/// listed twice.
 		/// </summary>
 		private void InitializeMenu()
@@ -61,11 +62,11 @@ namespace EvvaRio.Forms.UserInterfaceWeb
 			{
 				if (!section.Visible) continue;
 				// Hidden sections get no item.
-				control = this.menuControl.AddItem(section, section.Type == eSection.Page);
+				control = this.menuControl.AddItem(section, section.Type == eSection.categories);
 				control.Click += new EventHandler(Item_Click);
-				if (section.Type == eSection.App)
+				if (section.Type == eSection.dashboard)
 				{
-					// Simulates a click so the application section opens first; if several App
+					// Simulates a click so the dashboard section opens first; if several dashboard
 					// sections exist, the first one wins and later ones are ignored.
 					InvokeOnClick(control, EventArgs.Empty);
 				}
@@ -80,7 +81,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
 			// Repeated clicks on the selected item raise no new page request.
 			if (m_lastControlSelected == item) return; //non clicco due volte sull'elemento
 			m_lastControlSelected = item;
-			RaiseEvent(eContext.RequestPage, new object[] { item.Tag });
+			RaiseEvent(eContext.Selected_Section, new object[] { item.Tag });
 		}
 
 		#region Component Designer generated code

@@ -7,10 +7,8 @@ using GooglePolymer.Controls;
 using GooglePolymer.Base;
 using GooglePolymer.Interface;
 using GooglePolymer.Data;
-using ZenbeVel.Containers;
 using ZenbeVel.Controls;
 using ObvaRo.Data.UserInterfaceWeb;
-using ObvaRo.Core.Devices_GUI.Devices;
 using ObvaRo.Enum;
 using MetroFramework.Controls;
 using MetroFramework.Components;
@@ -19,7 +17,6 @@ using ObvaRo.Data.UserInterfaceWeb.Engine;
 using EvvaRio.CustomControls.Panel;
 using EvvaRio.CustomControls.UserInterfaceWeb;
 using ZenbeVel;
-using ZenbeVel.Editors;
 using ObvaRo.Data;
 using EvvaRio.UserInterfaceWeb;
 using EvvaRio.Data;
@@ -40,7 +37,7 @@ namespace EvvaRio.UserInterfaceWeb.Controls
         public static Control CreateItem(BaseDataGUI item, Info editInfo, Control parentForm = null, Header controlHeader = null, EventHandler deleteEvent = null, object extra = null, SpecificData specificData = null)
         {
             // Default used when no branch matches, for example a category when extra is not
-            // eSection.Adds.
+            // eSection.categories.
             ContainerBase control = new GooglePolymer.Controls.Item();
 
             if (item is VirtualObject_Item)
@@ -57,7 +54,7 @@ namespace EvvaRio.UserInterfaceWeb.Controls
                 control = GetControl(item as VirtualObject_Area_Item, deleteEvent);
                 control.AutoSize = true;
             }
-            else if (item is VirtualObject_Category && object.Equals(extra, eSection.Adds))
+            else if (item is VirtualObject_Category && object.Equals(extra, eSection.categories))
             {
                 control = GetControl(item as VirtualObject_Category, specificData);
                 // Categories without a property panel yield null, and callers get null instead of
@@ -118,7 +115,7 @@ namespace EvvaRio.UserInterfaceWeb.Controls
                 control = GetControl(item as VirtualObject_Area_Item, deleteEvent);
                 control.AutoSize = true;
             }
-            else if (item is VirtualObject_Category && object.Equals(extra, eSection.Adds))
+            else if (item is VirtualObject_Category && object.Equals(extra, eSection.categories))
             {
                 // This overload has no SpecificData, so category panels get null.
                 control = GetControl(item as VirtualObject_Category, null);
