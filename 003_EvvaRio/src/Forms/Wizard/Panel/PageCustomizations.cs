@@ -85,7 +85,11 @@ namespace EvvaRio.Forms.Wizard.Panel
             else if (node != null && node.Tag is IChannel)
             {
                 Template template = m_project.WizardManager.GetItem(node.Tag as IChannel);
-                if (template != null)
+                // The on/off editor edits a connection's patterns: on/off outputs are customized
+                // from the connections list.
+                ObjectVirtual.eType type = template == null ? ObjectVirtual.eType.None : Global.Instance.WizardSettings.GetType(template.Data);
+                if (type != ObjectVirtual.eType.None && type != ObjectVirtual.eType.Relay
+                    && type != ObjectVirtual.eType.LedOnOff && type != ObjectVirtual.eType.Led_like_Relay)
                 {
                     data = new HashtableEx();
                     data.Add(SubPanelManager.eTypeTable.Template, template);
