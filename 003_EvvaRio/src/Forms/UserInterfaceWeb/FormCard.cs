@@ -38,13 +38,13 @@ namespace EvvaRio.Forms.UserInterfaceWeb
         {
             InitializeComponent();
             // Events
-            RaiseEventAdd(eContext.Refresh_ContinuousCheckCondition);
+            RaiseEventAdd(eContext.TriggerValueConditionDetailsRequestUpdate);
         }
 
         protected override void OnRefreshElementStatus(object sender, Context context, object[] arg)
         {
             base.OnRefreshElementStatus(sender, context, arg);
-            if (context == eContext.Refresh_ContinuousCheckCondition)
+            if (context == eContext.TriggerValueConditionDetailsRequestUpdate)
             {
                 pnlItems.EnableItem(typeof(VirtualObject_Delay), !(Boolean)arg[0]);
             }
@@ -135,7 +135,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
                     Application.DoEvents();
                 }
             }
-            RaiseEvent(eContext.Refresh_BaseDataGUI);
+            RaiseEvent(eContext.CARD_LOADED);
             m_busy = false;
             m_doneL = true;
             CheckCursors();
@@ -284,7 +284,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
                     AddItemGUI(item);
                 }
 
-                RaiseEvent(eContext.Refresh_BaseDataGUI);
+                RaiseEvent(eContext.CARD_LOADED);
                 RaiseEventSave();
                 return;
             }
@@ -331,7 +331,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
             }
             if (raiseEvent)
             {
-                RaiseEvent(eContext.Refresh_BaseDataGUI);
+                RaiseEvent(eContext.CARD_LOADED);
                 RaiseEventSave();
             }
         }
@@ -394,14 +394,14 @@ namespace EvvaRio.Forms.UserInterfaceWeb
                     item.Owner = null;
                     m_subItems.Remove(item);
                     RemoveToHeader();
-                    RaiseEvent(eContext.Refresh_BaseDataGUI);
+                    RaiseEvent(eContext.CARD_LOADED);
                     RefreshSection(item);
                 }
             }
             else
             {
                 RemoveToHeader();
-                RaiseEvent(eContext.Refresh_BaseDataGUI);
+                RaiseEvent(eContext.CARD_LOADED);
             }
             RaiseEventSave();
             flpItems.Invalidate();

@@ -53,7 +53,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
             base.OnRefreshElementStatus(sender, context, arg);
 
             // arg[0] is expected to be the section to show. Its Items are read as an IndexSection.
-            if (context == eContext.Selected_Section)
+            if (context == eContext.RefreshDashboardItems)
                 this.Refresh(arg[0] as BaseDataGUI);
         }
 
@@ -65,7 +65,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
             if (LicenseManager.UsageMode == LicenseUsageMode.Designtime || this.DesignMode)
                 return;
 
-            this.RaiseEventAdd(eContext.Selected_Section);
+            this.RaiseEventAdd(eContext.RefreshDashboardItems);
             // At runtime this replaces the designer's top padding of 6 with zero.
             this.Padding = new Padding(0);
         }
@@ -632,7 +632,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
 
             m_element.Items.Remove(subElement);
 
-            this.RaiseEvent(eContext.Refresh_BaseDataGUI);
+            this.RaiseEvent(eContext.DeleteSubItem);
             this.RaiseEventSave();
         }
     }

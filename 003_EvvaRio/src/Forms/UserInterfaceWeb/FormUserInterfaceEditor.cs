@@ -329,14 +329,14 @@ namespace EvvaRio.Forms.UserInterfaceWeb
 
             // These are the contexts this form listens for; OnRefreshElementStatus handles the
             // project ones, so a new context must be added both here and there.
-            RaiseEventAdd(eContext.Refresh_Prj_Layout);
+            RaiseEventAdd(eContext.PrjConfigChange);
             RaiseEventAdd(eContext.Save);
             RaiseEventAdd(eContext.Load_Prj);
             RaiseEventAdd(eContext.Autosave);
             RaiseEventAdd(eContext.Save);
             RaiseEventAdd(eContextCompiler.Init);
             RaiseEventAdd(eContextCompiler.Completed);
-            RaiseEventAdd(eContext.Show_FormDock);
+            RaiseEventAdd(eContext.OpenFormDock);
         }
 
         #endregion
@@ -467,7 +467,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
                 }
             }
 
-            if (context == eContext.Show_FormDock)
+            if (context == eContext.OpenFormDock)
             {
                 // The first argument is expected to be a DockContent; with any other type the cast
                 // gives null and the next line throws a NullReferenceException.

@@ -14,7 +14,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
 {
 	/// <summary>
 	/// Side menu built from the project's visible UI sections; clicking an item raises a
-	/// Selected_Section event.
+	/// RefreshDashboardItems event.
 	/// </summary>
 	public class PanelMenu : Priletix.Controls.UserControlRefreshable
 	{
@@ -81,7 +81,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
 			// Repeated clicks on the selected item raise no new page request.
 			if (m_lastControlSelected == item) return; //non clicco due volte sull'elemento
 			m_lastControlSelected = item;
-			RaiseEvent(eContext.Selected_Section, new object[] { item.Tag });
+			RaiseEvent(eContext.RefreshDashboardItems, new object[] { item.Tag });
 		}
 
 		#region Component Designer generated code

@@ -316,7 +316,7 @@ namespace EvvaRio.Forms___Wizard.SubPanel
 
         protected override void OnBeforeSave()
         {
-            RaiseEventAsync(eContext.Refresh_WizardList);
+            RaiseEventAsync(eContext.LoadTable);
         }
         #endregion
         #endregion

@@ -612,7 +612,7 @@ namespace EvvaRio.Forms___Wizard.SubPanel
 
         protected override void OnBeforeSave()
         {
-            RaiseEventAsync(RendaLia.Data.eContext.Refresh_WizardList);
+            RaiseEventAsync(RendaLia.Data.eContext.UpdateLogicFunctionFromWizard);
         }
 
         protected override InfoVariablesBase GetInstance()

@@ -29,7 +29,8 @@ namespace EvvaRio.Forms.Wizard.Panel
             InitializeComponent();
             if (DesignMode || System.ComponentModel.LicenseManager.UsageMode == System.ComponentModel.LicenseUsageMode.Designtime)
                 return;
-            RaiseEventAdd(eContext.Refresh_WizardList);
+            RaiseEventAdd(eContext.LoadTable);
+            RaiseEventAdd(eContext.UpdateLogicFunctionFromWizard);
         }
 
         protected override void _load()
@@ -65,7 +66,7 @@ namespace EvvaRio.Forms.Wizard.Panel
         {
             base.OnRefreshElement(sender, context, arg);
             // A saved logic function changes its text in the tree.
-            if (context == eContext.Refresh_WizardList)
+            if (context == eContext.LoadTable || context == eContext.UpdateLogicFunctionFromWizard)
                 tvObjects.Initialize_Async();
         }
 
