@@ -1,5 +1,6 @@
 #region USING_DIRECTIVES
 
+using EvvaRio.CustomControls;
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;
@@ -13,17 +14,14 @@ using MetroFramework.Controls;
 using MetroFramework.Forms;
 
 using DataSourceChange.Data;
-using ObvaRo.Helpers.DataStorageManager;
 
 #region Priletix
 
 using DataSourceChange;
 
-using Priletix.CommLibrary.CommLibraryEngine;
+using static Priletix.CommLibrary.CommLibraryEngine;
 using ObvaRo.Tools;
-using Priletix.Forms;
 using Language.Data;
-using Priletix.Designer.DockContent;
 
 #endregion
 
@@ -173,7 +171,7 @@ namespace EvvaRio.DockContents
             if (!this.m_snifferManager.Connection())
             {
                 Global.Instance.ShowMessageTaskWindows(this.StyleManager,
-                    eContext.AdapterCommFail);
+                    eContext.Communication_Error);
                 return;
             }
 
