@@ -143,8 +143,8 @@ namespace EvvaRio.CustomControls
             RaiseEventAdd(eContext.ModuleAlarmStatus);
             RaiseEventAdd(eContext.ModuleConnectionStatus);
             RaiseEventAdd(eContext.SimulationData);
-            RaiseEventAdd(eContext.Refresh_WizardList);
-            RaiseEventAdd(eContext.Refresh_Modules_Connections);
+            RaiseEventAdd(eContext.WizardTemplateDelete);
+            RaiseEventAdd(eContext.WizardConnectionRefresh);
             RaiseEventAdd(eContext.ModuleChannelVariables);
             #endregion
 
@@ -212,7 +212,7 @@ namespace EvvaRio.CustomControls
                     RefreshNode(tag);
                 }
             }
-            if (context == eContext.Refresh_WizardList)
+            if (context == eContext.WizardTemplateDelete)
             {
                 treeView.Invalidate();
             }
@@ -220,7 +220,7 @@ namespace EvvaRio.CustomControls
             {
                 InitializeTreeView(Project.Places, true);
             }
-            if (context == eContext.Refresh_Modules_Connections)
+            if (context == eContext.WizardConnectionRefresh)
             {
                 // After a connection refresh the affected virtual object is scrolled into view: on
                 // its input channel when stimuli inputs are shown, on its output channel when

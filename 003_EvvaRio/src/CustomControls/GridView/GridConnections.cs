@@ -532,7 +532,7 @@ namespace EvvaRio.CustomControls.GridView
                 // from the wizard manager, which also reapplies the saved sort.
                 WizardManager.Connections.Remove(connection);
 
-                RaiseEventAsync(eContext.Refresh_Modules_Connections, connection);
+                RaiseEventAsync(eContext.WizardConnectionRefresh, connection);
                 RaiseEventSave();
                 Initialize();
             }
