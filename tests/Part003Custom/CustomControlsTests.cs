@@ -1,0 +1,52 @@
+using DataSourceChange;
+using EvvaRio.CustomControls;
+using ObvaRo.Data.Project;
+using ObvaRo.Enum;
+using RendaLia.Data;
+using Xunit;
+
+namespace Tests.Part003Custom
+{
+    public class CustomControlsTests
+    {
+        [Fact]
+        public void TheBasketBoxShowsACaptureBasketOnceTheBasketEditorSaysItsModuleChanged()
+        {
+            var module = new Module();
+            using (var box = new ComboBoxBasket { Module = module })
+            {
+                box.PopItems();
+                Assert.Equal(0, box.Items.Count);
+
+                module.BasketList.Add(new Basket { Desc = "capture" }, false);
+                module.BasketList.Add(new BasketTime { Desc = "time" }, false);
+                // What the basket editor raises after a save.
+                DataSourceManager.RaiseEvent(this, eContext.Refresh_BasketList, module);
+
+                Assert.Equal(1, box.Items.Count);
+            }
+        }
+
+        [Fact]
+        public void AModuleBarCountsThatModulesStepsOnlyAndStopsAtTheLast()
+        {
+            var module = new Module();
+            var other = new Module();
+            module.CreateID();
+            other.CreateID();
+            using (var bar = new EvvaRio.CustomControls.ProgressBar { Tag = module, AutoProgress = true })
+            {
+                // What the project conversion raises for each module.
+                DataSourceManager.RaiseEvent(module, eContextDataStorage.ProgressBar_Show, 3, true);
+                DataSourceManager.RaiseEvent(module, eContextDataStorage.ProgressBar_Increase);
+                DataSourceManager.RaiseEvent(other, eContextDataStorage.ProgressBar_Increase);
+                Assert.Equal(3, bar.Maximum);
+                Assert.Equal(1, bar.Value);
+
+                for (int i = 0; i < 5; i++)
+                    DataSourceManager.RaiseEvent(module, eContextDataStorage.ProgressBar_Increase);
+                Assert.Equal(3, bar.Value);
+            }
+        }
+    }
+}
