@@ -8,7 +8,6 @@ using Newtonsoft.Json.Serialization;
 
 using DataSourceChange;
 using DataSourceChange.Data;
-using DataSourceChange.Extra;
 using DataSourceChange.Interface;
 
 using RendaLia;
@@ -87,6 +86,12 @@ namespace SeldaRio
 			RendaLia.LanguageManager.FileInterface = "LanguageGatewayTools"; 
 			
             LanguageManager.SetLanguage(AppConfiguration.Language);
+
+            // The panels derive from Priletix's UserControlRefreshable, which reads these.
+            Priletix.Controls.UserControlRefreshable.LanguageManger = LanguageManager;
+            Priletix.Controls.UserControlRefreshable.ContextSave = eContext.Save;
+            Priletix.Controls.UserControlRefreshable.ContextUserType = eContext.Selected_UserType;
+            Priletix.Controls.UserControlRefreshable.ContextSelectLanguage = eContext.Selected_Language;
 
             // Translated tables are loaded only after the language has been chosen.
             this.SelectedLanguageLabels_Messages();
@@ -186,7 +191,7 @@ namespace SeldaRio
         //==========
         public void RaiseEventSave(object sender)
         {
-            DataSourceManager.RaiseEventAsync(sender, eContext.SAVE);
+            DataSourceManager.RaiseEventAsync(sender, eContext.Save);
         }
 
         //==========
@@ -275,7 +280,7 @@ namespace SeldaRio
             #region //==========( WLAN-AP-PASSWORD )==========//
             if (item.wlan_mode == "ap" && item.wlan_password.Length < 8)
             {
-                string message = Instance.GetStringLanguage(RendaLia.ID_Message.VALIDATE_AP_PASSWORD);
+                string message = Instance.GetStringLanguage(RendaLia.ID_Message.MSG_BRIDGE_PASSWORD);
                 MessageBox.Show(message, GetMessageFail(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
@@ -327,7 +332,7 @@ namespace SeldaRio
 
                 if (exception == null)
                 {
-                    string text = Instance.GetStringLanguage(RendaLia.ID_Message.SETTINGS_APPLIED_REBOOTED);
+                    string text = Instance.GetStringLanguage(RendaLia.ID_Message.MSG_BRIDGE_REBOOT);
                     var result = MessageBox.Show(text, GetMessageCompleted(), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
                     // Anything other than No reboots the device.
@@ -376,7 +381,7 @@ namespace SeldaRio
             switch (m_status)
             {
                 case eStatus.Uploading:
-                    return Instance.GetStringLanguage(RendaLia.ID_Message.UPLOAD_COMPLETED);
+                    return Instance.GetStringLanguage(RendaLia.ID_Message.MSG_UPLOAD_COMPLETED);
                 default:
                     break;
             }
@@ -387,7 +392,7 @@ namespace SeldaRio
             switch (m_status)
             {
                 case eStatus.Uploading:
-                    return Instance.GetStringLanguage(RendaLia.ID_Message.UPLOAD_FAIL);
+                    return Instance.GetStringLanguage(RendaLia.ID_Message.MSG_UPLOAD_FAIL);
                 default:
                     break;
             }

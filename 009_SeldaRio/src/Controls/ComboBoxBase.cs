@@ -11,7 +11,6 @@ using RendaLia.Data;
 using Language.Data;
 
 using ObvaRo.Enum;
-using ObvaRo.Items.Advanced;
 
 namespace SeldaRio.Controls
 {

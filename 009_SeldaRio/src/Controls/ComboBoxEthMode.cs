@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using ObvaRo.Enum;
-using ObvaRo.Enum.Tables;
+using static ObvaRo.Enum.Tables;
 
 namespace SeldaRio.Controls
 {
@@ -11,7 +11,7 @@ namespace SeldaRio.Controls
     {
         protected override System.Collections.IList GetDataSource()
         {
-            return GWModeDefine.ItemsExclude(eGWMode.LoRaHandset);
+            return GWModeDefine.ItemsExclude(); // 007's eGWMode has no handset mode to leave out
         }
     }
 }

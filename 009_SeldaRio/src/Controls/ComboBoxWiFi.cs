@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using EvdaRo;
-using ObvaRo.Communication;
 using ObvaRo.Enum;
 using ObvaRo.Data.Base_Class;
 using System.Threading;

@@ -903,7 +903,7 @@ namespace SeldaRio.Controls
 			// 
 			// imageList
 			// 
-			this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList.ImageStream")));
+			this.imageList.Images.AddRange(new System.Drawing.Image[] { (System.Drawing.Image)resources.GetObject("Wi-Fi-48"), (System.Drawing.Image)resources.GetObject("Ethernet Off-48"), (System.Drawing.Image)resources.GetObject("Domain-48") }); // Mono cannot read a serialised ImageListStreamer
 			this.imageList.TransparentColor = System.Drawing.Color.Transparent;
 			this.imageList.Images.SetKeyName(0, "Wi-Fi-48.png");
 			this.imageList.Images.SetKeyName(1, "Ethernet Off-48.png");

@@ -10,7 +10,7 @@ using SeldaRio.Controls.Base;
 
 namespace SeldaRio.Controls
 {
-	public partial class NetworkConfigurationPanel : UserControlRefreshable
+	public partial class NetworkConfigurationPanel : Priletix.Controls.UserControlRefreshable
 	{
 		#region ReadOnly property
 		private Control[] m_itemsDHCP
@@ -160,21 +160,21 @@ namespace SeldaRio.Controls
 		{
 			// Wi-Fi mode drives which address fields are editable; a mode matching none of these
 			// branches leaves the previous enable state unchanged.
-			if (m_item.GetModeWLan() == eGWMode.STA)
+			if (m_item.GetModeWLan() == eGWMode.Static)
 			{
 				Tools.ControlEnable(true, wlan_txtIP, false);
 				Tools.ControlEnable(true, wlan_txtSubnet, false);
 				Tools.ControlEnable(true, wlan_txtGatewayIP, false);
 				Tools.ControlEnable(true, wlan_cbCrypto, false);				
 			}
-			else if (m_item.GetModeWLan() == eGWMode.NONE)
+			else if (m_item.GetModeWLan() == eGWMode.None)
 			{
 				Tools.ControlEnable(false, wlan_cbCrypto, false);
 				Tools.ControlEnable(false, wlan_txtIP, false);
 				Tools.ControlEnable(false, wlan_txtSubnet, false);
 				Tools.ControlEnable(false, wlan_txtGatewayIP, false);
 			}
-			else if (m_item.GetModeWLan() == eGWMode.AP)
+			else if (m_item.GetModeWLan() == eGWMode.AccessPoint)
 			{
 				Tools.ControlEnable(false, wlan_txtIP, false);
 				Tools.ControlEnable(false, wlan_txtSubnet, false);
@@ -182,9 +182,9 @@ namespace SeldaRio.Controls
 			}
 
 			// Ethernet address fields are editable only in STA mode.
-			Tools.ControlEnable(m_item.GetModeEth() == eGWMode.STA, eth_txtIP, false);
-			Tools.ControlEnable(m_item.GetModeEth() == eGWMode.STA, eth_txtSubnet, false);
-			Tools.ControlEnable(m_item.GetModeEth() == eGWMode.STA, eth_txtGateway, false);
+			Tools.ControlEnable(m_item.GetModeEth() == eGWMode.Static, eth_txtIP, false);
+			Tools.ControlEnable(m_item.GetModeEth() == eGWMode.Static, eth_txtSubnet, false);
+			Tools.ControlEnable(m_item.GetModeEth() == eGWMode.Static, eth_txtGateway, false);
 			Tools.ControlEnable(m_item.CanCustomizeNTP(), txtNTP, false);
 		}
 		#endregion

@@ -12,7 +12,7 @@ namespace SeldaRio.Controls
     /// Panel listing the files in GatewayFiles, with toolbar buttons to delete one entry or clear
     /// the list.
     /// </summary>
-    public class UploadFilePanel : Base.UserControlRefreshable
+    public class UploadFilePanel : Priletix.Controls.UserControlRefreshable
     {
         #region Fields
         private System.ComponentModel.IContainer components;

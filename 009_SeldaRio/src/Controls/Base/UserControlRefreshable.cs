@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using DataSourceChange.Data;
-using DataSourceChange.Extra;
 using DataSourceChange.Interface;
 
 using Language.Data;

@@ -26,7 +26,7 @@ namespace SeldaRio.Forms.Base
             if (System.ComponentModel.LicenseManager.UsageMode == System.ComponentModel.LicenseUsageMode.Designtime || this.DesignMode)
                 return;
 
-            RaiseEventAdd(eContext.Language);
+            RaiseEventAdd(eContext.Selected_Language);
         }
         #endregion
 
@@ -40,7 +40,7 @@ namespace SeldaRio.Forms.Base
 
             // Raises the language event with this window as sender. OnRefreshElementStatus picks
             // it up and translates the window.
-            RaiseEvent(eContext.Language);
+            RaiseEvent(eContext.Selected_Language);
         }
 
         public override string Text 
@@ -106,7 +106,7 @@ namespace SeldaRio.Forms.Base
         {
             // Only language events sent by this window itself are handled here; those from other
             // senders are ignored.
-            if (context == eContext.Language && sender == this)
+            if (context == eContext.Selected_Language && sender == this)
             {
                 SelectLanguage();
             }

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using DataSourceChange;
 using DataSourceChange.Data;
-using DataSourceChange.Extra;
 using DataSourceChange.Interface;
 
 using Language.Data;
@@ -34,7 +33,7 @@ namespace SeldaRio.Forms.Base
 
             // Registration happens in the constructor so the form is already a listener when
             // OnLoad raises the event.
-            RaiseEventAdd(eContext.SELECT_LANGUAGE);
+            RaiseEventAdd(eContext.Selected_Language);
         }
 
         protected override void OnLoad(EventArgs e)
@@ -46,7 +45,7 @@ namespace SeldaRio.Forms.Base
 
             // The event is raised with this form as sender, which is the only case
             // OnRefreshElementStatus reacts to.
-            RaiseEvent(eContext.SELECT_LANGUAGE);
+            RaiseEvent(eContext.Selected_Language);
         }
 
         public void RaiseEventAdd(Context context)
@@ -86,7 +85,7 @@ namespace SeldaRio.Forms.Base
 
         protected virtual void OnRefreshElementStatus(object sender, Context context, object[] arg)
         {
-            if (context == eContext.SELECT_LANGUAGE && sender == this)
+            if (context == eContext.Selected_Language && sender == this)
                 SelectLanguage();
         }
 
