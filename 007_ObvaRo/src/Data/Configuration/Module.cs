@@ -6,7 +6,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.IO;
 using ObvaRo.Enum;
-using ObvaRo.Enum.Tables;
+using static ObvaRo.Enum.Tables;
 
 namespace ObvaRo.Data.Configuration
 {
@@ -31,7 +31,7 @@ namespace ObvaRo.Data.Configuration
 
         public override void CreateID()
         {
-            ID = Global.CreateGuid(eGuid.ModuleType, 0);
+            ID = Global.CreateGuid(eGuid.ModuleType, 0, true);
         }
 
         /// <summary>
