@@ -1,3 +1,4 @@
+using Priletix.Controls;
 namespace SeldaRio.Controls
 {
 	partial class NetworkConfigurationPanel

@@ -33,5 +33,6 @@ namespace ObvaRo.Data.Gateway
         executable = 2,
         html = 3,
         zip = 4,
+        PriletixGWConf = json, // the gateway network configuration (SeldaRio) is a JSON file
     }
 }
