@@ -57,8 +57,8 @@ namespace SeldaRio.Controls
             // Registers for both transfer contexts only while AutoProgress is true.
             if (AutoProgress)
             {
-                Global.Instance.RaiseEventAdd(this, eContextDataStorage.ProgressBar_Init);
-                Global.Instance.RaiseEventAdd(this, eContextDataStorage.ProgressBar_Value);
+                Global.Instance.RaiseEventAdd(this, eContextDataStorage.PrepareTransfer);
+                Global.Instance.RaiseEventAdd(this, eContextDataStorage.PercentCompleted);
             }
         }
 
@@ -82,7 +82,7 @@ namespace SeldaRio.Controls
                     return;
             }
 
-            if (context == eContextDataStorage.ProgressBar_Init)
+            if (context == eContextDataStorage.PrepareTransfer)
             {
                 if (AutoHide)
                 {
@@ -100,7 +100,7 @@ namespace SeldaRio.Controls
                     SetValue((int)arg[1]);
             }
 
-            if (context == eContextDataStorage.ProgressBar_Value)
+            if (context == eContextDataStorage.PercentCompleted)
             {
                 // arg[0] is the percent as an int. Value throws outside Minimum..Maximum, which is
                 // 0..100 by default.
