@@ -70,6 +70,7 @@ namespace SeldaRio
             this.progressBarEx.Location = new System.Drawing.Point(3, 420);
             this.progressBarEx.Name = "progressBarEx";
             this.progressBarEx.Size = new System.Drawing.Size(375, 5);
+            this.progressBarEx.Style = System.Windows.Forms.ProgressBarStyle.Continuous; // Mono draws no blocks in a bar this thin
             this.progressBarEx.TabIndex = 6;
             // 
             // txtUrl

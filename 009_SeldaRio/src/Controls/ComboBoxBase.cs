@@ -38,7 +38,8 @@ namespace SeldaRio.Controls
             if (LicenseManager.UsageMode == LicenseUsageMode.Designtime
                 || DesignMode) return;
 
-            Initialize();
+            // A combo on a tab shown later is created after SetItem chose its entry: keep that list.
+            if (this.DataSource == null) Initialize();
         }
 
         private void Initialize()

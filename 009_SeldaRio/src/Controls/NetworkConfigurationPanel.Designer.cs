@@ -576,6 +576,7 @@ namespace SeldaRio.Controls
 			// 
 			// tlpEth
 			// 
+			this.tlpEth.AutoSize = true; // the fixed height cut off its last rows
 			this.tlpEth.CellBorderStyle = System.Windows.Forms.TableLayoutPanelCellBorderStyle.Single;
 			this.tlpEth.ColumnCount = 2;
 			this.tlpEth.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
@@ -792,6 +793,7 @@ namespace SeldaRio.Controls
 			// 
 			// tlpSub
 			// 
+			this.tlpSub.AutoSize = true; // the fixed height cut off its last rows
 			this.tlpSub.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.tlpSub.CellBorderStyle = System.Windows.Forms.TableLayoutPanelCellBorderStyle.Single;
 			this.tlpSub.ColumnCount = 2;
