@@ -185,7 +185,8 @@ namespace RendaLia
         MSG_WARNING_OPERANDO_SIMILAR,
         MSG_WARNING_FILE_NOT_EXISTS,
         MSG_WARNING_LOST_EDITING,
-        MSG_INITIALIZE_ITEM_i
+        MSG_INITIALIZE_ITEM_i,
+        Warning_ReplaceLib
     }
 
     /// <summary>
@@ -203,7 +204,8 @@ namespace RendaLia
         Interface_Help,
         Wizard,
         Engine,
-        InterfaceToolTip
+        InterfaceToolTip,
+        Main = DataStorage_Advanced, Advanced = DataStorage_Advanced, LabelsMessages = Engine, Tools = Engine
 
     }
 }
