@@ -1,3 +1,4 @@
+using Priletix.Controls;
 namespace SeldaRio.Controls
 {
 	partial class NetworkConfigurationPanel
@@ -575,6 +576,7 @@ namespace SeldaRio.Controls
 			// 
 			// tlpEth
 			// 
+			this.tlpEth.AutoSize = true; // the fixed height cut off its last rows
 			this.tlpEth.CellBorderStyle = System.Windows.Forms.TableLayoutPanelCellBorderStyle.Single;
 			this.tlpEth.ColumnCount = 2;
 			this.tlpEth.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
@@ -791,6 +793,7 @@ namespace SeldaRio.Controls
 			// 
 			// tlpSub
 			// 
+			this.tlpSub.AutoSize = true; // the fixed height cut off its last rows
 			this.tlpSub.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.tlpSub.CellBorderStyle = System.Windows.Forms.TableLayoutPanelCellBorderStyle.Single;
 			this.tlpSub.ColumnCount = 2;
@@ -903,7 +906,7 @@ namespace SeldaRio.Controls
 			// 
 			// imageList
 			// 
-			this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList.ImageStream")));
+			this.imageList.Images.AddRange(new System.Drawing.Image[] { (System.Drawing.Image)resources.GetObject("Wi-Fi-48"), (System.Drawing.Image)resources.GetObject("Ethernet Off-48"), (System.Drawing.Image)resources.GetObject("Domain-48") }); // Mono cannot read a serialised ImageListStreamer
 			this.imageList.TransparentColor = System.Drawing.Color.Transparent;
 			this.imageList.Images.SetKeyName(0, "Wi-Fi-48.png");
 			this.imageList.Images.SetKeyName(1, "Ethernet Off-48.png");
