@@ -50,6 +50,8 @@ namespace RendaLia
                 "Output {0}",
                 "General Outputs",
                 "General Output {0}",
+                "Logic functions",
+                "Logic function {0}",
 
                 "n°",
                 "Element",

@@ -81,7 +81,9 @@ namespace RendaLia
             "Some similar operand",
             "File not exists",
             "The changes in the panels will be lost:\n\r{0}\n\rDo you want to continue?",
-            "Do you want initialize item \"{0}\"?"
+            "Do you want initialize item \"{0}\"?",
+            "The library has been replaced:",
+            "Select an item"
             });
             list.AddRange(Add);
             return list;

@@ -186,7 +186,8 @@ namespace RendaLia
         MSG_WARNING_FILE_NOT_EXISTS,
         MSG_WARNING_LOST_EDITING,
         MSG_INITIALIZE_ITEM_i,
-        Warning_ReplaceLib
+        Warning_ReplaceLib,
+        SelectItem
     }
 
     /// <summary>
