@@ -299,11 +299,13 @@ namespace EvvaRio.CustomControls
         /// </summary>
         private void InitializeModuleOnline()
         {
+            // Xóa bỏ tất cả node có trong Step 1 Load Project. Done before BeginUpdate: a bus
+            // event that arrives before the tree is built fails here, and Mono (unlike Windows)
+            // counts BeginUpdate without a handle, so an unmatched one would stop all drawing.
+            m_nodeOnLine.Nodes.Clear();
+
             // Bắt đầu cập nhật.
             this.treeView.BeginUpdate();
-
-            // Xóa bỏ tất cả node có trong Step 1 Load Project.
-            m_nodeOnLine.Nodes.Clear();
             try
             {
                 foreach (IdentTable item in ModulesOnline)
