@@ -655,6 +655,8 @@ namespace EvvaRio
             project.PathFolder = (string.IsNullOrEmpty(Settings.Default.Last_Folder_Path) ? Environment.GetFolderPath(Environment.SpecialFolder.Desktop) : Settings.Default.Last_Folder_Path);
 
             project.Initialize(DefineLabels.GetValue(RendaLia.ID_Label.NEW_PLACE), DefineLabels.GetValue(RendaLia.ID_Label.NEW_PLAN), DefineLabels.GetValue(RendaLia.ID_Label.NEW_ROOM));
+            // Also the project a screen creates on first use: a wizard one must be in wizard mode.
+            project.WizardMode = (DevelopmentType == eGlobalType.Development_Wizard);
             // The backup is taken immediately, so a fresh project starts as "unchanged" for the
             // save prompt.
             project.Backup();
@@ -1169,7 +1171,6 @@ namespace EvvaRio
             {
                 // Reached only after the save check, so unsaved work has been saved or discarded.
                 Project = NewProject();
-                Project.WizardMode = (DevelopmentType == eGlobalType.Development_Wizard);
                 RaiseEvent(eContext.Load_Prj);
             }
         }

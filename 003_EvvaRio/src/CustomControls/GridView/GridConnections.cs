@@ -115,6 +115,7 @@ namespace EvvaRio.CustomControls.GridView
             // subscribed or any data loaded.
             if (LicenseManager.UsageMode == LicenseUsageMode.Designtime || DesignMode) return;
             RaiseEventAdd(eContext.Load_Prj);
+            RaiseEventAdd(eContext.AssignLists);
             RaiseEventAdd(eContext.SelectElementInTreeLocal);
         }
 
@@ -339,9 +340,9 @@ namespace EvvaRio.CustomControls.GridView
         {
             base.OnRefreshElement(sender, context, arg);
 
-            // A new project reloads the grid. The data source is taken from
-            // Global.Instance.Project each time.
-            if (context == eContext.Load_Prj) Initialize();
+            // A new project, or a connection made in the trees, reloads the grid. The data source
+            // is taken from Global.Instance.Project each time.
+            if (context == eContext.Load_Prj || context == eContext.AssignLists) Initialize();
         }
 
         #endregion

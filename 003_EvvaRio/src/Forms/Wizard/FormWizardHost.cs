@@ -35,6 +35,9 @@ namespace EvvaRio.Forms.Wizard {
 
 			// stato controlli
 			UpdateStatusControl();
+			// The pages are made here, once the project above exists in wizard mode: the first
+			// page loads in the background and would otherwise make a second project of its own.
+			Initialize();
 
 			// Keep dal progetto UI
 			if (Global.Instance.ProjectKeep) {
@@ -228,7 +231,6 @@ namespace EvvaRio.Forms.Wizard {
 
 			RaiseEventAdd(eContext.Load_Prj);
 			RaiseEventAdd(eContext.Load_Prj);
-			Initialize();
 		}
 		#endregion
 
