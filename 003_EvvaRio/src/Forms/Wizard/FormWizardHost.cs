@@ -63,6 +63,10 @@ namespace EvvaRio.Forms.Wizard {
 		protected override void OnRefreshElementStatus(object sender, Context context, params object[] arg) {
 			base.OnRefreshElementStatus(sender, context, arg);
 
+			// modifiche e salvataggi: Save, Upload and Open UI follow whether anything is unsaved
+			if (context == eContext.Save) {
+				UpdateStatusControl();
+			}
 			// da FTP
 			if (context == eContext.Load_Prj) {
 				SetTitle();
@@ -231,6 +235,7 @@ namespace EvvaRio.Forms.Wizard {
 
 			RaiseEventAdd(eContext.Load_Prj);
 			RaiseEventAdd(eContext.Load_Prj);
+			RaiseEventAdd(eContext.Save);
 		}
 		#endregion
 
