@@ -16,7 +16,7 @@ namespace EvvaRio.Forms.Tools
     /// <summary>
     /// Exchanges project files with the gateway's FTP folder (Default_FTP_Folder of the gateway
     /// settings) through RendaLia's GatewayFTP: the download dialog fetches the picked file into the
-    /// last project folder, the upload dialog sends the given file. Only names ending with the
+    /// temporary folder, the upload dialog sends the given file. Only names ending with the
     /// filter are listed; a null filter lists every file.
     /// </summary>
     public class FormFTPDialog : EvvaRio.FormBase.FormBaseMetro
@@ -81,7 +81,9 @@ namespace EvvaRio.Forms.Tools
             Text = m_upload ? string.Format("FTP: {0}", Path.GetFileName(m_localPath)) : "FTP";
             btAction.Text = m_upload ? "Upload" : "Download";
             btAction.Enabled = m_upload && File.Exists(m_localPath);
-            m_folder = Directory.Exists(Settings.Default.Last_Folder_Path) ? Settings.Default.Last_Folder_Path : Global.Instance.TempPath;
+            // The callers load the downloaded file and then delete it (ProjectLoadedByFTP), so it
+            // must not land on the user's own copy in the project folder.
+            m_folder = Global.Instance.TempPath;
 
             FTP.Reset();
             FTP.Sender = this;
