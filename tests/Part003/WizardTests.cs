@@ -1,0 +1,283 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using EvvaRio;
+using EvvaRio.CustomControls;
+using EvvaRio.Forms.Wizard;
+using ObvaRo.Data;
+using ObvaRo.Data.Base_Class;
+using ObvaRo.Data.Project;
+using ObvaRo.Data.Project.Wizard;
+using ObvaRo.Data.Project_Wizard;
+using ObvaRo.Enum;
+using RendaLia.Enum;
+using Xunit;
+using LogicFunctionSetting = ObvaRo.Settings.Wizard.LogicFunction;
+
+namespace Tests.Part003
+{
+    // The wizard on the shipped wizard library and settings (008's AppData), one SPES866 board in the project's room.
+    public class WizardTests
+    {
+        static readonly Guid Board866 = new Guid("00000002-7570-46c9-b283-000000000000");
+
+        static IProject WizardProject(out Module module)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            CopyFolder(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AppData"), Path.Combine(folder, "AppData"));
+            // The program's own start on that folder (settings files, languages, events), as a screen then runs.
+            Global.ApplicationStartupPath = folder;
+            Global.Instance.Initialize();
+            Global.Instance.DevelopmentType = eGlobalType.Development_Wizard;
+            RendaLia.Global.Instance.ToolVersion = new Version(1, 0, 0);
+            var project = ObvaRo.ProjectManager.Create("Home");
+            project.Initialize("Home", "Ground floor", "Kitchen");
+            project.WizardMode = true;
+            project.SetInstance();
+            Global.Instance.Project = project;
+            module = new Module { IDOwner = Board866 };
+            project.Rooms[0].Items.AddElement(module, false);
+            module.RefreshParent();
+            return project;
+        }
+
+        static void CopyFolder(string from, string to)
+        {
+            foreach (string file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
+            {
+                string target = Path.Combine(to, file.Substring(from.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                File.Copy(file, target);
+            }
+        }
+
+        static ObjectVirtual Template(string code)
+        {
+            return Global.Instance.WizardLibrary.ObjectList.Cast<ObjectVirtual>().Single(o => o.Info.Code == code);
+        }
+
+        // A single-pin template as the template tree's drop gives it (FormApplyTemplate without its dialog).
+        static ObjectVirtual Apply(string code, ObvaRo.Interface.IChannel channel)
+        {
+            ObjectVirtual data = Template(code);
+            Assert.Equal(DialogResult.OK, FormApplyTemplate.ShowDialog(null, ref data, channel, null));
+            return data;
+        }
+
+        // What the connection trees and FormConnection do for a stimulus dropped on an output, first choices taken.
+        static Connection Connect(IProject project, ObjectVirtual stimulus, ObjectVirtual output)
+        {
+            IWizardManager manager = project.WizardManager;
+            Connection connection = manager.CreateConnection(stimulus, output);
+            connection.ModuleOut = project.GetModuleByObjectVirtual(output);
+            connection.TagIn = stimulus;
+            connection.TagOut = output;
+            connection.ExtraStimulus = manager.GetExtraStimulus(output.Info.Code);
+            manager.SetConnections(project, ref connection, (VariableLink)connection.VariableLinkInList[0], (VariableLink)connection.VariableLinkOutList[0]);
+            manager.Add(connection);
+            return connection;
+        }
+
+        static IEnumerable<T> Find<T>(Control parent) where T : Control
+        {
+            foreach (Control child in parent.Controls)
+            {
+                if (child is T)
+                    yield return (T)child;
+                foreach (T item in Find<T>(child))
+                    yield return item;
+            }
+        }
+
+        [Fact]
+        public void NextStopsAtTheLastPageAndTheFirstPageIsReloadedEvenWhenShowing()
+        {
+            var pages = new WizardPageCollection();
+            for (int i = 0; i < 3; i++) pages.Add(i, new Page());
+            var moves = new List<int[]>();
+            pages.WizardPageLocationChanged += e => moves.Add(new[] { e.PageIndex, e.PreviousPageIndex });
+
+            pages.MovePageFirst();
+            pages.MovePageNext();
+            pages.MovePageNext();
+            Assert.False(pages.CanMoveNext);
+            pages.MovePageNext();
+            Assert.Same(pages.LastPage, pages.CurrentPage);
+
+            // A new or loaded project goes back to the first page, which shows again.
+            pages.MovePageFirst();
+            pages.MovePageFirst();
+            Assert.Equal(new[] { new[] { 0, -1 }, new[] { 1, 0 }, new[] { 2, 1 }, new[] { 0, 2 }, new[] { 0, 0 } }, moves);
+            Assert.False(pages.CanMovePrevious);
+        }
+
+        class Page : IWizardPage
+        {
+            public UserControl Content { get { return null; } }
+            public void Load() { }
+            public void Save() { }
+            public void Cancel() { }
+            public bool IsBusy { get { return false; } }
+            public string Text { get; set; }
+            public bool PageValid { get { return true; } }
+            public string ValidationMessage { get { return string.Empty; } }
+        }
+
+        [Fact]
+        public void ApplyingATemplateMapsItsPinsToTheChosenChannels()
+        {
+            Module module;
+            IProject project = WizardProject(out module);
+            PhysicalOutput third = module.Outputs[2], fourth = module.Outputs[3];
+            ObjectVirtual shade = Template("SHADE");
+
+            // Dropped on the third output; in the dialog the user gives the shade's Up pin the fourth output and
+            // its Down pin the third.
+            DialogResult result;
+            int seen = 0;
+            using (var owner = new Form())
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    // A second tick with the dialog open: its own message loop runs by then.
+                    FormApplyTemplate form = Application.OpenForms.OfType<FormApplyTemplate>().FirstOrDefault();
+                    if (form == null || ++seen < 2) return;
+                    timer.Stop();
+                    List<TemplatePinCtrl> pins = Find<TemplatePinCtrl>(form).ToList();
+                    Find<ComboBoxBaseList>(pins[0]).Single().SetID(fourth.ID);
+                    Find<ComboBoxBaseList>(pins[1]).Single().SetID(third.ID);
+                    Find<Button>(form).Single(b => b.Name == "btOK").PerformClick();
+                };
+                timer.Start();
+                result = FormApplyTemplate.ShowDialog(owner, ref shade, third, module.Outputs);
+            }
+
+            Assert.Equal(DialogResult.OK, result);
+            IWizardManager manager = project.WizardManager;
+            Assert.Equal("Up", manager.GetChannel(fourth).Desc);
+            Assert.Equal("Down", manager.GetChannel(third).Desc);
+            Assert.Same(manager.GetItem(fourth), manager.GetItem(third));
+            Assert.True(module.Outputs[0].IsEmpty() && module.Outputs[1].IsEmpty());
+        }
+
+        [Fact]
+        public void AConnectionThatWouldCloseALoopIsRefused()
+        {
+            Module module;
+            IProject project = WizardProject(out module);
+            ObjectVirtual button = Apply("BUTTON", module.Inputs[0]);
+            ObjectVirtual hall = Apply("LIGHT", module.Outputs[0]);
+            ObjectVirtual stairs = Apply("LIGHT", module.Outputs[1]);
+            // The hall light's state switches the stairs light.
+            Connect(project, hall, stairs);
+
+            IWizardManager manager = project.WizardManager;
+            Assert.False(manager.AreRecursiveConnection(button, stairs));
+            // The stairs light switching the hall light back would close the loop.
+            Assert.True(manager.AreRecursiveConnection(stairs, hall));
+        }
+
+        [Fact]
+        public void CheckBuildReportsALogicFunctionLeftUnconnectedAndACompleteProjectConvertsAndCompiles()
+        {
+            Module module;
+            IProject project = WizardProject(out module);
+            ObjectVirtual and = AndTemplate();
+            // The module is made again now that the settings give each module a logic function.
+            project.Rooms[0].Items.Remove(module);
+            module = new Module { IDOwner = Board866 };
+            project.Rooms[0].Items.AddElement(module, false);
+            module.RefreshParent();
+            ObjectVirtual button = Apply("BUTTON", module.Inputs[0]);
+            ObjectVirtual sw = Apply("SWITCH", module.Inputs[1]);
+            ObjectVirtual light = Apply("LIGHT", module.Outputs[0]);
+            LogicFunction function = module.LogicFunctions[0];
+            Assert.Equal(DialogResult.OK, FormApplyTemplate.ShowDialog(null, ref and, function, module.LogicFunctions));
+            // The logic function switches the light, with nothing on its operands yet.
+            Connect(project, and, light);
+
+            IWizardManager manager = project.WizardManager;
+            Assert.False(manager.CheckBuild());
+            Assert.Same(function, Assert.Single(manager.GetErrorBuilder()));
+
+            // Its operands take the button and the switch, as the logic-function editor sets them.
+            VariableLink press = (VariableLink)manager.GetVariableLinkInList(button)[0];
+            VariableLink change = (VariableLink)manager.GetVariableLinkInList(sw)[0];
+            function.OperandoList[0].SetVarible(press, module.Inputs[0].ID, press.IdRef);
+            function.OperandoList[1].SetVarible(change, module.Inputs[1].ID, change.IdRef);
+            Assert.True(manager.CheckBuild());
+
+            Assert.Same(project, ObvaRo.Manager.ConvertProject.ToAdvanced(project, true, false));
+            Assert.True(ObvaRo.Manager.ConvertProject.WithoutError());
+            var settings = new RendaLia.SettingsManager();
+            settings.SetProject(project, string.Empty, true);
+            Assert.True(settings.RunCompile());
+            Assert.Equal(module.ID, Assert.Single(ObvaRo.Global.Instance.SettingManager).IdModule);
+            Assert.True(project.Validate());
+        }
+
+        // A logic function "AND" as the administrator makes one from an advanced module: its result drives a virtual
+        // relay through the expression of two propositions and is published; one function per module.
+        static ObjectVirtual AndTemplate()
+        {
+            WizardSettings settings = Global.Instance.WizardSettings;
+            settings.LogicFunctionSetting.Max = 1;
+            var operand = new LogicFunctionSetting.Operand { Codes = new ObvaRo.Tools.StringArray("BUTTON,SWITCH") };
+            settings.LogicFunctionSetting.LogicFunctions.Add(new LogicFunctionSetting { Code = "AND", Used = true, Operator = "And", Operands = new LogicFunctionSetting.OperandCollection { operand } });
+            foreach (Relationship relationship in settings.Relationships)
+                foreach (Relationship.Action action in relationship.ActionList)
+                    action.CodesLogicalFunction = new ObvaRo.Tools.StringArray("AND");
+
+            IProject current = ObvaRo.ProjectManager.Instance;
+            var library = ObvaRo.ProjectManager.Create("Library");
+            library.Initialize("Place", "Plan", "Room");
+            ObvaRo.ProjectManager.Instance = library;
+            var module = new Module { IDOwner = Board866 };
+            library.Rooms[0].Items.AddElement(module, false);
+            module.RefreshParent();
+            PhysicalOutput output = module.Outputs[0];
+            output.SetVariableTypeID(new Guid("00000001-0001-0000-0001-000000000001"));
+            VariableCode result = Variable(module, "Result");
+            ((DriverHigh_Output_Relay)output.DataDriverHigh.Type).VariableCodeID = result.ID;
+            var yes = new DriverHigh_Output_Relay.Pattern { ID = Guid.NewGuid(), Desc = "True", V = true, Type = ePatternType.On };
+            var no = new DriverHigh_Output_Relay.Pattern { ID = Guid.NewGuid(), Desc = "False", Type = ePatternType.Off };
+            output.DataDriverHigh.AddPattern(yes);
+            output.DataDriverHigh.AddPattern(no);
+            var expression = new Expression { Desc = "A and B", NOperand = 2 };
+            for (int i = 0; i < 2; i++)
+            {
+                var proposition = new Proposition { Desc = i == 0 ? "A" : "B" };
+                proposition.OperandoList[0].Value = Variable(module, proposition.Desc).ID;
+                proposition.OperandoList[1].Value = 1;
+                module.Propositions.AddElement(proposition, false);
+                expression.OperandoList[i].Type = eTypeOperandoExp.Proposition;
+                expression.OperandoList[i].ConditionID = proposition.ID;
+            }
+            expression.OperatorList[0] = eOperatorExp.And;
+            module.Expressions.AddElement(expression, false);
+            module.Commands.AddElement(new Command { Desc = "True", ConditionID = expression.ID, PatternID = yes.ID, LoadID = output.ID }, false);
+            module.Commands.AddElement(new Command { Desc = "False", ConditionID = expression.ID, Negate = true, PatternID = no.ID, LoadID = output.ID }, false);
+            module.VariablesOutgoing.AddElement(VariableCodeOutgoing.Create(result.ID, "Result", true, false, true, false), true);
+            module.RefreshParent();
+
+            var channels = new BaseDataList();
+            channels.Add(output, false);
+            var and = new ObjectVirtual { Desc = "AND", Type = eObjectType.LogicFunction };
+            and.Copy(module, channels, false);
+            and.Info.Code = "AND";
+            and.Info.Version = new Version(1, 0, 0);
+            ObvaRo.ProjectManager.Instance = current;
+            return and;
+        }
+
+        static VariableCode Variable(Module module, string desc)
+        {
+            VariableCode variable = VariableCode.Create(desc, eNatureVar.Data, eTypeVar.Flag, true);
+            module.Variables.AddElement(variable, false);
+            return variable;
+        }
+    }
+}
