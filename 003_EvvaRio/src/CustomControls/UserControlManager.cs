@@ -24,8 +24,8 @@ namespace EvvaRio.CustomControls
         }
 
         /// <summary>
-        /// Only the ConnectedUser context refreshes the picture and name; ConnectedUserSilent,
-        /// raised by Login, does not reach UpdateControls here.
+        /// ConnectedUser refreshes the picture and name; ConnectedUserSilent, raised by Login with
+        /// a remembered PIN, is the user-type change and refreshes them through OnRefreshUserType.
         /// </summary>
         protected override void OnRefreshElement(object sender, Context context, object[] arg)
         {

@@ -101,7 +101,7 @@ namespace RendaLia.Data
         // The events the screens of EvvaRio and SeldaRio raise and listen to among themselves.
         AdapterCommFail, ApplicationSave, ApplyNow, AssignLists, AutoSave, AutoSaveSettings, Basket, BasketTimes,
         CARD_LOADED, ChangeHighDetectionType, ChangeShowOnSelf, ChangeShowOneselft, CollectionDataChanged,
-        CommandChanged, Comunications, ConnectedUser, ConnectedUserSilent, Connection, ContextChange, CreateProject,
+        CommandChanged, Comunications, ConnectedUser, ContextChange, CreateProject,
         CustomParameter, DataBase, DeleteSubItem, DictionaryChange, EditOutProject, Elements,
         FORMEDITORVARIABLE_ADDVARIABLE_1, FORMEDITORVARIABLE_CHANGEMODULEVARIABLE, FormDockOpen, Formula_Ok,
         From_Database, GeneralOutputChanged, InsertTemplate, InvalidateStatusErrors, IsChangedProject,
@@ -120,14 +120,15 @@ namespace RendaLia.Data
         Style, StyleChange, Topology, TopologyInitialize, TreeView_Update, TriggerValueConditionDetailsRequestUpdate,
         UI_DELAY_VISIBLE, UPDATE_LAYOUT, UpdateDictionaryCategory, UpdateLogicFunctionFromWizard, UpdateUI,
         UsedSaveToFlash, UserChanged, VariableChanged, VariableCodeOnBusListChanged, VarialbeList, Version,
-        WebUpdateComplete, WizardConnectionRefresh, WizardTemplateDelete, cDesignForm_DataChanged, eLanguage,
+        WebUpdateComplete, WizardConnectionRefresh, WizardTemplateDelete, cDesignForm_DataChanged,
         eLanguageRefresh,
         // The names the screens listen to for the events raised above.
         ActionToRun = BusManager_Status, BusConnected = BusManager_Status, Changed = BusManager_Clear,
         BusDisconnected = BusManager_Clear, ModuleAdded = BusManager_Refreshed, RefreshTitle = BusManager_TimeSpam,
         Information = BusManager_Error, Action = Communication_Error, ModuleIdent = Ident_Changed_Info,
         SetElementOnFocus = Module_ShowOneSelf, TreeView_SelectIdent = Modules_Marge, DowloaderManager = Download_Status,
-        Download = Download_Completed, UserTypeChange = Selected_UserType, ChangeUserType = Selected_UserType
+        Download = Download_Completed, UserTypeChange = Selected_UserType, ChangeUserType = Selected_UserType,
+        ConnectedUserSilent = Selected_UserType, Connection = Load, eLanguage = Load
 
     }
 }
