@@ -156,10 +156,10 @@ namespace RendaLia
 
                 CommLibrary.SetCodeBoard(ident.Code.ToArray());
                 //clear
-                CommLibrary.Command_SetSpecialMode(eModality.Clear, 0xFF);
+                CommLibrary.Command_SetSpecialMode(eModality.SETUP_CNF, 0xFF);
                 CommLibrary.Command_ClearCNF();
                 //restore
-                CommLibrary.Command_SetSpecialMode(eModality.Clear, 0x00);
+                CommLibrary.Command_SetSpecialMode(eModality.SETUP_CNF, 0x00);
                 Disconnect();
 
                 RaiseEvent(eContext.Module_ShowOneSelf, ident.Code.Int32, 0);
@@ -198,7 +198,7 @@ namespace RendaLia
                 RaiseEvent(eContext.BusManager_Status);
                 //scan
                 if (
-                    !CommLibrary.Command_SetSpecialMode_Broadcast(eModality.Scan,
+                    !CommLibrary.Command_SetSpecialMode_Broadcast(eModality.SCAN,
                     new byte[] { 0x00, m_timeScan })
                     )
                 {
@@ -221,7 +221,7 @@ namespace RendaLia
                     // From 5 seconds before TimeScan runs out, the scan window is renewed with
                     // mode byte 0x01 on every pass of the loop.
                     if (GetTimeSpan(timeStart) > m_timeScan - 5)
-                        CommLibrary.Command_SetSpecialMode_Broadcast(eModality.Scan,
+                        CommLibrary.Command_SetSpecialMode_Broadcast(eModality.SCAN,
                             new byte[] { 0x01, m_timeScan });
 
                     if (m_workerScan.CancellationPending) break;
@@ -230,7 +230,7 @@ namespace RendaLia
                     
                     foreach (CommLibraryEngine.Packet Packet in Packets)
                     {
-                        if (Packet.Command == eTypeCommand.KeepAlive)
+                        if (Packet.Command == eTypeCommand.KEEP_ALIVE)
                         {
                             IdentTable ident = CreateItem(Packet.Data);
                             if (m_workerScan.CancellationPending)
@@ -259,7 +259,7 @@ namespace RendaLia
                 // Mode byte 0x02 ends scan mode on all devices. A failure is reported, but the
                 // version read still goes ahead.
                 if (
-                    !CommLibrary.Command_SetSpecialMode_Broadcast(eModality.Scan,
+                    !CommLibrary.Command_SetSpecialMode_Broadcast(eModality.SCAN,
                     new byte[] { 0x02, 0x00 })
                     )
                 {
@@ -325,15 +325,15 @@ namespace RendaLia
                 if ((list = new List<byte>()) != null)
                 {
                     list = new List<byte>();
-                    if (CommLibrary.Command_GetIdentity(eIdIdentity.FirwareVersion, ref list))
-                        ident.FwVersion = new Version(GetIdentifyToBuffer(eIdIdentity.FirwareVersion, list));
+                    if (CommLibrary.Command_GetIdentity(eIdIdentity.Fw_Version, ref list))
+                        ident.FwVersion = new Version(GetIdentifyToBuffer(eIdIdentity.Fw_Version, list));
                 }
 
                 if ((list = new List<byte>()) != null)
                 {
                     list = new List<byte>();
-                    if (CommLibrary.Command_GetIdentity(eIdIdentity.SettingVersion, ref list))
-                        ident.SettingVersion = new Version(GetIdentifyToBuffer(eIdIdentity.SettingVersion, list));
+                    if (CommLibrary.Command_GetIdentity(eIdIdentity.Setting_Version, ref list))
+                        ident.SettingVersion = new Version(GetIdentifyToBuffer(eIdIdentity.Setting_Version, list));
                 }
 
                 RaiseEvent(eContext.Ident_Changed_Info, ident);

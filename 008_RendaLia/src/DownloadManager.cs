@@ -322,7 +322,7 @@ namespace RendaLia
 
             // The order is enter special mode, clear, write blocks, check, then leave special
             // mode. Any failed command aborts the remaining steps.
-            if (!CommLibrary.Command_SetSpecialMode(eModality.USER_MODE, 0xFF))
+            if (!CommLibrary.Command_SetSpecialMode(eModality.SETUP_CNF, 0xFF))
             {
                 return false;
             }
@@ -357,7 +357,7 @@ namespace RendaLia
                 
             m_Status.ProgressIncrease();
 
-            if (!CommLibrary.Command_SetSpecialMode(eModality.USER_MODE, 0))
+            if (!CommLibrary.Command_SetSpecialMode(eModality.SETUP_CNF, 0))
             {
                 return false;
             }
@@ -376,7 +376,7 @@ namespace RendaLia
             m_Status.ProgressInitialize();
             m_Status.ProgressCount(3);
         
-            if (!CommLibrary.Command_SetSpecialMode(eModality.USER_MODE, 0xFF))
+            if (!CommLibrary.Command_SetSpecialMode(eModality.SETUP_CNF, 0xFF))
             {
                 return false;
             }
@@ -390,7 +390,7 @@ namespace RendaLia
                 
             m_Status.ProgressIncrease();
 
-            if (!CommLibrary.Command_SetSpecialMode(eModality.USER_MODE, 0))
+            if (!CommLibrary.Command_SetSpecialMode(eModality.SETUP_CNF, 0))
             {
                 return false;
             }

@@ -58,25 +58,25 @@ namespace RendaLia
 			
 			try
 			{
-				if (item.Command == eTypeCommand.REPLY || item.Command == eTypeCommand.REPLY_NACK)
+				if (item.Command == eTypeCommand.ACK || item.Command == eTypeCommand.NACK)
 					result.Add(new [] { "REPLY","" });
 				else
 					result.Add(new [] { "DATA", ""});
 				
 				switch (item.Command)
 				{
-					case eTypeCommand.REPLY:
+					case eTypeCommand.ACK:
 						result.Add(new [] { " - CodeBoard", GetCodeBoard(item, ref codeBoard)});
 						result.Add(new [] { " - Command Eco", GetCommandEco(item)});
 						result.AddRange(GetACKInfo(item.Data, codeBoard));
 						break;
-					case eTypeCommand.REPLY_NACK:
+					case eTypeCommand.NACK:
 						result.Add(new [] { " - CodeBoard", GetCodeBoard(item, ref codeBoard)});
 						result.Add(new [] { " - Command Eco", GetCommandEco(item)});
 						result.Add(new [] { " - Error Code", GetErrorCode(item)});
 						result.AddRange(GetNACKInfo(item.Data, codeBoard));
 						break;
-					case eTypeCommand.REQ_START:
+					case eTypeCommand.KEEP_ALIVE:
 						result.Add(new [] { " - CodeBoard", GetCodeBoard(item, ref codeBoard)});
 						// A five-byte REQ_START carries only the index, at byte 4. The longer form
 						// has eight ClassComp bytes at 4..11 and the index at byte 12.
@@ -90,13 +90,13 @@ namespace RendaLia
 							result.Add(new [] { " - ClassComp", GetDataRangeValue(item, 4, 8)});
 						}
 						break;
-					case eTypeCommand.REQ_STOP:
+					case eTypeCommand.RESET:
 						if (item.DataLen == 0)
 							break;
 						
 						result.Add(new [] { " - CodeBoard", GetCodeBoard(item, ref codeBoard)});
 						break;
-					case eTypeCommand.REQ_MOD_FAULT:
+					case eTypeCommand.SET_SPECIAL_MODE:
 						
 						// Short REQ_MOD_FAULT packets have no board code, so the modality is at
 						// byte 0 and the parameter at byte 1.
@@ -121,13 +121,13 @@ namespace RendaLia
 						
 						switch (mod2)
 						{
-							case eModality.Normal:
-							case eModality.HwTestOn:
-							case eModality.HwTestOff:
+							case eModality.SETUP_CNF:
+							case eModality.TEST:
+							case eModality.MUTE:
 								
 								result.Add(new [] { " - Time Life", GetValue(item, 5) + " sec"});
 								break;
-							case eModality.Configurazione:
+							case eModality.SCAN:
 
 								result.Add(new [] { " - Time Life", GetValue(item, 5) + " sec"});
 
@@ -137,7 +137,7 @@ namespace RendaLia
 						}
 						break;
 						
-					case eTypeCommand.REQ_ID_IDENTITY:
+					case eTypeCommand.GET_IDENTITY:
 						
 						result.Add(new [] { " - CodeBoard", GetCodeBoard(item, ref codeBoard)});
 
@@ -149,19 +149,19 @@ namespace RendaLia
 						result.Add(new [] { " - ID Identity", idIdentity.ToString()});
 						break;
 						
-					case eTypeCommand.REQ_ID_BOARDS:
+					case eTypeCommand.REPORT_SCAN:
 
 						result.Add(new [] { " - CodeBoard", GetCodeBoard(item, ref codeBoard)});
 						result.Add(new [] { " - Boards", GetValue(item, 4).ToString()});
 						break;
 					
-					case eTypeCommand.REQ_SET_TIME_SCAN:
+					case eTypeCommand.DETECTED_Board:
 					{
 						result.Add(new [] { " - CodeBoard", GetCodeBoard(item, ref codeBoard)});
 						break;
 					}
 						
-					case eTypeCommand.REQ_FAULT:
+					case eTypeCommand.FAULT:
 					{
 						result.Add(new [] { " - CodeBoard", GetCodeBoard(item, ref codeBoard)});
 						
@@ -171,19 +171,19 @@ namespace RendaLia
 						break;
 					}
 						
-					case eTypeCommand.ACK_EXEC:
+					case eTypeCommand.GET_FAULT:
 					{
 						result.Add(new [] { " - CodeBoard", GetCodeBoard(item, ref codeBoard)});
 						break;
 					}
 					
-					case eTypeCommand.ACK_END_DL:
+					case eTypeCommand.CLEAR_CNF:
 					{
 						result.Add(new [] { " - CodeBoard", GetCodeBoard(item, ref codeBoard)});
 						break;
 					}
 						
-					case eTypeCommand.ACK_DL:
+					case eTypeCommand.SET_CONFIGURATION_DATA:
 					{
 						result.Add(new [] { " - CodeBoard", GetCodeBoard(item, ref codeBoard)});
 						result.Add(new [] { " - Index", GetValue(item, 4).ToString()});
@@ -192,7 +192,7 @@ namespace RendaLia
 						break;
 					}
 					
-					case eTypeCommand.REQ_DL:
+					case eTypeCommand.BURN_ID:
 					{
 						result.Add(new [] { " - CodeBoard", GetCodeBoard(item, ref codeBoard)});
 						result.Add(new [] { " - Offset", GetDataRangeValue(item, 4, 3).Replace("-", " ")});
@@ -200,19 +200,19 @@ namespace RendaLia
 						break;
 					}
 						
-					case eTypeCommand.REQ_END_DL:
+					case eTypeCommand.GET_CONFIGURATION_DATA:
 					{
 						result.Add(new [] { " - CodeBoard", GetCodeBoard(item, ref codeBoard)});
 						break;
 					}
 						
-					case eTypeCommand.ACK_CHKSUM:
+					case eTypeCommand.MAKE_DEFAULT_PARAMETERS:
 					{
 						result.Add(new [] { " - CodeBoard", GetCodeBoard(item, ref codeBoard)});
 						break;
 					}
 						
-					case eTypeCommand.REQ_CHKSUM:
+					case eTypeCommand.CHECK_CONFIGURATION_DATA:
 					{
 						if (item.DataLen == 2)
 						{
@@ -225,7 +225,7 @@ namespace RendaLia
 						break;
 					}
 						
-					case eTypeCommand.GET_VARIABLE:
+					case eTypeCommand.GET_VARIABLEs:
 					{
 						result.Add(new [] { " - CodeBoard", GetCodeBoard(item, ref codeBoard)});
 						result.Add(new [] { " - Variable Name/Code", GetVariableName(GetRangeValue(item, 0, 4), codeBoard)});
@@ -233,7 +233,7 @@ namespace RendaLia
 						
 					}
 						
-					case eTypeCommand.SET_VARIABLE:
+					case eTypeCommand.SEND_VARIABLE:
 					{
 						result.Add(new [] { " - Variable Name/Code", GetVariableName(GetRangeValue(item, 0, 4), codeBoard)});
 						
@@ -249,7 +249,7 @@ namespace RendaLia
 						break;
 					}
 					
-					case eTypeCommand.SET_VARIABLE_STATIC:
+					case eTypeCommand.SET_PARAMETER:
 					{
 						result.Add(new [] { " - Variable Name/Code", GetVariableName(GetRangeValue(item, 0, 4), codeBoard)});
 						
@@ -279,7 +279,7 @@ namespace RendaLia
 						break;
 					}
 						
-					case eTypeCommand.GET_VARIABLE_COLL:
+					case eTypeCommand.READ_MEMORY:
 					{
 						// Walks the data in four-byte variable codes. A trailing partial code
 						// yields an empty list, the conversion throws, and the ERROR rows follow
@@ -291,7 +291,7 @@ namespace RendaLia
 						break;
 					}
 						
-					case eTypeCommand.IO_SET_CHANNEL:
+					case eTypeCommand.CONFIGURE_IO:
 					{
 						result.Add(new [] { " - CodeBoard", GetCodeBoard(item, ref codeBoard)});
 						result.Add(new [] { " - IO", GetValue(item, 4) == 0 ? "Input Channel": "Output Channel"});
@@ -303,7 +303,7 @@ namespace RendaLia
 						break;
 					}
 						
-					case eTypeCommand.IO_SET_MULTI_CHANNELS:
+					case eTypeCommand.PILOT_LOAD:
 					{
 						result.Add(new [] { " - CodeBoard", GetCodeBoard(item, ref codeBoard)});
 
@@ -317,7 +317,7 @@ namespace RendaLia
 						break;
 					}
 						
-					case eTypeCommand.IO_CHANNELS_SET:
+					case eTypeCommand.GET_RAW_INPUT:
 					{
 						result.Add(new [] { " - CodeBoard", GetCodeBoard(item, ref codeBoard)});
 						
@@ -375,15 +375,15 @@ namespace RendaLia
 				
 				switch (subCommand)
 				{
-					case eTypeCommand.REQ_ID_IDENTITY:
+					case eTypeCommand.GET_IDENTITY:
 						
 						eIdIdentity id = (eIdIdentity)dataList[index++];
 						
 						switch (id)
 						{
-							case eIdIdentity.DwlVer:
-							case eIdIdentity.PriletixVer:
-							case eIdIdentity.BootVer:
+							case eIdIdentity.Setting_Version:
+							case eIdIdentity.Protocol_Version:
+							case eIdIdentity.Fw_Version:
 								
 								// Versions are five bytes shown dotted, e.g. 01 02 00 03 04
 								// becomes "01.02.00.03.04".
@@ -392,8 +392,8 @@ namespace RendaLia
 								result.Add(new [] { string.Format(" - {0}", id), BitConverter.ToString(ver.ToArray()).Replace('-', '.')});
 								break;
 
-							case eIdIdentity.BoardMap:
-							case eIdIdentity.BoardType:
+							case eIdIdentity.App_Code:
+							case eIdIdentity.Hw_ID_Board:
 								
 								result.Add(new [] { string.Format(" - {0}", id), dataList[index].ToString()});
 								break;
@@ -404,12 +404,12 @@ namespace RendaLia
 						}
 						break;
 						
-					case eTypeCommand.REQ_FAULT:
+					case eTypeCommand.FAULT:
 						
 						result.Add(new [] { " - Fault Code", ((eFaultCode)dataList[index]).ToString()});
 						break;
 						
-					case eTypeCommand.REQ_END_DL:
+					case eTypeCommand.GET_CONFIGURATION_DATA:
 						
 						result.Add(new [] { " - Offset", BitConverter.ToString(dataList.GetRange(index, 3).ToArray()).Replace("-", "")});
 						index+=3;
@@ -420,7 +420,7 @@ namespace RendaLia
 						result.Add(new [] { " - Buffer", BitConverter.ToString(dataList.GetRange(index, dataCount).ToArray())});
 						break;
 						
-					case eTypeCommand.REQ_PRJ_CODE:
+					case eTypeCommand.CHECK_CONFIGURATION_DATA:
 						
 						result.Add(new [] { " - Prj Code", BitConverter.ToString(dataList.GetRange(index, 8).ToArray()).Replace("-", "")});
 						index+=8;
@@ -430,16 +430,16 @@ namespace RendaLia
 						
 						break;
 						
-					case eTypeCommand.REQ_STOP:
+					case eTypeCommand.RESET:
 						break;
 						
-					case eTypeCommand.REQ_START:
+					case eTypeCommand.KEEP_ALIVE:
 						break;
 						
-					case eTypeCommand.REQ_DBG:
+					case eTypeCommand.SHOW_ONESELF:
 						break;
 						
-					case eTypeCommand.GET_VARIABLE:
+					case eTypeCommand.GET_VARIABLEs:
 						
 						result.Add(new [] { " - Address", BitConverter.ToString(dataList.GetRange(index, 4).ToArray()).Replace("-", "")});
 						index+=4;
@@ -447,7 +447,7 @@ namespace RendaLia
 						result.Add(new [] { " - Buffer", BitConverter.ToString(dataList.GetRange(index, dataCount).ToArray())});
 						break;
 						
-					case eTypeCommand.GET_VARIABLE_COLL:
+					case eTypeCommand.READ_MEMORY:
 						
 						// Each entry is a four-byte code followed by a value of one byte for 8-bit
 						// types and two bytes otherwise. The entry length therefore depends on the

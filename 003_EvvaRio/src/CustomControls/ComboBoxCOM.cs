@@ -72,7 +72,7 @@ namespace EvvaRio.CustomControls  {
             // Ricerca
             Cursor.Current = Cursors.WaitCursor;
             // The lookup can be slow, hence the wait cursor around it.
-            SerialPortInfo[] serialPortInfos = SerialPortInfo.GetSerialPorts(false);
+            SerialPortInfo[] serialPortInfos = SerialPortInfo.GetSerialPorts(true);
             Cursor.Current = Cursors.Default;
 
             // Aggiunge

@@ -535,7 +535,7 @@ namespace EvvaRio.DockContents
             // 
             // imageList1
             // 
-            this.imageList1.ImageStream = (ImageListStreamer)resources.GetObject("imageList1.ImageStream");
+            this.imageList1.Images.AddStrip(new Bitmap(96, 16)); // blank art: Mono cannot read an ImageStream
             this.imageList1.TransparentColor = Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "null.png");
             this.imageList1.Images.SetKeyName(1, "i.png");

@@ -192,7 +192,7 @@ namespace RendaLia.Base
                         Ident864USB = new ObvaRo.Data.Project.IdentTable();
                         // new Version throws when the text is not a version string, for example if
                         // it has a single part.
-                        Ident864USB.FwVersion = new Version(GetIdentifyToBuffer(eIdIdentity.FwVersion, module));
+                        Ident864USB.FwVersion = new Version(GetIdentifyToBuffer(eIdIdentity.Fw_Version, module));
                     }
                     
                     DataSourceChange.Data.Context context = (DataSourceChange.Data.Context)eContext.ReadVersion_USB;

@@ -33,8 +33,9 @@ namespace EvvaRio.Forms.Download
         public void RefreshList()
         {
             Items.Clear();
-            foreach (IdentTable ident in Global.Instance.BusManager.GetItems(CodeCopatibility, true, null))
-                Items.Add(ident);
+            foreach (IdentTable ident in Global.Instance.BusManager.Items)
+                if (ident.Code.Type == CodeCopatibility)
+                    Items.Add(ident);
         }
 
         /// <summary>

@@ -533,7 +533,7 @@ namespace EvvaRio.Forms.Download
                         break;
 
                     case DownloadManager.eStatus.Start:
-                        UpdateStatusControls(true);
+                        UpdateStatusControls(false);
                         break;
 
                     case DownloadManager.eStatus.PercentProgress:
@@ -555,8 +555,8 @@ namespace EvvaRio.Forms.Download
                 AddLog(status.Log);
             }
 
-            // The Download context reports when the background work started by btDownload_Click
-            // has finished. Its log is shown and the controls are enabled again.
+            // The Download context (the manager's Download_Completed) reports a finished
+            // download. Its log is shown and the controls are enabled again.
             if (context == eContext.Download)
             {
                 var result = (DownloadManager.Status)arg[0];
@@ -730,7 +730,7 @@ namespace EvvaRio.Forms.Download
         {
             ClearLog();
             m_downloadManager.Initialize(this, m_fileSettings.FileRaw, m_fileSettings.CodeBoard.ToArray());
-            DataSourceManager.BackgroundWorker.DoWorkVoid(this, eContext.Download, m_downloadManager.Start);
+            DataSourceManager.BackgroundWorker.DoWorkVoid(this, m_downloadManager.Start);
         }
 
         /// <summary>

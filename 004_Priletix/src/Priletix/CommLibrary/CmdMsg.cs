@@ -48,34 +48,6 @@ namespace Priletix.CommLibrary
         /// Sits after the last command code and is not itself a command.
         /// </summary>
         TOT = 0x44,
-
-        // The names RendaLia's scan and sniffer use, joined by the layout of the data they read.
-        KeepAlive = KEEP_ALIVE,
-        REPLY = ACK,
-        REPLY_NACK = NACK,
-        REQ_START = KEEP_ALIVE,
-        REQ_STOP = RESET,
-        REQ_MOD_FAULT = SET_SPECIAL_MODE,
-        REQ_ID_IDENTITY = GET_IDENTITY,
-        REQ_ID_BOARDS = REPORT_SCAN,
-        REQ_SET_TIME_SCAN = DETECTED_Board,
-        REQ_FAULT = FAULT,
-        ACK_EXEC = GET_FAULT,
-        REQ_DL = BURN_ID,
-        ACK_DL = SET_CONFIGURATION_DATA,
-        REQ_END_DL = GET_CONFIGURATION_DATA,
-        ACK_END_DL = CLEAR_CNF,
-        REQ_CHKSUM = CHECK_CONFIGURATION_DATA,
-        REQ_PRJ_CODE = CHECK_CONFIGURATION_DATA,
-        ACK_CHKSUM = MAKE_DEFAULT_PARAMETERS,
-        GET_VARIABLE_COLL = READ_MEMORY,
-        SET_VARIABLE = SEND_VARIABLE,
-        SET_VARIABLE_STATIC = SET_PARAMETER,
-        GET_VARIABLE = GET_VARIABLEs,
-        IO_SET_CHANNEL = CONFIGURE_IO,
-        IO_SET_MULTI_CHANNELS = PILOT_LOAD,
-        IO_CHANNELS_SET = GET_RAW_INPUT,
-        REQ_DBG = SHOW_ONESELF,
     }
 
     /// <summary>
@@ -128,16 +100,7 @@ namespace Priletix.CommLibrary
         MUTE = 1,
         TEST = 2,
         SCAN = 3,
-        SNIFFER = 4,
-
-        // The names RendaLia's bus jobs and sniffer use.
-        USER_MODE = SETUP_CNF,
-        Clear = SETUP_CNF,
-        Normal = SETUP_CNF,
-        HwTestOff = MUTE,
-        HwTestOn = TEST,
-        Scan = SCAN,
-        Configurazione = SCAN
+        SNIFFER = 4
     }
 
     public enum eTypeIO
@@ -170,17 +133,7 @@ namespace Priletix.CommLibrary
         Fw_Code = 3,
         App_Code = 4,
         Hw_ID_Board = 5,
-        Additional_Info = 6,
-
-        // The names RendaLia uses.
-        FwVersion = Fw_Version,
-        FirwareVersion = Fw_Version,
-        BootVer = Fw_Version,
-        PriletixVer = Protocol_Version,
-        SettingVersion = Setting_Version,
-        DwlVer = Setting_Version,
-        BoardMap = App_Code,
-        BoardType = Hw_ID_Board
+        Additional_Info = 6
     }
 
     public enum eData

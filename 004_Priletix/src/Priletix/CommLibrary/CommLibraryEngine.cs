@@ -277,8 +277,8 @@ namespace Priletix.CommLibrary
         }
 
         /// <summary>
-        /// Splits raw bytes into frames 0xA5, command, length, data, CRC high, CRC low. The CRC is
-        /// stored but not checked here.
+        /// Splits raw bytes into frames 0xA5, command, length, data, CRC high, CRC low; a frame
+        /// with a wrong CRC is left out.
         /// </summary>
         List<Packet> SplitBuffer(ref List<byte> list)
         {
@@ -331,7 +331,10 @@ namespace Priletix.CommLibrary
                         break;
                     case eReceiveStatus.IN_CHK_L:
                         m_PacketTemp.SetCRCLow(list[i]);
-                        packet.Add(m_PacketTemp);
+                        List<byte> frame = new List<byte> { m_PacketTemp.STB, (byte)m_PacketTemp.Command, m_PacketTemp.DataLen };
+                        frame.AddRange(m_PacketTemp.Data);
+                        if (CRC16.GetChecksum(frame.ToArray()) == m_PacketTemp.Crc16)
+                            packet.Add(m_PacketTemp);
                         m_inState = eReceiveStatus.IN_STB;
                         break;
 
