@@ -90,6 +90,10 @@ namespace Tests.Part003
             compiler.SetProject(project, Path.GetTempPath());
             Assert.True(compiler.RunCompile());
             byte[] map = project.SettingManager.Find(s => s.IdModule == answering.ID).SettingsMap;
+            // What Download settings reads back from such a map to offer the modules of its board.
+            var file = new RendaLia.Setting.FileSettings();
+            Assert.True(file.Load(map));
+            Assert.Equal(ObvaRo.Enum.eBoard.SPES866, file.BoardCompatibility);
 
             using (new BusModules())
             using (var form = new FormDownloadSettingsProject())

@@ -149,9 +149,10 @@ namespace RendaLia.Setting
                 m_pointer.SetValue(settingRaws, 1, ref version);
                 this.ToolVersion = Global.Instance.GetVersion(version);
 
-                byte board = 0;
-                m_pointer.SetValue(settingRaws, 5, ref board, 0);
-                m_boardCompatibility = (eBoard)ObvaRo.Tools.ByteArray.GetBitIndex(board);
+                // The compiler writes the board's bit in a 16-bit word, high byte first.
+                List<byte> board = new List<byte>();
+                m_pointer.SetValue(settingRaws, 5, ref board);
+                m_boardCompatibility = (eBoard)ObvaRo.Tools.ByteArray.GetBitIndex(ObvaRo.Tools.ByteArray.GetUInt16(board, 0));
             }
             catch (System.Exception)
             {
