@@ -59,7 +59,7 @@ namespace EvvaRio.CustomControls
             // 
             // imgNode
             // 
-            this.imgNode.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imgNode.ImageStream")));
+            for (int i = 0; i < 6; i++) this.imgNode.Images.Add((System.Drawing.Image)resources.GetObject("imgNode.Blank")); // Mono cannot read a serialised ImageListStreamer
             this.imgNode.TransparentColor = System.Drawing.Color.Transparent;
             this.imgNode.Images.SetKeyName(0, "empty.png");
             this.imgNode.Images.SetKeyName(1, "input.png");

@@ -535,7 +535,7 @@ namespace EvvaRio.DockContents
             // 
             // imageList1
             // 
-            this.imageList1.ImageStream = (ImageListStreamer)resources.GetObject("imageList1.ImageStream");
+            for (int i = 0; i < 6; i++) this.imageList1.Images.Add((Image)resources.GetObject("imageList1.Blank")); // Mono cannot read a serialised ImageListStreamer
             this.imageList1.TransparentColor = Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "null.png");
             this.imageList1.Images.SetKeyName(1, "i.png");

@@ -28,6 +28,8 @@ namespace EvvaRio.DockContents
             // 
             this.tvProject.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tvProject.EnableDragModule = true;
+            this.tvProject.Filter = TreeViewProject.eFilterNode.Domotica | TreeViewProject.eFilterNode.Menu_Module | TreeViewProject.eFilterNode.Module_Info
+                | TreeViewProject.eFilterNode.Module_Inputs | TreeViewProject.eFilterNode.Module_Outputs;
             this.tvProject.LabelEdit = true;
             this.tvProject.Name = "tvProject";
             this.tvProject.TabIndex = 1;

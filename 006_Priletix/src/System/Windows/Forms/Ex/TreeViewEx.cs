@@ -745,10 +745,12 @@ namespace System.Windows.Forms.Ex
                     Rectangle boundPlus = BoundsPlus;
 
                     VisualStyleElement element = IsExpanded ? VisualStyleElement.TreeView.Glyph.Opened : VisualStyleElement.TreeView.Glyph.Closed;
-                    // VisualStyleRenderer throws when visual styles are not enabled for the
-                    // application.
-                    VisualStyleRenderer renderer = new VisualStyleRenderer(element);
-                    renderer.DrawBackground(g, boundPlus);
+                    // VisualStyleRenderer throws when visual styles are not supported (Mono):
+                    // a plain +/- is drawn instead.
+                    if (VisualStyleRenderer.IsSupported)
+                        new VisualStyleRenderer(element).DrawBackground(g, boundPlus);
+                    else
+                        TextRenderer.DrawText(g, IsExpanded ? "-" : "+", Font, boundPlus, ForeColor);
                 }
 
                 if (Image != null)
