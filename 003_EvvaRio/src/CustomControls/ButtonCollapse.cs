@@ -80,8 +80,10 @@ namespace EvvaRio.CustomControls
             // arrow coordinates
             Rectangle glyphRect = new Rectangle((this.Width / 2) - (cx / 2), (this.Height / 2) - (cy / 2), cx, cy);
             // draw arrow
-            System.Windows.Forms.VisualStyles.VisualStyleRenderer renderer = new System.Windows.Forms.VisualStyles.VisualStyleRenderer(state);
-            renderer.DrawBackground(e.Graphics, glyphRect);
+            if (System.Windows.Forms.VisualStyles.VisualStyleRenderer.IsSupported)
+                new System.Windows.Forms.VisualStyles.VisualStyleRenderer(state).DrawBackground(e.Graphics, glyphRect);
+            else // no visual styles under Mono: a plain +/-
+                TextRenderer.DrawText(e.Graphics, Collapse ? "+" : "-", Font, ClientRectangle, ForeColor);
         }
         protected override void OnMouseClick(MouseEventArgs e)
         {

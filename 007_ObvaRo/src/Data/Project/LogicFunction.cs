@@ -228,7 +228,7 @@ namespace ObvaRo.Data.Project
             }
             LogicFunction f = obj as LogicFunction;
             if (f.Negate == Negate && f.IsProposition == IsProposition && object.Equals(f.SettingID,SettingID) && SharedMethods.AreListsEquals(f.OperatorEList, OperatorEList)
-                && SharedMethods.AreListsEquals(f.OperatorPList, OperatorPList)&& SharedMethods.AreListsEquals(f.OperandoList, OperandoList))
+                && SharedMethods.AreListsEquals(f.OperatorPList, OperatorPList)&& SharedMethods.AreListsEquals(f.OperandoList, OperandoList, true))
             {
                 return 0;
             }

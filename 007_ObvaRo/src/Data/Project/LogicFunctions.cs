@@ -51,7 +51,7 @@ namespace ObvaRo.Data.Project
         /// </summary>
         public int CompareTo(object obj)
         {
-            if (SharedMethods.AreListsEquals(obj as LogicFunctions, this))
+            if (SharedMethods.AreListsEquals(obj as LogicFunctions, this, true))
             {
                 return 0;
             }

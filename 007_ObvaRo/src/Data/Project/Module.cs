@@ -410,10 +410,10 @@ namespace ObvaRo.Data.Project
             Module module = obj as Module;
             if (module.Ident.CompareTo(Ident) == 0 &&
                 module.ProtocolCodeHighUnique == ProtocolCodeHighUnique &&
-                SharedMethods.AreListsEquals(VariablesOutgoing, module.VariablesOutgoing) &&
-                SharedMethods.AreListsEquals(VariablesIncomingData, module.VariablesIncomingData) &&
-                SharedMethods.AreListsEquals(VariablesIncomingNoData, module.VariablesIncomingNoData) &&
-                SharedMethods.AreListsEquals(Variables, module.Variables) &&
+                SharedMethods.AreListsEquals(VariablesOutgoing, module.VariablesOutgoing, true) &&
+                SharedMethods.AreListsEquals(VariablesIncomingData, module.VariablesIncomingData, true) &&
+                SharedMethods.AreListsEquals(VariablesIncomingNoData, module.VariablesIncomingNoData, true) &&
+                SharedMethods.AreListsEquals(Variables, module.Variables, true) &&
                 module.ServiceVariables.CompareTo(ServiceVariables) == 0 &&
                 module.Propositions.CompareTo(Propositions) == 0 &&
                 module.Expressions.CompareTo(Expressions) == 0 &&

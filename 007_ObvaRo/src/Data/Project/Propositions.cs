@@ -104,7 +104,7 @@ namespace ObvaRo.Data.Project
       public new int CompareTo(object obj)
       {
           Propositions propositions = obj as Propositions;
-          if (SharedMethods.AreListsEquals(propositions,this))
+          if (SharedMethods.AreListsEquals(propositions,this,true))
               return 0;
           return -1;
       }
