@@ -138,8 +138,10 @@ namespace Priletix.Controls
         protected override void OnBackColorChanged(EventArgs e)
         {
             base.OnBackColorChanged(e);
-            foreach (TextBox box in m_boxes)
-                box.BackColor = BackColor;
+            // A text box takes no transparent colour (the parent's, when this control has none).
+            if (BackColor.A == 255)
+                foreach (TextBox box in m_boxes)
+                    box.BackColor = BackColor;
         }
 
         protected override void OnForeColorChanged(EventArgs e)
