@@ -410,10 +410,10 @@ namespace ObvaRo.Data.Project
             Module module = obj as Module;
             if (module.Ident.CompareTo(Ident) == 0 &&
                 module.ProtocolCodeHighUnique == ProtocolCodeHighUnique &&
-                SharedMethods.AreListsEquals(VariablesOutgoing, module.VariablesOutgoing) &&
-                SharedMethods.AreListsEquals(VariablesIncomingData, module.VariablesIncomingData) &&
-                SharedMethods.AreListsEquals(VariablesIncomingNoData, module.VariablesIncomingNoData) &&
-                SharedMethods.AreListsEquals(Variables, module.Variables) &&
+                VariablesOutgoing.Equals(module.VariablesOutgoing) &&
+                VariablesIncomingData.Equals(module.VariablesIncomingData) &&
+                VariablesIncomingNoData.Equals(module.VariablesIncomingNoData) &&
+                Variables.Equals(module.Variables) &&
                 module.ServiceVariables.CompareTo(ServiceVariables) == 0 &&
                 module.Propositions.CompareTo(Propositions) == 0 &&
                 module.Expressions.CompareTo(Expressions) == 0 &&
