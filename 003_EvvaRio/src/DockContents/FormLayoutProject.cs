@@ -28,6 +28,7 @@ namespace EvvaRio.DockContents
             // 
             this.tvProject.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tvProject.EnableDragModule = true;
+            this.tvProject.Filter = TreeViewProject.eFilterNode.Domotica | TreeViewProject.eFilterNode.Menu_Module;
             this.tvProject.LabelEdit = true;
             this.tvProject.Name = "tvProject";
             this.tvProject.TabIndex = 1;

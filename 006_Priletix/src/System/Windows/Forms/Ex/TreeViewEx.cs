@@ -746,9 +746,11 @@ namespace System.Windows.Forms.Ex
 
                     VisualStyleElement element = IsExpanded ? VisualStyleElement.TreeView.Glyph.Opened : VisualStyleElement.TreeView.Glyph.Closed;
                     // VisualStyleRenderer throws when visual styles are not enabled for the
-                    // application.
-                    VisualStyleRenderer renderer = new VisualStyleRenderer(element);
-                    renderer.DrawBackground(g, boundPlus);
+                    // application (always so under Mono): a plain +/- is drawn then.
+                    if (VisualStyleRenderer.IsSupported)
+                        new VisualStyleRenderer(element).DrawBackground(g, boundPlus);
+                    else
+                        TextRenderer.DrawText(g, IsExpanded ? "-" : "+", Font, boundPlus, ForeColor);
                 }
 
                 if (Image != null)
