@@ -16,6 +16,8 @@ namespace Tests.Part003
         /// </summary>
         internal static string ShippedFolder()
         {
+            // SeldaRio's start (its tests run in this process) gives the interface files its own name.
+            RendaLia.LanguageManager.FileInterface = "LanguageInterface";
             string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             foreach (string part in new[] { "AppData", "Languages" })
             {

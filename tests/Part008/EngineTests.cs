@@ -54,6 +54,7 @@ namespace Tests.Part008
         {
             Global.ApplicationStartupPath = TempFolder();
             LoginManger login = Global.Instance.LoginManger;
+            login.Users.Clear(); // as at a first start (other tests of this process loaded users)
             Assert.False(Global.Instance.LoadLoginManager());
 
             Assert.True(login.Login(login.Users.GetItem(UserType.User), string.Empty));
