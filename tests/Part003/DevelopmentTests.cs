@@ -1,0 +1,146 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Windows.Forms.Ex;
+using EvvaRio.CustomControls;
+using EvvaRio.DockContents;
+using ObvaRo.Data;
+using ObvaRo.Data.Project;
+using ObvaRo.Enum;
+using ObvaRo.Tools;
+using Xunit;
+using Board = ObvaRo.Data.Configuration.Module;
+using Global = EvvaRio.Global;
+using Module = ObvaRo.Data.Project.Module;
+
+namespace Tests.Part003
+{
+    // Advanced development: project files, layout and compile, on the board catalogue shipped in AppData.
+    public class DevelopmentTests
+    {
+        // EvvaRio's Global started in a fresh folder holding the shipped AppData, with a new project.
+        static string Start()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string appData = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AppData");
+            foreach (string file in Directory.GetFiles(appData, "*", SearchOption.AllDirectories))
+            {
+                string copy = Path.Combine(folder, "AppData", file.Substring(appData.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                File.Copy(file, copy);
+            }
+            Global.ApplicationStartupPath = folder;
+            Global.Instance.Initialize();
+            // As the launcher does.
+            Global.Instance.Engine.ToolVersion = typeof(Global).Assembly.GetName().Version;
+            return folder;
+        }
+
+        static Board Board(string name)
+        {
+            return Global.Instance.BoardSettings.ModuleList.Cast<Board>().Single(b => b.Desc == name);
+        }
+
+        // A board of the catalogue put in the first room; configured: its first input is a switch driving the variable "Door".
+        static Module AddModule(IProject project, string board, bool configured)
+        {
+            var module = new Module { Desc = board, IDOwner = Board(board).ID };
+            if (configured)
+            {
+                var door = new VariableCode { Desc = "Door", Type = eTypeVar.Flag, Parent = module };
+                module.Variables.AddElement(door, false);
+                module.Inputs[0].SetVariableTypeID(Global.Instance.BoardSettings.VariableTypeList.Cast<ObvaRo.Data.Configuration.VariableType>().Single(t => t.Desc == "Switch").ID);
+                ((DriverHigh_Input_Switch)module.Inputs[0].DriverHigh).VariableCodeID = door.ID;
+            }
+            project.Rooms[0].Items.AddElement(module, false);
+            return module;
+        }
+
+        static object Field(object item, string name)
+        {
+            return item.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(item);
+        }
+
+        [Fact]
+        public void AProjectSavedWithAModuleAndAConfiguredChannelLoadsBackWithThem()
+        {
+            string folder = Start();
+            string path = Path.Combine(folder, "House.febprj");
+            // The file Save as would have chosen.
+            Assert.True(SharedMethods.Binary.Serialize(path, Global.Instance.Project, true));
+            Assert.True(Global.Instance.ProjectLoadByPath(null, "", path));
+            AddModule(Global.Instance.Project, "SPES866", true);
+
+            Global.Instance.ProjectSave((Control)null);
+            // A valid project goes to its own file, and nothing is left to save.
+            Assert.True(Global.Instance.Project.IsEqual());
+            Assert.False(File.Exists(Path.Combine(folder, "House~tmp.febprj")));
+
+            Global.Instance.ProjectNew(null, "");
+            Assert.Empty(Global.Instance.Project.Modules);
+            Assert.True(Global.Instance.ProjectLoadByPath(null, "", path));
+            Module module = Assert.Single(Global.Instance.Project.Modules.Cast<Module>());
+            Assert.Equal("SPES866", module.Owner.Desc);
+            PhysicalInput input = module.Inputs[0];
+            Assert.Equal("Switch", input.VariableTypeRef.Desc);
+            Assert.Equal("Door", module.Variables.GetElementByID(((DriverHigh_Input_Switch)input.DriverHigh).VariableCodeID).Desc);
+        }
+
+        [Fact]
+        public void CompilingWritesTheConfiguredModulesMapAndLeavesTheEmptyModuleOut()
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Start(), "maps")).FullName;
+            IProject project = Global.Instance.Project;
+            Module module = AddModule(project, "SPES866", true);
+            Module spare = AddModule(project, "SPES881", false);
+            project.PathFolder = folder;
+
+            // The folder dialog is answered OK: it keeps the project's folder.
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) => { foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) dialog.DialogResult = DialogResult.OK; };
+                timer.Start();
+                Assert.True(Global.Instance.CompileProject(project, false));
+            }
+
+            // The map is kept in the project and written as <project>_<module>_<code>.bin; the empty module is not compiled.
+            ModuleSetting setting = Assert.Single(project.SettingManager.Cast<ModuleSetting>());
+            Assert.Equal(module.ID, setting.IdModule);
+            string bin = Path.Combine(folder, string.Format("{0}_{1}_{2}.bin", project.Name, module.Desc, module.Ident.Code.ToText()));
+            Assert.Equal(setting.SettingsMap, File.ReadAllBytes(bin));
+            Assert.Single(Directory.GetFiles(folder, "*.bin"));
+            Assert.DoesNotContain(spare.Desc, File.ReadAllText(Path.Combine(folder, "Report_" + project.Name + ".xml")));
+        }
+
+        [Fact]
+        public void ABoardDraggedFromTheCatalogueOntoARoomBecomesAModuleOfThatRoom()
+        {
+            Start();
+            IProject project = Global.Instance.Project;
+            Room room = project.Rooms[0];
+            Board board = Board("SPES881");
+            using (var pane = new FormLayoutProject())
+            {
+                pane.Show();
+                var tree = (TreeViewProject)Field(pane, "tvProject");
+                tree.Initialize();
+                Application.DoEvents();
+                var view = (TreeViewEx)Field(tree, "treeView");
+                Rectangle row = view.GetNodeByTag(room).Bounds;
+                Point at = ((Control)Field(view, "Container")).PointToScreen(new Point(row.X + row.Width / 2, row.Y + row.Height / 2));
+                // The catalogue pane drags its tree node, tagged with the board.
+                var drag = new DragEventArgs(new DataObject(new TreeNode(board.Desc) { Tag = board }), 0, at.X, at.Y, DragDropEffects.Copy | DragDropEffects.Move, DragDropEffects.None);
+                foreach (string handler in new[] { "tvRoot_DragOver", "tvRoot_DragDrop" })
+                    typeof(TreeViewProject).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { tree, drag });
+                Assert.Equal(DragDropEffects.Move, drag.Effect);
+            }
+
+            Module module = Assert.Single(room.Items.Cast<Module>());
+            Assert.Equal(board.ID, module.IDOwner);
+            Assert.Same(module, Assert.Single(project.Modules.Cast<Module>()));
+        }
+    }
+}
