@@ -291,8 +291,9 @@ namespace EvvaRio.Forms.Development
         {
             SetTitle();
             // Module editors are opened through the background worker helper so that loading does
-            // not block the caller.
-            DataSourceChange.DataSourceManager.BackgroundWorker.DoWorkVoid(this, this.DockDocumentLoad);
+            // not block the caller. It invokes them on the thread of the dock panel: under Mono this
+            // form's InvokeRequired is still false while its OnLoad runs.
+            DataSourceChange.DataSourceManager.BackgroundWorker.DoWorkVoid(dockPanel, this.DockDocumentLoad);
         }
         #endregion Load PRJ
 

@@ -1321,6 +1321,15 @@ namespace System.Windows.Forms.Ex
                 this.SetStyle(ControlStyles.UserPaint, true);
             }
 
+            // Windows sends WM_CONTEXTMENU (0x7B) before the click that opens a node's menu, Mono after it: the
+            // form's menu it reaches then would close the node's menu, so it is dropped while that menu shows.
+            protected override void WndProc(ref Message m)
+            {
+                if (m.Msg == 0x7B && SelectedNode != null && SelectedNode.ContextMenuStrip != null && SelectedNode.ContextMenuStrip.Visible)
+                    return;
+                base.WndProc(ref m);
+            }
+
             public TreeViewEx TreeView
             {
                 get { return m_TreeView; }
