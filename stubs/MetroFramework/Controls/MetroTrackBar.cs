@@ -1,4 +1,5 @@
-// A stand-in for the outside MetroFramework library: MetroTrackBar, a TrackBar that takes the colours of its style and theme.
+// A stand-in for the outside MetroFramework library: MetroTrackBar, a TrackBar that takes the colours of its style and theme
+// and may be given a transparent background.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -31,6 +32,8 @@ namespace MetroFramework.Controls
         [DefaultValue(false)] public bool UseCustomForeColor { get; set; }
         [DefaultValue(false)] public bool UseStyleColors { get; set; }
         [DefaultValue(false)] public bool UseSelectable { get; set; }
+
+        public MetroTrackBar() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
 
         /// <summary>Raised when the thumb moves, with the new value.</summary>
         public new event ScrollEventHandler Scroll;
