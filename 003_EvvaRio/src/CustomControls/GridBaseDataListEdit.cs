@@ -9,9 +9,13 @@ namespace EvvaRio.CustomControls
     /// A read-only list of a module's items with an edit button that raises Editing (the owner
     /// opens its editor and reloads the list) and a warning mark.
     /// </summary>
-    public class GridBaseDataListEdit : UserControlRefreshable
+    public class GridBaseDataListEdit : UserControlRefreshable, System.ComponentModel.ISupportInitialize
     {
         public event EventHandler Editing;
+
+        // The drivers' designers bracket their setup with the list's initialisation, as for a grid.
+        void System.ComponentModel.ISupportInitialize.BeginInit() { ((System.ComponentModel.ISupportInitialize)grid).BeginInit(); }
+        void System.ComponentModel.ISupportInitialize.EndInit() { ((System.ComponentModel.ISupportInitialize)grid).EndInit(); }
 
         private System.Windows.Forms.DBLayoutPanel tlp;
         private GridBaseDataList grid;
@@ -65,6 +69,8 @@ namespace EvvaRio.CustomControls
             this.pbWarning.Visible = false;
             this.AutoSize = true;
             this.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            // Keeps room for the list and its edit button, which the docked layout does not report.
+            this.MinimumSize = new System.Drawing.Size(129, 0);
             this.Controls.Add(this.tlp);
             this.Name = "GridBaseDataListEdit";
             this.tlp.ResumeLayout(false);
