@@ -206,7 +206,7 @@ namespace EvvaRio.Forms.Development.Panels
             this.metroDBLayoutPanel1.ColumnCount = 2;
             this.metroDBLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.metroDBLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.metroDBLayoutPanel1.Controls.Add(this.cbVariableEvent, 0, 1);
+            this.metroDBLayoutPanel1.Controls.Add(this.cbVariableEvent, 1, 1);
             this.metroDBLayoutPanel1.Controls.Add(this.cbVariableCode, 1, 0);
             this.metroDBLayoutPanel1.Controls.Add(this.lbVariable, 0, 0);
             this.metroDBLayoutPanel1.Controls.Add(this.lbPatternList, 0, 7);
