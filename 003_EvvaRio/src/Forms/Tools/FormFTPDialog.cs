@@ -81,7 +81,8 @@ namespace EvvaRio.Forms.Tools
             Text = m_upload ? string.Format("FTP: {0}", Path.GetFileName(m_localPath)) : "FTP";
             btAction.Text = m_upload ? "Upload" : "Download";
             btAction.Enabled = m_upload && File.Exists(m_localPath);
-            m_folder = Directory.Exists(Settings.Default.Last_Folder_Path) ? Settings.Default.Last_Folder_Path : Global.Instance.TempPath;
+            // A downloaded project is loaded and then deleted by the caller: it goes to the temporary folder.
+            m_folder = Global.Instance.TempPath;
 
             FTP.Reset();
             FTP.Sender = this;
