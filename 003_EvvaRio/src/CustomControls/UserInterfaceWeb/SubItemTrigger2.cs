@@ -8,7 +8,7 @@ namespace EvvaRio.CustomControls.UserInterfaceWeb
     /// A sensor's trigger: its settings (policy, limits) above the actions of its conditions,
     /// both on the object in Tag; the settings normalise the actions they are linked to.
     /// </summary>
-    public class SubItemTrigger2 : GooglePolymer.Base.ContainerBase
+    public class SubItemTrigger2 : GooglePolymer.Base.ContainerBase, ZenbeVel.Interface.IDropItem
     {
         private SubItemTrigger2_Settings ctrlSettings;
         private SubItemTrigger2_Action ctrlAction;
@@ -63,6 +63,14 @@ namespace EvvaRio.CustomControls.UserInterfaceWeb
         /// <summary>
         /// Hides the base Tag: assigning the object loads it into the settings and the actions.
         /// </summary>
+        /// <summary>
+        /// An object dropped on the card goes to the actions of the selected condition.
+        /// </summary>
+        public Control Drop(object item)
+        {
+            return ctrlAction.Drop(item);
+        }
+
         new public object Tag
         {
             get { return base.Tag; }

@@ -13,7 +13,8 @@ namespace EvvaRio.Forms.Controls
     /// <summary>
     /// One card of a section in the web-interface editor: the header (icon, name, rename and delete
     /// as the header rights allow), the items the card holds and, for scenarios, the button.
-    /// A click on the items or the button opens FormCard, where objects are dropped on the card.
+    /// A click on the items or the button opens FormCard, where objects are dropped on the card (for an object of
+    /// the categories section, on its trigger).
     /// </summary>
     public class CardBoxStatic : GenericCard
     {
@@ -61,9 +62,16 @@ namespace EvvaRio.Forms.Controls
 
         private void Card_Click(object sender, EventArgs e)
         {
+            // An object of the categories section is edited through its trigger (a sensor's thresholds and
+            // actions); one without a trigger has nothing to set there.
+            VirtualObject_Category category = m_item as VirtualObject_Category;
+            SpecificData_Trigger trigger = category == null ? null : (category.SpecificData as SpecificData_Trigger) ?? (category.SpecificData2 as SpecificData_Trigger);
+            if (category != null && trigger == null)
+                return;
             using (FormCard form = new FormCard())
             {
                 form.Initialize(m_section, m_list, m_item, m_colorData, m_editItems, m_editButton);
+                form.SpecificData = trigger;
                 form.ShowDialog(FindForm());
             }
             // The card shows what FormCard left in the item: its objects and the button text.

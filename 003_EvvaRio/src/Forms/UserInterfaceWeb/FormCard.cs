@@ -55,8 +55,10 @@ namespace EvvaRio.Forms.UserInterfaceWeb
             Restore();
             CheckCursors();
             Application.DoEvents();
-            Start_Thread_Left();
-            Start_Thread_Right();
+            // Both loads run after OnLoad on the UI thread (from worker threads Mono left the
+            // card's controls unpainted).
+            BeginInvoke(new MethodInvoker(InitializeLeftGUI));
+            BeginInvoke(new MethodInvoker(InitializeRightGUI));
         }
         protected override void OnClosing(CancelEventArgs e)
         {
