@@ -35,6 +35,9 @@ namespace EvvaRio.Forms.Wizard {
 
 			// stato controlli
 			UpdateStatusControl();
+			// The pages are made here, once the project above exists in wizard mode: the first
+			// page loads in the background and would otherwise make a second project of its own.
+			Initialize();
 
 			// Keep dal progetto UI
 			if (Global.Instance.ProjectKeep) {
@@ -60,6 +63,10 @@ namespace EvvaRio.Forms.Wizard {
 		protected override void OnRefreshElementStatus(object sender, Context context, params object[] arg) {
 			base.OnRefreshElementStatus(sender, context, arg);
 
+			// modifiche e salvataggi: Save, Upload and Open UI follow whether anything is unsaved
+			if (context == eContext.Save) {
+				UpdateStatusControl();
+			}
 			// da FTP
 			if (context == eContext.Load_Prj) {
 				SetTitle();
@@ -228,7 +235,7 @@ namespace EvvaRio.Forms.Wizard {
 
 			RaiseEventAdd(eContext.Load_Prj);
 			RaiseEventAdd(eContext.Load_Prj);
-			Initialize();
+			RaiseEventAdd(eContext.Save);
 		}
 		#endregion
 
