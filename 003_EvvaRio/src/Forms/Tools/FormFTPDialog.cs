@@ -16,7 +16,7 @@ namespace EvvaRio.Forms.Tools
     /// <summary>
     /// Exchanges project files with the gateway's FTP folder (Default_FTP_Folder of the gateway
     /// settings) through RendaLia's GatewayFTP: the download dialog fetches the picked file into the
-    /// temporary folder, the upload dialog sends the given file. Only names ending with the
+    /// last project folder, the upload dialog sends the given file. Only names ending with the
     /// filter are listed; a null filter lists every file.
     /// </summary>
     public class FormFTPDialog : EvvaRio.FormBase.FormBaseMetro
@@ -81,8 +81,7 @@ namespace EvvaRio.Forms.Tools
             Text = m_upload ? string.Format("FTP: {0}", Path.GetFileName(m_localPath)) : "FTP";
             btAction.Text = m_upload ? "Upload" : "Download";
             btAction.Enabled = m_upload && File.Exists(m_localPath);
-            // The callers load the downloaded file and then delete it (ProjectLoadedByFTP), so it
-            // must not land on the user's own copy in the project folder.
+            // A downloaded project is loaded and then deleted by the caller: it goes to the temporary folder.
             m_folder = Global.Instance.TempPath;
 
             FTP.Reset();

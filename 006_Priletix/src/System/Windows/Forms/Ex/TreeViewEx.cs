@@ -745,8 +745,8 @@ namespace System.Windows.Forms.Ex
                     Rectangle boundPlus = BoundsPlus;
 
                     VisualStyleElement element = IsExpanded ? VisualStyleElement.TreeView.Glyph.Opened : VisualStyleElement.TreeView.Glyph.Closed;
-                    // VisualStyleRenderer throws when visual styles are not enabled for the
-                    // application (always under Mono); a plain + or - is drawn then.
+                    // VisualStyleRenderer throws when visual styles are not supported (Mono):
+                    // a plain +/- is drawn instead.
                     if (VisualStyleRenderer.IsSupported)
                         new VisualStyleRenderer(element).DrawBackground(g, boundPlus);
                     else
@@ -1319,6 +1319,15 @@ namespace System.Windows.Forms.Ex
                 this.SetStyle(ControlStyles.AllPaintingInWmPaint, true);
                 this.SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
                 this.SetStyle(ControlStyles.UserPaint, true);
+            }
+
+            // Windows sends WM_CONTEXTMENU (0x7B) before the click that opens a node's menu, Mono after it: the
+            // form's menu it reaches then would close the node's menu, so it is dropped while that menu shows.
+            protected override void WndProc(ref Message m)
+            {
+                if (m.Msg == 0x7B && SelectedNode != null && SelectedNode.ContextMenuStrip != null && SelectedNode.ContextMenuStrip.Visible)
+                    return;
+                base.WndProc(ref m);
             }
 
             public TreeViewEx TreeView
