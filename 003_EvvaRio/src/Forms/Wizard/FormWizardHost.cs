@@ -442,7 +442,9 @@ namespace EvvaRio.Forms.Wizard {
 		private void UpdateStatusControlShortcuts() {
 			foreach (var bt in ButtonsShortcuts) {
 				int ix = ButtonsShortcuts.IndexOf(bt);
-				// The button's position in ButtonsShortcuts gives its page index.
+				// The button's position in ButtonsShortcuts gives its page index. A page not shown yet
+				// takes its title from the language file first (a shown page does so as it loads).
+				((PageBase)this.WizardPages[ix]).SelectLanguage();
 				metroToolTip1.SetToolTip(bt, this.WizardPages[ix].Text);
 			}
 		}
