@@ -199,6 +199,7 @@ namespace EvvaRio.Forms.UserInterfaceWeb
             // 
             // lbURL
             // 
+            this.lbURL.Dock = System.Windows.Forms.DockStyle.Fill;
             this.lbURL.Location = new System.Drawing.Point(33, 10);
             this.lbURL.Type = EvvaRio.Data.eTypeURL_Control.HTTP_URL;
             // 
