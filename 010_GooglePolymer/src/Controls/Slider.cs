@@ -7,16 +7,17 @@ using System.Windows.Forms;
 namespace GooglePolymer.Controls
 {
     /// <summary>
-    /// Track with a button dragged along it (mouse, wheel or keys), with an optional fly-out showing
-    /// the value. Value is an integer position kept inside Minimum..Maximum; with DecimalPlaces the
-    /// position is the decimal value times 10^DecimalPlaces (GetValue, SetValue, SetMinimum,
-    /// SetMaximum). A vertical slider grows upwards.
+    /// Horizontal track with a button dragged along it (mouse, wheel or keys), with an optional
+    /// fly-out showing the value. Value is an integer position kept inside Minimum..Maximum; with
+    /// DecimalPlaces the position is the decimal value times 10^DecimalPlaces (GetValue, SetValue,
+    /// SetMinimum, SetMaximum). Animated, AnimationSpeed, SmoothScrolling, ShowButtonOnHover,
+    /// TrackShadow, the tick options and Orientation are kept for the designers that set them, and
+    /// draw nothing: none of them turns one on.
     /// </summary>
     [DefaultEvent("ValueChanged")]
     public class Slider : UserControl
     {
-        // Members give the number of timer ticks an animation takes.
-        public enum AnimateSpeed { VeryFast = 2, Fast = 4, Medium = 6, Normal = 8 }
+        public enum AnimateSpeed { VeryFast, Fast, Medium, Normal }
         public enum ButtonType { Circle, Round, Square }
         public enum FlyOutStyle { None, Classic, Circle, Persistant }
         public enum TickMode { None, Standard, Circle }
@@ -25,22 +26,17 @@ namespace GooglePolymer.Controls
         public delegate void ValueChangedDelegate(object sender, EventArgs e);
         public event ValueChangedDelegate ValueChanged;
 
-        private int m_value, m_minimum, m_maximum = 100, m_smallChange = 1, m_largeChange = 5, m_decimalPlaces, m_trackDepth = 4, m_target;
-        private bool m_animated, m_showButtonOnHover, m_trackShadow, m_hover, m_drag;
-        private float m_animationSize = 0.2F, m_anim;
+        private int m_value, m_minimum, m_maximum = 100, m_smallChange = 1, m_largeChange = 5, m_decimalPlaces, m_trackDepth = 4;
+        private bool m_hover, m_drag;
+        private float m_animationSize = 0.2F;
         private Size m_buttonSize = new Size(14, 14);
         private uint m_buttonCornerRadius = 2;
         private ButtonType m_buttonStyle = ButtonType.Circle;
         private FlyOutStyle m_flyOut = FlyOutStyle.None;
-        private TickMode m_tickType = TickMode.None;
-        private TickStyle m_tickStyle = TickStyle.None;
         private TrackType m_trackStyle = TrackType.Progress;
-        private Orientation m_orientation = Orientation.Horizontal;
         private string m_unit;
         private Color m_buttonColor = Color.White, m_buttonBorderColor = Color.Gray, m_buttonAccentColor = Color.White,
-            m_tickColor = SystemColors.WindowText, m_trackBorderColor = Color.Gray, m_trackFillColor = Color.White,
-            m_trackProgressColor = Color.RoyalBlue, m_trackShadowColor = Color.LightGray;
-        private readonly Timer m_timer = new Timer() { Interval = 15 };
+            m_trackBorderColor = Color.Gray, m_trackFillColor = Color.White, m_trackProgressColor = Color.RoyalBlue;
 
         public Slider()
         {
@@ -49,7 +45,6 @@ namespace GooglePolymer.Controls
             Cursor = Cursors.Hand;
             BackColor = Color.White;
             Size = new Size(150, 32);
-            m_timer.Tick += Timer_Tick;
         }
 
         #region Properties
@@ -85,9 +80,9 @@ namespace GooglePolymer.Controls
         public int LargeChange { get { return m_largeChange; } set { m_largeChange = value; Invalidate(); } }
         public int DecimalPlaces { get { return m_decimalPlaces; } set { m_decimalPlaces = value; Invalidate(); } }
         public string Unit { get { return m_unit; } set { m_unit = value; Invalidate(); } }
-        public Orientation Orientation { get { return m_orientation; } set { m_orientation = value; Invalidate(); } }
+        public Orientation Orientation { get; set; }
         public bool SmoothScrolling { get; set; }
-        public bool Animated { get { return m_animated; } set { m_animated = value; Invalidate(); } }
+        public bool Animated { get; set; }
         public float AnimationSize { get { return m_animationSize; } set { m_animationSize = value; Invalidate(); } }
         public AnimateSpeed AnimationSpeed { get; set; } = AnimateSpeed.Normal;
         public Size ButtonSize { get { return m_buttonSize; } set { m_buttonSize = value; Invalidate(); } }
@@ -96,18 +91,18 @@ namespace GooglePolymer.Controls
         public Color ButtonColor { get { return m_buttonColor; } set { m_buttonColor = value; Invalidate(); } }
         public Color ButtonBorderColor { get { return m_buttonBorderColor; } set { m_buttonBorderColor = value; Invalidate(); } }
         public Color ButtonAccentColor { get { return m_buttonAccentColor; } set { m_buttonAccentColor = value; Invalidate(); } }
-        public bool ShowButtonOnHover { get { return m_showButtonOnHover; } set { m_showButtonOnHover = value; Invalidate(); } }
+        public bool ShowButtonOnHover { get; set; }
         public FlyOutStyle SliderFlyOut { get { return m_flyOut; } set { m_flyOut = value; Invalidate(); } }
-        public TickMode TickType { get { return m_tickType; } set { m_tickType = value; Invalidate(); } }
-        public TickStyle TickStyle { get { return m_tickStyle; } set { m_tickStyle = value; Invalidate(); } }
-        public Color TickColor { get { return m_tickColor; } set { m_tickColor = value; Invalidate(); } }
+        public TickMode TickType { get; set; }
+        public TickStyle TickStyle { get; set; }
+        public Color TickColor { get; set; } = SystemColors.WindowText;
         public TrackType TrackStyle { get { return m_trackStyle; } set { m_trackStyle = value; Invalidate(); } }
         public int TrackDepth { get { return m_trackDepth; } set { m_trackDepth = value; Invalidate(); } }
         public Color TrackBorderColor { get { return m_trackBorderColor; } set { m_trackBorderColor = value; Invalidate(); } }
         public Color TrackFillColor { get { return m_trackFillColor; } set { m_trackFillColor = value; Invalidate(); } }
         public Color TrackProgressColor { get { return m_trackProgressColor; } set { m_trackProgressColor = value; Invalidate(); } }
-        public bool TrackShadow { get { return m_trackShadow; } set { m_trackShadow = value; Invalidate(); } }
-        public Color TrackShadowColor { get { return m_trackShadowColor; } set { m_trackShadowColor = value; Invalidate(); } }
+        public bool TrackShadow { get; set; }
+        public Color TrackShadowColor { get; set; } = Color.LightGray;
 
         #endregion
 
@@ -123,70 +118,34 @@ namespace GooglePolymer.Controls
 
         #endregion
 
-        #region Geometry (in the horizontal frame: x along the track, y across it)
+        #region Geometry (x along the track, y across it)
 
-        private bool Horizontal => m_orientation == Orientation.Horizontal;
-        private int Length => Horizontal ? Width : Height;
-        private int Thickness => Horizontal ? Height : Width;
-        private float Grow => m_animated ? m_animationSize * m_anim : 0;
         private int Pad => (int)Math.Ceiling(m_buttonSize.Width * (1 + m_animationSize) / 2) + 1;
         // With a fly-out the track moves down to leave room for the value above it.
-        private int Center => m_flyOut == FlyOutStyle.None ? Thickness / 2
-            : Thickness - (int)Math.Ceiling(m_buttonSize.Height * (1 + m_animationSize) / 2) - 1;
-        private Rectangle Track => new Rectangle(Pad, Center - m_trackDepth / 2, Math.Max(1, Length - 2 * Pad), m_trackDepth);
+        private int Center => m_flyOut == FlyOutStyle.None ? Height / 2
+            : Height - (int)Math.Ceiling(m_buttonSize.Height * (1 + m_animationSize) / 2) - 1;
+        private Rectangle Track => new Rectangle(Pad, Center - m_trackDepth / 2, Math.Max(1, Width - 2 * Pad), m_trackDepth);
 
         private int ToPixel(int value)
         {
             if (m_maximum == m_minimum)
                 return Pad;
-            return Pad + (int)((long)(value - m_minimum) * (Length - 2 * Pad) / (m_maximum - m_minimum));
+            return Pad + (int)((long)(value - m_minimum) * (Width - 2 * Pad) / (m_maximum - m_minimum));
         }
 
         private int FromPoint(Point point)
         {
-            int along = Horizontal ? point.X : Height - point.Y;
-            int length = Math.Max(1, Length - 2 * Pad);
-            return m_minimum + (int)Math.Round((double)(along - Pad) * (m_maximum - m_minimum) / length);
+            int length = Math.Max(1, Width - 2 * Pad);
+            return m_minimum + (int)Math.Round((double)(point.X - Pad) * (m_maximum - m_minimum) / length);
         }
 
         #endregion
 
-        #region Mouse, keys and animation
+        #region Mouse and keys
 
         private void MoveTo(Point point)
         {
-            m_target = Math.Max(m_minimum, Math.Min(m_maximum, FromPoint(point)));
-            if (SmoothScrolling)
-                m_timer.Start();
-            else
-                Value = m_target;
-        }
-
-        private void Animate()
-        {
-            Invalidate();
-            if (m_animated)
-                m_timer.Start();
-        }
-
-        private void Timer_Tick(object sender, EventArgs e)
-        {
-            bool busy = false;
-            float goal = m_hover || m_drag ? 1 : 0;
-            if (m_animated && m_anim != goal)
-            {
-                float step = 1F / (int)AnimationSpeed;
-                m_anim = goal > m_anim ? Math.Min(goal, m_anim + step) : Math.Max(goal, m_anim - step);
-                busy = true;
-                Invalidate();
-            }
-            if (SmoothScrolling && m_value != m_target)
-            {
-                Value += Math.Sign(m_target - m_value) * Math.Max(1, Math.Abs(m_target - m_value) / 4);
-                busy = true;
-            }
-            if (!busy)
-                m_timer.Stop();
+            Value = FromPoint(point);
         }
 
         protected override void OnMouseDown(MouseEventArgs e)
@@ -197,7 +156,7 @@ namespace GooglePolymer.Controls
             Focus();
             m_drag = true;
             MoveTo(e.Location);
-            Animate();
+            Invalidate();
         }
 
         protected override void OnMouseMove(MouseEventArgs e)
@@ -211,21 +170,21 @@ namespace GooglePolymer.Controls
         {
             base.OnMouseUp(e);
             m_drag = false;
-            Animate();
+            Invalidate();
         }
 
         protected override void OnMouseEnter(EventArgs e)
         {
             base.OnMouseEnter(e);
             m_hover = true;
-            Animate();
+            Invalidate();
         }
 
         protected override void OnMouseLeave(EventArgs e)
         {
             base.OnMouseLeave(e);
             m_hover = false;
-            Animate();
+            Invalidate();
         }
 
         protected override void OnMouseWheel(MouseEventArgs e)
@@ -263,17 +222,10 @@ namespace GooglePolymer.Controls
             base.OnPaint(e);
             Graphics g = e.Graphics;
             g.SmoothingMode = SmoothingMode.AntiAlias;
-            if (!Horizontal)
-            {
-                g.TranslateTransform(0, Height);
-                g.RotateTransform(-90);
-            }
             Rectangle track = Track;
             int x = ToPixel(m_value);
             var progress = new Rectangle(track.X, track.Y, x - track.X, track.Height);
 
-            if (m_trackShadow && m_trackStyle != TrackType.None)
-                Fill(g, m_trackShadowColor, new Rectangle(track.X + 1, track.Y + 1, track.Width, track.Height));
             switch (m_trackStyle)
             {
                 case TrackType.Full:
@@ -295,45 +247,16 @@ namespace GooglePolymer.Controls
                     Border(g, m_trackBorderColor, track);
                     break;
             }
-            PaintTicks(g, track);
 
             bool active = m_hover || m_drag;
-            if (!m_showButtonOnHover || active)
-                PaintButton(g, x, active);
+            PaintButton(g, x, active);
             if (m_flyOut == FlyOutStyle.Persistant || (m_flyOut != FlyOutStyle.None && active))
                 PaintFlyOut(g, x);
         }
 
-        private void PaintTicks(Graphics g, Rectangle track)
-        {
-            // As in a TrackBar, TickStyle places the ticks (None: no ticks); TickType draws them.
-            if (m_tickType == TickMode.None || m_tickStyle == TickStyle.None || m_maximum == m_minimum)
-                return;
-            // One tick each LargeChange, both ends included, never closer than 4 pixels.
-            int count = Math.Max(1, Math.Min((m_maximum - m_minimum) / Math.Max(1, m_largeChange), track.Width / 4));
-            int half = m_buttonSize.Height / 2 + 3;
-            int[] rows = m_tickStyle == TickStyle.TopLeft ? new[] { Center - half }
-                : m_tickStyle == TickStyle.BottomRight ? new[] { Center + half } : new[] { Center - half, Center + half };
-            using (var pen = new Pen(m_tickColor))
-            using (var brush = new SolidBrush(m_tickColor))
-            {
-                for (int i = 0; i <= count; i++)
-                {
-                    int x = track.X + i * track.Width / count;
-                    foreach (int y in rows)
-                    {
-                        if (m_tickType == TickMode.Circle)
-                            g.FillEllipse(brush, x - 1.5F, y - 1.5F, 3, 3);
-                        else
-                            g.DrawLine(pen, x, y - 2, x, y + 2);
-                    }
-                }
-            }
-        }
-
         private void PaintButton(Graphics g, int x, bool active)
         {
-            var size = new SizeF(m_buttonSize.Width * (1 + Grow), m_buttonSize.Height * (1 + Grow));
+            SizeF size = m_buttonSize;
             var rect = new RectangleF(x - size.Width / 2, Center - size.Height / 2, size.Width, size.Height);
             using (GraphicsPath path = Shape(rect))
             using (var brush = new SolidBrush(m_buttonColor))
@@ -355,9 +278,9 @@ namespace GooglePolymer.Controls
         {
             string text = GetValue().ToString("F" + m_decimalPlaces) + m_unit;
             SizeF size = g.MeasureString(text, Font);
-            float top = Center - m_buttonSize.Height * (1 + Grow) / 2 - size.Height - 2;
+            float top = Center - m_buttonSize.Height / 2F - size.Height - 2;
             var rect = new RectangleF(x - size.Width / 2 - 2, Math.Max(0, top), size.Width + 4, size.Height);
-            rect.X = Math.Max(0, Math.Min(Length - rect.Width, rect.X));
+            rect.X = Math.Max(0, Math.Min(Width - rect.Width, rect.X));
             if (m_flyOut == FlyOutStyle.Persistant)
             {
                 TextRenderer.DrawText(g, text, Font, Rectangle.Round(rect), ForeColor);
@@ -410,12 +333,5 @@ namespace GooglePolymer.Controls
         }
 
         #endregion
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-                m_timer.Dispose();
-            base.Dispose(disposing);
-        }
     }
 }
