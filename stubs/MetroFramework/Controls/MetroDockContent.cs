@@ -1,6 +1,5 @@
 // A stand-in for the outside MetroFramework library: MetroDockContent, the styled dock window of the customised
-// library, on the docking stand-in's DockContent. The library's own language tables are not part of the stand-in:
-// the elements a window registers are kept, and applying them leaves the designer's texts as they are.
+// library, on the docking stand-in's DockContent.
 using System.ComponentModel;
 using MetroFramework.Components;
 using MetroFramework.Forms;
@@ -11,23 +10,7 @@ namespace MetroFramework.Controls
 {
     public class MetroDockContent : DockContent, IMetroControl
     {
-        /// <summary>The language elements a dock window registers.</summary>
-        public class LanguageElements
-        {
-            public object[] Items { get; private set; } = new object[0];
-
-            public void RegistLanguageElements(object[] items)
-            {
-                Items = items ?? new object[0];
-            }
-        }
-
-        protected readonly LanguageElements languageManager = new LanguageElements();
         private MetroStyleManager m_styleManager;
-
-        protected void ApplyLanguage(LanguageElements elements)
-        {
-        }
 
         [DefaultValue(MetroColorStyle.Blue)] public MetroColorStyle Style { get; set; } = MetroColorStyle.Blue;
         [DefaultValue(MetroThemeStyle.Light)] public MetroThemeStyle Theme { get; set; } = MetroThemeStyle.Light;
