@@ -6,9 +6,9 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.Windows.Forms;
 using MetroFramework.Components;
+using MetroFramework.Controls;
 using MetroFramework.ControlsClass;
 using MetroFramework.Drawing;
 using MetroFramework.Interfaces;
@@ -16,8 +16,6 @@ using MetroFramework.Interfaces;
 namespace MetroFramework.Forms
 {
     public enum MetroFormShadowType { None, Flat, DropShadow, SystemShadow, AeroShadow }
-
-    public enum MetroFormTextAlign { Left, Center, Right }
 
     public enum MetroFormBorderStyle { None, FixedSingle }
 
@@ -92,7 +90,6 @@ namespace MetroFramework.Forms
 
         [DefaultValue(true)] public bool DisplayHeader { get; set; } = true;
         [DefaultValue(MetroFormShadowType.None)] public MetroFormShadowType ShadowType { get; set; }
-        [DefaultValue(MetroFormTextAlign.Left)] public MetroFormTextAlign TextAlign { get; set; }
         [DefaultValue(MetroFormSize.Medium)] public MetroFormSize FontSize { get; set; } = MetroFormSize.Medium;
         /// <summary>The title size in pixels when FontSize is Custom.</summary>
         [DefaultValue(24f)] public float FontSizeCustom { get; set; } = 24f;
@@ -237,17 +234,14 @@ namespace MetroFramework.Forms
                     size = new Size((int)(size.Width * scale), (int)(size.Height * scale));
                 }
                 var place = new Rectangle(Math.Max(HeaderLeft, 0) + BackImagePadding.Left, 5 + BackImagePadding.Top, size.Width, size.Height);
-                if (ApplyImageInvert && m_theme == MetroThemeStyle.Dark) DrawInverted(g, m_backImage, place);
-                else g.DrawImage(m_backImage, place);
+                MetroLook.DrawImage(g, m_backImage, place, true, ApplyImageInvert && m_theme == MetroThemeStyle.Dark);
             }
             if (DisplayHeader && !string.IsNullOrEmpty(Text))
             {
                 using (Font font = MetroFonts.Title(FontSize, FontSizeCustom))
                 {
                     var area = new Rectangle(left + TextShitfRight, 10, Math.Max(0, ClientSize.Width - left - TextShitfRight - 90), Math.Max(font.Height, Padding.Top - 10));
-                    TextFormatFlags align = TextAlign == MetroFormTextAlign.Center ? TextFormatFlags.HorizontalCenter
-                                          : TextAlign == MetroFormTextAlign.Right ? TextFormatFlags.Right : TextFormatFlags.Left;
-                    TextRenderer.DrawText(g, Text, font, area, fore, align | TextFormatFlags.EndEllipsis | TextFormatFlags.SingleLine);
+                    TextRenderer.DrawText(g, Text, font, area, fore, TextFormatFlags.Left | TextFormatFlags.EndEllipsis | TextFormatFlags.SingleLine);
                 }
             }
             foreach (HeaderButton button in m_buttons) PaintButton(g, button, style, fore);
@@ -293,20 +287,6 @@ namespace MetroFramework.Forms
                     case "1": g.DrawRectangle(pen, cx - d, cy - d, 2 * d, 2 * d); break;
                     default: g.DrawLine(pen, cx - d, cy + d, cx + d, cy + d); break;
                 }
-            }
-        }
-
-        private static void DrawInverted(Graphics g, Image image, Rectangle place)
-        {
-            var matrix = new ColorMatrix(new[]
-            {
-                new float[] { -1, 0, 0, 0, 0 }, new float[] { 0, -1, 0, 0, 0 }, new float[] { 0, 0, -1, 0, 0 },
-                new float[] { 0, 0, 0, 1, 0 }, new float[] { 1, 1, 1, 0, 1 }
-            });
-            using (var attributes = new ImageAttributes())
-            {
-                attributes.SetColorMatrix(matrix);
-                g.DrawImage(image, place, 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, attributes);
             }
         }
 
