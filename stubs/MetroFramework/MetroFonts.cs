@@ -19,8 +19,6 @@ namespace MetroFramework
             switch (size) { case 0: return 12f; case 1: return 14f; case 2: return 18f; default: return custom; }
         }
 
-        public static Font Label(MetroLabelSize size, MetroLabelWeight weight) { return Label(size, weight, 0f); }
-
         /// <summary>A third argument above zero sets the size (in pixels); else the size comes from MetroLabelSize.</summary>
         public static Font Label(MetroLabelSize size, MetroLabelWeight weight, float customSize)
         {

@@ -1,15 +1,14 @@
-// A stand-in for the outside MetroFramework library: MetroComboBoxItem, an entry of MetroComboBox with a text,
-// an optional image and a tag; the combo box shows its text.
+// A stand-in for the outside MetroFramework library: MetroComboBoxItem, an entry of MetroComboBox with an
+// image and a tag; the combo box shows its image and no text.
 using System.Drawing;
 
 namespace MetroFramework.Controls
 {
     public class MetroComboBoxItem
     {
-        public string Text { get; set; }
         public Image Image { get; set; }
         public object Tag { get; set; }
 
-        public override string ToString() { return Text ?? string.Empty; }
+        public override string ToString() { return string.Empty; }
     }
 }

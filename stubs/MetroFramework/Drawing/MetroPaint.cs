@@ -6,7 +6,7 @@ namespace MetroFramework.Drawing
     public static class MetroPaint
     {
         /// <summary>The colour of MetroColorStyle.Custom, set by MetroStyleManager.StyleColor.</summary>
-        public static Color CustomColor = Color.FromArgb(0, 174, 219);
+        internal static Color CustomColor = Color.FromArgb(0, 174, 219);
 
         public static Color GetStyleColor(MetroColorStyle style)
         {
