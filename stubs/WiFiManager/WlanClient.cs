@@ -90,18 +90,16 @@ namespace WiFiManager
         {
             /// <summary>The network's profile name: on Linux, where there are no WLAN profiles, its SSID.</summary>
             public string profileName;
-            private readonly string m_ssid;
 
             internal WlanAvailableNetwork(string ssid)
             {
                 profileName = ssid;
-                m_ssid = ssid;
             }
 
             /// <summary>The SSID.</summary>
             public override string ToString()
             {
-                return m_ssid;
+                return profileName;
             }
         }
     }
