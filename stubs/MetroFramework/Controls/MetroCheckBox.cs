@@ -27,9 +27,6 @@ namespace MetroFramework.Controls
             set { m_styleManager = value; if (value != null) { m_style = value.Style; m_theme = value.Theme; } ApplyLook(); }
         }
 
-        [DefaultValue(false)] public bool UseCustomBackColor { get; set; }
-        [DefaultValue(false)] public bool UseCustomForeColor { get; set; }
-        [DefaultValue(false)] public bool UseStyleColors { get; set; }
         [DefaultValue(false)] public bool UseSelectable { get; set; }
 
         public MetroCheckBox() { UpdateFont(); }
@@ -49,7 +46,7 @@ namespace MetroFramework.Controls
 
         private void ApplyLook()
         {
-            MetroLook.Apply(this, LookKind.Plain, m_theme, m_style, UseCustomBackColor, UseCustomForeColor, UseStyleColors);
+            MetroLook.Apply(this, LookKind.Plain, m_theme, m_style);
         }
     }
 }

@@ -29,9 +29,6 @@ namespace MetroFramework.Controls
         }
 
         [DefaultValue(false)] public bool UseCustomBackColor { get; set; }
-        [DefaultValue(false)] public bool UseCustomForeColor { get; set; }
-        [DefaultValue(false)] public bool UseStyleColors { get; set; }
-        [DefaultValue(false)] public bool UseSelectable { get; set; }
 
         /// <summary>Stretches each control across the flow: to the panel's height in a row, to its width in a column.</summary>
         [DefaultValue(false)] public bool FillControl { get; set; }
@@ -72,7 +69,7 @@ namespace MetroFramework.Controls
 
         private void ApplyLook()
         {
-            MetroLook.Apply(this, LookKind.Plain, m_theme, m_style, UseCustomBackColor, UseCustomForeColor, UseStyleColors);
+            MetroLook.Apply(this, LookKind.Plain, m_theme, m_style, customBack: UseCustomBackColor);
         }
     }
 }

@@ -12,7 +12,7 @@ namespace MetroFramework.Controls
     {
         /// <summary>Sets the back and fore colours from the theme, except those the control keeps (UseCustom...).</summary>
         internal static void Apply(Control control, LookKind kind, MetroThemeStyle theme, MetroColorStyle style,
-                                   bool customBack, bool customFore, bool styleColors)
+                                   bool customBack = false, bool customFore = false, bool styleColors = false)
         {
             if (!control.IsHandleCreated) return;
             if (!customBack)
@@ -33,7 +33,7 @@ namespace MetroFramework.Controls
                 else control.ForeColor = styleColors ? MetroPaint.GetStyleColor(style) : MetroPaint.ForeColor.Label.Normal(theme);
             }
         }
-    
+
         /// <summary>The rectangle of the given size placed in the bounds as the alignment says.</summary>
         internal static Rectangle Align(Rectangle bounds, Size size, ContentAlignment align)
         {

@@ -1,7 +1,6 @@
 // A stand-in for the outside MetroFramework library: MetroProgressBar, a ProgressBar that takes the colours of its theme, its bar the style colour.
 using System;
 using System.ComponentModel;
-using System.Drawing;
 using System.Windows.Forms;
 using MetroFramework.Components;
 using MetroFramework.Interfaces;
@@ -27,17 +26,12 @@ namespace MetroFramework.Controls
             set { m_styleManager = value; if (value != null) { m_style = value.Style; m_theme = value.Theme; } ApplyLook(); }
         }
 
-        [DefaultValue(false)] public bool UseCustomBackColor { get; set; }
-        [DefaultValue(false)] public bool UseCustomForeColor { get; set; }
-        [DefaultValue(false)] public bool UseStyleColors { get; set; }
-        [DefaultValue(false)] public bool UseSelectable { get; set; }
-
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ApplyLook(); }
 
         private void ApplyLook()
         {
-            MetroLook.Apply(this, LookKind.Plain, m_theme, m_style, UseCustomBackColor, UseCustomForeColor, UseStyleColors);
-            if (IsHandleCreated && !UseCustomForeColor) ForeColor = Drawing.MetroPaint.GetStyleColor(m_style);
+            MetroLook.Apply(this, LookKind.Plain, m_theme, m_style);
+            if (IsHandleCreated) ForeColor = Drawing.MetroPaint.GetStyleColor(m_style);
         }
     }
 }

@@ -1,7 +1,6 @@
 // A stand-in for the outside MetroFramework library: MetroProgressSpinner, a ProgressBar in the style colour that moves continuously (marquee) while Spinning.
 using System;
 using System.ComponentModel;
-using System.Drawing;
 using System.Windows.Forms;
 using MetroFramework.Components;
 using MetroFramework.Interfaces;
@@ -28,8 +27,6 @@ namespace MetroFramework.Controls
         }
 
         [DefaultValue(false)] public bool UseCustomBackColor { get; set; }
-        [DefaultValue(false)] public bool UseCustomForeColor { get; set; }
-        [DefaultValue(false)] public bool UseStyleColors { get; set; }
         [DefaultValue(false)] public bool UseSelectable { get; set; }
 
         private bool m_spinning = true;
@@ -53,8 +50,8 @@ namespace MetroFramework.Controls
 
         private void ApplyLook()
         {
-            MetroLook.Apply(this, LookKind.Plain, m_theme, m_style, UseCustomBackColor, UseCustomForeColor, UseStyleColors);
-            if (IsHandleCreated && !UseCustomForeColor) ForeColor = Drawing.MetroPaint.GetStyleColor(m_style);
+            MetroLook.Apply(this, LookKind.Plain, m_theme, m_style, customBack: UseCustomBackColor);
+            if (IsHandleCreated) ForeColor = Drawing.MetroPaint.GetStyleColor(m_style);
         }
     }
 }

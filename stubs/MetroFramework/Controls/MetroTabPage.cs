@@ -1,7 +1,6 @@
 // A stand-in for the outside MetroFramework library: MetroTabPage, a TabPage that takes the colours of its style and theme; its scroll bars are the Windows Forms ones.
 using System;
 using System.ComponentModel;
-using System.Drawing;
 using System.Windows.Forms;
 using MetroFramework.Components;
 using MetroFramework.Interfaces;
@@ -28,11 +27,6 @@ namespace MetroFramework.Controls
             set { m_styleManager = value; if (value != null) { m_style = value.Style; m_theme = value.Theme; } ApplyLook(); }
         }
 
-        [DefaultValue(false)] public bool UseCustomBackColor { get; set; }
-        [DefaultValue(false)] public bool UseCustomForeColor { get; set; }
-        [DefaultValue(false)] public bool UseStyleColors { get; set; }
-        [DefaultValue(false)] public bool UseSelectable { get; set; }
-
         /// <summary>Shows a scroll bar when the content is higher than the page (AutoScroll).</summary>
         [DefaultValue(false)] public bool VerticalScrollbar { get { return m_vertical; } set { m_vertical = value; AutoScroll = m_vertical || m_horizontal; } }
         /// <summary>Shows a scroll bar when the content is wider than the page (AutoScroll).</summary>
@@ -48,7 +42,7 @@ namespace MetroFramework.Controls
 
         private void ApplyLook()
         {
-            MetroLook.Apply(this, LookKind.Plain, m_theme, m_style, UseCustomBackColor, UseCustomForeColor, UseStyleColors);
+            MetroLook.Apply(this, LookKind.Plain, m_theme, m_style);
         }
     }
 }

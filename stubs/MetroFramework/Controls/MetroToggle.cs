@@ -1,7 +1,6 @@
 // A stand-in for the outside MetroFramework library: MetroToggle, a CheckBox shown as an on/off push button that takes the colours of its style and theme.
 using System;
 using System.ComponentModel;
-using System.Drawing;
 using System.Windows.Forms;
 using MetroFramework.Components;
 using MetroFramework.Interfaces;
@@ -27,9 +26,6 @@ namespace MetroFramework.Controls
             set { m_styleManager = value; if (value != null) { m_style = value.Style; m_theme = value.Theme; } ApplyLook(); }
         }
 
-        [DefaultValue(false)] public bool UseCustomBackColor { get; set; }
-        [DefaultValue(false)] public bool UseCustomForeColor { get; set; }
-        [DefaultValue(false)] public bool UseStyleColors { get; set; }
         [DefaultValue(false)] public bool UseSelectable { get; set; }
 
         public MetroToggle() { Appearance = Appearance.Button; }
@@ -38,7 +34,7 @@ namespace MetroFramework.Controls
 
         private void ApplyLook()
         {
-            MetroLook.Apply(this, LookKind.Plain, m_theme, m_style, UseCustomBackColor, UseCustomForeColor, UseStyleColors);
+            MetroLook.Apply(this, LookKind.Plain, m_theme, m_style);
         }
     }
 }

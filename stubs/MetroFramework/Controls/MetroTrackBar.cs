@@ -2,7 +2,6 @@
 // and may be given a transparent background.
 using System;
 using System.ComponentModel;
-using System.Drawing;
 using System.Windows.Forms;
 using MetroFramework.Components;
 using MetroFramework.Interfaces;
@@ -28,11 +27,6 @@ namespace MetroFramework.Controls
             set { m_styleManager = value; if (value != null) { m_style = value.Style; m_theme = value.Theme; } ApplyLook(); }
         }
 
-        [DefaultValue(false)] public bool UseCustomBackColor { get; set; }
-        [DefaultValue(false)] public bool UseCustomForeColor { get; set; }
-        [DefaultValue(false)] public bool UseStyleColors { get; set; }
-        [DefaultValue(false)] public bool UseSelectable { get; set; }
-
         public MetroTrackBar() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
 
         /// <summary>Raised when the thumb moves, with the new value.</summary>
@@ -48,7 +42,7 @@ namespace MetroFramework.Controls
 
         private void ApplyLook()
         {
-            MetroLook.Apply(this, LookKind.Plain, m_theme, m_style, UseCustomBackColor, UseCustomForeColor, UseStyleColors);
+            MetroLook.Apply(this, LookKind.Plain, m_theme, m_style);
         }
     }
 }

@@ -1,7 +1,6 @@
 // A stand-in for the outside MetroFramework library: MetroUserControl, a UserControl that takes the colours of its style and theme.
 using System;
 using System.ComponentModel;
-using System.Drawing;
 using System.Windows.Forms;
 using MetroFramework.Components;
 using MetroFramework.Interfaces;
@@ -36,7 +35,7 @@ namespace MetroFramework.Controls
 
         private void ApplyLook()
         {
-            MetroLook.Apply(this, LookKind.Plain, m_theme, m_style, UseCustomBackColor, UseCustomForeColor, UseStyleColors);
+            MetroLook.Apply(this, LookKind.Plain, m_theme, m_style, customBack: UseCustomBackColor, customFore: UseCustomForeColor, styleColors: UseStyleColors);
         }
     }
 }
