@@ -3,7 +3,7 @@ namespace MetroFramework.ControlsClass
 {
     public class MenuInfo
     {
-        /// <summary>Small gives header buttons of 24 pixels, Medium of 32, Large of 40.</summary>
-        public enum eSize { Small, Medium, Large }
+        /// <summary>Small gives header buttons of 24 pixels, Medium of 32.</summary>
+        public enum eSize { Small, Medium }
     }
 }

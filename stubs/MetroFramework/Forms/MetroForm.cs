@@ -15,7 +15,7 @@ using MetroFramework.Interfaces;
 
 namespace MetroFramework.Forms
 {
-    public enum MetroFormShadowType { None, Flat, DropShadow, SystemShadow, AeroShadow }
+    public enum MetroFormShadowType { None }
 
     public enum MetroFormBorderStyle { None, FixedSingle }
 
@@ -132,7 +132,7 @@ namespace MetroFramework.Forms
 
         private int ButtonSide
         {
-            get { return MenuSizeMode == MenuInfo.eSize.Small ? 24 : MenuSizeMode == MenuInfo.eSize.Large ? 40 : 32; }
+            get { return MenuSizeMode == MenuInfo.eSize.Small ? 24 : 32; }
         }
 
         private void LayoutHeader()
