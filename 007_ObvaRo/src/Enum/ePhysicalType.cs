@@ -19,5 +19,7 @@ namespace ObvaRo.Enum
         RGB = 20,
 
         Virtual_Load = 37,
+
+        Log = 48, // logic function: ePhysical.LogicalFunction << 4
     }
 }

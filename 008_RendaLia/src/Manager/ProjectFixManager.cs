@@ -63,7 +63,7 @@ namespace RendaLia.Manager
                 {
                     var item = prj.WizardManager.GetObjectVirtual(obj.ChannelOut);
                     var driver = item.GetTypeDriver();
-                    if (driver == (ePhysicalType)((int)ePhysical.LogicalFunction << 4))
+                    if (driver == ePhysicalType.Log)
                     {
                         obj.References = prj.WizardManager.GetAllReferences(obj.ChannelOut, obj.VariableOut, obj.VariableOut.IdChannel);
                         details.Add("  - " + obj);
@@ -85,7 +85,7 @@ namespace RendaLia.Manager
                 {
                     var item = prj.WizardManager.GetObjectVirtual(obj.ChannelOut);
                     var driver = item.GetTypeDriver();
-                    if (driver == (ePhysicalType)((int)ePhysical.LogicalFunction << 4))
+                    if (driver == ePhysicalType.Log)
                     {
                         obj.References = prj.WizardManager.GetAllReferences(obj.ChannelOut, obj.VariableOut, obj.VariableOut.IdChannel);
                         details.Add("  - " + obj);
