@@ -190,11 +190,6 @@ namespace ObvaRo.Enum
             }
         }
 
-        public static List<LanguageEnum>[] Items
-        {
-            get { return ItemsAdvanced.Concat(ItemsWizard).Concat(ItemsIntefaceWeb).Distinct().ToArray(); }
-        }
-
         #endregion
     }
 }
