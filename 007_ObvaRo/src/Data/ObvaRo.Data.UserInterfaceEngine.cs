@@ -265,6 +265,7 @@ namespace ObvaRo.Data
 			SetExtraDefault(UserInterfaceManager.eExtraInfo.NTP, false);
 			SetExtraDefault(UserInterfaceManager.eExtraInfo.Gap, 60);
 			SetExtraDefault(UserInterfaceManager.eExtraInfo.LanguageDefault, Language.Data.eLanguage.IT);
+			SetExtraDefault(UserInterfaceManager.eExtraInfo.LocalesPaths, true);
 		}
 
 		/// <summary>
