@@ -61,9 +61,6 @@ namespace EvvaRio.CustomControls.UserInterfaceWeb
         }
 
         /// <summary>
-        /// Hides the base Tag: assigning the object loads it into the settings and the actions.
-        /// </summary>
-        /// <summary>
         /// An object dropped on the card goes to the actions of the selected condition.
         /// </summary>
         public Control Drop(object item)
@@ -71,6 +68,9 @@ namespace EvvaRio.CustomControls.UserInterfaceWeb
             return ctrlAction.Drop(item);
         }
 
+        /// <summary>
+        /// Hides the base Tag: assigning the object loads it into the settings and the actions.
+        /// </summary>
         new public object Tag
         {
             get { return base.Tag; }
