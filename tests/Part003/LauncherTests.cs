@@ -64,7 +64,9 @@ namespace Tests.Part003
                 Assert.Equal(4, Tiles(form));
                 Assert.True(login.Login(login.Users.GetItem(UserType.Collaborator), "222222"));
                 Assert.Equal(8, Tiles(form));
-                Assert.True(login.Login(login.UserAdministrator, LoginManger.PASSWORD_ADMIN));
+                // The administrator's PIN on a role's entry logs in as Administrator.
+                Assert.True(login.Login(login.Users.GetItem(UserType.Technical), LoginManger.PASSWORD_ADMIN));
+                Assert.Equal(UserType.Administrator, Global.Instance.UserType);
                 Assert.Equal(8, Tiles(form));
             }
         }
@@ -126,6 +128,8 @@ namespace Tests.Part003
                     Assert.Equal("18080", Find<Label>(form, "labelURL2").Text);
                     Assert.Equal("2121", Find<Label>(form, "labelURL3").Text);
                     Assert.Equal("secret", Global.Instance.AppConfiguration.PassFTP);
+                    // The same machine (its MAC address) keeps the remembered role.
+                    Assert.Equal(UserType.Technical, Global.Instance.UserType);
                 }
             }
             finally { Directory.SetCurrentDirectory(current); }

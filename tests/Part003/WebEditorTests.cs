@@ -228,6 +228,11 @@ namespace Tests.Part003
             Assert.Equal("OPERATOR_LESSER_THAN", action.Element("comparison_operator").Value);
             Assert.Contains("18", action.Element("values").Value);
             Assert.Empty(ReadJson(Path.Combine(output, "schedules.json")).Element("schedules").Elements());
+            ReadJson(Path.Combine(output, "conf.json"));
+            XDocument.Load(Path.Combine(output, "routing.html"));
+            XDocument.Load(Path.Combine(output, "index.html"));
+            // Each file is uploaded under the type it is kept under.
+            Assert.All(Global.Instance.UIManager.Manager.Items, item => Assert.Equal(item.Key, item.Value.GetGatewayFileType()));
         }
 
         [Fact]

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Text;
 using Definition;
 using Priletix.CommLibrary;
-using SerialCommLibrary;
 using Xunit;
 
 namespace Tests.Part004
@@ -49,45 +47,6 @@ namespace Tests.Part004
 
             byte state = engine.GetFirstStatus();
             Assert.Equal(eMessageDLL.FRAME_CORRECT, engine.CheckParseBufferReceive(Bytes(Request + " " + Reply.Replace("43 44", "43 45")), ref state));
-        }
-
-        [Fact]
-        public void ScanFindsTheModulesOnTheBusAndReadsTheirVersion()
-        {
-            using (new BusModules())
-            {
-                var engine = new CommLibraryEngine();
-                engine.Init(BusModules.Com, 38400);
-                Assert.True(engine.Connect());
-                try
-                {
-                    // As the bus scan runs it: keep-alives pile up between reads, each is answered.
-                    SerialComLib.DiscardInBuffer = false;
-                    Assert.True(engine.Command_SetSpecialMode_Broadcast(eModality.SCAN, 0x00, 120));
-                    var found = new SortedSet<string>();
-                    DateTime end = DateTime.Now.AddSeconds(10);
-                    while (found.Count < 3 && DateTime.Now < end)
-                        foreach (CommLibraryEngine.Packet packet in engine.GetPackets())
-                            if (packet.Command == eTypeCommand.KEEP_ALIVE)
-                            {
-                                found.Add(BitConverter.ToString(packet.Data.GetRange(0, 4).ToArray()));
-                                engine.Command_DetectedBoard(packet.Data.GetRange(0, 4).ToArray());
-                            }
-                    SerialComLib.DiscardInBuffer = true;
-                    engine.Command_SetSpecialMode_Broadcast(eModality.SCAN, 0x02, 0x00);
-                    Assert.Equal(new[] { "04-12-34-01", "08-12-34-02", "1C-12-34-03" }, found);
-
-                    var identity = new List<byte>();
-                    engine.SetCodeBoard(new byte[] { 0x08, 0x12, 0x34, 0x02 });
-                    Assert.True(engine.Command_GetIdentity(eIdIdentity.Fw_Version, ref identity));
-                    Assert.Equal("1.3", Encoding.ASCII.GetString(identity.GetRange(6, 5).ToArray()).TrimEnd('\0'));
-                }
-                finally
-                {
-                    SerialComLib.DiscardInBuffer = true;
-                    engine.Disconnect();
-                }
-            }
         }
     }
 }

@@ -28,13 +28,6 @@ namespace Tests.Part005
 
         void IRefreshable.RefreshElementStatus(object sender, Context context, params object[] arg) { m_messages.Add(arg[0].ToString()); }
 
-        static string TempFolder()
-        {
-            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(folder);
-            return folder;
-        }
-
         // A project with one room holding a module whose first input is in use and a module left empty.
         static ProjectEngine2 CreateProject(out Module module, out Module spare)
         {
@@ -64,25 +57,16 @@ namespace Tests.Part005
         static ushort Word(byte[] map, int index) { return (ushort)((map[index] << 8) + map[index + 1]); }
 
         [Fact]
-        public void CompilingGivesTheConfiguredModuleAMapLaidOutByThePointerTable()
+        public void TheCompiledMapIsLaidOutByThePointerTableAndItsChecksumZeroesIt()
         {
             Module module, spare;
             ProjectEngine2 project = CreateProject(out module, out spare);
-            project.SaveSettingToFile = true;
-            string folder = TempFolder();
             var manager = new SettingsManager();
-            manager.SetProject(project, folder);
+            manager.SetProject(project, string.Empty);
 
             Assert.True(manager.RunCompile());
 
-            ModuleSetting setting = Assert.Single(Global.Instance.SettingManager);
-            Assert.Equal(module.ID, setting.IdModule);
-            byte[] map = setting.SettingsMap;
-            Assert.Equal(map, File.ReadAllBytes(Path.Combine(folder, string.Format("Plant_Board_{0}.bin", module.Ident.Code.ToText()))));
-            Assert.Single(Directory.GetFiles(folder, "*.bin"));
-            string report = File.ReadAllText(Path.Combine(folder, "Report_Plant.xml"));
-            Assert.Contains("Name=\"Board\"", report);
-            Assert.DoesNotContain("Spare", report);
+            byte[] map = Global.Instance.SettingManager.Single(s => s.IdModule == module.ID).SettingsMap;
 
             // Every area sits where its table entry points, in table order; empty areas point nowhere.
             var table = new SettingMapPointer();

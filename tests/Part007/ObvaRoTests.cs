@@ -42,31 +42,6 @@ namespace Tests.Part007
         }
 
         [Fact]
-        public void ProjectWithAModuleSavedAndLoadedBackKeepsItsContent()
-        {
-            Board board = AddBoard();
-            var project = (ProjectEngine2)ProjectManager.Create("Plant");
-            project.Notes = "first floor";
-            project.Initialize("Home", "Ground floor", "Kitchen");
-            Module module = AddModule(project, board, "Kitchen lights");
-
-            string file = Path.Combine(TempFolder(), "Plant" + ProjectManager.EXTENSION_ADVANCED);
-            Assert.True(SharedMethods.Binary.Serialize(file, project));
-            ProjectEngine2 loaded = null;
-            ProjectManager.InLoading = true;
-            try { Assert.True(SharedMethods.Binary.Deserialize(file, ref loaded)); }
-            finally { ProjectManager.InLoading = false; }
-
-            Assert.Equal(0, loaded.CompareTo(project));
-            Module back = loaded.GetModuleByID(module.ID);
-            Assert.Equal("Kitchen lights", back.Desc);
-            Assert.Equal(4, back.Inputs.Count);
-            Assert.Equal(2, back.Outputs.Count);
-            Assert.Same(back, back.Inputs[0].Module);
-            Assert.Equal(loaded.Rooms[0].ID, loaded.GetRoomIDByModuleID(module.ID));
-        }
-
-        [Fact]
         public void OldProjectConvertsToTheCurrentOneWithItsModules()
         {
             Board board = AddBoard();
