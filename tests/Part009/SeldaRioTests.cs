@@ -152,5 +152,19 @@ namespace Tests.Part009
                 finally { Gateway("stop.sh", folder); }
             }
         }
+
+        [Fact]
+        public void TheWindowTakesItsTextsFromTheShippedLanguageFile()
+        {
+            Global.ApplicationStartupPath = AppDomain.CurrentDomain.BaseDirectory;
+            using (var form = new FormMain())
+            {
+                Control label = form.Controls.Find("lbGatewayURL", true).Single();
+                label.Text = string.Empty;
+                // Shown, the window reads Languages/LanguageGatewayTools_<language>.ini beside the exe.
+                form.Show();
+                Assert.Equal("Gateway URL", label.Text);
+            }
+        }
     }
 }
