@@ -193,6 +193,28 @@ namespace Tests.Part003
                 row.Selected = true;
                 Application.DoEvents();
             }
+
+            /// <summary>
+            /// Text typed as the keyboard would: into the box that holds the focus, or after a Tab into the next one.
+            /// </summary>
+            public void Type(string text, bool tabFirst = false)
+            {
+                if (tabFirst)
+                {
+                    Message tab = Message.Create(Focused().Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)Keys.Tab, IntPtr.Zero);
+                    Focused().PreProcessMessage(ref tab);
+                }
+                Focused().Text = text;
+            }
+
+            Control Focused()
+            {
+                Control focused = this;
+                while (!focused.Focused) focused = focused.Controls.Cast<Control>().First(c => c.ContainsFocus);
+                return focused;
+            }
+
+            public void Press(bool save) { (save ? btSave : btNew).PerformClick(); }
         }
 
         [Fact]
@@ -280,6 +302,24 @@ namespace Tests.Part003
                 foreach (ObvaRo.Gateway.GatewayFile file in files)
                     Assert.Equal(md5.ComputeHash(Encoding.UTF8.GetBytes(file.Content)),
                                  md5.ComputeHash(File.ReadAllBytes(Path.Combine(folder, "root", file.Path.TrimStart('/')))));
+        }
+
+        [Fact]
+        public void APasswordTypedAfterTheUserNameStaysWithItsUserInUsersJson()
+        {
+            Casa();
+            using (var form = new Users())
+            {
+                form.Show();
+                form.Press(false);
+                form.Type("anna");
+                form.Type("pw1234", true);
+                form.Press(true);
+            }
+            string output = TempFolder();
+            Assert.True(Global.Instance.UIManager.GenerateFiles(Files.TemplateUIWebFolder, output));
+            XElement anna = ReadJson(Path.Combine(output, "users.json")).Element("users").Elements().Single(u => u.Element("username").Value == "anna");
+            Assert.Equal("pw1234", anna.Element("password").Value);
         }
 
         [Fact]
