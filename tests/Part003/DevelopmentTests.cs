@@ -7,6 +7,8 @@ using System.Windows.Forms;
 using System.Windows.Forms.Ex;
 using EvvaRio.CustomControls;
 using EvvaRio.DockContents;
+using EvvaRio.FormBase;
+using EvvaRio.Forms.Administrator;
 using ObvaRo.Data;
 using ObvaRo.Data.Project;
 using ObvaRo.Enum;
@@ -141,6 +143,25 @@ namespace Tests.Part003
             Module module = Assert.Single(room.Items.Cast<Module>());
             Assert.Equal(board.ID, module.IDOwner);
             Assert.Same(module, Assert.Single(project.Modules.Cast<Module>()));
+        }
+
+        [Fact]
+        public void ABasketSavedInAModulesListEditorIsListed()
+        {
+            Start();
+            Module module = AddModule(Global.Instance.Project, "SPES866", false);
+            using (var editor = new FormEditBasket())
+            {
+                editor.SetModule(module);
+                editor.Show();
+                // New, a name typed, Save: the row holds n°, name and type, one value more than the list's two columns.
+                typeof(FormBaseList).GetMethod("toolBarButton_new_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { null, null });
+                ((Control)Field(editor, "txtDesc")).Text = "Evening";
+                typeof(FormBaseList).GetMethod("toolBarButton_save_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { null, null });
+                var row = Assert.Single(editor.lw_elements.Rows.Cast<DataGridViewRow>());
+                Assert.Equal("Evening", row.Cells[1].Value);
+                Assert.Same(row.Tag, Assert.Single(module.BasketList.GetBaseList().Cast<BasketTime>()));
+            }
         }
     }
 }

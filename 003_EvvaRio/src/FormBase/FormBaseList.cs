@@ -667,7 +667,8 @@ namespace EvvaRio.FormBase
             // numbers are right only after Rows.Clear.
             dr.Insert(0, lw_elements.RowCount + 1);
 
-            int idx = lw_elements.Rows.Add(dr.ToArray());
+            // Values past the last column are left out, as .NET's Rows.Add does (Mono throws).
+            int idx = lw_elements.Rows.Add(dr.GetRange(0, Math.Min(dr.Count, lw_elements.ColumnCount)).ToArray());
 
             // The row's Tag holds the data item, so code that receives the row can reach the item
             // behind it.
