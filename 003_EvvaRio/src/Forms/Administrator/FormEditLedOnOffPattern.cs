@@ -545,6 +545,7 @@ namespace EvvaRio.Forms.Administrator
             this.cbVariable.ImageList = null;
             this.cbVariable.ItemHeight = 23;
             this.cbVariable.Location = new System.Drawing.Point(93, 38);
+            this.cbVariable.MinimumSize = new System.Drawing.Size(220, 25);
             this.cbVariable.Module = null;
             this.cbVariable.Name = "cbVariable";
             this.cbVariable.NoModule = false;
@@ -874,6 +875,7 @@ namespace EvvaRio.Forms.Administrator
             this.cbFormula.ImageList = null;
             this.cbFormula.ItemHeight = 23;
             this.cbFormula.Location = new System.Drawing.Point(93, 73);
+            this.cbFormula.MinimumSize = new System.Drawing.Size(220, 25);
             this.cbFormula.Module = null;
             this.cbFormula.Name = "cbFormula";
             this.cbFormula.NoModule = false;
