@@ -116,6 +116,31 @@ namespace Tests.Part003
         }
 
         [Fact]
+        public void CompileProgressFromTwoWorkerThreadsReturnsWhileAPropertyWindowIsOpen()
+        {
+            Start();
+            Module module = AddModule(Global.Instance.Project, "SPES866", false);
+            // As the catalogue drop does.
+            module.UnLinkIdent();
+            var card = new ModuleInfoControlEx();
+            card.SetElement(module.Ident, true);
+            Global.Instance.ShowMessageTaskWindows(null, card, Point.Empty);
+            Form window = card.FindForm();
+            Application.DoEvents();
+
+            // Each compile raises its module's progress from a worker thread of its own; the window's hidden bar follows it.
+            for (int i = 0; i < 2; i++)
+            {
+                var worker = new System.Threading.Thread(() => new ObvaRo.Manager.Progress { Sender = module }.Initialize(true, 1)) { IsBackground = true };
+                worker.Start();
+                for (DateTime until = DateTime.Now.AddSeconds(10); worker.IsAlive && DateTime.Now < until; System.Threading.Thread.Sleep(10))
+                    Application.DoEvents();
+                Assert.False(worker.IsAlive);
+            }
+            window.Close();
+        }
+
+        [Fact]
         public void ABoardDraggedFromTheCatalogueOntoARoomBecomesAModuleOfThatRoom()
         {
             Start();

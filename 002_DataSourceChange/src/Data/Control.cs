@@ -13,16 +13,21 @@ namespace DataSourceChange.Data
         protected override void OnRaiseControlEventDelegate(object item, object sender, Context context, object[] arg)
         {
             System.Windows.Forms.Control c = item as System.Windows.Forms.Control;
+            // A control without a window of its own (a hidden one) goes through the nearest
+            // parent that has one: Mono reports InvokeRequired false for it on any thread, and a
+            // window its refresh creates on a worker thread would never answer a later Invoke.
+            System.Windows.Forms.Control ctrl = c;
+            while (ctrl.IsHandleCreated == false && ctrl.Parent != null)
+                ctrl = ctrl.Parent;
             // When called from a worker thread, Invoke blocks until the UI thread has run the
             // refresh, and then this method re-enters on that thread.
-            if (c.InvokeRequired == false)
+            if (ctrl.InvokeRequired == false)
             {
                 IRefreshable objectControl = c as IRefreshable;
                 objectControl.RefreshElementStatus(sender, context, arg);
             }
             else
             {
-                System.Windows.Forms.Control ctrl = c as System.Windows.Forms.Control;
                 ctrl.Invoke(new MethodInvoker(delegate() { OnRaiseControlEventDelegate(item, sender, context, arg); }));
             }
         }
