@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using EvvaRio;
 using EvvaRio.CustomControls;
 using EvvaRio.Forms.Wizard;
+using EvvaRio.Forms.Wizard.Panel;
+using EvvaRio.Forms___Wizard.SubPanel;
 using ObvaRo.Data;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Data.Project;
@@ -64,6 +66,17 @@ namespace Tests.Part003
             ObjectVirtual data = Template(code);
             Assert.Equal(DialogResult.OK, FormApplyTemplate.ShowDialog(null, ref data, channel, null));
             return data;
+        }
+
+        // The editor the Customizations page shows once the user picks a channel in its tree or a connection in its list.
+        static SubPanelBase Editor(object picked)
+        {
+            using (var page = new PageCustomizations())
+            {
+                string handler = picked is Connection ? "gridConnections_SelectionChanged" : "tvObjects_NodeSelected";
+                typeof(PageCustomizations).GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(page, new[] { picked, EventArgs.Empty });
+                return Find<SubPanelBase>(page).SingleOrDefault();
+            }
         }
 
         // What the connection trees and FormConnection do for a stimulus dropped on an output, first choices taken.
@@ -217,6 +230,19 @@ namespace Tests.Part003
             Assert.True(settings.RunCompile());
             Assert.Equal(module.ID, Assert.Single(ObvaRo.Global.Instance.SettingManager).IdModule);
             Assert.True(project.Validate());
+        }
+
+        [Fact]
+        public void TheDimmerIsCustomizedFromItsConnection()
+        {
+            Module module;
+            IProject project = WizardProject(out module);
+            ObjectVirtual dimmer = Apply("DIMMER", module.Outputs[0]);
+            Connection connection = Connect(project, Apply("BUTTON", module.Inputs[0]), dimmer);
+
+            Assert.IsType<SubPanelDimmer>(Editor(connection));
+            // Its editor edits the connection's patterns: the dimmer itself in the tree opens none.
+            Assert.Null(Editor(new System.Windows.Forms.Ex.TreeViewEx.TreeNodeEx { Tag = module.Outputs[0] }));
         }
 
         // A logic function "AND" as the administrator makes one from an advanced module: its result drives a virtual

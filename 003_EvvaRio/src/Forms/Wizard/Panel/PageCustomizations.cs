@@ -86,10 +86,10 @@ namespace EvvaRio.Forms.Wizard.Panel
             else if (node != null && node.Tag is IChannel)
             {
                 Template template = m_project.WizardManager.GetItem(node.Tag as IChannel);
-                // The on/off editor edits a connection's patterns: on/off outputs are customized
-                // from the connections list.
+                // The on/off and dimmer editors edit a connection's patterns: on/off outputs and
+                // dimmers are customized from the connections list.
                 ObjectVirtual.eType type = template == null ? ObjectVirtual.eType.None : Global.Instance.WizardSettings.GetType(template.Data);
-                if (type != ObjectVirtual.eType.None && type != ObjectVirtual.eType.Relay
+                if (type != ObjectVirtual.eType.None && type != ObjectVirtual.eType.Relay && type != ObjectVirtual.eType.Dimmer
                     && type != ObjectVirtual.eType.LedOnOff && type != ObjectVirtual.eType.Led_like_Relay)
                 {
                     data = new HashtableEx();
