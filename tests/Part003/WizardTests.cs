@@ -14,6 +14,7 @@ using ObvaRo.Data.Project;
 using ObvaRo.Data.Project.Wizard;
 using ObvaRo.Data.Project_Wizard;
 using ObvaRo.Enum;
+using ObvaRo.Interface;
 using RendaLia.Enum;
 using Xunit;
 using LogicFunctionSetting = ObvaRo.Settings.Wizard.LogicFunction;
@@ -65,6 +66,31 @@ namespace Tests.Part003
         {
             ObjectVirtual data = Template(code);
             Assert.Equal(DialogResult.OK, FormApplyTemplate.ShowDialog(null, ref data, channel, null));
+            return data;
+        }
+
+        // A two-pin template dropped on a channel of a module; in the dialog the user gives its pins the two channels.
+        static ObjectVirtual Apply(string code, IChannel dropped, IChannel first, IChannel second)
+        {
+            ObjectVirtual data = Template(code);
+            int seen = 0;
+            using (var owner = new Form())
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    // A second tick with the dialog open: its own message loop runs by then.
+                    FormApplyTemplate form = Application.OpenForms.OfType<FormApplyTemplate>().FirstOrDefault();
+                    if (form == null || ++seen < 2) return;
+                    timer.Stop();
+                    List<TemplatePinCtrl> pins = Find<TemplatePinCtrl>(form).ToList();
+                    Find<ComboBoxBaseList>(pins[0]).Single().SetID(first.ID);
+                    Find<ComboBoxBaseList>(pins[1]).Single().SetID(second.ID);
+                    Find<Button>(form).Single(b => b.Name == "btOK").PerformClick();
+                };
+                timer.Start();
+                Assert.Equal(DialogResult.OK, FormApplyTemplate.ShowDialog(owner, ref data, dropped, ((Module)dropped.Parent).Outputs));
+            }
             return data;
         }
 
@@ -144,31 +170,11 @@ namespace Tests.Part003
             Module module;
             IProject project = WizardProject(out module);
             PhysicalOutput third = module.Outputs[2], fourth = module.Outputs[3];
-            ObjectVirtual shade = Template("SHADE");
 
             // Dropped on the third output; in the dialog the user gives the shade's Up pin the fourth output and
             // its Down pin the third.
-            DialogResult result;
-            int seen = 0;
-            using (var owner = new Form())
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += delegate
-                {
-                    // A second tick with the dialog open: its own message loop runs by then.
-                    FormApplyTemplate form = Application.OpenForms.OfType<FormApplyTemplate>().FirstOrDefault();
-                    if (form == null || ++seen < 2) return;
-                    timer.Stop();
-                    List<TemplatePinCtrl> pins = Find<TemplatePinCtrl>(form).ToList();
-                    Find<ComboBoxBaseList>(pins[0]).Single().SetID(fourth.ID);
-                    Find<ComboBoxBaseList>(pins[1]).Single().SetID(third.ID);
-                    Find<Button>(form).Single(b => b.Name == "btOK").PerformClick();
-                };
-                timer.Start();
-                result = FormApplyTemplate.ShowDialog(owner, ref shade, third, module.Outputs);
-            }
+            Apply("SHADE", third, fourth, third);
 
-            Assert.Equal(DialogResult.OK, result);
             IWizardManager manager = project.WizardManager;
             Assert.Equal("Up", manager.GetChannel(fourth).Desc);
             Assert.Equal("Down", manager.GetChannel(third).Desc);
@@ -243,6 +249,34 @@ namespace Tests.Part003
             Assert.IsType<SubPanelDimmer>(Editor(connection));
             // Its editor edits the connection's patterns: the dimmer itself in the tree opens none.
             Assert.Null(Editor(new System.Windows.Forms.Ex.TreeViewEx.TreeNodeEx { Tag = module.Outputs[0] }));
+        }
+
+        [Fact]
+        public void TheShadeOpensItsMotionTimesEditor()
+        {
+            Module module;
+            WizardProject(out module);
+            Apply("SHADE", module.Outputs[0], module.Outputs[0], module.Outputs[1]);
+
+            Assert.IsType<SubPanelShade>(Editor(new System.Windows.Forms.Ex.TreeViewEx.TreeNodeEx { Tag = module.Outputs[1] }));
+        }
+
+        [Fact]
+        public void AConvertedWizardProjectsShadeIsInTheWebEditor()
+        {
+            Module module;
+            IProject project = WizardProject(out module);
+            Apply("SHADE", module.Outputs[0], module.Outputs[0], module.Outputs[1]);
+            Apply("LIGHT", module.Outputs[2]);
+            // As the wizard's compile page leaves it for the web-interface editor.
+            ObvaRo.Manager.ConvertProject.ToAdvanced(project, true, false);
+            var settings = new RendaLia.SettingsManager();
+            settings.SetProject(project, string.Empty, true);
+            Assert.True(settings.RunCompile());
+
+            Global.Instance.ProjectUI.Refresh(Global.Instance.UserInterfaceSettings, Language.Data.eLanguage.IT, true);
+            var objects = Global.Instance.ProjectUI.Index.Sections[eSection.categories].GetAllItems(eRequest.all, eMethod.None, null);
+            Assert.Equal(new[] { typeof(ObvaRo.Data.UserInterfaceWeb.Engine.VirtualObject_Category_Shade), typeof(ObvaRo.Data.UserInterfaceWeb.Engine.VirtualObject_Category_LightOnOff) }, objects.Cast<object>().Select(o => o.GetType()));
         }
 
         // A logic function "AND" as the administrator makes one from an advanced module: its result drives a virtual
