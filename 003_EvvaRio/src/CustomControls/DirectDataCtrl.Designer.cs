@@ -65,6 +65,7 @@ namespace EvvaRio.CustomControls
             this.cbBasket.ItemHeight = 23;
             this.cbBasket.Location = new System.Drawing.Point(0, 0);
             this.cbBasket.Margin = new System.Windows.Forms.Padding(0);
+            this.cbBasket.MinimumSize = new System.Drawing.Size(220, 25);
             this.cbBasket.Module = null;
             this.cbBasket.Name = "cbBasket";
             this.cbBasket.Nullable = true;

@@ -94,6 +94,7 @@ namespace EvvaRio.CustomControls
             this.cbVariable.ItemHeight = 23;
             this.cbVariable.Location = new System.Drawing.Point(0, 0);
             this.cbVariable.Margin = new System.Windows.Forms.Padding(0);
+            this.cbVariable.MinimumSize = new System.Drawing.Size(220, 25);
             this.cbVariable.Module = null;
             this.cbVariable.Name = "cbVariable";
             this.cbVariable.Nullable = true;

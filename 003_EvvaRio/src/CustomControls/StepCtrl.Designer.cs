@@ -73,6 +73,7 @@ namespace EvvaRio.CustomControls
             this.cbVariable.ItemHeight = 23;
             this.cbVariable.Location = new System.Drawing.Point(0, 0);
             this.cbVariable.Margin = new System.Windows.Forms.Padding(0);
+            this.cbVariable.MinimumSize = new System.Drawing.Size(220, 25);
             this.cbVariable.Module = null;
             this.cbVariable.Name = "cbVariable";
             this.cbVariable.Nullable = true;
@@ -176,6 +177,7 @@ namespace EvvaRio.CustomControls
             this.cbFormula.ImageList = null;
             this.cbFormula.ItemHeight = 23;
             this.cbFormula.Location = new System.Drawing.Point(173, 38);
+            this.cbFormula.MinimumSize = new System.Drawing.Size(220, 25);
             this.cbFormula.Module = null;
             this.cbFormula.Name = "cbFormula";
             this.cbFormula.Nullable = true;

@@ -65,6 +65,7 @@ namespace EvvaRio.CustomControls
             this.cbVariable.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             this.cbVariable.Editable = true;
             this.cbVariable.Margin = new Padding(0);
+            this.cbVariable.MinimumSize = new System.Drawing.Size(220, 25);
             this.cbVariable.Nullable = true;
             this.cbVariable.Size = new System.Drawing.Size(214, 29);
             this.cbVariable.ToolTipMessage = ComboBoxBaseEdit.eImage.Error;

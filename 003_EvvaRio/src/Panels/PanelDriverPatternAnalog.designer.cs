@@ -227,6 +227,7 @@ namespace EvvaRio.Panels
             this.cbPatternLed.ImageList = null;
             this.cbPatternLed.ItemHeight = 23;
             this.cbPatternLed.Location = new System.Drawing.Point(95, 37);
+            this.cbPatternLed.MinimumSize = new System.Drawing.Size(220, 25);
             this.cbPatternLed.Module = null;
             this.cbPatternLed.Name = "cbPatternLed";
             this.cbPatternLed.NoModule = false;

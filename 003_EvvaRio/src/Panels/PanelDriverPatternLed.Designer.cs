@@ -221,6 +221,7 @@ namespace EvvaRio.Panels
       this.cbPatternLedOnOff.ImageList = null;
       this.cbPatternLedOnOff.ItemHeight = 23;
       this.cbPatternLedOnOff.Location = new System.Drawing.Point(130, 127);
+      this.cbPatternLedOnOff.MinimumSize = new System.Drawing.Size(220, 25);
       this.cbPatternLedOnOff.Module = null;
       this.cbPatternLedOnOff.Name = "cbPatternLedOnOff";
       this.cbPatternLedOnOff.NoModule = false;

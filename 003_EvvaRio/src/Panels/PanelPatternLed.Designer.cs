@@ -155,6 +155,7 @@ namespace EvvaRio.Panels
             this.cbVariableFB.ImageList = null;
             this.cbVariableFB.ItemHeight = 23;
             this.cbVariableFB.Location = new System.Drawing.Point(93, 76);
+            this.cbVariableFB.MinimumSize = new System.Drawing.Size(220, 25);
             this.cbVariableFB.Module = null;
             this.cbVariableFB.Name = "cbVariableFB";
             this.cbVariableFB.NoModule = false;
@@ -180,6 +181,7 @@ namespace EvvaRio.Panels
             this.cbFormulaC.ImageList = null;
             this.cbFormulaC.ItemHeight = 23;
             this.cbFormulaC.Location = new System.Drawing.Point(93, 3);
+            this.cbFormulaC.MinimumSize = new System.Drawing.Size(220, 25);
             this.cbFormulaC.Module = null;
             this.cbFormulaC.Name = "cbFormulaC";
             this.cbFormulaC.NoModule = false;
@@ -237,6 +239,7 @@ namespace EvvaRio.Panels
             this.cbFormulaFB.ImageList = null;
             this.cbFormulaFB.ItemHeight = 23;
             this.cbFormulaFB.Location = new System.Drawing.Point(93, 114);
+            this.cbFormulaFB.MinimumSize = new System.Drawing.Size(220, 25);
             this.cbFormulaFB.Module = null;
             this.cbFormulaFB.Name = "cbFormulaFB";
             this.cbFormulaFB.NoModule = false;
@@ -545,6 +548,7 @@ namespace EvvaRio.Panels
             this.cbIndexM.ImageList = null;
             this.cbIndexM.ItemHeight = 23;
             this.cbIndexM.Location = new System.Drawing.Point(93, 38);
+            this.cbIndexM.MinimumSize = new System.Drawing.Size(220, 25);
             this.cbIndexM.Module = null;
             this.cbIndexM.Name = "cbIndexM";
             this.cbIndexM.NoModule = false;

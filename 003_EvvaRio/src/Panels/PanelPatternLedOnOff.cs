@@ -561,6 +561,7 @@ namespace EvvaRio.Panels
             this.cbVariable.ImageList = null;
             this.cbVariable.ItemHeight = 23;
             this.cbVariable.Location = new System.Drawing.Point(93, 38);
+            this.cbVariable.MinimumSize = new System.Drawing.Size(220, 25);
             this.cbVariable.Module = null;
             this.cbVariable.Name = "cbVariable";
             this.cbVariable.NoModule = false;
@@ -586,6 +587,7 @@ namespace EvvaRio.Panels
             this.cbFormula.ImageList = null;
             this.cbFormula.ItemHeight = 23;
             this.cbFormula.Location = new System.Drawing.Point(93, 73);
+            this.cbFormula.MinimumSize = new System.Drawing.Size(220, 25);
             this.cbFormula.Module = null;
             this.cbFormula.Name = "cbFormula";
             this.cbFormula.NoModule = false;

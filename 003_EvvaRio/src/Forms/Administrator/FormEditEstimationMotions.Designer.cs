@@ -162,6 +162,7 @@ namespace EvvaRio.Forms.Administrator
             this.cbVariableCode.ImageList = null;
             this.cbVariableCode.ItemHeight = 23;
             this.cbVariableCode.Location = new System.Drawing.Point(103, 3);
+            this.cbVariableCode.MinimumSize = new System.Drawing.Size(220, 25);
             this.cbVariableCode.Module = null;
             this.cbVariableCode.Name = "cbVariableCode";
             this.cbVariableCode.Nullable = true;

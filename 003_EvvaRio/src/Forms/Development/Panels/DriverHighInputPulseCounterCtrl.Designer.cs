@@ -95,6 +95,7 @@ namespace EvvaRio.Forms.Development.Panels
             cbVariableCodeTimer.ImageList = null;
             cbVariableCodeTimer.ItemHeight = 23;
             cbVariableCodeTimer.Location = new System.Drawing.Point(108, 38);
+            cbVariableCodeTimer.MinimumSize = new System.Drawing.Size(220, 25);
             cbVariableCodeTimer.Module = null;
             cbVariableCodeTimer.Name = "cbVariableCodeTimer";
             cbVariableCodeTimer.Nullable = true;
@@ -115,6 +116,7 @@ namespace EvvaRio.Forms.Development.Panels
             cbVariableCode.ImageList = null;
             cbVariableCode.ItemHeight = 23;
             cbVariableCode.Location = new System.Drawing.Point(108, 3);
+            cbVariableCode.MinimumSize = new System.Drawing.Size(220, 25);
             cbVariableCode.Module = null;
             cbVariableCode.Name = "cbVariableCode";
             cbVariableCode.Nullable = true;
