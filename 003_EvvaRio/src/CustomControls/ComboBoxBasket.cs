@@ -36,10 +36,9 @@ namespace EvvaRio.CustomControls
         {
             BaseDataList list = new BaseDataList();
             Baskets baskets = Module.BasketList;
-            // Only baskets of type Capture are listed. Other basket types of the module never
-            // appear.
+            // Only time baskets are listed, the kind its edit button's editor (FormEditBasket) makes.
             foreach(Basket item in baskets)
-                if (item.Type == ObvaRo.Enum.eBasket.Base)
+                if (item.Type == ObvaRo.Enum.eBasket.Time)
                     list.Add(item, false);
             return list;
         }
