@@ -114,8 +114,10 @@ namespace EvvaRio.CustomControls
 		{
 			InitializeTreeView();
 
+			// Filled after this call on the UI thread: under Mono a worker saw InvokeRequired false
+			// while this control's OnLoad ran and filled the tree beside the UI thread (left blank).
 			if (thread)
-				DataSourceManager.BackgroundWorker.DoWorkVoid(this, InitializeRoot);
+				BeginInvoke(new MethodInvoker(InitializeRoot));
 			else
 				InitializeRoot();
 		}
