@@ -219,6 +219,32 @@ namespace Tests.Part003
             Assert.True(project.Validate());
         }
 
+        [Fact]
+        public void TheTemplatesPageTreeScrolledDownKeepsItsChannelsInViewWhenAChannelTakesATemplate()
+        {
+            Module module;
+            IProject project = WizardProject(out module);
+            using (var form = new Form { ClientSize = new System.Drawing.Size(300, 150) })
+            {
+                // The Templates page's project tree (rooms down to the channels), scrolled down to the board's first output.
+                var tree = new TreeViewProject { Dock = DockStyle.Fill, Project = project };
+                tree.Filter = TreeViewProject.eFilterNode.Domotica | TreeViewProject.eFilterNode.Module_Info
+                    | TreeViewProject.eFilterNode.Module_Inputs | TreeViewProject.eFilterNode.Module_Outputs;
+                form.Controls.Add(tree);
+                form.Show();
+                tree.Initialize();
+                var view = Find<System.Windows.Forms.Ex.TreeViewEx>(tree).Single();
+                view.AutoScrollPosition = new System.Drawing.Point(0, view.GetNodeByTag(module.Outputs[0]).Bounds.Top);
+                Application.DoEvents();
+                Assert.True(view.IsVisible(view.GetNodeByTag(module.Outputs[0])));
+
+                // A dimmer dropped on it; the module's node is refreshed as after each drop.
+                Apply("DIMMER", module.Outputs[0]);
+                tree.RefreshElementStatus(null, RendaLia.Data.eContext.Module_Changed, module);
+                Assert.True(view.IsVisible(view.GetNodeByTag(module.Outputs[0])));
+            }
+        }
+
         // A logic function "AND" as the administrator makes one from an advanced module: its result drives a virtual
         // relay through the expression of two propositions and is published; one function per module.
         static ObjectVirtual AndTemplate()

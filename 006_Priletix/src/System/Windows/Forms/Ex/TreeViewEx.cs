@@ -1687,7 +1687,9 @@ namespace System.Windows.Forms.Ex
 
                 TreeView.ResumeLayout();
 
-                TreeView.SetDisplayRectLocation(autoScrollPosition.X, autoScrollPosition.Y);
+                // Through AutoScrollPosition (positive offsets): Mono's SetDisplayRectLocation moves by the
+                // offset again, so each resize of a scrolled tree pushed the nodes out of view.
+                TreeView.AutoScrollPosition = new Point(-autoScrollPosition.X, -autoScrollPosition.Y);
             }
 
             public void BeginUpdate()
