@@ -941,7 +941,7 @@ namespace System.Windows.Forms.Ex
 
                 // Scrolls so that the node's bottom edge lines up with the bottom of the client
                 // area.
-                TreeView.SetDisplayRectLocation(0, TreeView.AutoScrollPosition.Y - visible.Bottom + TreeView.ClientRectangle.Bottom);
+                TreeView.AutoScrollPosition = new Point(0, -(TreeView.AutoScrollPosition.Y - visible.Bottom + TreeView.ClientRectangle.Bottom));
                 TreeView.AdjustFormScrollbars(true);
             }
             private void ExpandBack(TreeNodeEx node)
