@@ -603,6 +603,7 @@ namespace EvvaRio.Forms.Administrator
 			this.voReferenceValue.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.voReferenceValue.Location = new System.Drawing.Point(93, 35);
 			this.voReferenceValue.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
+			this.voReferenceValue.MinimumSize = new System.Drawing.Size(393, 25);
 			this.voReferenceValue.Name = "voReferenceValue";
 			this.voReferenceValue.Size = new System.Drawing.Size(396, 35);
 			this.voReferenceValue.TabIndex = 1;
