@@ -191,6 +191,15 @@ namespace EvvaRio.CustomControls
             RaiseEventAdd(eContext.Select_BaseData);
             CreateControl();
         }
+
+        protected override void SetVisibleCore(bool value)
+        {
+            base.SetVisibleCore(value);
+            // The handle made above has no parent yet; Mono moves it into the parent only if the box is visible
+            // when the parent is shown, so a box shown later gets a new handle inside its parent.
+            if (value && Parent != null && Parent.IsHandleCreated)
+                RecreateHandle();
+        }
         #endregion
 
         #region Properties
