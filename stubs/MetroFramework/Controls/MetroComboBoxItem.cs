@@ -1,5 +1,5 @@
 // A stand-in for the outside MetroFramework library: MetroComboBoxItem, an entry of MetroComboBox with an
-// image and a tag; the combo box shows its image and no text.
+// image and a tag; the combo box shows its image and the tag's text.
 using System.Drawing;
 
 namespace MetroFramework.Controls
@@ -9,6 +9,6 @@ namespace MetroFramework.Controls
         public Image Image { get; set; }
         public object Tag { get; set; }
 
-        public override string ToString() { return string.Empty; }
+        public override string ToString() { return Tag == null ? string.Empty : Tag.ToString(); }
     }
 }
