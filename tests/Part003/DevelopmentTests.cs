@@ -171,6 +171,30 @@ namespace Tests.Part003
         }
 
         [Fact]
+        public void ATypeChosenForAChannelInTheModuleEditorShowsInItsPropertyTitleAndTheProjectTreesCount()
+        {
+            Start();
+            Module module = AddModule(Global.Instance.Project, "SPES866", false);
+            using (var pane = new FormLayoutProject())
+            using (var editor = new FormModule { Element = module })
+            {
+                pane.Show();
+                var tree = (TreeViewProject)Field(pane, "tvProject");
+                tree.Initialize();
+                editor.Show();
+                // The first output picked in the Input / Output tree, then Led chosen as its type.
+                typeof(FormModule).GetMethod("treeViewModule_TreeNodeSelected", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { module.Outputs[0], null });
+                var panel = (PhysicalDriverAdvanced)Field(editor, "physicalDriverAdvanced");
+                ((ComboBoxPhysical)Field(panel, "cbType")).SetID(Global.Instance.BoardSettings.VariableTypeList.Cast<ObvaRo.Data.Configuration.VariableType>().Single(t => t.Desc == "Led").ID);
+                typeof(PhysicalDriverAdvanced).GetMethod("cbType_SelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { null, null });
+
+                Assert.Equal("Output 1", module.Outputs[0].ToString());
+                Assert.EndsWith("Output 1", ((Control)Field(editor, "gbProperty")).Text);
+                Assert.EndsWith("(1/4)", ((TreeViewEx)Field(tree, "treeView")).GetNodeByTag(module.Outputs).Text);
+            }
+        }
+
+        [Fact]
         public void ABasketSavedInAModulesListEditorIsListed()
         {
             Start();

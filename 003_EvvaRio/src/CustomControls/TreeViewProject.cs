@@ -146,6 +146,7 @@ namespace EvvaRio.CustomControls
             RaiseEventAdd(eContext.WizardTemplateDelete);
             RaiseEventAdd(eContext.WizardConnectionRefresh);
             RaiseEventAdd(eContext.ModuleChannelVariables);
+            RaiseEventAdd(eContext.ModuleChannelChanged);
             #endregion
 
             this.treeView.KeyDown
@@ -257,6 +258,17 @@ namespace EvvaRio.CustomControls
             if (context == eContext.ModuleChannelVariables)
             {
                 treeView.Invalidate();
+            }
+            if (context == eContext.ModuleChannelChanged)
+            {
+                // A channel set, emptied or renamed in its module's editor (arg[1]): its node and
+                // its group's used/total count follow it.
+                TreeNodeEx tag = GetNodeByTag(arg[1]);
+                if (tag != null)
+                {
+                    RefreshNode(tag);
+                    RefreshNodeText(tag.Parent);
+                }
             }
             if (context == eContext.ModuleAlarmStatus)
             {

@@ -271,6 +271,12 @@ namespace EvvaRio.DockContents
                 if (element != Element) return;
                 InitializeGUI();
             }
+            // A channel changed in this form's property panel (arg[1]): the panel's title follows it.
+            if (context == eContext.ModuleChannelChanged)
+            {
+                if (arg[0] != Element) return;
+                InitializeGUI_Physical(arg[1] as IChannel);
+            }
             if (context == eContext.Load_Prj)
             {
                 // The form stays open only while its module still belongs to the project.
@@ -367,6 +373,7 @@ namespace EvvaRio.DockContents
             RaiseEventAdd(eContext.Show_Form);
             RaiseEventAdd(eContext.Module_Changed);
             RaiseEventAdd(eContext.Load_Prj);
+            RaiseEventAdd(eContext.ModuleChannelChanged);
 
             btEstimationMotion.Image = Global.Instance.GetImage(eTypeObject.Shade);
             btOutgoingVar.Image = Resources.Outgoing_Data_48;
