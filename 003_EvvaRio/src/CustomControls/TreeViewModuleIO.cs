@@ -628,10 +628,6 @@ namespace EvvaRio.CustomControls
             e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             e.Graphics.CompositingQuality = CompositingQuality.HighQuality;
             e.Graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
-            // Mono's default drawing of an owner-drawn node writes the selected node's text in the
-            // highlight text colour (white) but leaves out the highlight behind it, as .NET draws it.
-            if (e.Node.IsSelected && treeView.Focused)
-                e.Graphics.FillRectangle(SystemBrushes.Highlight, e.Node.Bounds);
 
             // Text Inputs & Outputs
             if (e.Node.Tag is Physical)

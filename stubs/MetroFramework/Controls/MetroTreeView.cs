@@ -33,6 +33,17 @@ namespace MetroFramework.Controls
 
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ApplyLook(); }
 
+        /// <summary>
+        /// Mono's default drawing of an owner-drawn node writes the selected node's text in the highlight text colour
+        /// (white) but leaves out the highlight behind it, which .NET draws: it is drawn here first.
+        /// </summary>
+        protected override void OnDrawNode(DrawTreeNodeEventArgs e)
+        {
+            if (e.Node.IsSelected && Focused)
+                e.Graphics.FillRectangle(System.Drawing.SystemBrushes.Highlight, e.Node.Bounds);
+            base.OnDrawNode(e);
+        }
+
         private void ApplyLook()
         {
             MetroLook.Apply(this, LookKind.Grid, m_theme, m_style);
