@@ -1,3 +1,4 @@
+using System.Linq;
 using DataSourceChange;
 using EvvaRio.CustomControls;
 using ObvaRo.Data.Project;
@@ -10,7 +11,7 @@ namespace Tests.Part003Custom
     public class CustomControlsTests
     {
         [Fact]
-        public void TheBasketBoxShowsACaptureBasketOnceTheBasketEditorSaysItsModuleChanged()
+        public void TheBasketBoxShowsTheTimeBasketItsEditorMakesOnceTheEditorSaysItsModuleChanged()
         {
             var module = new Module();
             using (var box = new ComboBoxBasket { Module = module })
@@ -18,12 +19,12 @@ namespace Tests.Part003Custom
                 box.PopItems();
                 Assert.Equal(0, box.Items.Count);
 
-                module.BasketList.Add(new Basket { Desc = "capture" }, false);
+                module.BasketList.Add(new Basket { Desc = "plain" }, false);
                 module.BasketList.Add(new BasketTime { Desc = "time" }, false);
                 // What the basket editor raises after a save.
                 DataSourceManager.RaiseEvent(this, eContext.Refresh_BasketList, module);
 
-                Assert.Equal(1, box.Items.Count);
+                Assert.Equal("time", ((ComboBoxItem)Assert.Single(box.Items.Cast<object>())).Tag.Desc);
             }
         }
 
