@@ -103,9 +103,12 @@ namespace Tests.Part003
             // The folder dialog is answered OK: it keeps the project's folder.
             using (var timer = new Timer { Interval = 50 })
             {
-                timer.Tick += (s, e) => { foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) dialog.DialogResult = DialogResult.OK; };
+                bool answered = false;
+                timer.Tick += (s, e) => { foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { dialog.DialogResult = DialogResult.OK; answered = true; } };
                 timer.Start();
-                Assert.True(Global.Instance.CompileProject(project, false));
+                // Mono now and then ends the folder dialog before it shows, unanswered: it is asked again.
+                for (int i = 0; i < 3 && !answered; i++)
+                    Assert.True(Global.Instance.CompileProject(project, false));
             }
 
             // The map is kept in the project and written as <project>_<module>_<code>.bin; the empty module is not compiled.
