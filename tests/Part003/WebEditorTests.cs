@@ -214,7 +214,9 @@ namespace Tests.Part003
                 return focused;
             }
 
-            public void Press(bool save) { (save ? btSave : btNew).PerformClick(); }
+            public void ClickNew() { btNew.PerformClick(); }
+
+            public void ClickSave() { btSave.PerformClick(); }
         }
 
         [Fact]
@@ -316,10 +318,10 @@ namespace Tests.Part003
             using (var form = new Users())
             {
                 form.Show();
-                form.Press(false);
+                form.ClickNew();
                 form.Type("anna");
                 form.Type("pw1234", true);
-                form.Press(true);
+                form.ClickSave();
             }
             string output = TempFolder();
             Assert.True(Global.Instance.UIManager.GenerateFiles(Files.TemplateUIWebFolder, output));
