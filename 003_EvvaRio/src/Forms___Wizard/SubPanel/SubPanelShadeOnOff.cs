@@ -55,7 +55,7 @@ namespace EvvaRio.Forms___Wizard.SubPanel
            this.lpMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
            this.lpMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
            this.lpMain.Controls.Add(this.lbTimeToKeep, 0, 2);
-           this.lpMain.Controls.Add(this.nbTimeToKeep, 0, 2);
+           this.lpMain.Controls.Add(this.nbTimeToKeep, 1, 2);
            this.lpMain.Controls.Add(this.nbDelay, 1, 1);
            this.lpMain.Controls.Add(this.lbDelay, 0, 1);
            this.lpMain.Dock = System.Windows.Forms.DockStyle.Top;
