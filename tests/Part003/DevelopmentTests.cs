@@ -198,6 +198,33 @@ namespace Tests.Part003
         }
 
         [Fact]
+        public void APriorityTypedInTheOutgoingEditorIsShownInItsBoxAndSaved()
+        {
+            Start();
+            Module module = AddModule(Global.Instance.Project, "SPES866", true);
+            using (var editor = new FormEditVariableCodesOutgoing())
+            {
+                editor.SetModule(module);
+                editor.Show();
+                typeof(FormBaseList).GetMethod("toolBarButton_new_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { null, null });
+                var variable = (ComboBoxVariableCode)Field(editor, "cbVariableCode");
+                variable.SetID(module.Variables.GetBaseList().Cast<VariableCode>().Single().ID);
+                typeof(FormEditVariableCodesOutgoing).GetMethod("cbVariableCode_SelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { null, null });
+                // The digits, right-aligned in the text box, show inside the 100 px of the Priority box and beside the spin buttons.
+                var priority = (ControlValue)Field(editor, "nbPrio");
+                var box = (NumericUpDown)Field(priority, "numericValue");
+                var text = box.Controls.OfType<TextBox>().Single();
+                Rectangle shown = text.RectangleToScreen(text.ClientRectangle);
+                Assert.True(shown.Right <= priority.RectangleToScreen(priority.ClientRectangle).Right);
+                Assert.True(shown.Right <= box.Controls.Cast<Control>().Single(c => c != text).RectangleToScreen(Rectangle.Empty).Left);
+                text.Text = "9";
+                Assert.Equal(9m, box.Value);
+                typeof(FormBaseList).GetMethod("toolBarButton_save_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { null, null });
+                Assert.Equal(9, Assert.Single(module.VariablesOutgoing.GetBaseList().Cast<VariableCodeOutgoing>()).Priority);
+            }
+        }
+
+        [Fact]
         public void ABasketSavedInAModulesListEditorIsListed()
         {
             Start();

@@ -243,6 +243,17 @@ namespace EvvaRio.CustomControls
       set { base.Text = value; }
     }
 
+    // The table keeps within the box's own maximum size, so the numeric box and its spin buttons stay in view.
+    public override System.Drawing.Size MaximumSize
+    {
+      get { return base.MaximumSize; }
+      set
+      {
+        base.MaximumSize = value;
+        tlp.MaximumSize = value;
+      }
+    }
+
     public string Unit
     {
       get { return m_unit; }

@@ -13,6 +13,21 @@ namespace MetroFramework.Controls
         private MetroThemeStyle m_theme = MetroThemeStyle.Light;
         private MetroStyleManager m_styleManager;
 
+        public MetroNumericUpDown()
+        {
+            // Mono docks the text box across the whole box, under the spin buttons, where right-aligned
+            // digits are hidden; docked after the buttons, it ends beside them.
+            Controls[1].BringToFront();
+        }
+
+        // Mono keeps ChangingText set when the text written is the one already shown, so the next
+        // typed character would not count as an edit and would be dropped when the box is left.
+        public override string Text
+        {
+            get { return base.Text; }
+            set { base.Text = value; ChangingText = false; }
+        }
+
         [DefaultValue(MetroColorStyle.Blue)]
         public MetroColorStyle Style { get { return m_style; } set { m_style = value; ApplyLook(); } }
 
