@@ -243,7 +243,8 @@ namespace EvvaRio.CustomControls
       set { base.Text = value; }
     }
 
-    // The table keeps within the box's own maximum size, so the numeric box and its spin buttons stay in view.
+    // The table keeps within the box's own maximum size: Mono sizes it by the numeric box's scaled width, which
+    // can pass that size and leave the digits and spin buttons outside the part shown.
     public override System.Drawing.Size MaximumSize
     {
       get { return base.MaximumSize; }
