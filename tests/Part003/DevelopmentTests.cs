@@ -66,6 +66,12 @@ namespace Tests.Part003
             return item.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(item);
         }
 
+        // A handler of the screen run as its click or choice runs it.
+        static void Handle(object item, Type owner, string handler)
+        {
+            owner.GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, new object[] { null, null });
+        }
+
         [Fact]
         public void AProjectSavedWithAModuleAndAConfiguredChannelLoadsBackWithThem()
         {
@@ -189,7 +195,7 @@ namespace Tests.Part003
                 typeof(FormModule).GetMethod("treeViewModule_TreeNodeSelected", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { module.Outputs[0], null });
                 var panel = (PhysicalDriverAdvanced)Field(editor, "physicalDriverAdvanced");
                 ((ComboBoxPhysical)Field(panel, "cbType")).SetID(Global.Instance.BoardSettings.VariableTypeList.Cast<ObvaRo.Data.Configuration.VariableType>().Single(t => t.Desc == "Led").ID);
-                typeof(PhysicalDriverAdvanced).GetMethod("cbType_SelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { null, null });
+                Handle(panel, typeof(PhysicalDriverAdvanced), "cbType_SelectionChangeCommitted");
 
                 Assert.Equal("Output 1", module.Outputs[0].ToString());
                 Assert.EndsWith("Output 1", ((Control)Field(editor, "gbProperty")).Text);
@@ -206,10 +212,10 @@ namespace Tests.Part003
             {
                 editor.SetModule(module);
                 editor.Show();
-                typeof(FormBaseList).GetMethod("toolBarButton_new_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { null, null });
+                Handle(editor, typeof(FormBaseList), "toolBarButton_new_Click");
                 var variable = (ComboBoxVariableCode)Field(editor, "cbVariableCode");
                 variable.SetID(module.Variables.GetBaseList().Cast<VariableCode>().Single().ID);
-                typeof(FormEditVariableCodesOutgoing).GetMethod("cbVariableCode_SelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { null, null });
+                Handle(editor, typeof(FormEditVariableCodesOutgoing), "cbVariableCode_SelectionChangeCommitted");
                 // The digits, right-aligned in the text box, show inside the 100 px of the Priority box and beside the spin buttons.
                 var priority = (ControlValue)Field(editor, "nbPrio");
                 var box = (NumericUpDown)Field(priority, "numericValue");
@@ -219,7 +225,7 @@ namespace Tests.Part003
                 Assert.True(shown.Right <= box.Controls.Cast<Control>().Single(c => c != text).RectangleToScreen(Rectangle.Empty).Left);
                 text.Text = "9";
                 Assert.Equal(9m, box.Value);
-                typeof(FormBaseList).GetMethod("toolBarButton_save_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { null, null });
+                Handle(editor, typeof(FormBaseList), "toolBarButton_save_Click");
                 Assert.Equal(9, Assert.Single(module.VariablesOutgoing.GetBaseList().Cast<VariableCodeOutgoing>()).Priority);
             }
         }
@@ -234,9 +240,9 @@ namespace Tests.Part003
                 editor.SetModule(module);
                 editor.Show();
                 // New, a name typed, Save: the row holds n°, name and type, one value more than the list's two columns.
-                typeof(FormBaseList).GetMethod("toolBarButton_new_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { null, null });
+                Handle(editor, typeof(FormBaseList), "toolBarButton_new_Click");
                 ((Control)Field(editor, "txtDesc")).Text = "Evening";
-                typeof(FormBaseList).GetMethod("toolBarButton_save_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { null, null });
+                Handle(editor, typeof(FormBaseList), "toolBarButton_save_Click");
                 var row = Assert.Single(editor.lw_elements.Rows.Cast<DataGridViewRow>());
                 Assert.Equal("Evening", row.Cells[1].Value);
                 Assert.Same(row.Tag, Assert.Single(module.BasketList.GetBaseList().Cast<BasketTime>()));
