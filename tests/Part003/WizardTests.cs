@@ -105,8 +105,9 @@ namespace Tests.Part003
             }
         }
 
-        // What the connection trees and FormConnection do for a stimulus dropped on an output, first choices taken.
-        static Connection Connect(IProject project, ObjectVirtual stimulus, ObjectVirtual output)
+        // What the connection trees and FormConnection do for a stimulus dropped on an output, first choices taken
+        // unless an action is given (the one the user picks in FormConnection's action list).
+        static Connection Connect(IProject project, ObjectVirtual stimulus, ObjectVirtual output, Guid action = default(Guid))
         {
             IWizardManager manager = project.WizardManager;
             Connection connection = manager.CreateConnection(stimulus, output);
@@ -114,7 +115,8 @@ namespace Tests.Part003
             connection.TagIn = stimulus;
             connection.TagOut = output;
             connection.ExtraStimulus = manager.GetExtraStimulus(output.Info.Code);
-            manager.SetConnections(project, ref connection, (VariableLink)connection.VariableLinkInList[0], (VariableLink)connection.VariableLinkOutList[0]);
+            VariableLink linkOut = connection.VariableLinkOutList.Cast<VariableLink>().First(l => action == Guid.Empty || l.IdAction == action);
+            manager.SetConnections(project, ref connection, (VariableLink)connection.VariableLinkInList[0], linkOut);
             manager.Add(connection);
             return connection;
         }
@@ -259,6 +261,19 @@ namespace Tests.Part003
             Apply("SHADE", module.Outputs[0], module.Outputs[0], module.Outputs[1]);
 
             Assert.IsType<SubPanelShade>(Editor(new System.Windows.Forms.Ex.TreeViewEx.TreeNodeEx { Tag = module.Outputs[1] }));
+        }
+
+        [Fact]
+        public void AShadesDownConnectionLandsOnItsDownOutputWithItsOnPattern()
+        {
+            Module module;
+            IProject project = WizardProject(out module);
+            ObjectVirtual shade = Apply("SHADE", module.Outputs[0], module.Outputs[0], module.Outputs[1]);
+
+            Connection down = Connect(project, Apply("BUTTON", module.Inputs[0]), shade, Global.Instance.WizardSettings.ActionID_ShadeManualDown);
+
+            Assert.Same(module.Outputs[1], down.ChannelOut);
+            Assert.NotNull(down.GetPattern(ePatternType.On));
         }
 
         [Fact]
