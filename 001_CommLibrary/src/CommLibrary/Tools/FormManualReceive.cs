@@ -54,13 +54,38 @@ namespace CommLibrary.Tools
             m_message = txtMessage.Text.Trim();
             // Expects hex bytes separated by '-', e.g. "01-A0-FF" gives {0x01, 0xA0, 0xFF}.
             string[] splitStr = m_message.Split('-');
-            m_array = new byte[splitStr.Length];
-            for (int i = 0; i < splitStr.Length; i++)
+            byte[] array = new byte[splitStr.Length];
+            try
             {
-                m_array[i] = Convert.ToByte(splitStr[i], 16);
+                for (int i = 0; i < splitStr.Length; i++)
+                {
+                    array[i] = Convert.ToByte(splitStr[i], 16);
+                }
             }
+            catch (FormatException)
+            {
+                RejectInput();
+                return;
+            }
+            catch (ArgumentException)
+            {
+                RejectInput();
+                return;
+            }
+            catch (OverflowException)
+            {
+                RejectInput();
+                return;
+            }
+            m_array = array;
             // Setting DialogResult closes the modal dialog and returns OK to ShowDialog.
             this.DialogResult = DialogResult.OK;
+        }
+
+        private void RejectInput()
+        {
+            txtMessage.SelectAll();
+            txtMessage.Focus();
         }
 
         private void InitializeComponent()
