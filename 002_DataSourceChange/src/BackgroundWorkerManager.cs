@@ -21,7 +21,11 @@ namespace DataSourceChange
         /// </summary>
         void BackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+                return;
             object[] paramsList = e.Result as object[];
+            if (paramsList == null)
+                return;
             object item = paramsList[0];
             if (paramsList[1] != null)
             {
@@ -77,8 +81,15 @@ namespace DataSourceChange
             bool hasErrors = false;
             foreach (Bool_Methods item in Bool_Methods)
             {
-                if (item() == false)
+                try
+                {
+                    if (item() == false)
+                        hasErrors = true;
+                }
+                catch (Exception)
+                {
                     hasErrors = true;
+                }
             }
 
             object[] returnArg = new object[2] { guiItem, okContext };
@@ -106,7 +117,7 @@ namespace DataSourceChange
 
         /// <summary>
         /// Exceptions are caught and discarded, so Result stays unset. The completion handler then
-        /// reads a null Result and its cast fails.
+        /// reads a null Result and raises nothing.
         /// </summary>
         void BackgroundWorker_DoWorkVoidMethod(object sender, DoWorkEventArgs e)
         {
@@ -189,8 +200,15 @@ namespace DataSourceChange
             Bool_Method<T> Bool_Method = argList[3] as Bool_Method<T>;
 
             bool hasErrors = false;
-            if (Bool_Method((T)argList[4]) == false)
+            try
+            {
+                if (Bool_Method((T)argList[4]) == false)
+                    hasErrors = true;
+            }
+            catch (Exception)
+            {
                 hasErrors = true;
+            }
 
             object[] returnArg = new object[2] { guiItem, okContext };
             if (hasErrors == true)
