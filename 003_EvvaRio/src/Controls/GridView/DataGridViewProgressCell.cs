@@ -12,7 +12,7 @@ namespace EvvaRio.Controls.GridView
     class DataGridViewProgressCell : DataGridViewImageCell
     {
         private static Image emptyImage;
-        private static Color _ProgressBarColor;
+        private Color _ProgressBarColor;
         public Color ProgressBarColor
         {
             get { return _ProgressBarColor; }
