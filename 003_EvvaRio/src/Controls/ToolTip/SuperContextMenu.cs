@@ -118,7 +118,7 @@ namespace EvvaRio.Controls.ToolTip
             // the area height.
             if (p.Y + this.Size.Height > r.Top + r.Height)
                 p.Y = p.Y - (this.Size.Height + area.Height);
-            base.Show(control, p, Direction);
+            base.Show(control, control.PointToClient(p), Direction);
         }
 
         private void Show(Control control, bool force, Point point)
