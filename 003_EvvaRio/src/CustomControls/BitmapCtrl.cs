@@ -126,7 +126,7 @@ namespace EvvaRio.CustomControls
             {
                 ArrayControl[i].Visible = i < NBit;
                 ArrayControlLabel[i].Visible = i < NBit;
-                if (!ArrayControl[i].Visible)
+                if (i >= NBit)
                     ArrayControl[i].Checked = false;
             }
             m_manual = false;
