@@ -21,6 +21,11 @@ namespace EvvaRio.CustomControls
             get { return m_selectedObject; }
             set
             {
+                if (m_selectedObject != null)
+                {
+                    m_selectedObject.VisibleChanged -= new EventHandler(SelectedObject_VisibleChanged);
+                    m_selectedObject.EnabledChanged -= new EventHandler(SelectedObject_EnabledChanged);
+                }
                 m_selectedObject = value;
                 UpdateCursor();
                 UpdateEvent();
