@@ -49,5 +49,25 @@ namespace Tests.Part003Custom
                 Assert.Equal(3, bar.Value);
             }
         }
+
+        [Fact]
+        public void EveryIDExcludedFromABoxLeavesItsList()
+        {
+            var list = new ObvaRo.Data.BaseDataList();
+            foreach (string desc in new[] { "first", "kept", "second" })
+            {
+                var item = new ObvaRo.Data.Base_Class.BaseData { Desc = desc };
+                item.CreateID();
+                list.Add(item, false);
+            }
+            using (var box = new ComboBoxBaseList())
+            {
+                box.SetItems(list);
+                box.PopItems();
+                box.Exclude(list[0].ID, list[2].ID);
+
+                Assert.Equal("kept", ((ComboBoxItem)Assert.Single(box.Items.Cast<object>())).Tag.Desc);
+            }
+        }
     }
 }

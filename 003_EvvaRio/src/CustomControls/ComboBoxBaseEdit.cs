@@ -368,6 +368,7 @@ namespace EvvaRio.CustomControls
 
         private void cbList_SelectionChangeCommitted(object sender, EventArgs e)
         {
+            UpdateToolTip();
             if (SelectionChangeCommitted == null)
                 return;
             // Checked after the null test, so nothing is raised for selections made through
@@ -502,8 +503,8 @@ namespace EvvaRio.CustomControls
                 Items.Add(item);
             foreach (BaseData data in src)
             {
-                // Excluded IDs are still listed when WithEmptyItem is true.
-                if (!m_excludeIDs.Contains(data.ID) || m_withEmptyItem)
+                // Excluded IDs are left out of the list.
+                if (!m_excludeIDs.Contains(data.ID))
                 {
                     item = new ComboBoxItem(data);
                     item.StringFormat = m_stringFormat;
@@ -545,13 +546,12 @@ namespace EvvaRio.CustomControls
         {
             // Replaces, not adds to, the previous exclusion list.
             m_excludeIDs = new List<Guid>(args);
-            for (int i = 0; i < Items.Count; i++)
+            for (int i = Items.Count - 1; i >= 0; i--)
             {
                 BaseData data = Items[i] as BaseData;
-                if (m_excludeIDs.Contains(data.ID))
+                if (data != null && m_excludeIDs.Contains(data.ID))
                 {
-                    Items.Remove(data);
-                    return;
+                    Items.RemoveAt(i);
                 }
             }
         }
