@@ -617,7 +617,7 @@ namespace EvvaRio.CustomControls
       OnValueChanged();
 
       // START THE TIMER IF NEEDED
-      if (ValueChanged != null)
+      if (ValueChanged != null && ValueChangedTimer == null)
         return;
 
       // Each change restarts the one-second window; the tick only fires once a full interval has
