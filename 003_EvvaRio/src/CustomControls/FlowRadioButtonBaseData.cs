@@ -162,7 +162,7 @@ namespace EvvaRio.CustomControls
             foreach (MetroRadioButton control in this.Controls)
                 if ((control.Tag as BaseData).ID == id)
                 {
-                    (control.Tag as BaseData).Checked = false;
+                    control.Checked = check;
                     break;
                 }
         }
