@@ -195,12 +195,28 @@ namespace EvvaRio.CustomControls
         }
 
         /// <summary>
+        /// Restituisce il valore nel tipo primitivo del riferimento, se non perde precisione.
+        /// </summary>
+        private static object ToValueType(decimal value, object reference)
+        {
+            if (reference != null && reference.GetType().IsPrimitive)
+            {
+                object typed = Convert.ChangeType(value, reference.GetType());
+
+                if (Convert.ToDecimal(typed) == value)
+                    return typed;
+            }
+
+            return value;
+        }
+
+        /// <summary>
         /// Imposta il valore.
         /// </summary>
         /// <param name="value"></param>
         private void SetValue(object value)
         {
-            // A clamped value takes the type returned by GetMinimum or GetMaximum, which the type
+            // A clamped value keeps the primitive type of value when it fits, which the type
             // checks in UpdateRange depend on.
             decimal newValue = Convert.ToDecimal(value);
 
@@ -220,10 +236,10 @@ namespace EvvaRio.CustomControls
             else
             {
                 if (newValue < Convert.ToDecimal(GetMinimum(value)))
-                    this.m_value = GetMinimum(value);
+                    this.m_value = ToValueType(Convert.ToDecimal(GetMinimum(value)), value);
 
                 if (newValue > Convert.ToDecimal(GetMaximum(value)))
-                    this.m_value = GetMaximum(value);
+                    this.m_value = ToValueType(Convert.ToDecimal(GetMaximum(value)), value);
             }
         }
 
@@ -283,8 +299,8 @@ namespace EvvaRio.CustomControls
                 // BaseData
                 if (this.DataSourceType == null)
                 {
-                    // The range follows the boxed type of m_value. A type not listed keeps the
-                    // previous range.
+                    // The range follows the boxed type of m_value. A type not listed takes the
+                    // int range, as in GetMinimum and GetMaximum.
                     if (this.m_value is byte)
                     {
                         base.Minimum = ForceRangeMin ? Minimum : 0;
@@ -317,6 +333,11 @@ namespace EvvaRio.CustomControls
                         base.Maximum = ForceRangeMax ? Maximum : (this.m_value as TimeSecond).MaxValue;
                         this.DecimalPlaces = (this.m_value as TimeSecond).GetDecimalPlaces();
                         this.m_unit = (this.m_value as TimeSecond).Unit;
+                    }
+                    if (!(this.m_value is byte || this.m_value is ushort || this.m_value is short || this.m_value is int || this.m_value is decimal || this.m_value is TimeSecond))
+                    {
+                        base.Minimum = ForceRangeMin ? Minimum : int.MinValue;
+                        base.Maximum = ForceRangeMax ? Maximum : int.MaxValue;
                     }
                 }
                 else
@@ -441,9 +462,9 @@ namespace EvvaRio.CustomControls
             // refresh rif
             RefreshRange();
 
-            // After any change m_value holds the control's decimal Value, so the typed getters
-            // convert from decimal.
-            m_value = this.Value;
+            // After any change m_value holds the control's Value, kept in the stored primitive
+            // type when it fits, so the typed getters convert from it.
+            m_value = ToValueType(this.Value, m_value);
 
             // Only changes not made by the code reach ValueChanged subscribers.
             if (m_manual)
