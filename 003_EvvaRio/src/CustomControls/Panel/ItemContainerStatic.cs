@@ -49,6 +49,7 @@ namespace EvvaRio.CustomControls.Panel
             rectangle.Size = item.Size;
             rectangle.Y = Height / 2 - rectangle.Height / 2;
             e.Graphics.DrawImage(item, rectangle);
+            item.Dispose();
             e.Graphics.DrawLine(Pens.LightGray, 2, 0, Width - 4, 0);
         }
 

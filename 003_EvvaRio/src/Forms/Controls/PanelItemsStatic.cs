@@ -483,6 +483,7 @@ namespace EvvaRio.Forms.Controls
 
                 rec1.Size = item.Size;
                 g.DrawImage(item, rec1);
+                item.Dispose();
 
                 return rec1;
             }
