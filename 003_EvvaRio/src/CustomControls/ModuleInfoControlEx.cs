@@ -571,8 +571,10 @@ namespace EvvaRio.CustomControls
             rect = Rectangle.Round(info_name.DisplayRectangle);
             rect.Width = (int)info_name.DisplayRectangle.Height - 2;
             rect.X = this.pgs.Width - rect.Width;
-            e.Graphics.FillRectangle(new SolidBrush(Global.Instance.GetColorBack_Control()), rect);
-            e.Graphics.DrawRectangle(new Pen(Global.Instance.GetColorBorder()), rect);
+            using (Brush brush = new SolidBrush(Global.Instance.GetColorBack_Control()))
+                e.Graphics.FillRectangle(brush, rect);
+            using (Pen pen = new Pen(Global.Instance.GetColorBorder()))
+                e.Graphics.DrawRectangle(pen, rect);
             // Icon drawn at 80% of the square's side, centred. A 40 px square gives a 32 px image.
             DrawImageCenter(e.Graphics, rect, GetStatusImage(), 80);
         }

@@ -59,13 +59,9 @@ namespace EvvaRio.Controls.GridView
             int progressVal = Convert.ToInt32(value);
             string cellText = progressVal.ToString() + "%";
             float percentage = ((float)progressVal / 100.0f); //Need to convert to float  before division; otherwise C# returns int which is 0 for anything but 100%.
-            Brush foreColorBrush = new SolidBrush(cellStyle.ForeColor);
             // Above half full the label switches to the selection fore colour; at exactly 50 it
             // keeps the normal fore colour.
-            if (percentage > 0.5)
-            {
-                foreColorBrush = new SolidBrush(cellStyle.SelectionForeColor);
-            }
+            Brush foreColorBrush = new SolidBrush(percentage > 0.5 ? cellStyle.SelectionForeColor : cellStyle.ForeColor);
 
             // Draws the cell grid
             base.Paint(g, clipBounds, cellBounds,
@@ -129,8 +125,9 @@ namespace EvvaRio.Controls.GridView
             // selection fore colour.
             if (percentage >= 0)
             {
-                g.FillRectangle(new SolidBrush(_ProgressBarColor), cellBounds.X + marginEmpty, cellBounds.Y + marginEmpty
-                    , Convert.ToInt32((percentage * maxWidth)), maxHeight);
+                using (Brush progressBarBrush = new SolidBrush(_ProgressBarColor))
+                    g.FillRectangle(progressBarBrush, cellBounds.X + marginEmpty, cellBounds.Y + marginEmpty
+                        , Convert.ToInt32((percentage * maxWidth)), maxHeight);
 
                 g.DrawString(cellText, cellStyle.Font, foreColorBrush, stringX, stringY);
             }
@@ -138,13 +135,15 @@ namespace EvvaRio.Controls.GridView
             {
                 if (this.DataGridView.CurrentRow.Index == rowIndex)
                 {
-                    g.DrawString(cellText, cellStyle.Font, new SolidBrush(cellStyle.SelectionForeColor), stringX, stringY);
+                    using (Brush selectionForeColorBrush = new SolidBrush(cellStyle.SelectionForeColor))
+                        g.DrawString(cellText, cellStyle.Font, selectionForeColorBrush, stringX, stringY);
                 }
                 else
                 {
                     g.DrawString(cellText, cellStyle.Font, foreColorBrush, stringX, stringY);
                 }
             }
+            foreColorBrush.Dispose();
         }
 
         public override object Clone()

@@ -83,7 +83,10 @@ namespace EvvaRio.CustomControls.Panel
                 // area, so the 3-pixel pen shows only part of its width on every side.
                 Rectangle rect = new Rectangle(-1, -1, this.Width + 1, this.Height + 1);
                 e.Graphics.DrawRectangle(pen, rect);
-                e.Graphics.DrawString(GetText(), this.Font, GetColorText(), this.ClientRectangle, m_stringFormat);
+                using (Brush brush = GetColorText())
+                {
+                    e.Graphics.DrawString(GetText(), this.Font, brush, this.ClientRectangle, m_stringFormat);
+                }
             }
         }
 
