@@ -44,7 +44,7 @@ namespace EvvaRio.CustomControls.Panel
             this.tlpMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.tlpMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.tlpMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tlpMain.Controls.Add(this.nbValue, 3, 0);
+            this.tlpMain.Controls.Add(this.nbValue, 2, 0);
             this.tlpMain.Controls.Add(this.lbUnit, 1, 0);
             this.tlpMain.Dock = System.Windows.Forms.DockStyle.Top;
             this.tlpMain.Location = new System.Drawing.Point(0, 0);
