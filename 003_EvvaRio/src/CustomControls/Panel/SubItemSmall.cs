@@ -91,11 +91,13 @@ namespace EvvaRio.CustomControls.Panel
 		}
 
         /// <summary>
-        /// Rebuilds one ItemSmall for each element in the data list. Clearing the panel removes the
-        /// old items from it but does not dispose them.
+        /// Rebuilds one ItemSmall for each element in the data list. The old items are disposed and
+        /// removed from the panel first.
         /// </summary>
         protected override void OnDetailUpdate()
         {
+            for (int i = this.pnlFlow.Controls.Count - 1; i >= 0; i--)
+                this.pnlFlow.Controls[i].Dispose();
             this.pnlFlow.Controls.Clear();
 
             ObvaRo.Data.BaseDataGUIList list = m_virtualElement.DataList;

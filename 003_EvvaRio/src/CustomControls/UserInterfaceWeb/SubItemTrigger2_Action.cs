@@ -141,6 +141,8 @@ namespace EvvaRio.CustomControls.UserInterfaceWeb
             int index = this.GetIndex();
             // The list always shows only the items of the currently selected condition. It is
             // emptied and refilled from the data.
+            for (int i = ciList.Controls.Count - 1; i >= 0; i--)
+                ciList.Controls[i].Dispose();
             ciList.Controls.Clear();
             ScrollableControl container = this.GetContainer();
             List<BaseDataGUI> data = this.SpecialData_Action.GetItems(index);
@@ -531,6 +533,8 @@ namespace EvvaRio.CustomControls.UserInterfaceWeb
         private void InitializePanelConditions()
         {
             this.flpConditions.SuspendLayout();
+            for (int i = this.flpConditions.Controls.Count - 1; i >= 0; i--)
+                this.flpConditions.Controls[i].Dispose();
             this.flpConditions.Controls.Clear();
             // A single boolean trigger offers not-equal and equal. A single numeric trigger offers
             // two one-value conditions. An offset trigger offers three two-value conditions. Any
