@@ -509,14 +509,16 @@ namespace EvvaRio.CustomControls.PropertyGrid
 
             /// <summary>
             /// When the source is a dictionary, the value is read live by the string key, so the
-            /// dictionary's keys must be strings; any other key type makes the indexer throw. A
-            /// stored m_value is ignored in that case.
+            /// dictionary's keys must be strings; any other key type, or a key no longer present,
+            /// gives null. A stored m_value is ignored in that case.
             /// </summary>
             private object GetValue()
             {
                 if (this.Dictionary != null)
                 {
-                    return this.Dictionary[Key];
+                    object value;
+                    this.Dictionary.TryGetValue(Key, out value);
+                    return value;
                 }
                 return this.m_value;
             }
@@ -648,11 +650,13 @@ namespace EvvaRio.CustomControls.PropertyGrid
             if (MouseOverSplit() && ResizeColumns)
             {
                 m_mouseDown = true;
+                m_mouseMovePoint = Point.Round(new PointF(WidthKey, 0));
             }
         }
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
+            bool moved = m_mouseMove;
             m_mouseMove = false;
             Cursor.Current = Cursors.Default;
             // The divider is committed only when the drag started over the splitter while resizing
@@ -660,7 +664,10 @@ namespace EvvaRio.CustomControls.PropertyGrid
             if (m_mouseDown && ResizeColumns)
             {
                 m_mouseDown = false;
-                RefreshWidthKey();
+                if (moved)
+                {
+                    RefreshWidthKey();
+                }
                 Items.Invalidate();
                 this.Invalidate();
             }
