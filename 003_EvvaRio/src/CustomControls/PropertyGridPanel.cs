@@ -188,7 +188,7 @@ namespace EvvaRio.CustomControls
 			{
 				propertyValue = info.GetValue(m_selectObject, null);
 
-				m_items.Add(info.Name, ref m_selectObject, propertyValue, false, true);
+				m_items.Add(info.Name, ref m_selectObject, info.Name, false, true);
 			}
 		}
 
@@ -202,6 +202,8 @@ namespace EvvaRio.CustomControls
 			// layout is never repositioned or drawn.
 			m_manual = true;
 			this.SuspendLayout();
+			for (int i = this.Controls.Count - 1; i >= 0; i--)
+				this.Controls[i].Dispose();
 			this.Controls.Clear();
 
 			m_keyControls.Clear();
