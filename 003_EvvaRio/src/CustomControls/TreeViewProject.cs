@@ -356,7 +356,7 @@ namespace EvvaRio.CustomControls
         /// </summary>
         void IsCancelAsync()
         {
-            if (bwPopulate.CancellationPending)
+            if (bwPopulate.IsBusy && bwPopulate.CancellationPending)
                 throw new ExceptionCancel();
         }
         /// <summary>
@@ -1007,14 +1007,21 @@ namespace EvvaRio.CustomControls
             else
             {
                 // Recreating replaces the node at the same index under its parent with a newly
-                // built node for the same tag. This needs a parent, so it cannot be used on root
-                // nodes.
+                // built node for the same tag. Root nodes are replaced in the tree's own node
+                // list.
                 TreeNodeEx parent = node.Parent;
                 int index = node.Index;
                 node.Remove();
                 node = AutoCreateNode(node.Tag);
-                parent.Nodes.Insert(index, node);
-                parent.Expand();
+                if (parent == null)
+                {
+                    treeView.Nodes.Insert(index, node);
+                }
+                else
+                {
+                    parent.Nodes.Insert(index, node);
+                    parent.Expand();
+                }
             }
             SuspendLayoutTreeView(false);
         }
