@@ -1,7 +1,10 @@
 using System.Linq;
+using System.Windows.Forms;
 using DataSourceChange;
 using EvvaRio.CustomControls;
+using EvvaRio.CustomControls.UserInterfaceWeb;
 using ObvaRo.Data.Project;
+using ObvaRo.Data.UserInterfaceWeb.Engine;
 using ObvaRo.Enum;
 using RendaLia.Data;
 using Xunit;
@@ -67,6 +70,24 @@ namespace Tests.Part003Custom
                 box.Exclude(list[0].ID, list[2].ID);
 
                 Assert.Equal("kept", ((ComboBoxItem)Assert.Single(box.Items.Cast<object>())).Tag.Desc);
+            }
+        }
+
+        [Fact]
+        public void ASensorWhoseMaxIsBelowTheMinShownLoadsItsOwnLimits()
+        {
+            var warm = new SpecificData_Sensor_Temperature { Min = 50, Max = 90, Value = 60 };
+            var cold = new SpecificData_Sensor_Temperature { Min = 0, Max = 20, Value = 10 };
+            using (var form = new Form())
+            using (var offset = new SubItemTrigger_Offset())
+            {
+                form.Controls.Add(offset);
+                form.Show();
+                offset.Tag = new VirtualObject_Category { SpecificData = warm };
+                offset.Tag = new VirtualObject_Category { SpecificData = cold };
+
+                var box = typeof(SubItemTrigger_Offset).GetField("nbMax", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                Assert.Equal(20m, ((NumericBoxValue)box.GetValue(offset)).Value);
             }
         }
     }

@@ -98,9 +98,18 @@ namespace EvvaRio.CustomControls.UserInterfaceWeb
             Unit = Tables.UnitsDefine.GetItem(SpecialData.Unit).Description;
 
             // Max is set before Min so that Min, whose upper limit follows nbMax, is checked
-            // against the new maximum rather than the old one.
-            nbMax.SetValue(SpecialData.Max);
-            nbMin.SetValue(SpecialData.Min);
+            // against the new maximum rather than the old one; Min goes first when the new Max is
+            // below the Min shown, whose value is Max's lower limit.
+            if (SpecialData.Max < nbMin.Value)
+            {
+                nbMin.SetValue(SpecialData.Min);
+                nbMax.SetValue(SpecialData.Max);
+            }
+            else
+            {
+                nbMax.SetValue(SpecialData.Max);
+                nbMin.SetValue(SpecialData.Min);
+            }
 
             // The ranges are refreshed only after both values are in place, because each box takes
             // one of its limits from the other.

@@ -105,10 +105,18 @@ namespace EvvaRio.CustomControls.UserInterfaceWeb
 
             Unit = ObvaRo.Enum.Tables.UnitsDefine.GetItem(SpecialData.Unit).Description;
 
-            // Max is set before Min. Min's upper limit is nbMax through ValueMaxRif, so a raised
-            // range would clip the new Min against the old Max if the order were reversed.
-            nbMax.SetValue(SpecialData.Max);
-            nbMin.SetValue(SpecialData.Min);
+            // Max is set before Min, unless the new Max is below the Min shown, then Min goes first.
+            // The bounds are linked to each other, so the order keeps either from being clipped.
+            if (SpecialData.Max < nbMin.Value)
+            {
+                nbMin.SetValue(SpecialData.Min);
+                nbMax.SetValue(SpecialData.Max);
+            }
+            else
+            {
+                nbMax.SetValue(SpecialData.Max);
+                nbMin.SetValue(SpecialData.Min);
+            }
 
             UpDateMinMax();
 
