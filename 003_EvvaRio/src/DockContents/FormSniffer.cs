@@ -178,6 +178,8 @@ namespace EvvaRio.DockContents
             this.m_isRun = true;
             this.UpDateStatusControls();
             DateTime startTime = DateTime.Now;
+            try
+            {
             do
             {
                 List<Packet> list = this.m_snifferManager.GetMessageCommandList();
@@ -189,8 +191,11 @@ namespace EvvaRio.DockContents
                 }
             }
             while (!this.bgwListen.CancellationPending);
-
-            this.m_snifferManager.Disconnect();
+            }
+            finally
+            {
+                this.m_snifferManager.Disconnect();
+            }
         }
 
         private void bgwListen_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
