@@ -343,7 +343,7 @@ namespace EvvaRio.FormBase
 
         private void lw_elements_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right)
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
             {
                 // A right click selects the row under the mouse first, so the context menu acts on
                 // that row.
