@@ -297,21 +297,21 @@ namespace EvvaRio.FormBase
                 case MessageBoxDefaultButton.Button1:
                     if (this.metroButton1 != null && this.metroButton1.Enabled)
                     {
-                        this.metroButton1.Focus();
+                        this.ActiveControl = this.metroButton1;
                     }
                     break;
 
                 case MessageBoxDefaultButton.Button2:
                     if (this.metroButton2 != null && this.metroButton2.Enabled)
                     {
-                        this.metroButton2.Focus();
+                        this.ActiveControl = this.metroButton2;
                     }
                     break;
 
                 case MessageBoxDefaultButton.Button3:
                     if (this.metroButton3 != null && this.metroButton3.Enabled)
                     {
-                        this.metroButton3.Focus();
+                        this.ActiveControl = this.metroButton3;
                     }
                     break;
             }
