@@ -62,9 +62,10 @@ namespace EvvaRio.Forms.Administrator
         
         private void UpDateStatusControl(object data)
         {
-            nbTime.Enabled = data == null ? false : true;            
+            BasketItemTime item = data as BasketItemTime;
+            nbTime.Enabled = item == null ? false : true;            
             // A step at 100 percent keeps its percentage locked; only its time can be edited.
-            nbPercentage.Enabled = data == null ? false : (data as BasketItemTime).Percentage == 100 ? false : true;
+            nbPercentage.Enabled = item == null ? false : item.Percentage == 100 ? false : true;
             btSaveEdit.Enabled = false;            
         }
 
