@@ -130,9 +130,9 @@ namespace EvvaRio.Forms.Administrator
             metroDBLayoutPanel2.Controls.Add((System.Windows.Forms.Control)ckDefaultValue, 1, 2);
             metroDBLayoutPanel2.Controls.Add((System.Windows.Forms.Control)lbCondition, 0, 3);
             metroDBLayoutPanel2.Controls.Add((System.Windows.Forms.Control)cbCondition, 1, 3);
-            metroDBLayoutPanel2.Controls.Add((System.Windows.Forms.Control)lbTime, 0, 7);
+            metroDBLayoutPanel2.Controls.Add((System.Windows.Forms.Control)lbTime, 0, 5);
             metroDBLayoutPanel2.Controls.Add((System.Windows.Forms.Control)lbTScale, 0, 4);
-            metroDBLayoutPanel2.Controls.Add((System.Windows.Forms.Control)nbTime, 1, 7);
+            metroDBLayoutPanel2.Controls.Add((System.Windows.Forms.Control)nbTime, 1, 5);
             metroDBLayoutPanel2.Controls.Add((System.Windows.Forms.Control)cbTScale, 1, 4);
             metroDBLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
             metroDBLayoutPanel2.Location = new System.Drawing.Point(0, 49);
