@@ -335,7 +335,7 @@ namespace EvvaRio.Forms.Administrator
             ntxtCode.Font = new System.Drawing.Font("Segoe UI Light", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             ntxtCode.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
             ntxtCode.Location = new System.Drawing.Point(214, 22);
-            ntxtCode.Maximum = new decimal(new int[] { -1, -1, -1, 0 });
+            ntxtCode.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
             ntxtCode.Name = "ntxtCode";
             ntxtCode.Size = new System.Drawing.Size(94, 26);
             ntxtCode.TabIndex = 1;
@@ -485,7 +485,7 @@ namespace EvvaRio.Forms.Administrator
             if (m_manual == true) return;
 
             OnHistoryDo();
-            // The spin box allows values far above 255, and Convert.ToByte throws
+            // The spin box allows values up to 255, and Convert.ToByte throws
             // OverflowException for any value outside 0 to 255, so the box range and the byte Code
             // field must stay in step.
             m_element.Code = Convert.ToByte(ntxtCode.Value);
