@@ -142,9 +142,8 @@ namespace EvvaRio.Forms.Controls
                 m_element = Global.Instance.Project.UserInterfaceManager.Index.Sections[section];
 
                 m_items = GetItems(item, specificData);
-                // Entries are only added, never removed. Items from earlier Initialize calls stay
-                // in the dictionary and still take part in hit testing; existing entries just get
-                // Owner reset.
+                // The dictionary keeps only the current items. Entries for items that stay are
+                // reused, with Owner reset.
                 InitializeDictionary();
 
                 if (Height == 0) Height = 1;
@@ -154,10 +153,12 @@ namespace EvvaRio.Forms.Controls
 
             private void InitializeDictionary()
             {
+                Dictionary<object, ItemInfo> previous = m_itemsGUI;
+                m_itemsGUI = new Dictionary<object, ItemInfo>();
                 foreach (BaseDataGUI item in m_items)
                 {
                     if (!m_itemsGUI.ContainsKey(item))
-                        m_itemsGUI.Add(item, ItemInfo.Create());
+                        m_itemsGUI.Add(item, previous.ContainsKey(item) ? previous[item] : ItemInfo.Create());
                     m_itemsGUI[item].Owner = this;
                 }
             }
