@@ -60,25 +60,26 @@ namespace EvvaRio.Forms.Development.Panels
         }
 
         /// <summary>
-        /// Keyed by variable code rather than class; driverType is used only when the panel is
-        /// first created.
+        /// Keyed by variable code and driver type rather than class, so each driver type gets its
+        /// own panel.
         /// </summary>
         public DriverCtrl GetControlDriverHigh(int keyType, int keyVar, byte driverType)
         {
             Cursor.Current = Cursors.WaitCursor;
+            int key = (keyVar << 8) | driverType;
             if (!DriverHighCtrl.ContainsKey(keyType))
             {
                 DriverHighCtrl.Add(keyType, new Dictionary<int, DriverCtrl>());
             }
-            if (!DriverHighCtrl[keyType].ContainsKey(keyVar))
+            if (!DriverHighCtrl[keyType].ContainsKey(key))
             {
                 DriverCtrl obj = DriverCtrl.GetControl((ePhysical)keyType, keyVar, driverType);
                 obj.SelectLanguage();
-                DriverHighCtrl[keyType].Add(keyVar, obj);
+                DriverHighCtrl[keyType].Add(key, obj);
             }
             Cursor.Current = Cursors.Default;
 
-            return DriverHighCtrl[keyType][keyVar];
+            return DriverHighCtrl[keyType][key];
         }
 
         public void SelectDriver(IChannel channel)
