@@ -114,6 +114,8 @@ namespace EvvaRio.Forms.UserInterfaceWeb
             Application.DoEvents();
 
             pnlTabPages.Clear(true);
+            m_tabPageAdd = null;
+            m_cardList = null;
 
             Cursor.Current = Cursors.WaitCursor;
             this.RefreshItems(m_element.Items);
@@ -132,8 +134,8 @@ namespace EvvaRio.Forms.UserInterfaceWeb
                 return;
             }
 
-            // The same list instance skips the rebuild. This stops re-selecting a tab, or
-            // refreshing with the same collection, from recreating every card.
+            // The same list instance skips the rebuild. This stops re-selecting a tab from
+            // recreating every card.
             if (m_cardList == list)
                 return;
 
