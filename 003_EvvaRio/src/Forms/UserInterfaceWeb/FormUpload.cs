@@ -359,7 +359,17 @@ namespace EvvaRio.Forms.UserInterfaceWeb
                 RefreshMessage();
             }
 
-            Enabled = !enable;
+            if (InvokeRequired)
+            {
+                Invoke(new MethodInvoker(delegate
+                {
+                    Enabled = !enable;
+                }));
+            }
+            else
+            {
+                Enabled = !enable;
+            }
             UpdateStatusControl();
         }
 
