@@ -224,7 +224,10 @@ namespace EvvaRio.Forms.Wizard
             int index = 0;
             foreach(var kvp in dict)
             {
-                Global.Instance.Project.WizardManager.Add(kvp.Key, m_data, kvp.Value, dlist[index++].Desc);
+                index = 0;
+                while (dlist[index].ID != kvp.Value)
+                    index++;
+                Global.Instance.Project.WizardManager.Add(kvp.Key, m_data, kvp.Value, dlist[index].Desc);
             }
             this.DialogResult = DialogResult.OK;
             this.Close();
