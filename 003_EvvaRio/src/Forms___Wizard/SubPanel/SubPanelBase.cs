@@ -360,14 +360,17 @@ namespace EvvaRio.Forms___Wizard.SubPanel
         #region Initialize Data
 
         /// <summary>
-        /// The Connection, LogicFunction and general-output caches are left as they are here.
+        /// All cached data members are cleared here.
         /// Derived panels reset their own state in OnInitializeMembers.
         /// </summary>
         void InitializeMembers()
         {
             m_template = null;
             m_objectVirtual = null;
+            m_connection = null;
+            m_logicFunction = null;
             m_channelsOutput = null;
+            m_channelsOutputGeneral = null;
             m_channelsInput = null;
             OnInitializeMembers();
         }
