@@ -547,9 +547,9 @@ namespace EvvaRio.Forms___Wizard.SubPanel
 
             var ctrlC = sender as CustomControls.ComboBoxBase;
             var index = CtrlOperatorArray.IndexOf(ctrlC);
-            // The operator is looked up through OperatorsExpDefine, while the list and the
-            // selection come from OperatorsPropDefine.
-            Element.OperatorList[index] = (eOperatorProp)OperatorsExpDefine.GetValue(ctrlC.SelectedItem); 
+            // The operator is looked up through OperatorsPropDefine, the same table that fills
+            // the list and the selection.
+            Element.OperatorList[index] = (eOperatorProp)OperatorsPropDefine.GetValue(ctrlC.SelectedItem); 
             UpdateStatusControls();
         }
 
