@@ -264,6 +264,19 @@ namespace Tests.Part003
         }
 
         [Fact]
+        public void AShadeClosingInMoreThanAHundredSecondsShowsThatTimeInItsEditor()
+        {
+            Module module;
+            WizardProject(out module);
+            ObjectVirtual shade = Apply("SHADE", module.Outputs[0], module.Outputs[0], module.Outputs[1]);
+            ((EstimationMotion)shade.GetEstimationMotionList()[0]).TimeCloseValue = 1500;
+
+            SubPanelBase editor = Editor(new System.Windows.Forms.Ex.TreeViewEx.TreeNodeEx { Tag = module.Outputs[1] });
+            var down = (NumericUpDown)typeof(SubPanelShade).GetField("nbTimeDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(editor);
+            Assert.Equal(150m, down.Value);
+        }
+
+        [Fact]
         public void AShadesDownConnectionLandsOnItsDownOutputWithItsOnPattern()
         {
             Module module;

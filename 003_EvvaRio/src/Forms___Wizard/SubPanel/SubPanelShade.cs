@@ -146,9 +146,10 @@ namespace EvvaRio.Forms___Wizard.SubPanel
         {
             base.OnInitializeControl();
             nbTimeUp.Minimum = 0;
-            // Only the up field gets a range here. The down field keeps the range set in the
-            // designer.
+            // Both fields get the same range here.
             nbTimeUp.Maximum = 409;
+            nbTimeDown.Minimum = 0;
+            nbTimeDown.Maximum = 409;
         }
 
         protected override void OnInitializeMembers()
