@@ -140,7 +140,7 @@ namespace EvvaRio.Forms___Wizard.SubPanel
 				{
 				nbRumpTime.DataSource = Element.GetDataSource_RumpTime();
 				}
-			if (sender == null)
+			if ((sender == null) || (sender == nbNPoint))
 				{
 				nbNPoint.SelectedItem = null;
 				}
