@@ -132,6 +132,8 @@ namespace EvvaRio.Panels
       // A new time can show or hide the Break and Status rows, so their visibility is refreshed
       // here.
       UpDateStatusControl();
+
+      OnValueChanged();
     }
 
     private void nbDelayTime_ValueChanged(object sender, EventArgs e)
