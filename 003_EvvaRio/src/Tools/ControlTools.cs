@@ -337,7 +337,7 @@ namespace EvvaRio.Tools
                 // transparency
                 using (ImageAttributes imgAttribute = new ImageAttributes())
                 {
-                    ColorMatrix colorMatrix = new ColorMatrix { Matrix33 = System.Convert.ToSingle(transpFactor / 255) };
+                    ColorMatrix colorMatrix = new ColorMatrix { Matrix33 = System.Convert.ToSingle(transpFactor / 255f) };
                     imgAttribute.SetColorMatrix(colorMatrix);
 
                     using (Graphics gr = Graphics.FromImage(image))
