@@ -124,6 +124,7 @@ namespace EvvaRio.UserInterfaceWeb.Controls
                 control.AutoSize = true;
                 if (test != null)
                     test.ItemShowGrid = true;
+                control.DeleteEvent = deleteEvent;
                 return control;
             }
             else if (item is VirtualObject_Room)
