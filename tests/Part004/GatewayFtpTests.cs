@@ -44,5 +44,35 @@ namespace Tests.Part004
                 Directory.Delete(root, true);
             }
         }
+
+        [Fact]
+        public void ADownloadOfAFileGoneFromTheServerKeepsTheLocalCopy()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "ftp-" + Guid.NewGuid().ToString("N"));
+            string remote = Path.Combine(root, "server", "plant.febprj");
+            Directory.CreateDirectory(Path.GetDirectoryName(remote));
+            File.WriteAllText(remote, "new");
+            File.WriteAllText(Path.Combine(root, "plant.febprj"), "project");
+
+            var server = Process.Start(new ProcessStartInfo("/usr/bin/python3",
+                "-m pyftpdlib -i 127.0.0.1 -p 2122 -u evva -P secret -w -d " + Path.GetDirectoryName(remote)) { UseShellExecute = false, RedirectStandardError = true });
+            try
+            {
+                for (int i = 0; i < 100; i++)
+                    try { new TcpClient("127.0.0.1", 2122).Close(); break; } catch (SocketException) { Thread.Sleep(50); }
+
+                var ftp = new Gateway_FTP();
+                ftp.Initialize("ftp://127.0.0.1:2122", "evva", "secret");
+                Gateway_FTP.FileInfo item = ftp.GetListDirectoryDetails().Single();
+                File.Delete(remote);
+                Assert.False(ftp.DownloadFile(root, item));
+                Assert.Equal("project", File.ReadAllText(Path.Combine(root, "plant.febprj")));
+            }
+            finally
+            {
+                server.Kill();
+                Directory.Delete(root, true);
+            }
+        }
     }
 }

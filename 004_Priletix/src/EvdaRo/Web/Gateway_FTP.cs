@@ -167,12 +167,12 @@ namespace EvdaRo.Web
                 Initialize(out ftpRequest, WebRequestMethods.Ftp.ListDirectoryDetails);
                 using (var response = ftpRequest.GetResponse())
                 using (var responseStream = response.GetResponseStream())
-                using (var reader = new StreamReader(responseStream, Encoding.ASCII))
+                using (var reader = new StreamReader(responseStream, Encoding.UTF8))
                 {
                     var result = reader.ReadToEnd();
                     reader.Close();
-                    // The listing is read as ASCII, so names with non-ASCII characters come
-                    // through with replacement characters.
+                    // The listing is read as UTF-8, the same encoding used for file names in
+                    // requests.
                     collection = new FileInfoCollection(result);
                     responseStream.Close();
                     response.Close();
@@ -271,14 +271,14 @@ namespace EvdaRo.Web
                 if (!IsInsideFolder(pathDestination, fileDestination))
                     throw new IOException("File name leads outside the destination folder: " + item.Name);
 
-                // FileMode.Create truncates any existing file. This stream is outside any using
-                // block, so it stays open if the transfer throws.
-                var fileStream = new FileStream(fileDestination, FileMode.Create);
+                // FileMode.Create truncates any existing file, so the stream is opened only after
+                // the server has answered, inside a using block.
                 FtpWebRequest ftpRequest;
                 Initialize(out ftpRequest, WebRequestMethods.Ftp.DownloadFile, item.Name);
                 ftpRequest.UseBinary = true;
                 using (var response = ftpRequest.GetResponse())
                 using (var responseStream = response.GetResponseStream())
+                using (var fileStream = new FileStream(fileDestination, FileMode.Create))
                 {
                     var length = response.ContentLength;
                     int readCount;
@@ -299,8 +299,8 @@ namespace EvdaRo.Web
                     }
                     responseStream.Close();
                     response.Close();
+                    fileStream.Close();
                 }
-                fileStream.Close();
 
                 return true;
             }
@@ -623,9 +623,8 @@ namespace EvdaRo.Web
                 {
                     var strRemainingElements = processstr;
                     var lstElements = strRemainingElements.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-                    // After the size only the next token is taken, so a name containing spaces is
-                    // cut at the first space.
-                    processstr = lstElements[1].Trim();
+                    // Everything after the size is taken as the name, so spaces in it are kept.
+                    processstr = processstr.Substring(lstElements[0].Length).Trim();
 
                     f.IsDirectory = false;
                 }
