@@ -49,11 +49,12 @@ namespace EvdaRo.Web
                 m_request = CreateRequest(url, string.Empty);
                 m_request.Method = eMethod.GET.ToString();
 
-                WebResponse response = m_request.GetResponse();
-                StreamReader readStream = new StreamReader(response.GetResponseStream());
-
-                // Trimmed so trailing newlines or spaces from the board do not reach callers.
-                m_responseText = readStream.ReadToEnd().Trim();
+                using (WebResponse response = m_request.GetResponse())
+                using (StreamReader readStream = new StreamReader(response.GetResponseStream()))
+                {
+                    // Trimmed so trailing newlines or spaces from the board do not reach callers.
+                    m_responseText = readStream.ReadToEnd().Trim();
+                }
 
                 return true;
             }
@@ -150,8 +151,8 @@ namespace EvdaRo.Web
             if (m_client == null)
             {
                 m_client = new WebClient();
-                // No data-completed handler is attached, so UploadDataAsync reports progress but
-                // no completion.
+                // UploadDataAsync reports both progress and completion.
+                m_client.UploadDataCompleted += Client_UploadDataCompleted;
                 m_client.UploadFileCompleted += Client_UploadFileCompleted;
                 m_client.UploadProgressChanged += Client_UploadProgressChanged;
                 m_client.UploadStringCompleted += Client_UploadStringCompleted;
@@ -172,6 +173,11 @@ namespace EvdaRo.Web
         }
 
         private void Client_UploadStringCompleted(object sender, UploadStringCompletedEventArgs e)
+        {
+            OnMethodEvent(e);
+        }
+
+        private void Client_UploadDataCompleted(object sender, UploadDataCompletedEventArgs e)
         {
             OnMethodEvent(e);
         }
