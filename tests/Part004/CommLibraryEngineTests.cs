@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using CommLibrary;
 using Definition;
 using Priletix.CommLibrary;
 using Xunit;
@@ -13,6 +14,22 @@ namespace Tests.Part004
         {
             public List<byte> Sent { get { return m_packSend.Msg; } }
             public List<byte> Reply { get { return GetBufferMemory(); } }
+            public BaseComLib Comm { set { m_comm = value; } }
+        }
+
+        /// <summary>
+        /// A line that has already received the given bytes.
+        /// </summary>
+        class Line : BaseComLib
+        {
+            public List<byte> Received;
+            public override bool Open() { return true; }
+            public override bool ReOpen() { return true; }
+            public override void Close() { }
+            public override bool IsOpen() { return true; }
+            protected override bool CheckBytesToRead() { return Received.Count > 0; }
+            protected override eMessageDLL Send(byte[] msg) { return eMessageDLL.E_OK; }
+            protected override void GetData(ref List<byte> packReceive) { packReceive = Received; Received = new List<byte>(); }
         }
 
         static List<byte> Bytes(string hex)
@@ -47,6 +64,14 @@ namespace Tests.Part004
 
             byte state = engine.GetFirstStatus();
             Assert.Equal(eMessageDLL.FRAME_CORRECT, engine.CheckParseBufferReceive(Bytes(Request + " " + Reply.Replace("43 44", "43 45")), ref state));
+        }
+
+        [Fact]
+        public void FramesWithANoiseByteBetweenThemAreAllRead()
+        {
+            var engine = new Probe();
+            engine.Comm = new Line { Received = Bytes(Request + " 00 " + Reply) };
+            Assert.Equal(new List<eTypeCommand> { eTypeCommand.GET_IDENTITY, eTypeCommand.ACK }, engine.GetPackets().ConvertAll(p => p.Command));
         }
     }
 }

@@ -295,7 +295,7 @@ namespace Priletix.CommLibrary
                             m_PacketTemp.STB = list[i];
                             m_inState = eReceiveStatus.IN_CMD;
                         }
-                        else return packet;
+                        else break;
                         break;
 
                     case eReceiveStatus.IN_CMD:
