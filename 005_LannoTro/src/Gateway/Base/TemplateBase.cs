@@ -450,8 +450,7 @@ namespace LannoTro.Gateway.Base
         }
 
         /// <summary>
-        /// Writes the compiled text, not the raw template. Any I/O error is swallowed, so a failed
-        /// write leaves no trace in Errors.
+        /// Writes the compiled text, not the raw template. Any I/O error is recorded in Errors.
         /// </summary>
         public void Write(string folder, string fileName)
         {
@@ -459,8 +458,9 @@ namespace LannoTro.Gateway.Base
             {
                 File.WriteAllText(Path.Combine(folder, fileName), m_contentsCompile);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                m_errors.Add(ex.Message);
             }
         }
 
