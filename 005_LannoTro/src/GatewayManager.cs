@@ -207,12 +207,12 @@ namespace LannoTro
             List<string> items = new List<string>();
             foreach (var item in lines)
             {
-                // Quotes are turned into spaces and ':' into '=', so a line such as "key":
+                // Quotes are turned into spaces and the first ':' into '=', so a line such as "key":
                 // "value", becomes key=value,.
                 string newItem = item.Replace('\r', ' ');
                 //pulisco i caratteri contenuti
                 newItem = newItem.Replace('\"', ' ');
-                newItem = newItem.Replace(':', '=');
+                newItem = newItem.IndexOf(':') < 0 ? newItem : newItem.Remove(newItem.IndexOf(':'), 1).Insert(newItem.IndexOf(':'), "=");
                 newItem = newItem.Replace("=  ", "=");
                 newItem = newItem.Replace("= ", "=");
                 newItem = newItem.Replace(" =", "=");
@@ -225,7 +225,7 @@ namespace LannoTro
                     continue;
 
                 //riga normale
-                if ((newItem.EndsWith(",")) && !lastSection)
+                if ((newItem.EndsWith(",")) && !(lastSection && newItem.EndsWith("},")))
                 {
                     newItem = newItem.Substring(0, newItem.Length - 2);
                     items.Add(newItem.Trim());
