@@ -141,7 +141,7 @@ namespace LannoTro.Setting.Pointer
         }
         /// <summary>
         /// Entries of 0xFFFF, or equal to the buffer length, are skipped as unusable ends. If the
-        /// last one read is 0xFFFF, the end becomes one past the buffer length.
+        /// last one read is 0xFFFF, the end becomes the buffer length.
         /// </summary>
         private ushort GetAddressNext(byte pointer, List<byte> list)
         {
@@ -158,7 +158,7 @@ namespace LannoTro.Setting.Pointer
             }
             if (endAddress == 0xFFFF)
             {
-                endAddress = (ushort)(list.Count + 1);
+                endAddress = (ushort)(list.Count);
             }
 
             return endAddress;
