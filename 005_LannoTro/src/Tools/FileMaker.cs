@@ -235,10 +235,8 @@ namespace LannoTro.Tools
 			}
 
 			int index = 0;
-			// The loop condition compares a byte index with the number of 8-byte groups, so with
-			// 64 bytes the loop stops once index reaches 8 and only the first 16 bytes are
-			// printed.
-			while( index < length / 8 )
+			// The loop runs until every byte of the map has been printed.
+			while( index < length )
 			{
 				// Each row is labelled with the byte index at its start, written as 8 hex digits.
 				stream.AppendFormat( "\r\n{0:X8}  " , index );
@@ -310,7 +308,7 @@ namespace LannoTro.Tools
           
 			System.Text.StringBuilder stream = new System.Text.StringBuilder();
 
-			for( int i = 0; i < length; i++ )
+			for( int i = 0; i < ( newLength + 15 ) / 16 * 16; i++ )
 			{
 				int			remainder	= i % 16;
 
@@ -323,8 +321,7 @@ namespace LannoTro.Tools
 				// The 16th byte of a row ends the line instead of taking a comma.
 				if( remainder == 15 )
 				{
-					// The padding value 0xFF is never used, since the loop never passes the map
-					// length.
+					// Bytes past the map length are written as 0xFF to complete the last row.
 					stream.AppendFormat( "0{0:X2}h\r\n"		, ( i > (newLength-1) ) ? 0xFF : map[ i ] );
 				}
 				else
