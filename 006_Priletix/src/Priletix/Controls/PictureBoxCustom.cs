@@ -83,8 +83,8 @@ namespace Priletix.Controls
             if ((m_image = image) != null)
             {
                 InitializeRectagles();// 실수 좌표값을 계산
-                Invalidate();
             }
+            Invalidate();
         }
 
         /// <summary>
@@ -201,6 +201,8 @@ namespace Priletix.Controls
             if (ReplaceColor) img = GetImageReplace(m_image);
 
             e.Graphics.DrawImage(img, m_destRect, m_srcRect, GraphicsUnit.Pixel);
+
+            if (img != m_image) img.Dispose();
         }
 
         private Image GetImageReplace(Image image)
