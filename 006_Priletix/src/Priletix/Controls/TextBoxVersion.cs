@@ -20,10 +20,10 @@ namespace Priletix.Controls
         public void Set(Version version)
         {
             // Version.Build is -1 when the version was built with only major and minor, so this
-            // box would then show "-1".
+            // box then shows "0".
             this.txt1.Text = version.Major.ToString();
             this.txt2.Text = version.Minor.ToString();
-            this.txt3.Text = version.Build.ToString();
+            this.txt3.Text = Math.Max(version.Build, 0).ToString();
         }
 
         public Version Get()
