@@ -853,7 +853,7 @@ namespace System.Windows.Forms.Ex
             {
                 if (TreeView == null) return;
 
-                if (!IsVisible) return;
+                if (!IsVisible && action != TreeActionEx.Selection) return;
 
                 TreeView.Nodes.Invalidate(this, action);
             }
@@ -933,7 +933,10 @@ namespace System.Windows.Forms.Ex
                 // If the node is hidden under a collapsed ancestor, every ancestor up to the root
                 // is expanded first.
                 if (!IsVisible)
+                {
                     ExpandBack(Parent);
+                    Invalidate();
+                }
 
                 Rectangle visible = BoundsToContainer;
                 if (visible.Y >= 0 && visible.Bottom < TreeView.Height)
@@ -1385,7 +1388,7 @@ namespace System.Windows.Forms.Ex
 
             protected override void OnMouseDown(MouseEventArgs e)
             {
-                if (Focused)
+                if (!Focused)
                     Focus();
 
                 ShowEditLabel(false, false);
@@ -1711,6 +1714,7 @@ namespace System.Windows.Forms.Ex
 
                 ResumeLayout();
                 SetSize(w, h);
+                Invalidate();
             }
 
             public void UpDate()
