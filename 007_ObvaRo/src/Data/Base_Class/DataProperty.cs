@@ -303,10 +303,10 @@ namespace ObvaRo.Data.Base_Class
                                     // property, so a later match can still reach the add below.
                                     if (list.Contains(owner.ID)) { continue; }
                                     list.Add(owner);
-                                    // Once this item is added, its remaining properties are not
-                                    // searched, so nested items under a later property are not
+                                    // Once this item is added, its remaining properties are still
+                                    // searched, so nested items under a later property are
                                     // visited.
-                                    break;
+                                    continue;
                                 }
                             }
                         }
