@@ -45,12 +45,14 @@ namespace ObvaRo.Data.Base_Class
     }
     public static bool operator ==(MyPropertyInfo x, MyPropertyInfo y)
     {
-      // Compares x against y's "Name = value" text via Equals, so x must not be null.
-      return x.Equals(y.ToString());
+      // Compares x's and y's "Name = value" text; two nulls are equal.
+      if (ReferenceEquals(x, null) || ReferenceEquals(y, null))
+        return ReferenceEquals(x, y);
+      return x.ToString() == y.ToString();
     }
     public static bool operator !=(MyPropertyInfo x, MyPropertyInfo y)
     {
-      return !x.Equals(y.ToString());
+      return !(x == y);
     }
     public string Name
     {
