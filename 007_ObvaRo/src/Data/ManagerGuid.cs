@@ -30,10 +30,12 @@ namespace ObvaRo.Data
 				// map, and the old map is then set to null so the move happens only once.
 				if(m_itemsPorts!=null)
 				{
-					m_itemsChannels=new Dictionary<IChannel, BaseDataList>();
+					if(m_itemsChannels==null)
+						m_itemsChannels=new Dictionary<IChannel, BaseDataList>();
 					
 					foreach(var item in m_itemsPorts)
-						m_itemsChannels.Add(item.Key,item.Value);
+						if(!m_itemsChannels.ContainsKey(item.Key))
+							m_itemsChannels.Add(item.Key,item.Value);
 					
 					m_itemsPorts.Clear();
 					m_itemsPorts=null;
