@@ -20,13 +20,16 @@ namespace ObvaRo.Data.Project
         public override BasketItemBase GetNewElement()
         {
             BasketItemTime time = new BasketItemTime();
-            // Walking down to index 0 means the first item with a percentage of 99 or less sets
+            // Walking down from the last item, the first item with a percentage of 99 or less sets
             // the value. Items above 99 are skipped, and if none qualifies the percentage stays 0.
             for (int i = Items.Count - 1; i >= 0; i--)
             {
                 BasketItemTime itemOld = Items[i] as BasketItemTime;
                 if(itemOld.Percentage <= 99)
+                {
                     time.Percentage = (byte)(itemOld.Percentage + 1);
+                    break;
+                }
             }
             return time;
         }
