@@ -672,7 +672,7 @@ namespace ObvaRo.Data.Project
 				{
 					if (item.IsSameModule())
 					{
-						item.IdLink = itemOld.VariableCodeID;
+						item.IdLink = itemNew.VariableCodeID;
 					}
 					else
 					{
@@ -684,7 +684,7 @@ namespace ObvaRo.Data.Project
 				{
 					if (item.IsSameModuleExtra())
 					{
-						item.IdLinkExtra = itemOld.VariableCodeID;
+						item.IdLinkExtra = itemNew.VariableCodeID;
 					}
 					else
 					{
