@@ -160,6 +160,7 @@ namespace ObvaRo.Data.Project
             temp.AddRange(list);
 
             GeneralOutput item = GetChannel(this, ref temp);
+            if (item == null) return;
             int index = item.Index;
         }
 

@@ -716,6 +716,7 @@ namespace ObvaRo.Data.Project
             temp.AddRange(list);
 
             PhysicalOutput item = GetChannel(this, ref temp);
+            if (item == null) return;
             // Index is treated as 1-based, so a channel with Index 3 maps to bit 2 of the other
             // channels' masks.
             int index = item.Index-1;
