@@ -31,7 +31,7 @@ namespace ObvaRo.Data.Project
             if (this.VariableCode == null)
                 return false;
 
-            if (this.VTime && VariableCodeTimerID == Guid.Empty)
+            if (this.VTime && this.VariableCodeTimer == null)
                 return false;
 
             return true;

@@ -35,15 +35,15 @@ namespace ObvaRo.Data.Project
         private UInt16 m_dTimeS;
 
         /// <summary>
-        /// Valid only with a variable; the timer check can never fail here because VTime is itself
-        /// true only when the timer ID is set.
+        /// Valid only with a variable, and with a timer variable that resolves whenever a timer ID
+        /// is set.
         /// </summary>
         public override bool IsValid()
         {
             if (this.VariableCodeID == Guid.Empty)
                 return false;
             
-            if(this.VTime && VariableCodeTimerID == Guid.Empty)
+            if(this.VTime && VariableCodeTimer == null)
                 return false;
 
             return true;

@@ -24,7 +24,7 @@ namespace ObvaRo.Data.Project
             if (this.VariableCodeID == Guid.Empty)
                 return false;
 
-            if (this.VTime && VariableCodeTimerID == Guid.Empty)
+            if (this.VTime && VariableCodeTimer == null)
                 return false;
 
             return true;

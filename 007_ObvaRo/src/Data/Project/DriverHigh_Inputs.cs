@@ -153,9 +153,8 @@ namespace ObvaRo.Data.Project
                 return false;
             }
 
-            // A timer variable is required only when VTime holds, which itself holds only with a
-            // timer ID, so this test never fails on its own.
-            if ((VTime) && (VariableCodeTimerID == Guid.Empty))
+            // A timer variable that resolves is required only when VTime holds.
+            if ((VTime) && (VariableCodeTimer == null))
             {
                 return false;
             }
