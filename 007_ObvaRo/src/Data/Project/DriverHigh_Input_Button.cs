@@ -292,11 +292,10 @@ namespace ObvaRo.Data.Project
             public VariableCode VariableCodeTimer { get { return Module.Variables.GetElementByID(VariableCodeTimerID); } }
 
             /// <summary>
-            /// VTime depends on the stored ID, not on whether the timer variable resolves, so a
-            /// non-empty ID that no variable matches still sets the bit and then fails in
-            /// ToByteArray.
+            /// VTime is true only when the timer variable actually resolves through Module, so a
+            /// stored ID that no variable matches leaves the bit clear.
             /// </summary>
-            public bool VTime { get { return VariableCodeTimerID != Guid.Empty; } }
+            public bool VTime { get { return VariableCodeTimer != null; } }
 
 
             public List<byte> ToByteArray()
@@ -394,7 +393,7 @@ namespace ObvaRo.Data.Project
             public VariableCode VariableCodeTimer { get { return Module.Variables.GetElementByID(VariableCodeTimerID); } }
 
             /// <summary>
-            /// Unlike Event.VTime, this flag is true only when the timer variable actually resolves
+            /// Like Event.VTime, this flag is true only when the timer variable actually resolves
             /// through Module.
             /// </summary>
             public bool VTime { get { return VariableCodeTimer != null; } }
