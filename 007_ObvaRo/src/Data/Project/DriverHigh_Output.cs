@@ -68,6 +68,10 @@ namespace ObvaRo.Data.Project
             }
             // SetType receives the variable type code, not the class chosen, so an RGB channel
             // keeps the RGB code even though it is held in an Analog or PWM object.
+            if (this.Type == null)
+            {
+                return;
+            }
             this.Type.SetParent(this.Module);
             this.Type.SetType(this.Parent.VariableTypeRef.Code);
         }
