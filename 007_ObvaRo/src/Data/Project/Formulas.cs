@@ -71,12 +71,13 @@ namespace ObvaRo.Data.Project
             {
                 return base.Parent;
             }
-            // Gamma does not get the new parent here.
+            // Alpha, Beta and Gamma get the new parent here.
             set
             {
                 base.Parent = value;
                 Alpha.SetParent(value);
                 Beta.SetParent(value);
+                Gamma.SetParent(value);
 
             }
         }
