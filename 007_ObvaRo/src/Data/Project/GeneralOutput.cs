@@ -202,19 +202,20 @@ namespace ObvaRo.Data.Project
             if (this.Module.OutputsGeneral.Count < channels.Count)
                 return false;
             
+            bool found = false;
             foreach (BaseData baseData in channels)
             {
                 if (baseData is GeneralOutput)
                 {
                     GeneralOutput output = baseData as GeneralOutput;
-                    // Returns true on the first compatible general output and does not check the
-                    // rest.
-                    if (this.Module.Owner.OutputGeneral.HasItems(output.VariableTypeRef.Code))
-                        return true;
+                    // Every general output of the virtual object must be supported.
+                    if (!this.Module.Owner.OutputGeneral.HasItems(output.VariableTypeRef.Code))
+                        return false;
+                    found = true;
                 }
             }
 
-            return false;
+            return found;
         }
 
         #region IDriverHigh Members

@@ -189,6 +189,7 @@ namespace ObvaRo.Data.Project
 
             if (Module.Inputs.Count < ll.Count) return false;
 
+            bool found = false;
             foreach (BaseData item in ll)
             {
 
@@ -197,13 +198,14 @@ namespace ObvaRo.Data.Project
 
                     var p = item as PhysicalInput;
 
-                    if (this.Module.Owner.Input.HasItems(p.VariableTypeRef.Code)) return true;                
+                    if (!this.Module.Owner.Input.HasItems(p.VariableTypeRef.Code)) return false;
+                    found = true;
                                                                 
                 }
 
             }
 
-            return false;
+            return found;
 
         }
 

@@ -231,16 +231,18 @@ namespace ObvaRo.Data.Project
             if (Module.Outputs.Count < baseDataList.Count)
                 return false;
 
+            bool found = false;
             foreach (BaseData item in baseDataList)
             {
                 if (item is PhysicalOutput)
                 {
                     PhysicalOutput modulechannel = item as PhysicalOutput;
-                    if (Module.Owner.Output.HasItems(modulechannel.VariableTypeRef.Code))
-                        return true;
+                    if (!Module.Owner.Output.HasItems(modulechannel.VariableTypeRef.Code))
+                        return false;
+                    found = true;
                 }
             }
-            return false;
+            return found;
         }
         public override VariableCode GetVariableCode()
         {
