@@ -115,7 +115,7 @@ namespace ObvaRo.Data.Project
         public string GetName()
         {
             if (Parent == null)
-                return GetText();
+                return Owner != null ? GetText() : "-";
             return Parent.Desc;
         }
 
