@@ -93,12 +93,12 @@ namespace ObvaRo.Data.Project
         {
             get
             {
-                // StepTime is held in units of 100 ms, so a stored 5 is shown as 0.5 s.
-                return TimeSecond.CreateByMilliseconds<byte>(StepTime, 100);
+                // StepTime is held in units of 20 ms, so a stored 5 is shown as 0.1 s.
+                return TimeSecond.CreateByMilliseconds<byte>(StepTime, 20);
             }
             set
             {
-                StepTime = TimeSecond.GetMilliseconds<byte>(value, 100);
+                StepTime = TimeSecond.GetMilliseconds<byte>(value, 20);
             }
         }
 
