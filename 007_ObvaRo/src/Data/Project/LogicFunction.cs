@@ -637,11 +637,13 @@ namespace ObvaRo.Data.Project
             }
 
             /// <summary>
-            /// Compares only the channel and variable IDs, not IdChannelV or Value, so two
-            /// constants with the same value but different values elsewhere still match.
+            /// Compares the channel and variable IDs and Value, not IdChannelV, so two
+            /// constants match only when their values are equal.
             /// </summary>
             public bool LikeTo(Operando item)
             {
+                if (!object.Equals(this.Value, item.Value))
+                    return false;
                 if (this.IdChannelR != item.IdChannelR)
                     return false;
                 if (this.IdVariable != item.IdVariable)
