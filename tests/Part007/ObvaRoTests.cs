@@ -7,6 +7,7 @@ using ObvaRo.Gateway;
 using ObvaRo.Tools;
 using Xunit;
 using Board = ObvaRo.Data.Configuration.Module;
+using LedPattern = ObvaRo.Data.Project.LedPattern;
 using Module = ObvaRo.Data.Project.Module;
 
 namespace Tests.Part007
@@ -111,6 +112,29 @@ namespace Tests.Part007
             var partial = Tables.Initializer<eTypeVar>("flag");
             Assert.Equal(4, partial.Count);
             Assert.Equal("Unsigned Byte", partial.GetValue((int)eTypeVar.Unsigned_Byte));
+        }
+
+        [Fact]
+        public void ReferencesOfLedPatternsThatContinueIntoEachOtherAreCollected()
+        {
+            // x continues into a, a into b and b back into a: a loop that does not pass through x.
+            var module = new Module();
+            module.CreateID();
+            var x = new LedPattern { StepTime = 1 };
+            var a = new LedPattern { StepTime = 2 };
+            var b = new LedPattern { StepTime = 3 };
+            foreach (var pattern in new[] { x, a, b })
+                module.LedPatterns.AddElement(pattern);
+            x.IndexMID = a.ID;
+            a.IndexMID = b.ID;
+            b.IndexMID = a.ID;
+            var references = new BaseDataList();
+
+            // Before the mend the walk went round the loop until the stack overflowed.
+            module.GetAllReferences(ref references, new LedPattern { IndexMID = x.ID });
+
+            Assert.True(references.Contains(a.ID));
+            Assert.True(references.Contains(b.ID));
         }
 
         [Fact]

@@ -1003,27 +1003,31 @@ namespace ObvaRo.Data.Project
         }
 
         /// <summary>
-        /// Walks sub-IDs depth-first into a new list. Items already in listRef are skipped, but
-        /// this list is never checked, so with circular references that avoid listRef the walk has
-        /// no end.
+        /// Walks sub-IDs depth-first into a new list. Items already in listRef or in this list are
+        /// skipped, so circular references end the walk.
         /// </summary>
         private BaseDataList getAllReferences(ref BaseDataList listRef, BaseData item)
         {
             BaseDataList q = new BaseDataList();
 
+            collectReferences(listRef, item, q);
+
+            return q;
+        }
+
+        private void collectReferences(BaseDataList listRef, BaseData item, BaseDataList q)
+        {
             List<Guid> items = item.GetListSubID();
             BaseData item1;
             foreach (var id in items)
             {
                 item1 = GetItemByID(id);
-                if (item1 != null && !listRef.Contains(item1.ID))
+                if (item1 != null && !listRef.Contains(item1.ID) && !q.Contains(item1.ID))
                 {
                     q.Add(item1);
-                    q.AddRange(getAllReferences(ref listRef, item1));
+                    collectReferences(listRef, item1, q);
                 }
             }
-
-            return q;
         }
 
         public void DeleteElementNotUsedOrDuplicate()
