@@ -1555,9 +1555,9 @@ namespace ObvaRo.Data.Project
 				contain = true;
 				foreach (Guid idSub in listSubSubRef)
 				{
-					// An expression is kept only while each operand is already referenced, shared,
-					// or the root item itself.
-					if (!((list.Contains(idItem)) || (m_referencesSharedID.Contains(idItem)) || (value.ID == idItem)))
+					// An expression is kept only while everything each operand refers to is already
+					// referenced, shared, or the root item itself.
+					if (!((list.Contains(idSub)) || (m_referencesSharedID.Contains(idSub)) || (value.ID == idSub)))
 					{
 						contain = false;
 						break;
