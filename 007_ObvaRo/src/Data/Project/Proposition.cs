@@ -196,9 +196,9 @@ namespace ObvaRo.Data.Project
                     ByteArray.SetBits(ref iBits, 13, 2, (byte)this.OperandoList[2].Type);
                     ByteArray.SetBits(ref iBits, 11, 2, (byte)this.OperandoList[1].Type);
                     ByteArray.SetBits(ref iBits, 09, 2, (byte)this.OperandoList[0].Type);
-                    // Always false in this form, because getType picks One_Operand_8 only when the
-                    // operator is Hysteresis, so the mode bits 7-4 stay zero.
-                    if (this.OperatorList[0] != eOperatorProp.Hysteresis)
+                    // Always true in this form, because getType picks One_Operand_8 only when the
+                    // operator is Hysteresis, so the mode is written to bits 7-4.
+                    if (this.OperatorList[0] == eOperatorProp.Hysteresis)
                         ByteArray.SetBits(ref iBits, 07, 4, (byte)this.HysteresisMode);
                     ByteArray.SetBits(ref iBits, 03, 4, (byte)this.OperatorList[0]);
                     bytes.AddRange(ByteArray.Get(iBits));
