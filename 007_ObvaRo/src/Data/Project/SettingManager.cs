@@ -183,7 +183,7 @@ namespace ObvaRo.Data.Project
 
         /// <summary>
         /// If the module has no entry, the search runs over subSettingsMap itself, so the result is
-        /// 0 for a non-empty pattern and -1 for an empty one.
+        /// 0.
         /// </summary>
         public int IndexOf(Module module, byte[] subSettingsMap)
         {
@@ -214,16 +214,16 @@ namespace ObvaRo.Data.Project
         
         
         /// <summary>
-        /// Byte pattern search; returns the first offset or -1. The loop stops before offset length
-        /// minus pattern length, so a match that ends exactly at the array end is not found. For
-        /// example, with an array of length 4 and a pattern of length 2, offsets 0 and 1 are tried
-        /// but not 2. An empty pattern returns 0 unless the array is also empty.
+        /// Byte pattern search; returns the first offset or -1. The loop runs up to and including
+        /// offset length minus pattern length, so a match that ends exactly at the array end is found.
+        /// For example, with an array of length 4 and a pattern of length 2, offsets 0, 1 and 2 are
+        /// tried. An empty pattern returns 0.
         /// </summary>
         public static int IndexOf(byte[] arrayToSearchThrough, byte[] patternToFind)
         {
             if (patternToFind.Length > arrayToSearchThrough.Length)
                 return -1;
-            for (int i = 0; i < arrayToSearchThrough.Length - patternToFind.Length; i++)
+            for (int i = 0; i <= arrayToSearchThrough.Length - patternToFind.Length; i++)
             {
                 bool found = true;
                 for (int j = 0; j < patternToFind.Length; j++)
