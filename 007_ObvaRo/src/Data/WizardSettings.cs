@@ -60,7 +60,7 @@ namespace ObvaRo.Data
                 relationships.Code = template.Info.Code;
                 // Versions are compared as three-part strings, the same format that ApplyFilter
                 // and OrderByAction check against.
-                relationships.Version = template.Info.Version.ToString(3);
+                relationships.Version = template.Info.VersionText();
                 relationships.Desc = template.FullPathName;
                 
                 foreach (VariableLink link in template.VariablesLink)
@@ -95,7 +95,7 @@ namespace ObvaRo.Data
                 if (relationship.Code == templateOut.Code)
                 {
                     // An empty version on a relationship matches any version of that code.
-                    if (string.IsNullOrEmpty(relationship.Version) || relationship.Version == templateOut.Version.ToString(3))
+                    if (string.IsNullOrEmpty(relationship.Version) || relationship.Version == templateOut.VersionText())
                     {
                         foreach (ObvaRo.Data.Base_Class.BaseData data in list)
                         {
@@ -123,7 +123,7 @@ namespace ObvaRo.Data
             {
                 if (relationship.Code == templateOut.Code)
                 {
-                    if (string.IsNullOrEmpty(relationship.Version) || relationship.Version == templateOut.Version.ToString(3))
+                    if (string.IsNullOrEmpty(relationship.Version) || relationship.Version == templateOut.VersionText())
                     {
                         foreach (Relationship.Action action in relationship.ActionList)
                         {

@@ -78,7 +78,13 @@ namespace ObvaRo.Data.Project
 
         public override string ToString()
         {
-            return string.Format("Code: {0} - Vers: {1}", this.Code, this.Version.ToString(3));
+            return string.Format("Code: {0} - Vers: {1}", this.Code, this.VersionText());
+        }
+
+        internal string VersionText()
+        {
+            Version v = this.Version;
+            return v.Build < 0 ? new Version(v.Major, v.Minor, 0).ToString(3) : v.ToString(3);
         }
 
         /// <summary>
@@ -88,7 +94,7 @@ namespace ObvaRo.Data.Project
         {
 
             if (code != this.Code) return false;
-            if (version != this.Version.ToString(3)) return false;
+            if (version != this.VersionText()) return false;
 
             return true;
 
