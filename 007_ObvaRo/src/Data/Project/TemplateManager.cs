@@ -1033,11 +1033,15 @@ namespace ObvaRo.Data.Project
         }
 
         /// <summary>
-        /// Returns a copy of the first template's parameters in dictionary order, or defaults when
-        /// the dictionary is empty.
+        /// Returns a copy of the first template's parameters, from the template list or else the
+        /// dictionary in dictionary order, or defaults when both are empty.
         /// </summary>
         public SystemParameters GetSystemParamenters()
         {
+            foreach (Template template in Items)
+            {
+                return template.Data.SystemParameters.Clone();
+            }
             foreach (KeyValuePair<Link, ObjectVirtual> item in ItemsTemplate)
             {
                 ObjectVirtual value = item.Value;
