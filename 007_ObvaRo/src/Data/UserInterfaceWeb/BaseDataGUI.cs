@@ -117,8 +117,8 @@ namespace ObvaRo.Data.UserInterfaceWeb
         [XmlIgnore]
         public object icon_name
         {
-            // Throws NullReferenceException when no image list exists or IDImage is not found.
-            get { return ImageData.Desc; }
+            // Empty when no image list exists or IDImage is not found.
+            get { ImageData data = ImageData; return data != null ? (object)data.Desc : string.Empty; }
         }
 
         [NonSerialized]
