@@ -2,6 +2,7 @@ using System.IO;
 using System.Threading.Tasks;
 using ObvaRo;
 using ObvaRo.Data;
+using ObvaRo.Data.UserInterfaceWeb.Engine;
 using ObvaRo.Enum;
 using ObvaRo.Gateway;
 using ObvaRo.Tools;
@@ -135,6 +136,14 @@ namespace Tests.Part007
 
             Assert.True(references.Contains(a.ID));
             Assert.True(references.Contains(b.ID));
+        }
+
+        [Fact]
+        public void ANewTemperatureTriggerSpansTheSensorRange()
+        {
+            var trigger = new SpecificData_Trigger_Temperature();
+            Assert.Equal(-10, trigger.Min);
+            Assert.Equal(100, trigger.Max);
         }
 
         [Fact]

@@ -454,13 +454,12 @@ namespace ObvaRo.Data.UserInterfaceWeb.Engine
     public class SpecificData_Sensor_Temperature : SpecificData_Sensor
     {
         /// <summary>
-        /// Min is set from the default value and Max from the default minimum, not from the default
-        /// maximum.
+        /// Min is set from the default minimum and Max from the default maximum.
         /// </summary>
         public SpecificData_Sensor_Temperature()
         {
-            Min = GetDefaultVal();
-            Max = GetDefaultMin();
+            Min = GetDefaultMin();
+            Max = GetDefaultMax();
             Persist = false;
             Precision = GetDefaultPrecision();
         }
@@ -493,8 +492,8 @@ namespace ObvaRo.Data.UserInterfaceWeb.Engine
     {
         public SpecificData_Sensor_Luminosity()
         {
-            Min = GetDefaultVal();
-            Max = GetDefaultMin();
+            Min = GetDefaultMin();
+            Max = GetDefaultMax();
             Persist = false;
             Precision = GetDefaultPrecision();
         }
@@ -523,8 +522,8 @@ namespace ObvaRo.Data.UserInterfaceWeb.Engine
 
         public SpecificData_Sensor_Current()
         {
-            Min = GetDefaultVal();
-            Max = GetDefaultMin();
+            Min = GetDefaultMin();
+            Max = GetDefaultMax();
             Persist = true;
             Precision = GetDefaultPrecision();
         }
@@ -632,8 +631,8 @@ namespace ObvaRo.Data.UserInterfaceWeb.Engine
     {
         public SpecificData_Sensor_Presence()
         {
-            Min = GetDefaultVal();
-            Max = GetDefaultMin();
+            Min = GetDefaultMin();
+            Max = GetDefaultMax();
             Persist = false;
             Precision = GetDefaultPrecision();
         }

@@ -975,14 +975,14 @@ namespace ObvaRo.Data.UserInterfaceWeb.Engine
     public class SpecificData_Trigger_Temperature : SpecificData_Trigger
     {
         /// <summary>
-        /// Min is set from the sensor's default value and Max from its default minimum. Refresh
-        /// later resets either one that lies outside the sensor range.
+        /// Min and Max are set from the sensor's default minimum and maximum. Refresh later resets
+        /// either one that lies outside the sensor range.
         /// </summary>
         public SpecificData_Trigger_Temperature()
         {
             // Assign defaults values
-            Min = GetDefaultVal();
-            Max = GetDefaultMin();
+            Min = GetDefaultMin();
+            Max = GetDefaultMax();
             Precision = GetDefaultPrecision();
             Polling_time = GetDefaultMaxPollingTime();
         }
@@ -1030,8 +1030,8 @@ namespace ObvaRo.Data.UserInterfaceWeb.Engine
     {
         public SpecificData_Trigger_Luminosity()
         {
-            Min = GetDefaultVal();
-            Max = GetDefaultMin();
+            Min = GetDefaultMin();
+            Max = GetDefaultMax();
             Precision = GetDefaultPrecision();
             Polling_time = GetDefaultMaxPollingTime();
         }
@@ -1075,8 +1075,8 @@ namespace ObvaRo.Data.UserInterfaceWeb.Engine
         public SpecificData_Dimming_Luminosity()
             : base()
         {
-            Min = GetDefaultVal();
-            Max = GetDefaultMin();
+            Min = GetDefaultMin();
+            Max = GetDefaultMax();
             Precision = GetDefaultPrecision();
             Polling_time = GetDefaultMaxPollingTime();
         }

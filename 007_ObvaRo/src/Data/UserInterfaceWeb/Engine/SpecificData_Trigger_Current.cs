@@ -17,8 +17,8 @@ namespace ObvaRo.Data.UserInterfaceWeb.Engine
 
         public SpecificData_Trigger_Current()
         {
-            Min = GetDefaultVal();
-            Max = GetDefaultMin();
+            Min = GetDefaultMin();
+            Max = GetDefaultMax();
             Precision = GetDefaultPrecision();
             Polling_time = GetDefaultMaxPollingTime();
         }

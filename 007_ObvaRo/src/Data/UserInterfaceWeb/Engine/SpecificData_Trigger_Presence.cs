@@ -11,8 +11,8 @@ namespace ObvaRo.Data.UserInterfaceWeb.Engine
     {
         public SpecificData_Trigger_Presence()
         {
-            Min = GetDefaultVal();
-            Max = GetDefaultMin();
+            Min = GetDefaultMin();
+            Max = GetDefaultMax();
             Precision = GetDefaultPrecision();
             Polling_time = GetDefaultMaxPollingTime();
         }
