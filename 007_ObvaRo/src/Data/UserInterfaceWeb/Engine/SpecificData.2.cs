@@ -348,6 +348,10 @@ namespace ObvaRo.Data.UserInterfaceWeb.Engine
         {
             if (Condition != eOperation.OPERATOR_NONE)
             {
+                if (!Actions.ContainsKey(Condition))
+                {
+                    Actions.Add(Condition, new BaseDataGUIList());
+                }
                 Actions[Condition].Clear();
                 Actions[Condition].AddRange(m_listBackupActions, false);
             }

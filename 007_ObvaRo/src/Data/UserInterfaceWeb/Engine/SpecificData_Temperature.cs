@@ -154,6 +154,8 @@ namespace ObvaRo.Data.UserInterfaceWeb.Engine
             {
                 // Restoring after a condition change writes the saved actions under the new
                 // condition's key.
+                if (!Actions.ContainsKey(Condition))
+                    Actions.Add(Condition, new BaseDataGUIList());
                 Actions[Condition].Clear();
                 Actions[Condition].AddRange(m_listBackupActions, false);
             }
