@@ -24,10 +24,13 @@ namespace ObvaRo.Data.UserInterfaceWeb
         {
             get
             {
-                // If the id is not found, this throws on .Image instead of returning null. Only a
-                // missing shared list gives null.
+                // Returns null both when the shared list is missing and when the id is not found.
                 if (ImageDataList.Istance != null)
-                    return ImageDataList.Istance.GetElementByID(IDImage).Image;
+                {
+                    ImageData data = ImageDataList.Istance.GetElementByID(IDImage);
+                    if (data != null)
+                        return data.Image;
+                }
                 return null;
             }
         }
