@@ -147,6 +147,21 @@ namespace Tests.Part007
         }
 
         [Fact]
+        public void AVariableReplacedByOneWithOtherDataIsNoLongerPacked()
+        {
+            var variables = new VariableCodeList();
+            VariableCode light = VariableCode.Create("Light", eNatureVar.Data, eTypeVar.Flag, true);
+            variables.AddElement(light, false);
+            VariableCode edited = VariableCode.Create("Light", eNatureVar.Event, eTypeVar.Flag, true);
+            edited.ID = light.ID;
+            variables.AddElement(edited, false);
+
+            // Before the mend the removed variable was still counted, and packing it threw.
+            Assert.Equal(new byte[] { 0 }, variables.GetN((int)eTypeVar.Flag));
+            Assert.Empty(variables.GetDataN((int)eTypeVar.Flag));
+        }
+
+        [Fact]
         public void GatewayConfigurationReadsBackTheModesItWrites()
         {
             var configuration = new GatewayConfiguration();

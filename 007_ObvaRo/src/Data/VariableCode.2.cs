@@ -237,6 +237,7 @@ namespace ObvaRo.Data
                     element.ID = Guid.Empty;
                     element.Order = GetOrder(element );
                     DeleteElement(vc.ID);
+                    m_variableUsed.Remove(vc);
                 }
             }
             else
