@@ -132,15 +132,14 @@ namespace ObvaRo.Data
         /// <returns> </returns>
         public static int DelegateSort(VariableCodeIncomingData p1, VariableCodeIncomingData p2)
         {
-            // A null VariableCode on either side yields -1, so a pair with two nulls is not
-            // symmetric and sort results around them can vary.
+            // A null VariableCode sorts before any non-null one, and two nulls compare equal.
             if (p1.VariableCode == null)
             {
-                return - 1;
+                return p2.VariableCode == null ? 0 : - 1;
             }
             if (p2.VariableCode == null)
             {
-                return - 1;
+                return 1;
             }
             return p1.VariableCode.Protocol.CompareTo(p2.VariableCode.Protocol);
         }
@@ -323,11 +322,11 @@ namespace ObvaRo.Data
         {
             if (p1.VariableCode == null)
             {
-                return - 1;
+                return p2.VariableCode == null ? 0 : - 1;
             }
             if (p2.VariableCode == null)
             {
-                return - 1;
+                return 1;
             }
             return p1.VariableCode.Protocol.CompareTo(p2.VariableCode.Protocol);
         }
