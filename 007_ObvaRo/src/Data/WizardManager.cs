@@ -691,10 +691,9 @@ namespace ObvaRo.Data {
 			BaseDataList varLinksOut = item.VariableLinkOutList;
 			List<ObjectVirtual> list = GetStimulus(item.Owner, objIn);
 			foreach (ObjectVirtual objRef in list) {
-				// The four-argument overload always returns true, so any stimulus that is not a
-				// pure input reports recursion.
+				// A connection from objOut back to a stimulus of objIn would close a loop.
 				if (!objRef.IsInput()) {
-					if (AreRecursiveConnection(item.Owner, objRef, objOut, item)) {
+					if (AreRecursiveConnection(item.Owner, objOut, objRef, item)) {
 						return true;
 					}
 				}

@@ -840,11 +840,11 @@ namespace ObvaRo.Data.Project
             BaseDataList listOut = item.VariableLinkOutList;
 
             // Walks one step back: each object feeding objIn is checked for an existing connection
-            // to objOut, ignoring the connection under test.
+            // from objOut, which would close a loop, ignoring the connection under test.
             List<ObjectVirtual> listStimulus = GetStimulus(item.Owner, objIn);
             foreach (ObjectVirtual itemStimulus in listStimulus)
             {
-                if (AreRecursiveConnection(item.Owner, itemStimulus, objOut, item))
+                if (AreRecursiveConnection(item.Owner, objOut, itemStimulus, item))
                 {
                     return true;
                 }
