@@ -91,10 +91,12 @@ namespace ObvaRo.Gateway {
                     // Passed by ref, so carriage returns are removed from the stored content
                     // itself; the checksum below is then computed on the unescaped content without
                     // them.
-                    string script = Escape( ref m_content, MimeType );
+                    string content = Content;
+                    string script = Escape( ref content, MimeType );
+                    if ( Data == null || m_content != string.Empty ) m_content = content;
                     script = EncodeToUTF8( script, MimeType );
                     items.Add( "content", script );
-                    items.Add( "md5sum", CreateMD5( Content ) );
+                    items.Add( "md5sum", CreateMD5( content ) );
                 }
                 return items;
             }
