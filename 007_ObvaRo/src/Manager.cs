@@ -1383,7 +1383,7 @@ namespace ObvaRo
                         project.SettingManager = null;
                     }
                     // Restores the previously selected project. An exception above skips this call
-                    // and goes straight to the catch.
+                    // and the catch restores it instead.
                     Converting(false);
 
                     return project;
@@ -1393,6 +1393,10 @@ namespace ObvaRo
                 catch (Exception _Ex)
                 {
                     ms_error = _Ex.Message;
+                    if (ConversionInProgress)
+                    {
+                        Converting(false);
+                    }
                     return null;
                 }
             }
