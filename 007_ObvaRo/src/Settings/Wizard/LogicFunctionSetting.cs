@@ -246,15 +246,26 @@ namespace ObvaRo.Settings.Wizard
         {
           string[] names = Enum.GetNames(typeof(eExtra));
           var items = value.Split(',');
+          object last = null;
           foreach (var item in items)
           {
             var pp = item.Split('=');
-            // Entries without exactly one '=' or with unknown names are skipped silently, and a
-            // repeated name throws.
+            // A non-empty piece without '=' continues the previous value after a decimal comma.
+            // Other entries without exactly one '=' or with unknown names are skipped silently,
+            // and a repeated name throws.
             if (pp.Length == 2 && Enum.IsDefined(typeof(eExtra), pp[0]))
             {
               var val = Enum.Parse(typeof(eExtra), pp[0]);
               table.Add(val, pp[1]);
+              last = val;
+            }
+            else if (pp.Length == 1 && item.Length > 0 && last != null)
+            {
+              table[last] = table[last] + "," + item;
+            }
+            else
+            {
+              last = null;
             }
           }
         }
