@@ -398,6 +398,11 @@ namespace ObvaRo.Tools
                     errorMessage = string.Format("UnauthorizedAccessException caugth loading archive = {0} {1}", fileName, ex.Message);
                     return false;
                 }
+                catch (IOException ex)
+                {
+                    errorMessage = string.Format("IOException caugth loading archive = {0} {1}", fileName, ex.Message);
+                    return false;
+                }
 
                 BinaryFormatter binaryFormatter = new BinaryFormatter();
 
@@ -575,6 +580,13 @@ namespace ObvaRo.Tools
                     if (_o1.CompareTo(_o2) != 0)
                         return false;
                 }
+                else if (_1 is IList && _2 is IList)
+                {
+                    if (!AreListsEquals(_1 as IList, _2 as IList))
+                        return false;
+                }
+                else if (!object.Equals(_1, _2))
+                    return false;
             }
             return true;
         }
