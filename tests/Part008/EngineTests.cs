@@ -64,5 +64,17 @@ namespace Tests.Part008
             Assert.NotNull(http.GetResult());
             Assert.False(http.CanInstallUpdates());
         }
+
+        [Fact]
+        public void AWizardProjectOf030WithAConnectionWhoseOutputIsGoneIsStillUpgraded()
+        {
+            var project = new ObvaRo.Data.ProjectEngine { WizardMode = true, VersionTool = new Version(0, 3, 0) };
+            project.WizardManager.Connections.Add(new ObvaRo.Data.Project.Connection());
+
+            RendaLia.Manager.ProjectFixManager.Fix(project);
+
+            // The upgrade ran to its end: the 0.6.20 step dropped the connection, which has no link.
+            Assert.Empty(project.WizardManager.Connections);
+        }
     }
 }

@@ -84,6 +84,7 @@ namespace RendaLia.Manager
                 foreach (var obj in prj.WizardManager.Connections)
                 {
                     var item = prj.WizardManager.GetObjectVirtual(obj.ChannelOut);
+                    if (item == null) continue;
                     var driver = item.GetTypeDriver();
                     if (driver == ePhysicalType.Log)
                     {
@@ -103,7 +104,7 @@ namespace RendaLia.Manager
                 foreach (var obj in prj.WizardManager.Connections)
                 {
                     var item = prj.WizardManager.GetObjectVirtual(obj.ChannelOut);
-                    // Unlike the earlier regions, an unresolved output object is skipped here
+                    // As in the 0.3.12 region, an unresolved output object is skipped here
                     // instead of being dereferenced.
                     if (item == null) continue;
                     if (item.Info.Code != "5") continue;
