@@ -161,7 +161,6 @@ namespace RendaLia
                         m_namesUnCorrect.Add(type);
                     }
                 }
-                break;
             }
             foreach (ObvaRo.Data.UserInterfaceWeb.Locale item in this.DataSource.Locales)
             {
@@ -175,7 +174,6 @@ namespace RendaLia
                         }
                     }
                 }
-                break;
             }
             
             return m_namesUnCorrect.Count == 0;
@@ -216,7 +214,6 @@ namespace RendaLia
                         m_objectsUnassigned.Add(cate);
                     }
                 }
-                break;
             }
             return m_objectsUnassigned.Count == 0;
         }
