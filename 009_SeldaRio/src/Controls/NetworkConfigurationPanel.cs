@@ -179,6 +179,7 @@ namespace SeldaRio.Controls
 				Tools.ControlEnable(false, wlan_txtIP, false);
 				Tools.ControlEnable(false, wlan_txtSubnet, false);
 				Tools.ControlEnable(false, wlan_txtGatewayIP, false);
+				Tools.ControlEnable(true, wlan_cbCrypto, false);
 			}
 
 			// Ethernet address fields are editable only in STA mode.
