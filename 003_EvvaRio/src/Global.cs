@@ -375,8 +375,7 @@ namespace EvvaRio
         #region Instance
 
         /// <summary>
-        /// Returns null if building the singleton throws, so callers that run during a failed
-        /// startup must check for null.
+        /// Rethrows if building the singleton throws.
         /// </summary>
         public static Global Instance
         {
@@ -388,8 +387,7 @@ namespace EvvaRio
                 }
                 catch (Exception ex)
                 {
-                    string Str = ex.InnerException.ToString();
-                    return null;
+                    throw;
                 }
             }
         }

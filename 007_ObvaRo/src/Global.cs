@@ -200,8 +200,7 @@ namespace ObvaRo
         }
 
         /// <summary>
-        /// Any exception while the singleton is first built makes this return null, so callers must
-        /// check. A null InnerException would throw again inside the catch.
+        /// Rethrows if building the singleton throws.
         /// </summary>
         public static Global Instance
         {
@@ -213,8 +212,7 @@ namespace ObvaRo
                 }
                 catch (Exception exception)
                 {
-                    exception.InnerException.ToString();
-                    return null;
+                    throw;
                 }
             }
         }

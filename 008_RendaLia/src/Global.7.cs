@@ -44,10 +44,7 @@ namespace RendaLia
                 }
                 catch (Exception ex)
                 {
-                    // If construction failed, it returns null. InnerException can itself be null,
-                    // in which case this line throws.
-                    ex.InnerException.ToString();
-                    return null;
+                    throw;
                 }
             }
 

@@ -41,7 +41,7 @@ namespace SeldaRio
         }
 
         /// <summary>
-        /// Returns null if creating the singleton throws.
+        /// Rethrows if creating the singleton throws.
         /// </summary>
         public static Global Instance
         {
@@ -53,7 +53,7 @@ namespace SeldaRio
                 }
                 catch (Exception exception)
                 {
-                    exception.InnerException.ToString();
+                    throw;
                 }
 
                 return null;

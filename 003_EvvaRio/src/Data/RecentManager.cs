@@ -94,16 +94,11 @@ namespace EvvaRio.Data
             {
                 try
                 {
-                    // Any failure while building the instance surfaces here as a type-initializer
-                    // exception; null is returned, so callers must check for null.
                     return Nested.Instance;
                 }
                 catch (Exception ex)
                 {
-                    // This throws again if InnerException is null, and that exception is not
-                    // caught here.
-                    ex.InnerException.ToString();
-                    return null;
+                    throw;
                 }
             }
         }
