@@ -440,7 +440,10 @@ namespace GooglePolymer.Base
             if (DataSource == null) return;
 
             if (IconControl != null)
+            {
                 IconControl.Image = DataSource.Icon;
+                UpdateControls();
+            }
 
             if (LabelControl != null)
                 LabelControl.DataSource = DataSource;
