@@ -218,6 +218,7 @@ namespace GooglePolymer.Base
             Image img = GetImage();
             if (ImageReplaceColor) img = GetImageReplace(GetImage());
             e.Graphics.DrawImage(img, m_destRect, m_srcRect, GraphicsUnit.Pixel);
+            if (ImageReplaceColor) img.Dispose();
         }
         Image GetImage()
         {
