@@ -339,8 +339,8 @@ namespace GooglePolymer.Controls
                 if (!result.ContainsKey(unique)) result.Add(unique, rect);
                 else
                 {
-                    if ((control.Anchor & AnchorStyles.Left) != 0) rect.X += result[unique].Width;
-                    if ((control.Anchor & AnchorStyles.Right) != 0) rect.X -= result[unique].Width;
+                    if ((control.Anchor & AnchorStyles.Left) != 0) rect.X = result[unique].X + result[unique].Width;
+                    if ((control.Anchor & AnchorStyles.Right) != 0) rect.X = result[unique].X - rect.Width;
                     result[unique] = rect;
                     // Stores the shifted rectangle so hit tests match where the button was drawn.
                     control.Rectangle = rect;
