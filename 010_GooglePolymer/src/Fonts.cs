@@ -47,6 +47,11 @@ namespace GooglePolymer
         private static PrivateFontCollection m_items;
 
         /// <summary>
+        /// Memory blocks backing fonts added to the collection; kept for the life of the process.
+        /// </summary>
+        private static List<IntPtr> m_fontData = new List<IntPtr>();
+
+        /// <summary>
         /// Created on first access and kept for the life of the process; every loaded font goes
         /// into this one collection.
         /// </summary>
@@ -109,8 +114,8 @@ namespace GooglePolymer
             // You may not be able to close the stream until the collection has been disposed, in case you need to update it at some point.
             fontStream.Close();
 
-            // We need to free the memory we allocated now, because they're no longer required
-            System.Runtime.InteropServices.Marshal.FreeCoTaskMem(data);
+            // The memory stays allocated, because the collection keeps using it for the life of the process
+            m_fontData.Add(data);
 
             // Indexes SPECIFIC to the collection are 0 based. 
             // If you're adding to it you'll need to get the total count to create logic.
