@@ -2160,23 +2160,21 @@ namespace EvvaRio.CustomControls
 
         void Drop_Place(TreeNodeEx nodeDrag, TreeNodeEx nodeOver)
         {
-            Plan planOver = nodeDrag.Tag as Plan;
-            Place placeDrag = nodeOver.Tag as Place;
-            // The names are swapped around: planOver is the dragged plan, placeDrag is the target
-            // place, and placeOver is the old parent. The plan is added to the target and then
-            // removed from its old place.
-            Place placeOver = nodeDrag.Parent.Tag as Place;
-            placeDrag.Items.Add(planOver, true);
-            placeOver.Items.Remove(planOver);
+            Plan planDrag = nodeDrag.Tag as Plan;
+            Place placeOver = nodeOver.Tag as Place;
+            // The plan is added to the target place and then removed from its old place.
+            Place placeOld = nodeDrag.Parent.Tag as Place;
+            placeOver.Items.Add(planDrag, true);
+            placeOld.Items.Remove(planDrag);
         }
 
         void Drop_Plan(TreeNodeEx nodeDrag, TreeNodeEx nodeOver)
         {
-            Room roomOver = nodeDrag.Tag as Room;
-            Plan planDrag = nodeOver.Tag as Plan;
-            Plan planOver = nodeDrag.Parent.Tag as Plan;
-            planDrag.Items.Add(roomOver, true);
-            planOver.Items.Remove(roomOver);
+            Room roomDrag = nodeDrag.Tag as Room;
+            Plan planOver = nodeOver.Tag as Plan;
+            Plan planOld = nodeDrag.Parent.Tag as Plan;
+            planOver.Items.Add(roomDrag, true);
+            planOld.Items.Remove(roomDrag);
         }
 
         void Drop_Room(TreeNodeEx nodeDrag, TreeNodeEx nodeOver, ref bool dragExternal)
