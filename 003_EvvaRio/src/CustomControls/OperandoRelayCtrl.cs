@@ -78,12 +78,12 @@ namespace EvvaRio.CustomControls
         {
             // The current variable selection is captured before the lists are rebuilt and then
             // selected again.
-            var alock = cbVariable.SelectedItem;
+            var selectedVariable = cbVariable.SelectedItem;
             m_manual = true;
             cbOp.DataSource = null;
             cbOp.DataSource = Tables.OpRelDefine;
             cbVariable.PopItems();
-            cbVariable.SelectedItemManual(alock);
+            cbVariable.SelectedItemManual(selectedVariable);
             m_manual = false;
             UpDataControlStatus();
         }
