@@ -57,7 +57,7 @@ namespace EvvaRio.CustomControls
             TreeNode incoming = new TreeNode("INCOMING");
             TreeNode outcoming = new TreeNode("OUTGOING");
 
-            TreeNode remand;
+            TreeNode node;
             VariableLink var;
             // m_manual stays true while nodes are being added; it is reset before EndUpdate.
             m_manual = true;
@@ -67,18 +67,18 @@ namespace EvvaRio.CustomControls
                 var = data as VariableLink; 
 
                 // Shows "[X] desc" for used links and "[ ] desc" for unused ones.
-                remand = new TreeNode(string.Format("[{1}] {0}", var.Desc, var.Used ? "X" : " "));
-                remand.Tag = var;
+                node = new TreeNode(string.Format("[{1}] {0}", var.Desc, var.Used ? "X" : " "));
+                node.Tag = var;
 
                 // Only links whose TagRef is a VariableCodeOutgoing go to OUTGOING; everything
                 // else, including a null TagRef, goes to INCOMING.
                 if (var.TagRef is VariableCodeOutgoing)
                 {
-                    outcoming.Nodes.Add(remand);
+                    outcoming.Nodes.Add(node);
                 }
                 else
                 {
-                    incoming.Nodes.Add(remand);
+                    incoming.Nodes.Add(node);
                 }
             }
 
