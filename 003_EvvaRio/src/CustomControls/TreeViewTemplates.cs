@@ -280,7 +280,7 @@ namespace EvvaRio.CustomControls
 					return AddImageTreeView(index, node.Tag as ObjectVirtual);
 			}
 
-			return (int)(-1);
+			return -1;
 		}
 
 		/// <summary>
@@ -296,7 +296,7 @@ namespace EvvaRio.CustomControls
 				return indexImage;
 
 			if (item.Image == null)
-				return (int)(-1);
+				return -1;
 
 			string txtImage = item.ID.ToString();
 			if (imgList.Images.ContainsKey(txtImage) == false)
