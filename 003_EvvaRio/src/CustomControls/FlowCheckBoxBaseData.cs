@@ -63,7 +63,7 @@ namespace EvvaRio.CustomControls
             // a BaseData.
             e.Tag = item;
             if (m_useToString)
-                e.Text = ((object)item).ToString();
+                e.Text = item.ToString();
             else
                 e.Text = item.Desc;
             Controls.Add(e);
