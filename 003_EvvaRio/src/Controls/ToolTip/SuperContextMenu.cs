@@ -174,7 +174,7 @@ namespace EvvaRio.Controls.ToolTip
                     {
                         System.Threading.Thread.Sleep(frameduration);
                     }
-                    this.Opacity = (opacity * i) / ((double)frames);
+                    this.Opacity = (opacity * i) / frames;
                 }
                 this.Opacity = opacity;
             }
