@@ -34,7 +34,7 @@ namespace EvvaRio.Controls
         {
             // Only roles above USER may edit the first three address octets; the fourth box is
             // always locked by the designer setup, so plain users can change nothing.
-            bool LockBox = ((int)Global.Instance.UserType <= (int)RendaLia.Enum.UserType.User);
+            bool LockBox = (Global.Instance.UserType <= RendaLia.Enum.UserType.User);
 
             this.txt.StyleManager = this.StyleManager;
             this.txt.LockBox1 = LockBox;
@@ -144,7 +144,7 @@ namespace EvvaRio.Controls
             // The plain URL type shows neither prefix nor port, and any other unlisted type leaves
             // the prefix empty.
             this.lbPrefix.Visible = this.Type != eTypeURL_Control.URL;
-            this.gatewayPortControl1.Visible = (this.Type != eTypeURL_Control.URL && ((int)Global.Instance.UserType > (int)RendaLia.Enum.UserType.User));
+            this.gatewayPortControl1.Visible = (this.Type != eTypeURL_Control.URL && (Global.Instance.UserType > RendaLia.Enum.UserType.User));
         }
 
         #endregion
