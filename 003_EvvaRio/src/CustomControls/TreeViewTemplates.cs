@@ -30,8 +30,7 @@ namespace EvvaRio.CustomControls
 				var ty = y as TreeNode;
 				// Orders sibling nodes alphabetically by label, using a culture-sensitive
 				// comparison.
-				int val = string.Compare(tx.Text, ty.Text);
-				return val;
+				return string.Compare(tx.Text, ty.Text);
 			}
 		}
 
