@@ -415,8 +415,7 @@ namespace EvvaRio.CustomControls
     private int GetValue()
     {
       // After user edits the stored value is int, so this conversion matches the numeric box.
-      int value = Convert.ToInt32(m_value);
-      return value;
+      return Convert.ToInt32(m_value);
     }
 
     private void SetValue(object value)
