@@ -83,7 +83,7 @@ namespace EvvaRio.CustomControls
         /// <summary>
         /// Valore di riferimento.
         /// </summary>
-        private object m_value = (object)0;
+        private object m_value = 0;
 
         /// <summary>
         /// unità di misura
