@@ -447,14 +447,14 @@ namespace EvvaRio.CustomControls
             // Modules with an empty ID keep the index passed in, which for tree children is New
             // (2), a slot the image list does not hold after InitializeImageList adds only two
             // images.
-            if (((BaseData)module).ID == Guid.Empty) return indexImage;
+            if (module.ID == Guid.Empty) return indexImage;
 
             // Create Key as ID Module.
             string key;
 
             // The module ID string is the image key, so modules sharing an ID share one image, and
             // a module's image is added once and never replaced on later rebuilds.
-            Guid id = ((BaseData)module).ID;
+            Guid id = module.ID;
             key = id.ToString();
 
             // Kiểm tra xem Key đã có trong ImageList hay chưa.
