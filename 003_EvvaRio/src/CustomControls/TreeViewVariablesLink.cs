@@ -162,7 +162,7 @@ namespace EvvaRio.CustomControls
                         nodeType = new TreeNode();
                         // Example label: "Foo - (3)" for three references of type Foo. Type nodes
                         // start collapsed and pin nodes start expanded.
-                        nodeType.Text = string.Format("{0} - ({1})", type.Name, ((BaseDataList)dict[type]).Count);
+                        nodeType.Text = string.Format("{0} - ({1})", type.Name, dict[type].Count);
                         nodeType.Tag = type;
                         nodeInput.Nodes.Add(nodeType);
 
@@ -208,7 +208,7 @@ namespace EvvaRio.CustomControls
                     foreach (Type type in keys)
                     {
                         nodeType = new TreeNode();
-                        nodeType.Text = string.Format("{0} - ({1})", type.Name, ((BaseDataList)dict[type]).Count);
+                        nodeType.Text = string.Format("{0} - ({1})", type.Name, dict[type].Count);
                         nodeType.Tag = type;
                         nodeOutput.Nodes.Add(nodeType);
 
@@ -253,7 +253,7 @@ namespace EvvaRio.CustomControls
                     foreach (Type type in keys)
                     {
                         nodeType = new TreeNode();
-                        nodeType.Text = string.Format("{0} - ({1})", type.Name, ((BaseDataList)dict[type]).Count);
+                        nodeType.Text = string.Format("{0} - ({1})", type.Name, dict[type].Count);
                         nodeType.Tag = type;
                         nodeOutput.Nodes.Add(nodeType);
 
