@@ -53,16 +53,16 @@ namespace EvvaRio.CustomControls
                 foreach (PhysicalInput item in element.Inputs) {
                     node = this.Nodes.Add(item.ToString());
                     node.Tag = item;
-                    var structA = element.References[item.ID];
-                    var keys = structA.Keys;
+                    var references = element.References[item.ID];
+                    var keys = references.Keys;
                     foreach (var key in keys) {
                         var nTypeA = new TreeNode();
                         // Shows the type name with its count, e.g. "Program - (3)" when three
                         // items refer to it.
-                        nTypeA.Text = string.Format("{0} - ({1})", key.Name, structA[key].Count);
+                        nTypeA.Text = string.Format("{0} - ({1})", key.Name, references[key].Count);
                         nTypeA.Tag = key;
                         node.Nodes.Add(nTypeA);
-                        foreach (var x in structA[key]) {
+                        foreach (var x in references[key]) {
                             var nX = new TreeNode();
                             nX.Text = x.ToString();
                             nX.Tag = x;
@@ -81,14 +81,14 @@ namespace EvvaRio.CustomControls
                 foreach (PhysicalOutput item in element.Outputs) {
                     node = this.Nodes.Add(item.ToString());
                     node.Tag = item;
-                    var structA = element.References[item.ID];
-                    var keys = structA.Keys;
+                    var references = element.References[item.ID];
+                    var keys = references.Keys;
                     foreach (var key in keys) {
                         var nTypeA = new TreeNode();
-                        nTypeA.Text = string.Format("{0} - ({1})", key.Name, structA[key].Count);
+                        nTypeA.Text = string.Format("{0} - ({1})", key.Name, references[key].Count);
                         nTypeA.Tag = key;
                         node.Nodes.Add(nTypeA);
-                        foreach (var x in structA[key]) {
+                        foreach (var x in references[key]) {
                             var nX = new TreeNode();
                             nX.Text = x.ToString();
                             nX.Tag = x;
@@ -105,14 +105,14 @@ namespace EvvaRio.CustomControls
                 foreach (GeneralOutput item in element.OutputsGeneral) {
                     node = this.Nodes.Add(item.ToString());
                     node.Tag = item;
-                    var structA = element.References[item.ID];
-                    var keys = structA.Keys;
+                    var references = element.References[item.ID];
+                    var keys = references.Keys;
                     foreach (var key in keys) {
                         var nTypeA = new TreeNode();
-                        nTypeA.Text = string.Format("{0} - ({1})", key.Name, structA[key].Count);
+                        nTypeA.Text = string.Format("{0} - ({1})", key.Name, references[key].Count);
                         nTypeA.Tag = key;
                         node.Nodes.Add(nTypeA);
-                        foreach (var x in structA[key]) {
+                        foreach (var x in references[key]) {
                             var nX = new TreeNode();
                             nX.Text = x.ToString();
                             nX.Tag = x;
