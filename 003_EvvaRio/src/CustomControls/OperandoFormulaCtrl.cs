@@ -74,15 +74,15 @@ namespace EvvaRio.CustomControls
         {
             // The current selections are kept and restored after the lists are rebound, because
             // resetting DataSource clears them.
-            var i1 = this.cbType.SelectedItem;
-            var i2 = this.cbVariable.SelectedItem;
+            var selectedType = this.cbType.SelectedItem;
+            var selectedVariable = this.cbVariable.SelectedItem;
             this.m_manual = true;
             this.cbType.DataSource = null;
             // A number is offered as Const only (the short types read back as Const).
             this.cbType.DataSource = TypeOperandoDefine.ItemsExclude(eTypeOperando.Unsigned_Short, eTypeOperando.Signed_Short);
             this.cbVariable.PopItems(null);
-            this.cbType.SelectedItem = i1;
-            this.cbVariable.SelectedItem = i2;
+            this.cbType.SelectedItem = selectedType;
+            this.cbVariable.SelectedItem = selectedVariable;
             this.m_manual = false;
             this.UpDataControlStatus();
         }
