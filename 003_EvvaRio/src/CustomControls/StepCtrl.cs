@@ -123,8 +123,8 @@ namespace EvvaRio.CustomControls
         {
             // The selections are saved before the lists are rebuilt and restored afterwards, so a
             // refill keeps what was chosen.
-            var item_1 = this.cbType.SelectedItem;
-            var item_2 = this.cbVariable.SelectedItem;
+            var selectedType = this.cbType.SelectedItem;
+            var selectedVariable = this.cbVariable.SelectedItem;
 
             this.m_manual = true;
             this.cbType.DataSource = null;
@@ -133,8 +133,8 @@ namespace EvvaRio.CustomControls
 
             this.cbVariable.PopItems();
 
-            this.cbType.SelectedItem = item_1;
-            this.cbVariable.SelectedItem = item_2;
+            this.cbType.SelectedItem = selectedType;
+            this.cbVariable.SelectedItem = selectedVariable;
             this.m_manual = false;
             this.UpDataControlStatus();
         }
