@@ -7,7 +7,7 @@ using EvvaRio;
 using EvvaRio.CustomControls;
 using EvvaRio.Forms.Wizard;
 using EvvaRio.Forms.Wizard.Panel;
-using EvvaRio.Forms___Wizard.SubPanel;
+using EvvaRio.Forms.Wizard.SubPanel;
 using ObvaRo.Data;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Data.Project;

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using DataSourceChange.Data;
 using EvvaRio.CustomControls;
-using EvvaRio.Forms___Wizard.SubPanel;
+using EvvaRio.Forms.Wizard.SubPanel;
 using Language.Data;
 using ObvaRo.Data.Project;
 using ObvaRo.Interface;

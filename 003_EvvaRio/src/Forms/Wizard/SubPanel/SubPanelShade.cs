@@ -8,7 +8,7 @@ using ObvaRo.Data;
 using ObvaRo.Data.Project_Advanced;
 using ObvaRo.Data.Base_Class;
 
-namespace EvvaRio.Forms___Wizard.SubPanel
+namespace EvvaRio.Forms.Wizard.SubPanel
 {      
     public partial class SubPanelShade : SubPanelBase
     {

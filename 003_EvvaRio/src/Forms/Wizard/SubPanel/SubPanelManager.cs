@@ -5,7 +5,7 @@ using ObvaRo.Data;
 using ObvaRo.Data.Project;
 using EvvaRio.Forms.Wizard.Panel;
 
-namespace EvvaRio.Forms___Wizard.SubPanel
+namespace EvvaRio.Forms.Wizard.SubPanel
 {
     public class SubPanelManager
     {

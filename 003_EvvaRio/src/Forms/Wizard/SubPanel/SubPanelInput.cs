@@ -8,7 +8,7 @@ using ObvaRo.Data.Project;
 using ObvaRo.Enum;
 using EvvaRio.Tools;
 
-namespace EvvaRio.Forms___Wizard.SubPanel
+namespace EvvaRio.Forms.Wizard.SubPanel
 {
     public class SubPanelInput : SubPanelBase
     {

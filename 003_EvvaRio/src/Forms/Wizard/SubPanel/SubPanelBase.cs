@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 using ObvaRo.Data.Project;
 
-namespace EvvaRio.Forms___Wizard.SubPanel
+namespace EvvaRio.Forms.Wizard.SubPanel
 {
     public class SubPanelBase : Priletix.Controls.UserControlRefreshable 
     {

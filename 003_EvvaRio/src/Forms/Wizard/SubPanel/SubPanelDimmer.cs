@@ -8,7 +8,7 @@ using ObvaRo.Data.Base_Class;
 using Language.Data;
 using Pattern = ObvaRo.Data.Project.DriverHigh_Output_Analog.Pattern;
 
-namespace EvvaRio.Forms___Wizard.SubPanel
+namespace EvvaRio.Forms.Wizard.SubPanel
 {
     public class SubPanelDimmer : SubPanelBase
     {

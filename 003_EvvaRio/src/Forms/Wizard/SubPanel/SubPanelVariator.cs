@@ -14,7 +14,7 @@ using ObvaRo.Enum;
 
 using ComboBoxItem = ZenbeVel.Controls.Items.ComboBoxItem;
 
-namespace EvvaRio.Forms___Wizard.SubPanel
+namespace EvvaRio.Forms.Wizard.SubPanel
 	{
 	public class SubPanelVariator : SubPanelBase
 		{

@@ -21,7 +21,7 @@ using static ObvaRo.Data.Project.LogicFunction;
 using ObvaRo.Tools;
 using ObvaRo.Tools;
 
-namespace EvvaRio.Forms___Wizard.SubPanel
+namespace EvvaRio.Forms.Wizard.SubPanel
 {
     public partial class SubPanelLogicFunctionExpression : SubPanelBase
     {

@@ -9,7 +9,7 @@ using ObvaRo.Data.Project_Advanced;
 using ObvaRo.Enum;
 using EvvaRio.Tools;
 
-namespace EvvaRio.Forms___Wizard.SubPanel
+namespace EvvaRio.Forms.Wizard.SubPanel
 {
     public class SubPanelOnOff : SubPanelBase
     {

@@ -21,7 +21,7 @@ using LogicFunction = ObvaRo.Data.Project.LogicFunction;
 using Operando = ObvaRo.Data.Project.LogicFunction.Operando;
 using Control = System.Windows.Forms.Control;
 
-namespace EvvaRio.Forms___Wizard.SubPanel
+namespace EvvaRio.Forms.Wizard.SubPanel
 {
     /// <summary>
     /// Wizard sub-panel that edits one logic-function proposition: an input variable chosen from a

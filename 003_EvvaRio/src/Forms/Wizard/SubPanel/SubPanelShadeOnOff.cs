@@ -9,7 +9,7 @@ using ObvaRo.Data;
 using ObvaRo.Data.Project_Advanced;
 using EvvaRio.Tools;
 
-namespace EvvaRio.Forms___Wizard.SubPanel
+namespace EvvaRio.Forms.Wizard.SubPanel
 {
     public class SubPanelShadeOnOff : SubPanelBase
     {

@@ -1,4 +1,4 @@
-namespace EvvaRio.Forms___Wizard.SubPanel
+namespace EvvaRio.Forms.Wizard.SubPanel
 {
     partial class SubPanelLogicFunctionExpression
     {

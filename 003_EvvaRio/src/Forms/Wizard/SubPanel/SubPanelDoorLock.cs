@@ -3,7 +3,7 @@ using System;
 using ObvaRo.Data.Project;
 using ObvaRo.Enum;
 
-namespace EvvaRio.Forms___Wizard.SubPanel
+namespace EvvaRio.Forms.Wizard.SubPanel
 {
     public class SubPanelDoorLock : SubPanelBase
     {
@@ -187,7 +187,7 @@ namespace EvvaRio.Forms___Wizard.SubPanel
         protected override void OnUpdateStatusControls()
         {
             // The time field is shown only when the channel has an output driver.
-            Tools.ControlTools.ControlShow(Driver != null, nbTimeToKeep, false);
+            EvvaRio.Tools.ControlTools.ControlShow(Driver != null, nbTimeToKeep, false);
         }
         #region Events
 
