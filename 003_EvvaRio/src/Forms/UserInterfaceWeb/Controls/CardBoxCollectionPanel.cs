@@ -8,7 +8,7 @@ using EvvaRio.Tools;
 
 using EvvaRio.CustomControls.UserInterfaceWeb;
 
-namespace EvvaRio.Forms___UserInterfaceWeb.Controls
+namespace EvvaRio.Forms.UserInterfaceWeb.Controls
 {
     /// <summary>
     /// The panel contain many cardbox and arrage it in 3
