@@ -70,7 +70,7 @@ namespace EvvaRio.Data
                 // Sub items show their description field; others show the extra description, which
                 // the setter always writes.
                 if (Value.IsSubItem)
-                    return ((object) m_value.description).ToString();
+                    return m_value.description.ToString();
                 return m_value.DescExtra;
             }
             set { m_value.DescExtra = value; }
