@@ -40,7 +40,7 @@ namespace EvvaRio.Forms.Administrator
 			// Both casts fail at run time unless m_physical's driver is a DriverHigh_Base whose
 			// Type is a DriverHigh_Output_Base; Initialize must be called with such an output
 			// before the list is used.
-			get { return ((ObvaRo.Data.Project.DriverHigh_Output_Base)(object)((ObvaRo.Data.Project.DriverHigh_Base)m_physical.DataDriverHigh).Type).PatternList; }
+			get { return ((ObvaRo.Data.Project.DriverHigh_Output_Base)((ObvaRo.Data.Project.DriverHigh_Base)m_physical.DataDriverHigh).Type).PatternList; }
 		}
 		#endregion
 		#region Methods
