@@ -8,7 +8,6 @@ using ObvaRo.Data.Project.Wizard;
 using ObvaRo.Interface;
 using ObvaRo.Enum;
 using ObvaRo.Data.Project;
-using ObvaRo.Tools;
 using ObvaRo.Data.Base_Class;
 
 namespace ObvaRo.Data

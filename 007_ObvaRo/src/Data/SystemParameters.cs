@@ -6,7 +6,6 @@ using ObvaRo.Tools;
 using ObvaRo.Interface;
 using ObvaRo.Enum;
 using ObvaRo.Data.Project;
-using ObvaRo.Tools;
 using ObvaRo.Data.Base_Class;
 
 namespace ObvaRo.Data

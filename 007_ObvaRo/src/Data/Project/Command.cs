@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using ObvaRo.Data.Base_Class;
 using System.Xml.Serialization;
 using ObvaRo.Tools;
-using ObvaRo.Tools;
 using ObvaRo.Interface;
 
 namespace ObvaRo.Data.Project

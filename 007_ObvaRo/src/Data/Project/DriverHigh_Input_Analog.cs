@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.Drawing;
 using ObvaRo.Tools;
-using ObvaRo.Tools;
 namespace ObvaRo.Data.Project
 {
     /// <summary>

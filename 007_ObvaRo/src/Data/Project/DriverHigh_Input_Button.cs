@@ -5,7 +5,6 @@ using ObvaRo.Tools;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Enum;
 using ObvaRo.Interface;
-using ObvaRo.Tools;
 
 
 namespace ObvaRo.Data.Project

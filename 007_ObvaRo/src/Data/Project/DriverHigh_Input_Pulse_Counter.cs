@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using ObvaRo.Tools;
-using ObvaRo.Tools;
 
 namespace ObvaRo.Data.Project
 {

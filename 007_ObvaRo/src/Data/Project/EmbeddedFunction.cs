@@ -2,7 +2,6 @@ namespace ObvaRo.Data.Project
 {
     using ObvaRo.Tools;
     using ObvaRo.Interface;
-    using ObvaRo.Tools;
     using System;
     using System.Collections.Generic;
 

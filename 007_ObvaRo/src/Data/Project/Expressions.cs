@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using ObvaRo.Tools;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Enum;
-using ObvaRo.Tools;
 
 namespace ObvaRo.Data.Project
 {

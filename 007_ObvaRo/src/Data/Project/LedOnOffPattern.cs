@@ -6,7 +6,6 @@ using ObvaRo.Data.Project_Advanced;
 using ObvaRo.Tools;
 using ObvaRo.Enum;
 using ObvaRo.Data.Base_Class;
-using ObvaRo.Tools;
 
 namespace ObvaRo.Data.Project
 {

@@ -3,7 +3,6 @@ using ObvaRo.Data.Base_Class;
 using ObvaRo.Data.Configuration;
 using ObvaRo.Interface;
 using ObvaRo.Enum;
-using ObvaRo.Tools;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -9,7 +9,6 @@ using ObvaRo.Data.Configuration;
 using ObvaRo.Data.Project.Wizard;
 using ObvaRo.Enum;
 using ObvaRo.Interface;
-using ObvaRo.Tools;
 
 
 namespace ObvaRo.Data.Project

@@ -4,7 +4,6 @@ using ObvaRo.Data.Base_Class;
 using ObvaRo.Tools;
 using System.Xml.Serialization;
 using System.Collections.Generic;
-using ObvaRo.Tools;
 
 namespace ObvaRo.Data.Project
 {

@@ -5,7 +5,6 @@ using ObvaRo.Enum;
 using static ObvaRo.Enum.Tables;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Tools;
-using ObvaRo.Tools;
 namespace ObvaRo.Data.Project
 {
     [Serializable()]

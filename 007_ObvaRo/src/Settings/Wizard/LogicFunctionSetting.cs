@@ -6,7 +6,6 @@ namespace ObvaRo.Settings.Wizard
   using System.Globalization;
   using System.Xml.Serialization;
   using ObvaRo.Tools;
-  using ObvaRo.Tools;
   using ObvaRo.Enum;
 
   /// <summary>

@@ -6,7 +6,6 @@ using System.Runtime.CompilerServices;
 using ObvaRo.Data.Base_Class;
 using ObvaRo.Enum;
 using ObvaRo.Tools;
-using ObvaRo.Tools;
 using Language;
 using System.Xml.Serialization;
 

@@ -4,7 +4,6 @@ using System.Windows.Forms.Design;
 
 using ObvaRo.Base;
 using ObvaRo.Tools;
-using ObvaRo.Tools;
 
 using Enum = ObvaRo.Enum;
 

@@ -1,6 +1,5 @@
 using System;
 using ObvaRo.Tools;
-using ObvaRo.Tools;
 
 namespace ObvaRo.Data.UserInterfaceWeb.Engine
 {
