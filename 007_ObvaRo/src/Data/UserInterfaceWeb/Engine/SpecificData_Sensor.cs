@@ -256,20 +256,20 @@ namespace ObvaRo.Data.UserInterfaceWeb.Engine
         /// </summary>
         public virtual void Refresh()
         {
-            var defMax = GetDefaultVal();
+            var defValue = GetDefaultVal();
             var defMin = GetDefaultMin();
-            var defMinMax = GetDefaultMax();
-            if (Min < defMin || Min >= defMinMax)
+            var defMax = GetDefaultMax();
+            if (Min < defMin || Min >= defMax)
             {
                 Min = defMin;
             }
-            if (Max > defMinMax || Max <= defMin)
+            if (Max > defMax || Max <= defMin)
             {
-                Max = defMinMax;
+                Max = defMax;
             }
             if (Value < Min || Value > Max)
             {
-                Value = defMax;
+                Value = defValue;
             }
             Precision = GetDefaultPrecision();
             Stepping = Precision > 0 ? new decimal(1, 0, 0, false, 1) : new decimal(1);
