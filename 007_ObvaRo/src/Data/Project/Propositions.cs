@@ -177,9 +177,7 @@ namespace ObvaRo.Data.Project
           List<Condition> list = new List<Condition>();
         foreach (var item in this)
         {
-            // Throws if any item is not a Condition.
-            Condition condition = (Condition)item;
-            list.Add(condition);
+            list.Add(item);
         }
         return list;
         }
