@@ -14,7 +14,7 @@ namespace RendaLia.Setting
         private string m_mapVersion = string.Empty;
         private string m_toolVersion = string.Empty;
 
-        private eBoard m_boardCompatibility = (eBoard)(-1);    
+        private eBoard m_boardCompatibility = eBoard.None;    
         #endregion
 
         #region Properties
