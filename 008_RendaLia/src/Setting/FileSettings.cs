@@ -169,13 +169,13 @@ namespace RendaLia.Setting
         public string[] GetInfoValues()
         {
             string[] values = new string[Tables.DefineLabels.Count];
-            values[1] = string.IsNullOrEmpty(PathFile) ? "-" : GetValueLength(FileInfo.Length);
-            values[2] = string.IsNullOrEmpty(PathFile) ? "-" : string.Format("{0} {1}", FileInfo.LastWriteTime.ToShortDateString(), FileInfo.LastWriteTime.ToLongTimeString());
-            values[3] = this.ProjectName;
-            values[4] = this.User;
-            values[5] = this.MapVersion;
-            values[6] = this.ToolVersion;
-            values[7] = this.BoardCompatibility.ToString();
+            values[(int)ID_Label.Size] = string.IsNullOrEmpty(PathFile) ? "-" : GetValueLength(FileInfo.Length);
+            values[(int)ID_Label.Last_Write_Time] = string.IsNullOrEmpty(PathFile) ? "-" : string.Format("{0} {1}", FileInfo.LastWriteTime.ToShortDateString(), FileInfo.LastWriteTime.ToLongTimeString());
+            values[(int)ID_Label.Project_Name] = this.ProjectName;
+            values[(int)ID_Label.User] = this.User;
+            values[(int)ID_Label.Map_Version] = this.MapVersion;
+            values[(int)ID_Label.Tool_Version] = this.ToolVersion;
+            values[(int)ID_Label.Board_Compatibility] = this.BoardCompatibility.ToString();
             return values;
         }
         private string GetValueLength(long len)
