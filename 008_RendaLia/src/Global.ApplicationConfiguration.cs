@@ -26,7 +26,7 @@ namespace RendaLia
 		{
 			// Passed by ref, so the loaded object takes the place of the field. What the field
 			// holds when the load fails depends on Deserialize.
-			bool ok = SharedMethods.Deserialize<ApplicationConfiguration>(ApplicationStartupPath, "ApplicationConfiguration.bin", ref m_appConfiguration);
+			bool ok = SharedMethods.Deserialize<ApplicationConfiguration>(ApplicationStartupPath, ApplicationConfiguration.FILENAME, ref m_appConfiguration);
 			
 			return ok;
 		}
@@ -34,7 +34,7 @@ namespace RendaLia
 		public bool SaveApplicationConfiguration()
 		{
 			// Writes to the same file name that Load reads, in the startup folder.
-			return SharedMethods.Serialize<ApplicationConfiguration>(ApplicationStartupPath, "ApplicationConfiguration.bin", m_appConfiguration);
+			return SharedMethods.Serialize<ApplicationConfiguration>(ApplicationStartupPath, ApplicationConfiguration.FILENAME, m_appConfiguration);
 		}
 	}
 }

@@ -33,7 +33,7 @@ namespace RendaLia
         /// </summary>
         public bool LoadLoginManager()
         {
-            return this.LoginManger.Load(ApplicationStartupPath, "LoginManger.bin");
+            return this.LoginManger.Load(ApplicationStartupPath, RendaLia.LoginManger.FILENAME);
         }
 
         /// <summary>
@@ -41,7 +41,7 @@ namespace RendaLia
         /// </summary>
         public void SaveLoginManager()
         {
-            this.LoginManger.Save(ApplicationStartupPath, "LoginManger.bin");
+            this.LoginManger.Save(ApplicationStartupPath, RendaLia.LoginManger.FILENAME);
         }
     }
 }
