@@ -100,7 +100,7 @@ namespace RendaLia.Base
             CommLibrary.Disconnect();
             // Cleared before the event is raised, so listeners receive null as the argument.
             Ident864USB = null;
-            DataSourceChange.Data.Context context = (DataSourceChange.Data.Context)eContext.ReadVersion_USB;
+            DataSourceChange.Data.Context context = eContext.ReadVersion_USB;
             object[] args = new object[] { Ident864USB };
             BaseManager.RaiseEventAsyncS(context, args);
         }
@@ -114,7 +114,7 @@ namespace RendaLia.Base
             }
             CommLibrary.Disconnect();
             Ident864USB = null;
-            DataSourceChange.Data.Context context = (DataSourceChange.Data.Context)eContext.ReadVersion_USB;
+            DataSourceChange.Data.Context context = eContext.ReadVersion_USB;
             object[] args = new object[] { Ident864USB };
             BaseManager.RaiseEventAsyncS(context, args);
         }
@@ -195,7 +195,7 @@ namespace RendaLia.Base
                         Ident864USB.FwVersion = new Version(GetIdentifyToBuffer(eIdIdentity.Fw_Version, module));
                     }
                     
-                    DataSourceChange.Data.Context context = (DataSourceChange.Data.Context)eContext.ReadVersion_USB;
+                    DataSourceChange.Data.Context context = eContext.ReadVersion_USB;
                     object[] args = new object[] { Ident864USB };
                     RaiseEventAsync(context, args);
                 }
