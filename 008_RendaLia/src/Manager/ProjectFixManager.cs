@@ -160,7 +160,7 @@ namespace RendaLia.Manager
                 string msg = Local.Instance.DefineMessages.GetValue(ID_Message.MSG_FIL_PROJECT_i);
                 string descr = string.Join("\n", details.ToArray());
                 msg = string.Format(msg, versTool, descr);
-                MainEvent.RaiseEvent(prj, (Context)(System.Enum)Event.eContext.Show_Message, msg, prj.Name);
+                MainEvent.RaiseEvent(prj, (Context)Event.eContext.Show_Message, msg, prj.Name);
             }
             // Both wizard fix-ups run for every wizard project, even when no version region
             // applied.
