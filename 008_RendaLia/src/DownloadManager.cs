@@ -300,12 +300,11 @@ namespace RendaLia
         }
 
         /// <summary>
-        /// The board code is pushed to the comm engine before the base connects. The cast throws if
-        /// CommLibrary is not a Priletix.CommLibrary.Engine.
+        /// The board code is pushed to the comm engine before the base connects.
         /// </summary>
         public override bool Connection()
         {
-            ((Priletix.CommLibrary.Engine)CommLibrary).SetCodeBoard(m_codeBoard);
+            CommLibrary.SetCodeBoard(m_codeBoard);
             return base.Connection();
         }
         #endregion
