@@ -50,7 +50,7 @@ namespace RendaLia
             // Build is -1 when the version has no build part, and the byte cast turns that into
             // 255.
             list.Add((byte)this.ToolVersion.Build);
-            list.Add((byte)0);
+            list.Add(0);
             return list;
         }
 
