@@ -345,11 +345,10 @@ namespace RendaLia
         /// </summary>
         private bool ShowOneSelf(byte[] codeBoard)
         {
-            bool response;
             try
             {
                 CommLibrary.SetCodeBoard(codeBoard);
-                response = CommLibrary.Command_ShowOneSelf(TIMEOUT_SHOW_ONESELF);
+                CommLibrary.Command_ShowOneSelf(TIMEOUT_SHOW_ONESELF);
             }
             catch (Exception) { return false; }
             return true;
