@@ -289,7 +289,7 @@ namespace Priletix.CommLibrary
                 switch (m_inState)
                 {
                     case eReceiveStatus.IN_STB:
-                        if (CompareByte(0xA5, list[i]))
+                        if (CompareByte((byte)eConst.STB, list[i]))
                         {
                             m_PacketTemp = new Packet();
                             m_PacketTemp.STB = list[i];

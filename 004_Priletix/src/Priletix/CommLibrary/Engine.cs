@@ -75,7 +75,7 @@ namespace Priletix.CommLibrary
         {
             m_packSend = new PackSend();
            
-            m_packSend.Msg.Add(0xA5);
+            m_packSend.Msg.Add((byte)eConst.STB);
 
             m_packSend.Msg.Add(command);
 
@@ -121,7 +121,7 @@ namespace Priletix.CommLibrary
                 switch (m_inState)
                 {
                     case eReceiveStatus.IN_STB:
-                        if (CompareByte(0xA5, valueTemp))
+                        if (CompareByte((byte)eConst.STB, valueTemp))
                         {
                         state = (byte)(m_inState = eReceiveStatus.IN_CMD);
                         }
