@@ -236,7 +236,6 @@ namespace Priletix.CommLibrary
 
             if (Transmit())
             {
-                List <byte > temp = m_packReceive.Msg;
                 return true;
             }
             else return false;

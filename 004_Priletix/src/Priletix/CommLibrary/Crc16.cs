@@ -74,8 +74,6 @@ namespace Priletix.CommLibrary
                 temp += b;
             }
 
-            List<byte> bytes = new List<byte>();
-
             return Priletix.CommLibrary.Tools.ByteArray.Get(temp);
 
 

@@ -101,7 +101,6 @@ namespace Priletix.CommLibrary
       /// </summary>
       public override eMessageDLL CheckParseBufferReceive(List<byte> bufferReceived, ref byte state)
         {
-           List<byte> pack =m_packSend. Msg;
             byte valueTemp;
             m_inState = (eReceiveStatus)state;
 
