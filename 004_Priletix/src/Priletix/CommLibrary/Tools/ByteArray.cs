@@ -22,18 +22,18 @@ namespace Priletix.CommLibrary.Tools
             
             if (value)
             {
-                aUInt16 = (ushort)(aUInt16 | ((ushort)(((ushort)1) << index)));
+                aUInt16 = (ushort)(aUInt16 | ((ushort)(1 << index)));
             }
             else
             {
-                aUInt16 = (ushort)(aUInt16 & ((ushort)~(((ushort)1) << index)));
+                aUInt16 = (ushort)(aUInt16 & ((ushort)~(1 << index)));
             }
         }
 
 
         public static bool GetBit(ushort value, int index)
         {
-            return (value & (ushort)(((ushort)1) << index)) != 0;
+            return (value & (ushort)(1 << index)) != 0;
         }
 
         #endregion
@@ -45,11 +45,11 @@ namespace Priletix.CommLibrary.Tools
 
             if (value)
             {
-                aByte = (byte)(aByte | ((byte)(((byte)1) << index)));
+                aByte = (byte)(aByte | ((byte)(1 << index)));
             }
             else
             {
-                aByte = (byte)(aByte & ((byte)~(((byte)1) << index)));
+                aByte = (byte)(aByte & ((byte)~(1 << index)));
             }
         }
 
