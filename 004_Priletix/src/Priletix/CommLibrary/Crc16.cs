@@ -67,14 +67,14 @@ namespace Priletix.CommLibrary
         /// </summary>
         public static byte[] GetChecksum(List<byte> buffer)
         {
-            ushort temp = 0;
+            ushort sum = 0;
 
             foreach (byte b in buffer)
             {
-                temp += b;
+                sum += b;
             }
 
-            return Priletix.CommLibrary.Tools.ByteArray.Get(temp);
+            return Priletix.CommLibrary.Tools.ByteArray.Get(sum);
 
 
         }
