@@ -406,8 +406,7 @@ namespace EvdaRo.Web
 
                 // create a request for the specific directory
                 FtpWebRequest listRequest;
-                Uri tempUrl = url;
-                Initialize(out listRequest, WebRequestMethods.Ftp.ListDirectory, null, false, tempUrl);
+                Initialize(out listRequest, WebRequestMethods.Ftp.ListDirectory, null, false, url);
 
                 
 
@@ -448,8 +447,7 @@ namespace EvdaRo.Web
             {
                 // create a request to make a directory
                 FtpWebRequest makeRequest;
-                Uri tempUrl = url;
-                Initialize(out makeRequest, WebRequestMethods.Ftp.MakeDirectory, null, false, tempUrl);
+                Initialize(out makeRequest, WebRequestMethods.Ftp.MakeDirectory, null, false, url);
 
                 makeRequest.UseBinary = true;
                 using (WebResponse response = makeRequest.GetResponse())
@@ -621,8 +619,7 @@ namespace EvdaRo.Web
                 }
                 else
                 {
-                    var strRemainingElements = processstr;
-                    var lstElements = strRemainingElements.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                    var lstElements = processstr.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                     // Everything after the size is taken as the name, so spaces in it are kept.
                     processstr = processstr.Substring(lstElements[0].Length).Trim();
 
