@@ -542,14 +542,14 @@ namespace EvdaRo.Web
             {
                 var myListArray = new List<FileInfo>();
                 var dataRecords = datastring.Split('\n');
-                var FileListStyle = this.GuessFileListStyle(dataRecords);
+                var style = this.GuessFileListStyle(dataRecords);
                 foreach (var s in dataRecords)
                 {
-                    if (FileListStyle != FileListStyle.Unknown && s != string.Empty)
+                    if (style != FileListStyle.Unknown && s != string.Empty)
                     {
                         FileInfo f = new FileInfo();
                         f.Name = "..";
-                        switch (FileListStyle)
+                        switch (style)
                         {
                             case FileListStyle.UnixStyle:
                                 f = this.ParseFileStructFromUnixStyleRecord(s);
