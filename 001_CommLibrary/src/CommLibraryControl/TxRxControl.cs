@@ -246,7 +246,7 @@ namespace CommLibraryControl
                 m_imageStatus = imageStatus;
                 Ctrl = ctrl;
                 // Index 0 is GREY, so each LED starts off.
-                ctrl.Image = m_imageStatus[0];
+                ctrl.Image = m_imageStatus[(int)eImage.GREY];
 
                 m_timer = new Timer();
                 m_timer.Interval = Interval;
