@@ -129,7 +129,6 @@ namespace CommLibraryControl
             {
                 if (m_imageStatus == null)
                 {
-                    ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TxRxControl));
                     m_imageStatus = new Image[]
                                 { CommLibrary.Properties.Resources.Led_Gray,
                                   CommLibrary.Properties.Resources.Led_Green,
