@@ -116,8 +116,8 @@ namespace DataSourceChange
                 m_registeredItems.Add(context.ToString(),new List<object>());
 
             List<object> list = m_registeredItems[context.ToString()] as List<object>;
-            int count = list.IndexOf(item);
-            if (count < 0)
+            int index = list.IndexOf(item);
+            if (index < 0)
                 list.Add(item);
 
             // Disposed components are removed from every topic automatically, so subscribers never
