@@ -74,12 +74,12 @@ namespace DataSourceChange
             object guiItem = argList[0];
             Context okContext = (argList[1] == null ? null : argList[1] as Context);
             Context koContext = (argList[2] == null ? null : argList[2] as Context);
-            Bool_Methods[] Bool_Methods = argList[3] as Bool_Methods[];
+            Bool_Methods[] methods = argList[3] as Bool_Methods[];
 
             // Every method runs even after one fails; a single false return selects the failure
             // topic.
             bool hasErrors = false;
-            foreach (Bool_Methods item in Bool_Methods)
+            foreach (Bool_Methods item in methods)
             {
                 try
                 {
@@ -197,12 +197,12 @@ namespace DataSourceChange
             object guiItem = argList[0];
             Context okContext = argList[1] as Context;
             Context koContext = argList[2] as Context;
-            Bool_Method<T> Bool_Method = argList[3] as Bool_Method<T>;
+            Bool_Method<T> method = argList[3] as Bool_Method<T>;
 
             bool hasErrors = false;
             try
             {
-                if (Bool_Method((T)argList[4]) == false)
+                if (method((T)argList[4]) == false)
                     hasErrors = true;
             }
             catch (Exception)
