@@ -985,9 +985,9 @@ namespace System.Windows.Forms.Ex
             public static Color ChangeColorBrightness(Color color, float correctionFactor)
             {
                 correctionFactor = (float)(correctionFactor / 100d);
-                float red = (float)color.R;
-                float green = (float)color.G;
-                float blue = (float)color.B;
+                float red = color.R;
+                float green = color.G;
+                float blue = color.B;
 
                 if (correctionFactor < 0)
                 {
