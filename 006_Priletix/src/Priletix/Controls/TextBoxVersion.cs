@@ -35,7 +35,6 @@ namespace Priletix.Controls
 
         private void txt_KeyPress(object sender, KeyPressEventArgs e)
         {
-            System.Globalization.NumberFormatInfo fmt = System.Globalization.CultureInfo.CurrentCulture.NumberFormat;
             String str = String.Empty + e.KeyChar.ToString();
             if (Char.IsDigit(str, 0))
             {
