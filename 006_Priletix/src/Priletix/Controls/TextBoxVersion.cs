@@ -67,27 +67,27 @@ namespace Priletix.Controls
             // concurrent subscribers never overwrite each other's handlers.
             add
             {
-                EventHandler handler = this.textChangedHandler;
-                EventHandler handler2;
+                EventHandler current = this.textChangedHandler;
+                EventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    EventHandler handler3 = (EventHandler)Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.textChangedHandler, handler3, handler2);
+                    expected = current;
+                    EventHandler updated = (EventHandler)Delegate.Combine(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.textChangedHandler, updated, expected);
                 }
-                while (handler != handler2);
+                while (current != expected);
             }
             remove
             {
-                EventHandler handler = this.textChangedHandler;
-                EventHandler handler2;
+                EventHandler current = this.textChangedHandler;
+                EventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    EventHandler handler3 = (EventHandler)Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.textChangedHandler, handler3, handler2);
+                    expected = current;
+                    EventHandler updated = (EventHandler)Delegate.Remove(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.textChangedHandler, updated, expected);
                 }
-                while (handler != handler2);
+                while (current != expected);
             }
         }
 
