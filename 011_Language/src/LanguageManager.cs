@@ -159,7 +159,7 @@ namespace Language
             if (objectLanguage is Form)
             {
                 Form form = objectLanguage as Form;
-                value = (string)ini.ReadValue(section, form.Name);
+                value = ini.ReadValue(section, form.Name);
                 if (!string.IsNullOrEmpty(value))
                 {
                     if (form.Tag != null)
@@ -192,7 +192,7 @@ namespace Language
                         if (!string.IsNullOrEmpty(control.Name))
                         {
                             key = string.Format("{0}.ToolTip", control.Name);
-                            value = (string)ini.ReadValue(section, key);
+                            value = ini.ReadValue(section, key);
                             ToolTip.SetToolTip(control, value);
                             // The Help cursor marks controls that carry a translated tooltip.
                             control.Cursor = Cursors.Help;
@@ -202,7 +202,7 @@ namespace Language
                 else
                 {
                     key = item.Key;
-                    value = (string)ini.ReadValue(section, key);
+                    value = ini.ReadValue(section, key);
                     // The Value setter ignores null or empty text, so missing keys keep the
                     // current text.
                     item.Value = value;
@@ -278,7 +278,7 @@ namespace Language
                     string key = Enum.GetName(item.Type, item.Value);
                     // The section is the enum type's full name, including its namespace, and the
                     // key is the member name.
-                    string value = (string)ini.ReadValue(item.Type.ToString(), key);
+                    string value = ini.ReadValue(item.Type.ToString(), key);
                     if (!string.IsNullOrEmpty(value))
                     {
                         item.Description = value;
@@ -299,7 +299,7 @@ namespace Language
                 foreach (LanguageEnum item in items)
                 {
                     string key = Enum.GetName(item.Type, item.Value);
-                    string value = (string)item.DescriptionDefault;
+                    string value = item.DescriptionDefault;
                     ini.WriteValue(item.Type.ToString(), key, value);
                 }
             }

@@ -44,7 +44,7 @@ namespace Language.Data
             // type's code (for example "EN"). If the label is missing or empty, NativeName is
             // returned instead.
             IniFile ini = new IniFile(Path.Combine(path, "Language.ini"));
-            string text = (string)ini.ReadValue(eSectionL.LABELS.ToString(), this.Type.ToString());
+            string text = ini.ReadValue(eSectionL.LABELS.ToString(), this.Type.ToString());
             if (string.IsNullOrEmpty(text))
             {
                 return this.NativeName;
