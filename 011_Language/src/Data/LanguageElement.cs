@@ -21,28 +21,23 @@ namespace Language.Data
         #region IF
         public static implicit operator LanguageElement(Control item)
         {
-            LanguageElement ret = new LanguageElement(item);
-            return ret;
+            return new LanguageElement(item);
         }
         public static implicit operator LanguageElement(DataGridViewColumn item)
         {
-            LanguageElement ret = new LanguageElement(item);
-            return ret;
+            return new LanguageElement(item);
         }
         public static implicit operator LanguageElement(ToolStripItem item)
         {
-            LanguageElement ret = new LanguageElement(item);
-            return ret;
+            return new LanguageElement(item);
         }
         public static implicit operator LanguageElement(ToolTip item)
         {
-            LanguageElement ret = new LanguageElement(item);
-            return ret;
+            return new LanguageElement(item);
         }
         public static implicit operator LanguageElement(ElementVirtual item)
         {
-            LanguageElement ret = new LanguageElement(item);
-            return ret;
+            return new LanguageElement(item);
         }
         #endregion
         #region OP
