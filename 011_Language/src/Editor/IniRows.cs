@@ -79,8 +79,7 @@ namespace Language.Editor
         private void Read(string path)
         {
             Clear();
-            Section curSection = new Section();
-            curSection = null;
+            Section curSection = null;
             try
             {
                 using (StreamReader r = new StreamReader(path))
