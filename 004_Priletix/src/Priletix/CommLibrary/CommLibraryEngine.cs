@@ -269,9 +269,7 @@ namespace Priletix.CommLibrary
             // New bytes are appended so that any leftover from the previous call is parsed first.
             m_listBuffer.AddRange(ReceiveOnly());
 
-            List<Packet> l = SplitBuffer(ref m_listBuffer);
-            
-            return l;
+            return SplitBuffer(ref m_listBuffer);
 
         }
 
