@@ -69,9 +69,8 @@ namespace LannoTro.Base
                 InitializePoint(item, project, moduleCompile, progressInfo);
             }
 
-            // Index 36 is the pointer initialized last, after all the others; the pointer order of
-            // SettingMap must keep it there.
-            InitializePoint(setting.Pointers.Items[36], project, moduleCompile, progressInfo);
+            // The protocol mapping pointer is initialized last, after all the others.
+            InitializePoint(setting.Pointers.Items[(int)ePointer.ProtocolMappingVariable], project, moduleCompile, progressInfo);
 
             progressInfo.Initialize(false);
 
