@@ -19,7 +19,7 @@ namespace LannoTro.Setting.Pointer
 
         protected override void OnInitialize(ObvaRo.Data.IProject prj,ObvaRo.Data.Project.Module module)
         {
-            SubPointers[0].Set(module.BasketList.GetData());
+            SubPointers[(int)eSubPointer.Data].Set(module.BasketList.GetData());
         }
 
         protected override void OnCheckIsValid()

@@ -28,7 +28,7 @@ namespace LannoTro.Setting.Pointer
             if (m_index > m_module.Inputs.Count)
                 return;
 
-            SubPointers[0].Set(module.Inputs.GetData(m_index - 1));
+            SubPointers[(int)eSubPointer.Data].Set(module.Inputs.GetData(m_index - 1));
         }
 
         protected override void  OnCheckIsValid()

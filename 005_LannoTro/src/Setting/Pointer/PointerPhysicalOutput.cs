@@ -47,7 +47,7 @@ namespace LannoTro.Setting.Pointer
             }
 
 			// The 1-based index is turned into a 0-based list index here.
-			SubPointers[0].Set( module.Outputs.GetData( m_index - 1 ) );//DATA
+			SubPointers[(int)eSubPointer.Data].Set( module.Outputs.GetData( m_index - 1 ) );//DATA
 		}
 
 		protected override void OnCheckIsValid()

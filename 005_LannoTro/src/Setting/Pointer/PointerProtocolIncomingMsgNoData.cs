@@ -44,9 +44,9 @@ namespace LannoTro.Setting.Pointer
 			
 			// The order of Set calls must match the order in which the constructor added the
 			// sub-pointers.
-			SubPointers[ 0 ].Set( module.VariablesIncomingNoData.GetN() );
-			SubPointers[ 1 ].Set( module.VariablesIncomingNoData.GetN0() );
-			SubPointers[2].Set(module.VariablesIncomingNoData.GetDataN0());
+			SubPointers[ (int)eSubPointer.N ].Set( module.VariablesIncomingNoData.GetN() );
+			SubPointers[ (int)eSubPointer.N0 ].Set( module.VariablesIncomingNoData.GetN0() );
+			SubPointers[(int)eSubPointer.DataN0].Set(module.VariablesIncomingNoData.GetDataN0());
 		}
 
 		protected override void OnCheckIsValid()

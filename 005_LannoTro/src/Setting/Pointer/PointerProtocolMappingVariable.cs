@@ -43,7 +43,7 @@ namespace LannoTro.Setting.Pointer
         {
             this.SubPointers.Add(new SubPointer(eSubPointer.N.ToString(), 1));
 
-            int index = 1;
+            int index = (int)eSubPointer.N0;
             // This works out to 8 iterations, covering N0 to N7 and then DataN0 to DataN7.
             int size = 8 - index + 1;
             for (int i = 0; i < size; i++)
@@ -51,7 +51,7 @@ namespace LannoTro.Setting.Pointer
                 this.SubPointers.Add(new SubPointer(((eSubPointer)index++).ToString(), 1));
             }
 
-            index = 9;
+            index = (int)eSubPointer.DataN0;
             for (int i = 0; i < size; i++)
             {
                 // A size of 0 marks each data entry as variable length for the string reader.
@@ -60,16 +60,16 @@ namespace LannoTro.Setting.Pointer
         }
         protected override void OnInitialize(ObvaRo.Data.IProject prj, ObvaRo.Data.Project.Module module)
         {
-            this.SubPointers[0].Set(module.Variables.GetN());
+            this.SubPointers[(int)eSubPointer.N].Set(module.Variables.GetN());
 
-            int index = 1;
+            int index = (int)eSubPointer.N0;
             int size = 8 - index + 1;
             for (int i = 0; i < size; i++)
             {
                 this.SubPointers[index++].Set(module.Variables.GetN(i));
             }
 
-            index = 9;
+            index = (int)eSubPointer.DataN0;
             for (int i = 0; i < size; i++)
             {
                 this.SubPointers[index++].Set(module.Variables.GetDataN(i));

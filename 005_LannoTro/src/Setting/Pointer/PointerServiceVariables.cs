@@ -22,14 +22,14 @@ namespace LannoTro.Setting.Pointer
 
         protected override void OnInitialize(ObvaRo.Data.IProject prj, ObvaRo.Data.Project.Module module)
         {
-            // Indexes 0 to 4 follow the order the constructor added them, which matches
-            // eSubPointer; reordering either side shifts every Set onto the wrong sub-pointer.
-            SubPointers[0].Set(module.ServiceVariables.GetN());
-            SubPointers[1].Set(module.ServiceVariables.GetN0());
-            SubPointers[2].Set(module.ServiceVariables.GetN1());
+            // The constructor adds the sub-pointers in eSubPointer order; reordering either side
+            // shifts every Set onto the wrong sub-pointer.
+            SubPointers[(int)eSubPointer.N].Set(module.ServiceVariables.GetN());
+            SubPointers[(int)eSubPointer.N0].Set(module.ServiceVariables.GetN0());
+            SubPointers[(int)eSubPointer.N1].Set(module.ServiceVariables.GetN1());
 
-            SubPointers[3].Set(module.ServiceVariables.GetDataN0());
-            SubPointers[4].Set(module.ServiceVariables.GetDataN1());
+            SubPointers[(int)eSubPointer.DataN0].Set(module.ServiceVariables.GetDataN0());
+            SubPointers[(int)eSubPointer.DataN1].Set(module.ServiceVariables.GetDataN1());
         }        
 
         protected override void OnCheckIsValid()
