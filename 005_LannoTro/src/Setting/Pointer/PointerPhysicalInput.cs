@@ -45,7 +45,7 @@ namespace LannoTro.Setting.Pointer
 
             // The message reports a 1-based position in the inputs list.
             if (!item.DataDriverHigh.Type.IsValid())
-                RaiseEvent((DataSourceChange.Data.Context)(System.Enum)LannoTro.Data.eContextCompiler.AddMessage, String.Format("Module: \"{0}\", Inputs index = {1} same variable not defined", m_module.Desc, m_module.Inputs.IndexOf(item)+1), IconType.Error, m_module);
+                RaiseEvent(LannoTro.Data.eContextCompiler.AddMessage, String.Format("Module: \"{0}\", Inputs index = {1} same variable not defined", m_module.Desc, m_module.Inputs.IndexOf(item)+1), IconType.Error, m_module);
         }
     }
 }
