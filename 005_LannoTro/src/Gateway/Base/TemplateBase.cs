@@ -623,7 +623,7 @@ namespace LannoTro.Gateway.Base
         protected static object Compile_WriteRequest(TemplateBase template, TemplateBase templateRGB, TemplateBase templateTrigger, BaseDataGUIList list, bool calcolatePeripheralData)
         {
             Lines lines = new Lines();
-            int num = 0;
+            int delay = 0;
             for (int i = 0; i < list.Count; i++)
             {
                 VirtualObject_Item virtualObject_Item = list[i] as VirtualObject_Item;
@@ -631,12 +631,12 @@ namespace LannoTro.Gateway.Base
                 {
                     if (virtualObject_Item.Data is VirtualObject_Delay)
                     {
-                        num += Convert.ToInt32(virtualObject_Item.GetValue(eValue.delay, 0));
+                        delay += Convert.ToInt32(virtualObject_Item.GetValue(eValue.delay, 0));
                         continue;
                     }
                     // This sets Delay on the list item itself, so the list keeps the summed value
                     // after the call.
-                    virtualObject_Item.Delay = num;
+                    virtualObject_Item.Delay = delay;
                     // Shade and RGB are tested by the category type before the trigger test. A
                     // shade or RGB light is never compiled as a trigger, whatever its SpecificData
                     // holds.
@@ -658,7 +658,7 @@ namespace LannoTro.Gateway.Base
                     {
                         lines.Add(Compile_WriteRequest(template, virtualObject_Item, calcolatePeripheralData));
                     }
-                    num = 0;
+                    delay = 0;
                 }
             }
             return lines.JoinList;
@@ -733,13 +733,13 @@ namespace LannoTro.Gateway.Base
         protected static object Compile_SpecificData_Sensor_Requests(SpecificData_Trigger specificData, SpecificData_Trigger.Action item)
         {
             TemplateBase templateBase = Templates[eTemplatesFile.VirtualObjects_Element_Sensor_Trigger_Request];
-            TemplateBase templateBase2 = Templates[eTemplatesFile.VirtualObjects_Element_Sensor_Trigger_WriteRequest];
-            TemplateBase templateBase3 = Templates[eTemplatesFile.VirtualObjects_Element_Sensor_Trigger_WriteRequestRGB];
-            TemplateBase templateBase4 = Templates[eTemplatesFile.VirtualObjects_Element_Sensor_Trigger_WriteRequestTrigger];
+            TemplateBase templateWriteRequest = Templates[eTemplatesFile.VirtualObjects_Element_Sensor_Trigger_WriteRequest];
+            TemplateBase templateRGB = Templates[eTemplatesFile.VirtualObjects_Element_Sensor_Trigger_WriteRequestRGB];
+            TemplateBase templateTrigger = Templates[eTemplatesFile.VirtualObjects_Element_Sensor_Trigger_WriteRequestTrigger];
             Lines lines = new Lines();
             foreach (SpecificData_Trigger.Action.RequestInfo request in item.Requests)
             {
-                string contents = templateBase.GetContents(SubTags[eSubTag.LIST], Compile_WriteRequest(templateBase2, templateBase3, templateBase4, request.Items, specificData.Autodimming));
+                string contents = templateBase.GetContents(SubTags[eSubTag.LIST], Compile_WriteRequest(templateWriteRequest, templateRGB, templateTrigger, request.Items, specificData.Autodimming));
                 lines.Add(contents);
             }
             return lines.JoinList;
@@ -761,81 +761,81 @@ namespace LannoTro.Gateway.Base
         /// </summary>
         protected static string[] Compile_WriteRequest_Shade(TemplateBase template, VirtualObject_Item item, bool calcolatePeripheralData)
         {
-            string empty = string.Empty;
+            string contents = string.Empty;
             // The unboxing cast needs SHADE_POS to be stored as an int. Any other boxed numeric
             // type throws InvalidCastException.
-            int num = (int)item.Values[eValue.percentuage];
+            int position = (int)item.Values[eValue.percentuage];
             VirtualObject_Category_Shade virtualObject_Category_Shade = item.Data as VirtualObject_Category_Shade;
             ushort maxRumTime = virtualObject_Category_Shade.GetMaxRumTime();
             Lines lines = new Lines();
-            if (num <= 50)
+            if (position <= 50)
             {
                 // Only the first line's comment includes the percentage, for example "BLIND 30%".
-                empty = template.GetContents(SubTags[eSubTag.COMMENT], string.Format("{0} {1}%", item.Desc.ToUpper(), num));
-                empty = template.GetContents(SubTags[eSubTag.BOARD_CODE], item.Board_Code, empty);
-                empty = template.GetContents(SubTags[eSubTag.BOARD_TYPE], item.Board_Type, empty);
-                empty = template.GetContents(SubTags[eSubTag.DELAY], item.Delay, empty);
+                contents = template.GetContents(SubTags[eSubTag.COMMENT], string.Format("{0} {1}%", item.Desc.ToUpper(), position));
+                contents = template.GetContents(SubTags[eSubTag.BOARD_CODE], item.Board_Code, contents);
+                contents = template.GetContents(SubTags[eSubTag.BOARD_TYPE], item.Board_Type, contents);
+                contents = template.GetContents(SubTags[eSubTag.DELAY], item.Delay, contents);
                 WriteRequest.Cluster clusterOne = virtualObject_Category_Shade.WriteRequests.Items[eValue.releUp].ClusterOne;
-                empty = template.GetContents(SubTags[eSubTag.SUBCOMMENT], eValue.releUp, empty);
+                contents = template.GetContents(SubTags[eSubTag.SUBCOMMENT], eValue.releUp, contents);
                 // The value and peripheral data are fixed at 1, which activates the chosen
                 // direction's output. The position is expressed only through the run time.
-                empty = template.GetContents(SubTags[eSubTag.VALUE], 1, empty);
-                empty = template.GetContents(SubTags[eSubTag.PERIPHERAL_DATA], 1, empty);
-                empty = template.GetContents(SubTags[eSubTag.VARIABLE_ID], clusterOne.variable_id, empty);
-                empty = template.GetContents(SubTags[eSubTag.CHANNEL], clusterOne.channel, empty);
-                empty = template.GetContents(SubTags[eSubTag.TIME_PROTECTION], maxRumTime, empty);
-                empty = template.GetContents(SubTags[eSubTag.CALCULATE_PERIPHERAL_DATA], calcolatePeripheralData, empty);
-                lines.Add(empty);
-                if (num != 0)
+                contents = template.GetContents(SubTags[eSubTag.VALUE], 1, contents);
+                contents = template.GetContents(SubTags[eSubTag.PERIPHERAL_DATA], 1, contents);
+                contents = template.GetContents(SubTags[eSubTag.VARIABLE_ID], clusterOne.variable_id, contents);
+                contents = template.GetContents(SubTags[eSubTag.CHANNEL], clusterOne.channel, contents);
+                contents = template.GetContents(SubTags[eSubTag.TIME_PROTECTION], maxRumTime, contents);
+                contents = template.GetContents(SubTags[eSubTag.CALCULATE_PERIPHERAL_DATA], calcolatePeripheralData, contents);
+                lines.Add(contents);
+                if (position != 0)
                 {
-                    empty = template.GetContents(SubTags[eSubTag.COMMENT], item.Desc.ToUpper());
-                    empty = template.GetContents(SubTags[eSubTag.BOARD_CODE], item.Board_Code, empty);
-                    empty = template.GetContents(SubTags[eSubTag.BOARD_TYPE], item.Board_Type, empty);
+                    contents = template.GetContents(SubTags[eSubTag.COMMENT], item.Desc.ToUpper());
+                    contents = template.GetContents(SubTags[eSubTag.BOARD_CODE], item.Board_Code, contents);
+                    contents = template.GetContents(SubTags[eSubTag.BOARD_TYPE], item.Board_Type, contents);
                     // The second move waits for the full run plus 2 before it is multiplied by
                     // 1000. For example, a maximum run time of 30 gives 32000, so the first full
                     // travel ends before the second move starts.
-                    empty = template.GetContents(SubTags[eSubTag.DELAY], (maxRumTime + 2) * 1000, empty);
+                    contents = template.GetContents(SubTags[eSubTag.DELAY], (maxRumTime + 2) * 1000, contents);
                     clusterOne = virtualObject_Category_Shade.WriteRequests.Items[eValue.releDown].ClusterOne;
-                    empty = template.GetContents(SubTags[eSubTag.SUBCOMMENT], eValue.releDown, empty);
-                    empty = template.GetContents(SubTags[eSubTag.VALUE], 1, empty);
-                    empty = template.GetContents(SubTags[eSubTag.PERIPHERAL_DATA], 1, empty);
-                    empty = template.GetContents(SubTags[eSubTag.VARIABLE_ID], clusterOne.variable_id, empty);
-                    empty = template.GetContents(SubTags[eSubTag.CHANNEL], clusterOne.channel, empty);
-                    empty = template.GetContents(SubTags[eSubTag.TIME_PROTECTION], virtualObject_Category_Shade.GetTimeRun(num), empty);
-                    empty = template.GetContents(SubTags[eSubTag.CALCULATE_PERIPHERAL_DATA], calcolatePeripheralData, empty);
-                    lines.Add(empty);
+                    contents = template.GetContents(SubTags[eSubTag.SUBCOMMENT], eValue.releDown, contents);
+                    contents = template.GetContents(SubTags[eSubTag.VALUE], 1, contents);
+                    contents = template.GetContents(SubTags[eSubTag.PERIPHERAL_DATA], 1, contents);
+                    contents = template.GetContents(SubTags[eSubTag.VARIABLE_ID], clusterOne.variable_id, contents);
+                    contents = template.GetContents(SubTags[eSubTag.CHANNEL], clusterOne.channel, contents);
+                    contents = template.GetContents(SubTags[eSubTag.TIME_PROTECTION], virtualObject_Category_Shade.GetTimeRun(position), contents);
+                    contents = template.GetContents(SubTags[eSubTag.CALCULATE_PERIPHERAL_DATA], calcolatePeripheralData, contents);
+                    lines.Add(contents);
                 }
             }
             else
             {
-                empty = template.GetContents(SubTags[eSubTag.COMMENT], item.Desc.ToUpper());
-                empty = template.GetContents(SubTags[eSubTag.BOARD_CODE], item.Board_Code, empty);
-                empty = template.GetContents(SubTags[eSubTag.BOARD_TYPE], item.Board_Type, empty);
-                empty = template.GetContents(SubTags[eSubTag.DELAY], item.Delay, empty);
+                contents = template.GetContents(SubTags[eSubTag.COMMENT], item.Desc.ToUpper());
+                contents = template.GetContents(SubTags[eSubTag.BOARD_CODE], item.Board_Code, contents);
+                contents = template.GetContents(SubTags[eSubTag.BOARD_TYPE], item.Board_Type, contents);
+                contents = template.GetContents(SubTags[eSubTag.DELAY], item.Delay, contents);
                 WriteRequest.Cluster clusterOne = virtualObject_Category_Shade.WriteRequests.Items[eValue.releDown].ClusterOne;
-                empty = template.GetContents(SubTags[eSubTag.SUBCOMMENT], eValue.releDown, empty);
-                empty = template.GetContents(SubTags[eSubTag.VALUE], 1, empty);
-                empty = template.GetContents(SubTags[eSubTag.PERIPHERAL_DATA], 1, empty);
-                empty = template.GetContents(SubTags[eSubTag.VARIABLE_ID], clusterOne.variable_id, empty);
-                empty = template.GetContents(SubTags[eSubTag.CHANNEL], clusterOne.channel, empty);
-                empty = template.GetContents(SubTags[eSubTag.TIME_PROTECTION], maxRumTime, empty);
-                empty = template.GetContents(SubTags[eSubTag.CALCULATE_PERIPHERAL_DATA], calcolatePeripheralData, empty);
-                lines.Add(empty);
-                if (num != 100)
+                contents = template.GetContents(SubTags[eSubTag.SUBCOMMENT], eValue.releDown, contents);
+                contents = template.GetContents(SubTags[eSubTag.VALUE], 1, contents);
+                contents = template.GetContents(SubTags[eSubTag.PERIPHERAL_DATA], 1, contents);
+                contents = template.GetContents(SubTags[eSubTag.VARIABLE_ID], clusterOne.variable_id, contents);
+                contents = template.GetContents(SubTags[eSubTag.CHANNEL], clusterOne.channel, contents);
+                contents = template.GetContents(SubTags[eSubTag.TIME_PROTECTION], maxRumTime, contents);
+                contents = template.GetContents(SubTags[eSubTag.CALCULATE_PERIPHERAL_DATA], calcolatePeripheralData, contents);
+                lines.Add(contents);
+                if (position != 100)
                 {
-                    empty = template.GetContents(SubTags[eSubTag.COMMENT], item.Desc.ToUpper());
-                    empty = template.GetContents(SubTags[eSubTag.BOARD_CODE], item.Board_Code, empty);
-                    empty = template.GetContents(SubTags[eSubTag.BOARD_TYPE], item.Board_Type, empty);
-                    empty = template.GetContents(SubTags[eSubTag.DELAY], (maxRumTime + 2) * 1000, empty);
+                    contents = template.GetContents(SubTags[eSubTag.COMMENT], item.Desc.ToUpper());
+                    contents = template.GetContents(SubTags[eSubTag.BOARD_CODE], item.Board_Code, contents);
+                    contents = template.GetContents(SubTags[eSubTag.BOARD_TYPE], item.Board_Type, contents);
+                    contents = template.GetContents(SubTags[eSubTag.DELAY], (maxRumTime + 2) * 1000, contents);
                     clusterOne = virtualObject_Category_Shade.WriteRequests.Items[eValue.releUp].ClusterOne;
-                    empty = template.GetContents(SubTags[eSubTag.SUBCOMMENT], eValue.releUp, empty);
-                    empty = template.GetContents(SubTags[eSubTag.VALUE], 1, empty);
-                    empty = template.GetContents(SubTags[eSubTag.PERIPHERAL_DATA], 1, empty);
-                    empty = template.GetContents(SubTags[eSubTag.VARIABLE_ID], clusterOne.variable_id, empty);
-                    empty = template.GetContents(SubTags[eSubTag.CHANNEL], clusterOne.channel, empty);
-                    empty = template.GetContents(SubTags[eSubTag.TIME_PROTECTION], virtualObject_Category_Shade.GetTimeRun(num), empty);
-                    empty = template.GetContents(SubTags[eSubTag.CALCULATE_PERIPHERAL_DATA], calcolatePeripheralData, empty);
-                    lines.Add(empty);
+                    contents = template.GetContents(SubTags[eSubTag.SUBCOMMENT], eValue.releUp, contents);
+                    contents = template.GetContents(SubTags[eSubTag.VALUE], 1, contents);
+                    contents = template.GetContents(SubTags[eSubTag.PERIPHERAL_DATA], 1, contents);
+                    contents = template.GetContents(SubTags[eSubTag.VARIABLE_ID], clusterOne.variable_id, contents);
+                    contents = template.GetContents(SubTags[eSubTag.CHANNEL], clusterOne.channel, contents);
+                    contents = template.GetContents(SubTags[eSubTag.TIME_PROTECTION], virtualObject_Category_Shade.GetTimeRun(position), contents);
+                    contents = template.GetContents(SubTags[eSubTag.CALCULATE_PERIPHERAL_DATA], calcolatePeripheralData, contents);
+                    lines.Add(contents);
                 }
             }
             return lines.ToArray();
@@ -843,39 +843,39 @@ namespace LannoTro.Gateway.Base
 
         protected static string[] Compile_WriteRequest_LightRGB(TemplateBase template, VirtualObject_Item item, bool calcolatePeripheralData)
         {
-            string empty = string.Empty;
+            string contents = string.Empty;
             // The unboxing cast needs RGB_COLOR to hold a System.Drawing.Color.
             Color color = (Color)item.Values[eValue.rgb];
             VirtualObject_Category_LightRGB virtualObject_Category_LightRGB = item.Data as VirtualObject_Category_LightRGB;
             Lines lines = new Lines();
             // Color.ToString is used, so the comment reads like "rgb(Color [A=255, R=..., ...])"
             // rather than a bare triple.
-            empty = template.GetContents(SubTags[eSubTag.COMMENT], string.Format("{0} rgb({1})", item.Desc.ToUpper(), color));
-            empty = template.GetContents(SubTags[eSubTag.BOARD_CODE], item.Board_Code, empty);
-            empty = template.GetContents(SubTags[eSubTag.BOARD_TYPE], item.Board_Type, empty);
-            empty = template.GetContents(SubTags[eSubTag.DELAY], item.Delay, empty);
+            contents = template.GetContents(SubTags[eSubTag.COMMENT], string.Format("{0} rgb({1})", item.Desc.ToUpper(), color));
+            contents = template.GetContents(SubTags[eSubTag.BOARD_CODE], item.Board_Code, contents);
+            contents = template.GetContents(SubTags[eSubTag.BOARD_TYPE], item.Board_Type, contents);
+            contents = template.GetContents(SubTags[eSubTag.DELAY], item.Delay, contents);
             // All three channels share one request line with a time protection of 0.
-            empty = template.GetContents(SubTags[eSubTag.TIME_PROTECTION], 0, empty);
-            empty = template.GetContents(SubTags[eSubTag.CALCULATE_PERIPHERAL_DATA], calcolatePeripheralData, empty);
+            contents = template.GetContents(SubTags[eSubTag.TIME_PROTECTION], 0, contents);
+            contents = template.GetContents(SubTags[eSubTag.CALCULATE_PERIPHERAL_DATA], calcolatePeripheralData, contents);
             WriteRequest.Cluster clusterOne = virtualObject_Category_LightRGB.WriteRequests.Items[eValue.valueR].ClusterOne;
-            empty = template.GetContents(SubTags[eSubTag.VALUE_R], color.R, empty);
+            contents = template.GetContents(SubTags[eSubTag.VALUE_R], color.R, contents);
             // The channel values 0–255 are passed to GetPeripheralData with the item's type. They
             // are scaled only if that type is a dimmer or shade; otherwise they pass through
             // unchanged.
-            empty = template.GetContents(SubTags[eSubTag.PERIPHERAL_DATA_R], GetPeripheralData(color.R, item.Data.Type), empty);
-            empty = template.GetContents(SubTags[eSubTag.VARIABLE_ID_R], clusterOne.variable_id, empty);
-            empty = template.GetContents(SubTags[eSubTag.CHANNEL_R], clusterOne.channel, empty);
+            contents = template.GetContents(SubTags[eSubTag.PERIPHERAL_DATA_R], GetPeripheralData(color.R, item.Data.Type), contents);
+            contents = template.GetContents(SubTags[eSubTag.VARIABLE_ID_R], clusterOne.variable_id, contents);
+            contents = template.GetContents(SubTags[eSubTag.CHANNEL_R], clusterOne.channel, contents);
             clusterOne = virtualObject_Category_LightRGB.WriteRequests.Items[eValue.valueG].ClusterOne;
-            empty = template.GetContents(SubTags[eSubTag.VALUE_G], color.G, empty);
-            empty = template.GetContents(SubTags[eSubTag.PERIPHERAL_DATA_G], GetPeripheralData(color.G, item.Data.Type), empty);
-            empty = template.GetContents(SubTags[eSubTag.VARIABLE_ID_G], clusterOne.variable_id, empty);
-            empty = template.GetContents(SubTags[eSubTag.CHANNEL_G], clusterOne.channel, empty);
+            contents = template.GetContents(SubTags[eSubTag.VALUE_G], color.G, contents);
+            contents = template.GetContents(SubTags[eSubTag.PERIPHERAL_DATA_G], GetPeripheralData(color.G, item.Data.Type), contents);
+            contents = template.GetContents(SubTags[eSubTag.VARIABLE_ID_G], clusterOne.variable_id, contents);
+            contents = template.GetContents(SubTags[eSubTag.CHANNEL_G], clusterOne.channel, contents);
             clusterOne = virtualObject_Category_LightRGB.WriteRequests.Items[eValue.valueB].ClusterOne;
-            empty = template.GetContents(SubTags[eSubTag.VALUE_B], color.B, empty);
-            empty = template.GetContents(SubTags[eSubTag.PERIPHERAL_DATA_B], GetPeripheralData(color.B, item.Data.Type), empty);
-            empty = template.GetContents(SubTags[eSubTag.VARIABLE_ID_B], clusterOne.variable_id, empty);
-            empty = template.GetContents(SubTags[eSubTag.CHANNEL_B], clusterOne.channel, empty);
-            lines.Add(empty);
+            contents = template.GetContents(SubTags[eSubTag.VALUE_B], color.B, contents);
+            contents = template.GetContents(SubTags[eSubTag.PERIPHERAL_DATA_B], GetPeripheralData(color.B, item.Data.Type), contents);
+            contents = template.GetContents(SubTags[eSubTag.VARIABLE_ID_B], clusterOne.variable_id, contents);
+            contents = template.GetContents(SubTags[eSubTag.CHANNEL_B], clusterOne.channel, contents);
+            lines.Add(contents);
             return lines.ToArray();
         }
 
@@ -885,13 +885,13 @@ namespace LannoTro.Gateway.Base
         /// </summary>
         protected static string Compile_WriteRequest_Trigger(TemplateBase template, VirtualObject_Item item)
         {
-            string empty = string.Empty;
+            string contents = string.Empty;
             SpecificData_Trigger specificData_Trigger = item.Data.SpecificData as SpecificData_Trigger;
-            empty = template.GetContents(SubTags[eSubTag.COMMENT], string.Format("TRIGGER - {0}", item.Desc.ToUpper()));
-            empty = template.GetContents(SubTags[eSubTag.DELAY], item.Delay, empty);
-            empty = template.GetContents(SubTags[eSubTag.ID], specificData_Trigger.ID, empty);
-            empty = template.GetContents(SubTags[eSubTag.ENABLED], item.GetValue(eValue.VO_SENSOR_TRIGGER_ENABLED, false), empty);
-            return empty;
+            contents = template.GetContents(SubTags[eSubTag.COMMENT], string.Format("TRIGGER - {0}", item.Desc.ToUpper()));
+            contents = template.GetContents(SubTags[eSubTag.DELAY], item.Delay, contents);
+            contents = template.GetContents(SubTags[eSubTag.ID], specificData_Trigger.ID, contents);
+            contents = template.GetContents(SubTags[eSubTag.ENABLED], item.GetValue(eValue.VO_SENSOR_TRIGGER_ENABLED, false), contents);
+            return contents;
         }
 
         /// <summary>
@@ -981,10 +981,10 @@ namespace LannoTro.Gateway.Base
         protected static object Compile_ReadRequestVO_RGB(ReadRequests item)
         {
             TemplateBase template = Templates[eTemplatesFile.VirtualObjects_VO_ReadRequestRGB];
-            string label = string.Empty;
-            label = template.GetContents(SubTags[eSubTag.VARIABLE_ID_R], item.Items[eValue.valueR].variableId);
-            label = template.GetContents(SubTags[eSubTag.VARIABLE_ID_G], item.Items[eValue.valueG].variableId, label);
-            return template.GetContents(SubTags[eSubTag.VARIABLE_ID_B], item.Items[eValue.valueB].variableId, label);
+            string contents = string.Empty;
+            contents = template.GetContents(SubTags[eSubTag.VARIABLE_ID_R], item.Items[eValue.valueR].variableId);
+            contents = template.GetContents(SubTags[eSubTag.VARIABLE_ID_G], item.Items[eValue.valueG].variableId, contents);
+            return template.GetContents(SubTags[eSubTag.VARIABLE_ID_B], item.Items[eValue.valueB].variableId, contents);
         }
 
         /// <summary>
@@ -994,21 +994,21 @@ namespace LannoTro.Gateway.Base
         protected static object Compile_WriteRequestVO_RGB(WriteRequests item, bool calcolatePeripheralData, object board_type)
         {
             TemplateBase template = Templates[eTemplatesFile.VirtualObjects_VO_WriteRequestRGB];
-            string label = string.Empty;
+            string contents = string.Empty;
             WriteRequest.Cluster clusterOne = item.Items[eValue.valueR].ClusterOne;
-            label = template.GetContents(SubTags[eSubTag.BOARD_CODE], item.Board_Code);
-            label = template.GetContents(SubTags[eSubTag.BOARD_TYPE], board_type, label);
-            label = template.GetContents(SubTags[eSubTag.DELAY], item.Items[eValue.valueR].delay_from_previous * 1000, label);
-            label = template.GetContents(SubTags[eSubTag.TIME_PROTECTION], 0, label);
-            label = template.GetContents(SubTags[eSubTag.CALCULATE_PERIPHERAL_DATA], calcolatePeripheralData, label);
-            label = template.GetContents(SubTags[eSubTag.VARIABLE_ID_R], clusterOne.variable_id, label);
-            label = template.GetContents(SubTags[eSubTag.CHANNEL_R], clusterOne.channel, label);
+            contents = template.GetContents(SubTags[eSubTag.BOARD_CODE], item.Board_Code);
+            contents = template.GetContents(SubTags[eSubTag.BOARD_TYPE], board_type, contents);
+            contents = template.GetContents(SubTags[eSubTag.DELAY], item.Items[eValue.valueR].delay_from_previous * 1000, contents);
+            contents = template.GetContents(SubTags[eSubTag.TIME_PROTECTION], 0, contents);
+            contents = template.GetContents(SubTags[eSubTag.CALCULATE_PERIPHERAL_DATA], calcolatePeripheralData, contents);
+            contents = template.GetContents(SubTags[eSubTag.VARIABLE_ID_R], clusterOne.variable_id, contents);
+            contents = template.GetContents(SubTags[eSubTag.CHANNEL_R], clusterOne.channel, contents);
             clusterOne = item.Items[eValue.valueG].ClusterOne;
-            label = template.GetContents(SubTags[eSubTag.VARIABLE_ID_G], clusterOne.variable_id, label);
-            label = template.GetContents(SubTags[eSubTag.CHANNEL_G], clusterOne.channel, label);
+            contents = template.GetContents(SubTags[eSubTag.VARIABLE_ID_G], clusterOne.variable_id, contents);
+            contents = template.GetContents(SubTags[eSubTag.CHANNEL_G], clusterOne.channel, contents);
             clusterOne = item.Items[eValue.valueB].ClusterOne;
-            label = template.GetContents(SubTags[eSubTag.VARIABLE_ID_B], clusterOne.variable_id, label);
-            return template.GetContents(SubTags[eSubTag.CHANNEL_B], clusterOne.channel, label);
+            contents = template.GetContents(SubTags[eSubTag.VARIABLE_ID_B], clusterOne.variable_id, contents);
+            return template.GetContents(SubTags[eSubTag.CHANNEL_B], clusterOne.channel, contents);
         }
 
         protected static object Compile_WriteRequestVO_TRIGGER(WriteRequests item, bool calcolatePeripheralData, object board_type)
@@ -1025,10 +1025,10 @@ namespace LannoTro.Gateway.Base
         protected static object Compile_ReadRequestVO_Alarm(BaseDataGUI data, ReadRequest item)
         {
             TemplateBase template = Templates[eTemplatesFile.VirtualObjects_VO_ReadRequestAlarm];
-            string label = string.Empty;
-            label = template.GetContents(SubTags[eSubTag.ID], data.ID);
-            label = template.GetContents(SubTags[eSubTag.COMMENT], data.Desc.ToUpper(), label);
-            return template.GetContents(SubTags[eSubTag.VARIABLE_ID], item.variableId, label);
+            string contents = string.Empty;
+            contents = template.GetContents(SubTags[eSubTag.ID], data.ID);
+            contents = template.GetContents(SubTags[eSubTag.COMMENT], data.Desc.ToUpper(), contents);
+            return template.GetContents(SubTags[eSubTag.VARIABLE_ID], item.variableId, contents);
         }
 
         /// <summary>
