@@ -33,18 +33,17 @@ namespace LannoTro.Gateway.Base
             // only hold file names until ReadTemplate loads their text.
             get
             {
-                Dictionary<object, TemplateBase> array = m_templates;
-                if (array.Count == 0)
+                if (m_templates.Count == 0)
                 {
                     // TOT must stay the last member of eTemplatesFile. Every member before it
                     // becomes a template and is expected to have a matching file.
                     for (int i = 0; i < (int)eTemplatesFile.TOT; i++)
                     {
                         eTemplatesFile value = (eTemplatesFile)i;
-                        array.Add(value, new TemplateBase(GetFileName(value)));
+                        m_templates.Add(value, new TemplateBase(GetFileName(value)));
                     }
                 }
-                return array;
+                return m_templates;
             }
         }
 
@@ -1013,9 +1012,7 @@ namespace LannoTro.Gateway.Base
 
         protected static object Compile_WriteRequestVO_TRIGGER(WriteRequests item, bool calcolatePeripheralData, object board_type)
         {
-            TemplateBase template = Templates[eTemplatesFile.VirtualObjects_VO_WriteRequestTrigger];
-            string contents = string.Empty;
-            return contents;
+            return string.Empty;
         }
 
         /// <summary>
