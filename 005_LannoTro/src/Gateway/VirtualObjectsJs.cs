@@ -245,12 +245,11 @@ namespace LannoTro.Gateway {
                                     triggerSubstraction = item.SpecificData as SpecificData_Trigger;
                                 }
                                 // The min and max depend on the engine's extra info, so the same
-                                // trigger can yield different bounds for different engines. The
-                                // cast to object picks the object overload of GetContents.
-                                functionality = element.GetContents(SubTags[eSubTag.VALUE_MIN], (object)triggerSubstraction.GetMin(UserInterfaceEngine.ExtraInfo));
-                                functionality = element.GetContents(SubTags[eSubTag.VALUE_MAX], (object)triggerSubstraction.GetMax(UserInterfaceEngine.ExtraInfo), functionality);
-                                functionality = element.GetContents(SubTags[eSubTag.STEPPING], (object)triggerSubstraction.GetStepping(), functionality);
-                                functionality = element.GetContents(SubTags[eSubTag.PRECISION], (object)triggerSubstraction.Precision, functionality);
+                                // trigger can yield different bounds for different engines.
+                                functionality = element.GetContents(SubTags[eSubTag.VALUE_MIN], triggerSubstraction.GetMin(UserInterfaceEngine.ExtraInfo));
+                                functionality = element.GetContents(SubTags[eSubTag.VALUE_MAX], triggerSubstraction.GetMax(UserInterfaceEngine.ExtraInfo), functionality);
+                                functionality = element.GetContents(SubTags[eSubTag.STEPPING], triggerSubstraction.GetStepping(), functionality);
+                                functionality = element.GetContents(SubTags[eSubTag.PRECISION], triggerSubstraction.Precision, functionality);
 
                                 // The trigger ID is written only when a second trigger exists and
                                 // reports itself defined. Otherwise the slot is still replaced,
