@@ -107,14 +107,10 @@ namespace LannoTro.Gateway {
         /// rooms, each holding devices.
         /// </summary>
         private string GetContentsPlan() {
-            string content = string.Empty;
-
             BaseDataGUIList floors = Rooms.Items;
 
             Plant plant = new Plant(floors);
-            content = plant.ToJson();
-
-            return content;
+            return plant.ToJson();
         }
         private string GetContentsVirtualObjects() {
             Lines lines = new Lines();
@@ -316,7 +312,7 @@ namespace LannoTro.Gateway {
             Lines lines = new Lines();
             Lines readRequest = new Lines();
             string temp = null;
-            TemplateBase element = new TemplateBase();
+            TemplateBase element;
 
             // The element starts null here so that the first pass through the loop knows it still
             // has to fill the header.
