@@ -600,14 +600,14 @@ namespace LannoTro.Gateway
 
 		private bool ContainsAreas()
 		{
-			var alarms = m_item.Sections[eSection.areas];
-			return !(alarms.Items.Count == 0);
+			var areas = m_item.Sections[eSection.areas];
+			return !(areas.Items.Count == 0);
 		}
 
 		private bool ContainsScenarios()
 		{
-			var alarms = m_item.Sections[eSection.scenarios];
-			return !(alarms.Items.Count == 0);
+			var scenarios = m_item.Sections[eSection.scenarios];
+			return !(scenarios.Items.Count == 0);
 		}
 
 		#region MenuConsumption
