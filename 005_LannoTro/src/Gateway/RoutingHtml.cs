@@ -63,7 +63,7 @@ namespace LannoTro.Gateway
         private string GetContents(IndexSection section, eTemplatesFile type)
         {
             Lines lst = new Lines();
-            TemplateBase m_template = Templates[type];
+            TemplateBase template = Templates[type];
 
             foreach (BaseDataGUI item in section.Items)
             {
@@ -73,13 +73,13 @@ namespace LannoTro.Gateway
                     VirtualObject_Types vot = item as VirtualObject_Types;
                     foreach (BaseDataGUI item2 in vot.Items)
                     {
-                        Contents = GetContents(m_template, item2);
+                        Contents = GetContents(template, item2);
                         lst.Add(Contents);
                     }
                 }
                 else
                 {
-                    Contents = GetContents(m_template, item);
+                    Contents = GetContents(template, item);
                     lst.Add(Contents);
                 }
             }
