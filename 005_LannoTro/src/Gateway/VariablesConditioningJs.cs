@@ -76,7 +76,7 @@ namespace LannoTro.Gateway
                         Fds.UserInterfaceWeb.Engine.VirtualObject_Category   category  = vobject;
                         // Assumes every such object carries trigger data; another SpecificData
                         // type gives null and fails below.
-                        Fds.UserInterfaceWeb.Engine.SpecificData_Trigger emptyType= category.SpecificData as Fds.UserInterfaceWeb.Engine.SpecificData_Trigger;
+                        Fds.UserInterfaceWeb.Engine.SpecificData_Trigger trigger= category.SpecificData as Fds.UserInterfaceWeb.Engine.SpecificData_Trigger;
 
                         TemplateBase templateLoaded = new TemplateBase();
 
@@ -101,8 +101,8 @@ namespace LannoTro.Gateway
 
                         // The variable tag is replaced first; its result is the input for the
                         // precision replacement.
-                        string contents = templateLoaded.GetContents( SubTags[ eSubTag.VARIABLE_ID ]         , emptyType.ComparerVariable , null );
-                        contents        = templateLoaded.GetContents( SubTags[ eSubTag.PRECISION ]          , emptyType.Precision        , contents );
+                        string contents = templateLoaded.GetContents( SubTags[ eSubTag.VARIABLE_ID ]         , trigger.ComparerVariable , null );
+                        contents        = templateLoaded.GetContents( SubTags[ eSubTag.PRECISION ]          , trigger.Precision        , contents );
 
                         lines.Add( contents );
                     }
