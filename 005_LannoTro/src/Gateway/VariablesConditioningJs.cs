@@ -73,12 +73,11 @@ namespace LannoTro.Gateway
                 {
                     foreach( Fds.UserInterfaceWeb.Engine.VirtualObject_Category vobject in type.Items )
                     {
-                        Fds.UserInterfaceWeb.Engine.VirtualObject_Category   category  = vobject;
                         // Assumes every such object carries trigger data; another SpecificData
                         // type gives null and fails below.
-                        Fds.UserInterfaceWeb.Engine.SpecificData_Trigger trigger= category.SpecificData as Fds.UserInterfaceWeb.Engine.SpecificData_Trigger;
+                        Fds.UserInterfaceWeb.Engine.SpecificData_Trigger trigger= vobject.SpecificData as Fds.UserInterfaceWeb.Engine.SpecificData_Trigger;
 
-                        TemplateBase templateLoaded = new TemplateBase();
+                        TemplateBase templateLoaded;
 
                         switch( vobject.VOType )
                         {
