@@ -192,21 +192,13 @@ namespace LannoTro.Gateway
 
             string txt = template.GetContents(SubTags[TemplateBase.eSubTag.LIST], TemplateBase.Compile_Trigger_WriteRequest(list, specialData.Autodimming));
             
-            string toReplace = "'";
-            string replaceBy = "\\\"";
-
             // Single quotes become \" so that the text can sit inside a JSON string.
-            txt = txt.Replace(toReplace, replaceBy);
+            txt = txt.Replace("'", "\\\"");
 
-            toReplace = "\n";
-            replaceBy = " ";
             // Newlines and carriage returns become spaces, keeping the request on one line; "\r\n"
             // turns into two spaces.
-            txt = txt.Replace(toReplace, replaceBy);
-
-            toReplace = "\r";
-            replaceBy = " ";
-            txt = txt.Replace(toReplace, replaceBy);
+            txt = txt.Replace("\n", " ");
+            txt = txt.Replace("\r", " ");
             return txt;
         }        
     }
