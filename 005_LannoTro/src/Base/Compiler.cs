@@ -81,17 +81,17 @@ namespace LannoTro.Base
                 return false;
             }
 
-            bool outCollection = true;
+            bool result = true;
             ObvaRo.Global.Instance.SettingManager.Add(moduleCompile, setting.Compile());
 
             // Il dato è recuperabile
             if (project.SaveSettingToFile)
             {
               // The file name is "<project>_<module desc>_<ident code>.bin".
-              outCollection = setting.Save(pathFolder, String.Format("{0}_{1}_{2}.bin", project.Name, moduleCompile.Desc, moduleCompile.Ident.Code.ToText()));
+              result = setting.Save(pathFolder, String.Format("{0}_{1}_{2}.bin", project.Name, moduleCompile.Desc, moduleCompile.Ident.Code.ToText()));
             }
 
-            return outCollection;
+            return result;
         }
 
         /// <summary>
