@@ -190,7 +190,7 @@ namespace GooglePolymer.Base
                     {
                         newH = this.Height;
                     }
-                    return new SizeF((float)(newW * GetScale()), (float)(newH * GetScale()));
+                    return new SizeF(newW * GetScale(), newH * GetScale());
                 }
             }
             return ImageSize;
@@ -198,7 +198,7 @@ namespace GooglePolymer.Base
         float GetScale()
         {
             // 100 means 1.0 and 150 means 1.5.
-            return ((float)ImageZoom / 100f);
+            return ImageZoom / 100f;
         }
         /// <summary>
         /// The ellipse is painted even when there is no image. Rectangles are recomputed on every
