@@ -15,8 +15,7 @@ namespace GooglePolymer
         /// </summary>
         public static Bitmap GetImageW(eImage key)
         {
-            eImage _eImage = key;
-            switch (_eImage)
+            switch (key)
             {
                 case eImage.Delete:
                     return DeleteW;
@@ -34,8 +33,7 @@ namespace GooglePolymer
         /// </summary>
         public static Bitmap GetImageB(eImage key)
         {
-            eImage _eImage = key;
-            switch (_eImage)
+            switch (key)
             {
                 case eImage.Delete:
                     return DeleteB;
