@@ -508,8 +508,6 @@ namespace GooglePolymer.Designer
         {
             float x = padding.Left;
             float y = padding.Top;
-            var width2 = width;
-            var height2 = height;
 
             var bitmap = new Bitmap(width, height);
             var graphics = Graphics.FromImage(bitmap);
@@ -521,9 +519,9 @@ namespace GooglePolymer.Designer
             {
                 var h = 40;
                 var blancoBrush = new SolidBrush(Color.White);
-                var corner1 = new PointF(width2 - h, 0);
-                var corner2 = new PointF(width2, 0);
-                var corner3 = new PointF(width2, h);
+                var corner1 = new PointF(width - h, 0);
+                var corner2 = new PointF(width, 0);
+                var corner3 = new PointF(width, h);
 
                 PointF[] curvePoints =
                     {
@@ -548,7 +546,7 @@ namespace GooglePolymer.Designer
             // For a header with padding 16 and a 50-pixel icon, x = 16 + 50 + 8 = 74 and textWidth
             // = width - 74 - 16 - extraPaddingTextR.
             x = imageRect.Right + paddingText.Left;
-            float textWidth = width2 - x - padding.Right - paddingText.Right;
+            float textWidth = width - x - padding.Right - paddingText.Right;
 
             if (value != null)
             {
@@ -569,7 +567,7 @@ namespace GooglePolymer.Designer
 
             // Each text line gets half the height. A lone main line is moved down a quarter so it
             // sits centred; a header gives 82 / 2 = 41, so y = 20.5.
-            float textHeight = height2 / 2;
+            float textHeight = height / 2;
             y = string.IsNullOrEmpty(text2) ? textHeight / 2 : 0;
 
             var textRect = new RectangleF(x, y, textWidth, textHeight);
@@ -601,7 +599,7 @@ namespace GooglePolymer.Designer
                     textWidth = size.Width;
                     textHeight = graphics.MeasureString(value.ToString(), font).Height;
 
-                    rect = new RectangleF(textRect.Right, height2 / 2 - textHeight / 2, textWidth, textHeight);
+                    rect = new RectangleF(textRect.Right, height / 2 - textHeight / 2, textWidth, textHeight);
                     DrawText(graphics, rect, value.ToString(), font, foreColor1, alignment);
                 }
                 else if (value is Color)
@@ -611,7 +609,7 @@ namespace GooglePolymer.Designer
                     // color and bool rows line up.
                     rect = new RectangleF(
                         textRect.Right + (Resource.CheckBoxOn.Width / 2 - 12),
-                        height2 / 2 - 12, 25, 25);
+                        height / 2 - 12, 25, 25);
                     graphics.FillEllipse(new SolidBrush(color), rect);
                     graphics.DrawEllipse(new Pen(Color.DarkGray, 1), rect);
 
@@ -619,20 +617,20 @@ namespace GooglePolymer.Designer
                     // and not after the swatch.
                     rect = new RectangleF(
                         textRect.Right,
-                        height2 / 2 - 12, Resource.CheckBoxOn.Width, 25);
+                        height / 2 - 12, Resource.CheckBoxOn.Width, 25);
                 }
                 else if (value is bool)
                 {
                     var bitmaps = (bool)value ? Resource.CheckBoxOn : Resource.CheckBoxOff;
                     rect = new RectangleF(
                         textRect.Right,
-                        height2 / 2 - bitmaps.Height / 2, bitmaps.Width, bitmaps.Height);
+                        height / 2 - bitmaps.Height / 2, bitmaps.Width, bitmaps.Height);
                     graphics.DrawImage(bitmaps, rect);
                 }
             }
 
             if (buttons != null)
-                buttons.Draw(graphics, rect.Right, height2);
+                buttons.Draw(graphics, rect.Right, height);
 
             return bitmap;
         }
