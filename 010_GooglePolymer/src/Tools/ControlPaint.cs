@@ -28,7 +28,6 @@ namespace GooglePolymer.Tools
         /// </summary>
         private static void DrawShadow(Graphics graphics, Control control, int shadowSize, int shadowMargin)
         {
-            Graphics grphcs = graphics;
             System.Drawing.TextureBrush DD = new TextureBrush(Properties.Resource.Shadow_R, WrapMode.Tile);
             System.Drawing.TextureBrush TB;
             System.Drawing.TextureBrush SB;
@@ -48,14 +47,14 @@ namespace GooglePolymer.Tools
             Rectangle DR = new Rectangle(control.Right, control.Top + shadowSize + shadowMargin, shadowSize, control.Height - shadowSize);
             Rectangle TR = new Rectangle(control.Left - shadowSize, control.Top + shadowSize + shadowMargin, shadowSize, control.Height - shadowSize);
 
-            grphcs.FillRectangle(SB, SR);
-            grphcs.FillRectangle(DD, DR);
-            grphcs.FillRectangle(TB, TR);
+            graphics.FillRectangle(SB, SR);
+            graphics.FillRectangle(DD, DR);
+            graphics.FillRectangle(TB, TR);
 
-            grphcs.DrawImage(Properties.Resource.Shadow_TL, new Rectangle(control.Left - shadowSize, control.Top, shadowSize, shadowSize));
-            grphcs.DrawImage(Properties.Resource.Shadow_TR, new Rectangle(control.Right, control.Top, shadowSize, shadowSize));
-            grphcs.DrawImage(Properties.Resource.Shadow_DR, new Rectangle(control.Right, control.Bottom, shadowSize, shadowSize));
-            grphcs.DrawImage(Properties.Resource.Shadow_DL, new Rectangle(control.Left - shadowSize, control.Bottom, shadowSize, shadowSize));
+            graphics.DrawImage(Properties.Resource.Shadow_TL, new Rectangle(control.Left - shadowSize, control.Top, shadowSize, shadowSize));
+            graphics.DrawImage(Properties.Resource.Shadow_TR, new Rectangle(control.Right, control.Top, shadowSize, shadowSize));
+            graphics.DrawImage(Properties.Resource.Shadow_DR, new Rectangle(control.Right, control.Bottom, shadowSize, shadowSize));
+            graphics.DrawImage(Properties.Resource.Shadow_DL, new Rectangle(control.Left - shadowSize, control.Bottom, shadowSize, shadowSize));
 
             SB.Dispose();
             DD.Dispose();
@@ -79,7 +78,6 @@ namespace GooglePolymer.Tools
          }
         private static void DrawShadow(Graphics graphics, Control control, int padding, Bitmap bitmap)
         {
-            Graphics grphcs = graphics;
             System.Drawing.TextureBrush SB;
             SB = new TextureBrush(bitmap, WrapMode.Tile);
             // An offset of one whole tile height past Bottom puts the tile in the same phase as
@@ -88,7 +86,7 @@ namespace GooglePolymer.Tools
             // The strip is inset by padding on both sides. For example, Width 200 and padding 10
             // give a strip 180 wide starting at Left+10.
             Rectangle SR = new Rectangle(control.Left + padding, control.Bottom, control.Width - (padding*2), bitmap.Height);
-            grphcs.FillRectangle(SB, SR);
+            graphics.FillRectangle(SB, SR);
             SB.Dispose();
             SB = null;
         }
