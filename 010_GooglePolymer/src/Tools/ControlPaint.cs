@@ -28,41 +28,41 @@ namespace GooglePolymer.Tools
         /// </summary>
         private static void DrawShadow(Graphics graphics, Control control, int shadowSize, int shadowMargin)
         {
-            System.Drawing.TextureBrush DD = new TextureBrush(Properties.Resource.Shadow_R, WrapMode.Tile);
-            System.Drawing.TextureBrush TB;
-            System.Drawing.TextureBrush SB;
-            SB = new TextureBrush(Properties.Resource.Shadow_DD, WrapMode.Tile);
-            TB = new TextureBrush(Properties.Resource.Shadow_L, WrapMode.Tile);
+            System.Drawing.TextureBrush brushRight = new TextureBrush(Properties.Resource.Shadow_R, WrapMode.Tile);
+            System.Drawing.TextureBrush brushLeft;
+            System.Drawing.TextureBrush brushBottom;
+            brushBottom = new TextureBrush(Properties.Resource.Shadow_DD, WrapMode.Tile);
+            brushLeft = new TextureBrush(Properties.Resource.Shadow_L, WrapMode.Tile);
 
             // Texture brushes tile from the surface origin. Translating each brush lines its tile
             // up with the strip's outer edge instead of with (0,0).
-            SB.TranslateTransform(0, control.Bottom + shadowSize);
-            DD.TranslateTransform(control.Right + shadowSize, 0);
-            TB.TranslateTransform(control.Left - shadowSize, 0); 
+            brushBottom.TranslateTransform(0, control.Bottom + shadowSize);
+            brushRight.TranslateTransform(control.Right + shadowSize, 0);
+            brushLeft.TranslateTransform(control.Left - shadowSize, 0); 
 
-            Rectangle SR = new Rectangle(control.Left + shadowMargin, control.Bottom, control.Width, shadowSize);
+            Rectangle rectBottom = new Rectangle(control.Left + shadowMargin, control.Bottom, control.Width, shadowSize);
             // The side strips start shadowSize below Top so the top corner images fill that gap.
             // For example, with Top=10, Height=40 and size 5, the strip covers y 15..50 and the
             // corner covers 10..15.
-            Rectangle DR = new Rectangle(control.Right, control.Top + shadowSize + shadowMargin, shadowSize, control.Height - shadowSize);
-            Rectangle TR = new Rectangle(control.Left - shadowSize, control.Top + shadowSize + shadowMargin, shadowSize, control.Height - shadowSize);
+            Rectangle rectRight = new Rectangle(control.Right, control.Top + shadowSize + shadowMargin, shadowSize, control.Height - shadowSize);
+            Rectangle rectLeft = new Rectangle(control.Left - shadowSize, control.Top + shadowSize + shadowMargin, shadowSize, control.Height - shadowSize);
 
-            graphics.FillRectangle(SB, SR);
-            graphics.FillRectangle(DD, DR);
-            graphics.FillRectangle(TB, TR);
+            graphics.FillRectangle(brushBottom, rectBottom);
+            graphics.FillRectangle(brushRight, rectRight);
+            graphics.FillRectangle(brushLeft, rectLeft);
 
             graphics.DrawImage(Properties.Resource.Shadow_TL, new Rectangle(control.Left - shadowSize, control.Top, shadowSize, shadowSize));
             graphics.DrawImage(Properties.Resource.Shadow_TR, new Rectangle(control.Right, control.Top, shadowSize, shadowSize));
             graphics.DrawImage(Properties.Resource.Shadow_DR, new Rectangle(control.Right, control.Bottom, shadowSize, shadowSize));
             graphics.DrawImage(Properties.Resource.Shadow_DL, new Rectangle(control.Left - shadowSize, control.Bottom, shadowSize, shadowSize));
 
-            SB.Dispose();
-            DD.Dispose();
-            TB.Dispose();
+            brushBottom.Dispose();
+            brushRight.Dispose();
+            brushLeft.Dispose();
 
-            SB = null;
-            DD = null;
-            TB = null;
+            brushBottom = null;
+            brushRight = null;
+            brushLeft = null;
         }
         /// <summary>
         /// The last control in the collection gets no strip, so the shadow only appears between
@@ -78,17 +78,17 @@ namespace GooglePolymer.Tools
          }
         private static void DrawShadow(Graphics graphics, Control control, int padding, Bitmap bitmap)
         {
-            System.Drawing.TextureBrush SB;
-            SB = new TextureBrush(bitmap, WrapMode.Tile);
+            System.Drawing.TextureBrush brushBottom;
+            brushBottom = new TextureBrush(bitmap, WrapMode.Tile);
             // An offset of one whole tile height past Bottom puts the tile in the same phase as
             // Bottom itself.
-            SB.TranslateTransform(0, control.Bottom + bitmap.Height);
+            brushBottom.TranslateTransform(0, control.Bottom + bitmap.Height);
             // The strip is inset by padding on both sides. For example, Width 200 and padding 10
             // give a strip 180 wide starting at Left+10.
-            Rectangle SR = new Rectangle(control.Left + padding, control.Bottom, control.Width - (padding*2), bitmap.Height);
-            graphics.FillRectangle(SB, SR);
-            SB.Dispose();
-            SB = null;
+            Rectangle rectBottom = new Rectangle(control.Left + padding, control.Bottom, control.Width - (padding*2), bitmap.Height);
+            graphics.FillRectangle(brushBottom, rectBottom);
+            brushBottom.Dispose();
+            brushBottom = null;
         }
 
         /// <summary>
