@@ -93,7 +93,7 @@ namespace Tests.Part007
                 settings.ModuleList.AddElement(new Board { Type = eBoard.SPES865A });
                 settings.ModuleList.AddElement(second);
             });
-            // Before the mend every new board got the same ID and the second AddElement never returned.
+            // Each new board needs an ID of its own, or the second AddElement never returns.
             Assert.Same(add, await Task.WhenAny(add, Task.Delay(5000)));
             Assert.Equal(2, settings.ModuleList.Count);
             Assert.NotEqual(settings.ModuleList[0].ID, settings.ModuleList[1].ID);
@@ -131,7 +131,7 @@ namespace Tests.Part007
             b.IndexMID = a.ID;
             var references = new BaseDataList();
 
-            // Before the mend the walk went round the loop until the stack overflowed.
+            // The walk must stop at the loop instead of going round it until the stack overflows.
             module.GetAllReferences(ref references, new LedPattern { IndexMID = x.ID });
 
             Assert.True(references.Contains(a.ID));
@@ -156,7 +156,7 @@ namespace Tests.Part007
             edited.ID = light.ID;
             variables.AddElement(edited, false);
 
-            // Before the mend the removed variable was still counted, and packing it threw.
+            // The replaced variable must no longer be counted, or packing it throws.
             Assert.Equal(new byte[] { 0 }, variables.GetN((int)eTypeVar.Flag));
             Assert.Empty(variables.GetDataN((int)eTypeVar.Flag));
         }
