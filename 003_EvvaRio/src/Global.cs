@@ -22,7 +22,6 @@ using RendaLia.Data;
 using RendaLia.Enum;
 using RendaLia.Manager;
 using Priletix.Controls;
-using RendaLia;
 using EvvaRio.Data;
 using EvvaRio.DockContents;
 using EvvaRio.Forms;

@@ -12,7 +12,6 @@ using ObvaRo.Interface;
 using EvvaRio.CustomControls;
 using ObvaRo.Enum;
 using System.Linq;
-using EvvaRio.CustomControls;
 using EvvaRio;
 using RendaLia;
 using Tables = ObvaRo.Enum.Tables;

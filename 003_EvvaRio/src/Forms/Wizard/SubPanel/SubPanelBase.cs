@@ -1,5 +1,4 @@
 using ObvaRo.Tools;
-using ObvaRo.Tools;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

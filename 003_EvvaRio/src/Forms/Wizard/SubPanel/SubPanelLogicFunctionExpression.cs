@@ -19,7 +19,6 @@ using Priletix.Controls;
 using EvvaRio.CustomControls;
 using static ObvaRo.Data.Project.LogicFunction;
 using ObvaRo.Tools;
-using ObvaRo.Tools;
 
 namespace EvvaRio.Forms.Wizard.SubPanel
 {
