@@ -8,7 +8,6 @@ using System.ComponentModel;
 using DataSourceChange.Data;
 using ObvaRo;
 using RendaLia.Data;
-using ObvaRo;
 using ObvaRo.Enum;
 using RendaLia.Base;
 using SerialCommLibrary;
