@@ -221,13 +221,9 @@ namespace EvvaRio.Forms.Wizard
                 }
             }
             var dlist = m_data.GetChannelList();
-            int index = 0;
             foreach(var kvp in dict)
             {
-                index = 0;
-                while (dlist[index].ID != kvp.Value)
-                    index++;
-                Global.Instance.Project.WizardManager.Add(kvp.Key, m_data, kvp.Value, dlist[index].Desc);
+                Global.Instance.Project.WizardManager.Add(kvp.Key, m_data, kvp.Value, dlist.Find(channel => channel.ID == kvp.Value).Desc);
             }
             this.DialogResult = DialogResult.OK;
             this.Close();

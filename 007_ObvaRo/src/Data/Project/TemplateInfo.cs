@@ -83,8 +83,7 @@ namespace ObvaRo.Data.Project
 
         internal string VersionText()
         {
-            Version v = this.Version;
-            return v.Build < 0 ? new Version(v.Major, v.Minor, 0).ToString(3) : v.ToString(3);
+            return new Version(this.Version.Major, this.Version.Minor, Math.Max(this.Version.Build, 0)).ToString(3);
         }
 
         /// <summary>
