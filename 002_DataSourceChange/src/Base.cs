@@ -82,10 +82,12 @@ namespace DataSourceChange
                     {
                         foreach (RaiseInfo item in m_itemsToRefresh)
                         {
-                            // Each replay goes through the public RaiseEvent, so a raise first
-                            // queued as OnlySender or ExcludeSender is delivered to every
-                            // subscriber of its topic.
-                            RaiseEvent(item.Sender, item.Context, item.Args);
+                            // Each replay is delivered as it was raised: to the sender alone, to all
+                            // but the sender, or on its own threads.
+                            if (item.Async)
+                                RaiseEventAsync(item.Sender, item.Context, item.Args);
+                            else
+                                RaiseEvent(item.Sender, item.Context, item.OnlySender, item.ExcludeSender, item.Args);
                         }
                     }
                     catch (KeyNotFoundException eKeyNotFound)
@@ -246,7 +248,7 @@ namespace DataSourceChange
                     Cursor.Current = Cursors.Default;
                 }
                 else
-                    m_itemsToRefresh.Add(new RaiseInfo(sender, context, arg));
+                    m_itemsToRefresh.Add(new RaiseInfo(sender, context, arg) { OnlySender = onlySender, ExcludeSender = excludeSender });
             }
         }
 
@@ -299,7 +301,7 @@ namespace DataSourceChange
                     Cursor.Current = Cursors.Default;
                 }
                 else
-                    m_itemsToRefresh.Add(new RaiseInfo(sender, context, arg));
+                    m_itemsToRefresh.Add(new RaiseInfo(sender, context, arg) { Async = true });
             }
         }
 

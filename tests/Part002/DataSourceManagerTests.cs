@@ -32,6 +32,21 @@ namespace Tests.Part002
         }
 
         [Fact]
+        public void ARaiseHeldBackWhileFilteringIsReplayedToTheSenderAlone()
+        {
+            var manager = new DataSourceChange.Data.Object();
+            var sender = new Listener();
+            var other = new Listener();
+            manager.Add(sender, "Part002.Filter");
+            manager.Add(other, "Part002.Filter");
+            manager.IsFilterItemRaiseEvent = true;
+            manager.RaiseEventOnlySender(sender, "Part002.Filter", 7);
+            manager.IsFilterItemRaiseEvent = false;
+            Assert.Equal(7, sender.Received);
+            Assert.Null(other.Received);
+        }
+
+        [Fact]
         public void RaisedEventFromAnotherThreadReachesAControlOnItsOwnThread()
         {
             int uiThread = 0;

@@ -5,6 +5,7 @@ namespace DataSourceChange.Data
     /// </summary>
     public class RaiseInfo
     {
+        public bool OnlySender, ExcludeSender, Async;
         private object m_sender;
         private Context m_context;
         private object[] m_args;
