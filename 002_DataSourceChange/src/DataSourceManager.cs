@@ -73,7 +73,7 @@ namespace DataSourceChange
 
         /// <summary>
         /// Any Component, not only a control, is routed to the control manager, whose delivery
-        /// casts the item to a Windows Forms Control.
+        /// marshals a Windows Forms Control to its thread and refreshes any other component directly.
         /// </summary>
         public static void Add(object item, Context context)
         {

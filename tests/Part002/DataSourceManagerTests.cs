@@ -15,6 +15,12 @@ namespace Tests.Part002
             public void RefreshElementStatus(object sender, Context context, params object[] arg) { Received = arg[0]; }
         }
 
+        class ListeningComponent : System.ComponentModel.Component, IRefreshable
+        {
+            public object Received;
+            public void RefreshElementStatus(object sender, Context context, params object[] arg) { Received = arg[0]; }
+        }
+
         class ListeningControl : UserControl, IRefreshable
         {
             public int ThreadId;
@@ -29,6 +35,16 @@ namespace Tests.Part002
             DataSourceManager.RaiseEvent(this, "Part002.Object", 42);
             DataSourceManager.Remove(listener);
             Assert.Equal(42, listener.Received);
+        }
+
+        [Fact]
+        public void RaisedEventReachesARegisteredComponentThatIsNoControl()
+        {
+            var listener = new ListeningComponent();
+            DataSourceManager.Add(listener, "Part002.Component");
+            DataSourceManager.RaiseEvent(this, "Part002.Component", 5);
+            DataSourceManager.Remove(listener);
+            Assert.Equal(5, listener.Received);
         }
 
         [Fact]
