@@ -27,6 +27,16 @@ namespace Tests.Part011
             public void SelectLanguage() { }
         }
 
+        enum eRoom { None, New_Room }
+
+        [Fact]
+        public void ParseOfADescriptionGivesTheMemberWhoseNameHasAnUnderscore()
+        {
+            var list = new LanguageEnumList<eRoom>();
+            list.Initialize();
+            Assert.Equal(eRoom.New_Room, list.Parse("New Room"));
+        }
+
         [Fact]
         public void SavedTextsComeBackFromTheFileAndAMissingKeyKeepsTheText()
         {

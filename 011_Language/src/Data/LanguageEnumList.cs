@@ -168,9 +168,9 @@ namespace Language.Data
             foreach (LanguageEnum info in this)
             {
                 if(info.DescriptionDefault == value)
-                    return ParseEnum(info.DescriptionDefault);
+                    return GetValueEnum(info);
                 if(info.DescriptionExtra == value)
-                    return ParseEnum(info.DescriptionDefault);
+                    return GetValueEnum(info);
             }
             return ParseEnum(value);
         }
