@@ -154,6 +154,17 @@ namespace Tests.Part009
         }
 
         [Fact]
+        public void AProgressBarWithAutoProgressOffNoLongerFollowsTheTransfer()
+        {
+            using (var bar = new SeldaRio.Controls.ProgressBarEx { Tag = this })
+            {
+                bar.AutoProgress = false;
+                Global.Instance.RaiseEvent(this, ObvaRo.Enum.eContextDataStorage.PercentCompleted, 50);
+                Assert.Equal(0, bar.Value);
+            }
+        }
+
+        [Fact]
         public void TheWindowTakesItsTextsFromTheShippedLanguageFile()
         {
             Global.ApplicationStartupPath = AppDomain.CurrentDomain.BaseDirectory;

@@ -54,12 +54,15 @@ namespace SeldaRio.Controls
         #region Method
         private void UpDateRaiseEvent(bool dispose = false)
         {
-            // Registers for both transfer contexts only while AutoProgress is true.
-            if (AutoProgress)
+            // Registers for both transfer contexts only while AutoProgress is true and the bar is
+            // not being disposed; otherwise drops its registrations.
+            if (AutoProgress && !dispose)
             {
                 Global.Instance.RaiseEventAdd(this, eContextDataStorage.PrepareTransfer);
                 Global.Instance.RaiseEventAdd(this, eContextDataStorage.PercentCompleted);
             }
+            else
+                DataSourceChange.DataSourceManager.Remove(this);
         }
 
         #endregion
