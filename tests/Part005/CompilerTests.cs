@@ -113,5 +113,12 @@ namespace Tests.Part005
             Assert.Empty(Global.Instance.SettingManager);
             Assert.Contains("Module: \"Board\", LedOnOffPattern [Blink], VariableCode not defined", m_messages);
         }
+
+        [Fact]
+        public void AWebImagesFormIsNeitherAPropositionNorATemporalCondition()
+        {
+            // The module form picks its editor by testing the kind's bits.
+            Assert.Equal(TypeForm.None, TypeForm.UI_Web_Images & (TypeForm.Proposition | TypeForm.TemporalConditions));
+        }
     }
 }

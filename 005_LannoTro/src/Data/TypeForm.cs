@@ -1,8 +1,7 @@
 namespace LannoTro.Data
 {
     /// <summary>
-    /// The values are bit flags, but UI_Web_Images is 0x1001, which overlaps TemporalConditions
-    /// plus Proposition.
+    /// The values are bit flags, each kind with a bit of its own.
     /// </summary>
     public enum TypeForm
     {
@@ -20,6 +19,6 @@ namespace LannoTro.Data
         Incoming_NoData     = 1024,
         EstimationMotion    = 2048,
         TemporalConditions  = 4096,
-        UI_Web_Images       = 0x1001
+        UI_Web_Images       = 8192
     }
 }
