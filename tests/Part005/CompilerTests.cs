@@ -120,5 +120,34 @@ namespace Tests.Part005
             // The module form picks its editor by testing the kind's bits.
             Assert.Equal(TypeForm.None, TypeForm.UI_Web_Images & (TypeForm.Proposition | TypeForm.TemporalConditions));
         }
+
+        [Fact]
+        public void AShadesUpRequestWritesItsUpRelay()
+        {
+            // A shade whose up relay is variable 10 and down relay variable 20, as the web-interface editor keeps it.
+            LannoTro.Gateway.Base.TemplateBase.ReadTemplate(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Templates"));
+            var info = new ObvaRo.Data.UserInterfaceWeb.Relationship { ID = Guid.NewGuid(), Type = eTypeObject.Shade };
+            var shade = new ObvaRo.Data.UserInterfaceWeb.Engine.VirtualObject_Category_Shade { Desc = "Blind", IdInfo = info.ID };
+            shade.ReadRequests.Add(eValue.percentuage, 30);
+            shade.WriteRequests.Add(eValue.releUp, 0, 10, 0, 0, true);
+            shade.WriteRequests.Add(eValue.releDown, 0, 20, 1, 0, true);
+            var shades = new ObvaRo.Data.UserInterfaceWeb.Engine.VirtualObject_Types { Category = eCategories.Shades };
+            shades.Items.Add(shade);
+            var categories = new ObvaRo.Data.UserInterfaceWeb.Engine.Section_Categories { Type = eSection.categories };
+            categories.Items.Add(shades);
+            var engine = new UserInterfaceEngine();
+            engine.Index.Sections.Add(categories);
+            string text;
+            ObvaRo.Global.Instance.UserInterfaceSettings.Items.AddElement(info);
+            try
+            {
+                text = (string)typeof(LannoTro.Gateway.VirtualObjectsJs).GetMethod("GetContentsVirtualObjects", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(new LannoTro.Gateway.VirtualObjectsJs { SelectedObject = engine }, null);
+            }
+            finally { ObvaRo.Global.Instance.UserInterfaceSettings.Items.Remove(info); }
+
+            string up = text.Substring(text.IndexOf("\"writeRequestUp\""));
+            Assert.Contains("\"variable_id\": 10,", up.Remove(up.IndexOf("\"writeRequestDown\"")));
+        }
     }
 }

@@ -281,10 +281,10 @@ namespace LannoTro.Gateway {
                                                                                     , Compile_ReadRequestVO(item.ReadRequests.Items[eValue.percentuage])
                                                                                     , functionality);
                                 functionality = element.GetContents(SubTags[eSubTag.WRITE_REQUEST_UP]
-                                                                                    , Compile_WriteRequestVO(item.WriteRequests.Items[eValue.releDown], FNC_VALUE_ACTION, FNC_PD_ACTION, hasPD, item.Type)
+                                                                                    , Compile_WriteRequestVO(item.WriteRequests.Items[eValue.releUp], FNC_VALUE_ACTION, FNC_PD_ACTION, hasPD, item.Type)
                                                                                     , functionality);
                                 functionality = element.GetContents(SubTags[eSubTag.WRITE_REQUEST_DOWN]
-                                                                                    , Compile_WriteRequestVO(item.WriteRequests.Items[eValue.releUp], FNC_VALUE_ACTION, FNC_PD_ACTION, hasPD, item.Type)
+                                                                                    , Compile_WriteRequestVO(item.WriteRequests.Items[eValue.releDown], FNC_VALUE_ACTION, FNC_PD_ACTION, hasPD, item.Type)
                                                                                     , functionality);
                                 break;
                         }
