@@ -177,5 +177,13 @@ namespace Tests.Part007
             Assert.Equal(eSecurity.WPA2, configuration.GetCrypto());
             Assert.True(configuration.CanCustomizeNTP());
         }
+
+        [Fact]
+        public void AnUnsetValueIsWrittenAsJsonNull()
+        {
+            var items = new ObvaRo.Json.JsonItems();
+            items.Add("name", null);
+            Assert.Equal("{\n\"name\" : null\n}", items.ToJson());
+        }
     }
 }

@@ -73,6 +73,7 @@ namespace ObvaRo.Json {
             else if ( value is string ) data += string.Format( "\"{0}\"", value );
             else if ( value is System.Enum ) data += string.Format( "\"{0}\"", value );
             else if ( value is bool ) data += string.Format( "{0}", value.ToString().ToLower() );
+            else if ( value == null ) data += "null";
             else data += value.ToString();
             return data; 
         }
