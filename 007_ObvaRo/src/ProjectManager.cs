@@ -26,8 +26,6 @@ namespace ObvaRo
 
         public static void RestoreIstance()
         {
-            // Restoring goes through the Instance setter, which clears the backup, so one backup
-            // can be restored only once.
             Instance = m_instanceBackup;
         }
 
@@ -43,9 +41,6 @@ namespace ObvaRo
             set
             {
                 m_instance = value;
-                // Assigning Instance discards any saved backup, so a later RestoreIstance sets
-                // Instance to null unless BackupIstance is called again after the assignment.
-                m_instanceBackup = null;
             }
         }
 

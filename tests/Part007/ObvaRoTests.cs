@@ -185,5 +185,21 @@ namespace Tests.Part007
             items.Add("name", null);
             Assert.Equal("{\n\"name\" : null\n}", items.ToJson());
         }
+
+        [Fact]
+        public void RestoreGivesBackTheProjectBackedUpBeforeAnotherWasSet()
+        {
+            IProject current = ProjectManager.Instance;
+            IProject saved = ProjectManager.Create("Saved");
+            try
+            {
+                ProjectManager.Instance = saved;
+                ProjectManager.BackupIstance();
+                ProjectManager.Instance = ProjectManager.Create("Other");
+                ProjectManager.RestoreIstance();
+                Assert.Same(saved, ProjectManager.Instance);
+            }
+            finally { ProjectManager.Instance = current; }
+        }
     }
 }
