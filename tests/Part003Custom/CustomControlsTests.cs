@@ -90,5 +90,29 @@ namespace Tests.Part003Custom
                 Assert.Equal(20m, ((NumericBoxValue)box.GetValue(offset)).Value);
             }
         }
+
+        [Fact]
+        public void AnOperandSwitchedToAConstantAndBackToAVariableHasNoVariableAndIsNotComplete()
+        {
+            var module = new Module();
+            var door = new ObvaRo.Data.VariableCode { Desc = "Door", Type = eTypeVar.Flag, Parent = module };
+            module.Variables.AddElement(door, false);
+            using (var operand = new OperandoFormulaCtrl())
+            {
+                operand.SetElement(new OperandoFormula { Value = door.ID }, module);
+                Assert.True(operand.IsCompiled());
+
+                var type = (ComboBoxBase)typeof(OperandoFormulaCtrl).GetField("cbType", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(operand);
+                var choose = typeof(OperandoFormulaCtrl).GetMethod("cbType_SelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                // The user picks Const, then Variable code again, in the type box.
+                foreach (eTypeOperando picked in new[] { eTypeOperando.Const, eTypeOperando.Variable_Code })
+                {
+                    type.SelectedItem = Tables.TypeOperandoDefine.GetItem((int)picked);
+                    choose.Invoke(operand, new object[] { type, System.EventArgs.Empty });
+                }
+
+                Assert.False(operand.IsCompiled());
+            }
+        }
     }
 }

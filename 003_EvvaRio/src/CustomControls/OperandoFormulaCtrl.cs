@@ -104,11 +104,12 @@ namespace EvvaRio.CustomControls
             if (this.m_manual)
                 return;
             // Switching the type resets Value to a default that fits the new type: Guid.Empty for
-            // a variable, 0 otherwise.
+            // a variable, with the variable box cleared to match, 0 otherwise.
             eTypeOperando value = (eTypeOperando)TypeOperandoDefine.GetValue(cbType.SelectedItem);
             if (value == eTypeOperando.Variable_Code)
             {
                 this.m_element.Value = Guid.Empty;
+                this.cbVariable.SetID(Guid.Empty);
             }
             else
             {

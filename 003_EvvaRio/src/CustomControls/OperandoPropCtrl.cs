@@ -157,7 +157,8 @@ namespace EvvaRio.CustomControls
             if (m_manual) return;
             
             // The element takes the new type before the numeric box is reset, because the reset
-            // reads its type from the element.
+            // reads its type from the element; the variable box then shows the element's variable,
+            // none when the switch to Variable cleared it.
             eTypeOperando type = (eTypeOperando)Tables.TypeOperandoDefine.GetValue(cbType.SelectedItem);
             m_element.Type = type;
 
@@ -167,6 +168,8 @@ namespace EvvaRio.CustomControls
                 Tools.ControlTools.InitializeNumericBox(txtValue, m_element.GetTypeValue());
                 m_manual = false; //disparar eventos de cambio en valor
             }
+            else
+                cbVariable.SetID(m_element.GetGuidValue());
 
             UpDataControlStatus();
             OnValueChanged();
