@@ -248,5 +248,24 @@ namespace Tests.Part003
                 Assert.Same(row.Tag, Assert.Single(module.BasketList.GetBaseList().Cast<BasketTime>()));
             }
         }
+
+        [Fact]
+        public void AConfiguredChannelWhoseTypeIsClearedTakesItsGenericNameAgain()
+        {
+            Start();
+            Module module = AddModule(Global.Instance.Project, "SPES866", true);
+            PhysicalInput input = module.Inputs[0];
+            input.Desc = "Hall door";
+            using (var panel = new PhysicalDriverAdvanced())
+            {
+                panel.Initialize(input);
+                // Delete in the type box clears it, as the box allows.
+                var type = (ComboBoxPhysical)Field(panel, "cbType");
+                typeof(ComboBoxBase).GetMethod("OnKeyUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(type, new object[] { new KeyEventArgs(Keys.Delete) });
+
+                Assert.True(input.IsEmpty());
+                Assert.Equal("Input 1", input.Desc);
+            }
+        }
     }
 }

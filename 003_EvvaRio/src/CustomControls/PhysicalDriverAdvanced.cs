@@ -125,9 +125,9 @@ namespace EvvaRio.CustomControls
         {
             if (m_manual)
                 return;
-            // The channel still holds its old type here, because SetVariableTypeID runs below; an
-            // empty channel gets its generic numbered name again.
-            if (m_channel.IsEmpty())//Cuando el canal estaba configurado y se cambia a vacio, el nombre se cambia al generico
+            // The channel still holds its old type here, because SetVariableTypeID runs below, so
+            // the type chosen is read: a channel set to empty gets its generic numbered name again.
+            if (cbType.GetID() == Guid.Empty)//Cuando el canal estaba configurado y se cambia a vacio, el nombre se cambia al generico
             {
                 if (m_channel is PhysicalInput)
                 {
