@@ -114,5 +114,24 @@ namespace Tests.Part003Custom
                 Assert.False(operand.IsCompiled());
             }
         }
+
+        [Fact]
+        public void ATriggerWithoutContinuousCheckingOffersEveryPolicyAfterOneWithIt()
+        {
+            var checking = new SpecificData_Trigger_Temperature { TypeOperator = eTriggerTypeOperator.Unary };
+            checking.Actions[eComparisonOperator.OPERATOR_LESSER_THAN].ContinuousCheckCondition = true;
+            var plain = new SpecificData_Trigger_Temperature { TypeOperator = eTriggerTypeOperator.Unary };
+            using (var form = new Form())
+            using (var settings = new SubItemTrigger2_Settings())
+            {
+                form.Controls.Add(settings);
+                form.Show();
+                settings.Tag = new VirtualObject_Category { SpecificData = checking };
+                settings.Tag = new VirtualObject_Category { SpecificData = plain };
+
+                var policy = typeof(SubItemTrigger2_Settings).GetField("cbPolicy", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                Assert.Equal(Tables.PolicyDefine.Count, ((ComboBox)policy.GetValue(settings)).Items.Count);
+            }
+        }
     }
 }

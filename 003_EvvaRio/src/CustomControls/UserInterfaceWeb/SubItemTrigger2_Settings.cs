@@ -24,7 +24,8 @@ namespace EvvaRio.CustomControls.UserInterfaceWeb
         {
             base.OnLoad(e);
             // Starts with every policy; OnDetailUpdate narrows the list to those including
-            // Checking when the operator needs continuous checking.
+            // Checking when the operator needs continuous checking, and gives every policy back
+            // otherwise.
             cbPolicy.DataSource = Tables.PolicyDefine;
             // Each box takes one limit from the other, so Min can never exceed Max; ForceRange
             // makes them apply it.
@@ -80,6 +81,8 @@ namespace EvvaRio.CustomControls.UserInterfaceWeb
             //Right policies
             if (SpecialData.Actions.WithContinuousCheckCondition(SpecialData.TypeOperator))
                 cbPolicy.DataSource = Tables.PolicyDefine.ItemsInclude(ePolicy.replace);
+            else
+                cbPolicy.DataSource = Tables.PolicyDefine;
 
             //Property specific
             cbPolicy.SelectedItem = Tables.PolicyDefine.GetItem(SpecialData.Policy);
