@@ -343,5 +343,17 @@ namespace Tests.Part003
                 Assert.True(form.CanDelete);
             }
         }
+
+        [Fact]
+        public void AnItemDeletedInTheDesignerLeavesTheListOfItsSection()
+        {
+            var section = new IndexSection();
+            section.Items.Add(new BaseDataGUI { Desc = "Lamp" }, false);
+            EvvaRio.Data.PolymerElement wrapper = section;
+
+            wrapper.GetItems().Single().Delete();
+
+            Assert.Empty(section.Items);
+        }
     }
 }

@@ -13,6 +13,8 @@ namespace EvvaRio.Data
     public class PolymerElement : IPolymerElement
     {
         private BaseDataGUI m_value = default(BaseDataGUI);
+        // The item whose Items list this wrapper was taken from by GetItems, if any.
+        private BaseDataGUI m_parent;
 
         public BaseDataGUI Value
         {
@@ -49,10 +51,11 @@ namespace EvvaRio.Data
 
         public void Delete()
         {
-            if (m_value is IBaseDataGUIItems)
+            if (m_parent is IBaseDataGUIItems)
             {
-                var list = (m_value as IBaseDataGUIItems).Items;
-                // Removes the wrapped item from its own Items list, not from a parent.
+                var list = (m_parent as IBaseDataGUIItems).Items;
+                // Removes the wrapped item from the Items list of the item that listed it; a
+                // wrapper not taken from GetItems has no such list and deletes nothing.
                 list.Remove(Tag as BaseDataGUI);
             }
         }
@@ -97,6 +100,7 @@ namespace EvvaRio.Data
                 foreach (BaseDataGUI element in list)
                 {
                     PolymerElement value = element;
+                    value.m_parent = m_value;
                     result.Add(value);
                 }
             }
