@@ -126,8 +126,9 @@ namespace EvvaRio.CustomControls
             if (m_manual)
                 return;
             // The channel still holds its old type here, because SetVariableTypeID runs below, so
-            // the type chosen is read: a channel set to empty gets its generic numbered name again.
-            if (cbType.GetID() == Guid.Empty)//Cuando el canal estaba configurado y se cambia a vacio, el nombre se cambia al generico
+            // the type chosen is read as well: a channel that was empty, or is set to empty, gets
+            // its generic numbered name again.
+            if (m_channel.IsEmpty() || cbType.GetID() == Guid.Empty)//Cuando el canal estaba configurado y se cambia a vacio, el nombre se cambia al generico
             {
                 if (m_channel is PhysicalInput)
                 {
