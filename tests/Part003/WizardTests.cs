@@ -393,5 +393,26 @@ namespace Tests.Part003
             module.Variables.AddElement(variable, false);
             return variable;
         }
+
+        [Fact]
+        public void FinishingTheWizardSavesTheLastPageAndCompletesBeforeTheFormCloses()
+        {
+            Module module;
+            IProject project = WizardProject(out module);
+            project.Backup();
+            using (var host = new FormWizardHost())
+            {
+                host.Show();
+                host.WizardPages.MovePageLast();
+                bool openAtCompletion = false;
+                host.WizardCompleted += () => openAtCompletion = !host.IsDisposed && host.DialogResult == DialogResult.OK;
+
+                // The user clicks Next (Finish) on the last page.
+                typeof(FormWizardHost).GetMethod("btNext_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(host, new object[] { host, EventArgs.Empty });
+
+                Assert.True(openAtCompletion);
+                Assert.True(host.IsDisposed);
+            }
+        }
     }
 }

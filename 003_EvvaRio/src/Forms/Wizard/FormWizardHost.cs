@@ -263,14 +263,15 @@ namespace EvvaRio.Forms.Wizard {
 			this.LoadNextPage(e.PageIndex, e.PreviousPageIndex, m_savePreviusPage);
 		}
 		private void NotifyWizardCompleted() {
-			// Close runs first, so the completion handlers run while the form is already closing.
-			this.Close();
 			// Without a subscriber the form only closes. The last page is not saved and
 			// DialogResult stays unset.
 			if (this.WizardCompleted != null) {
 				this.OnWizardCompleted();
 				this.WizardCompleted();
 			}
+			// Close runs last, so the last page is saved and the completion handlers run while
+			// the form and its data are still open.
+			this.Close();
 		}
 		private void OnWizardCompleted() {
 			this.WizardPages.LastPage.Save();
