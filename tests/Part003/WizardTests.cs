@@ -414,5 +414,21 @@ namespace Tests.Part003
                 Assert.True(host.IsDisposed);
             }
         }
+
+        [Fact]
+        public void ADoorLockOnAChannelWithoutAnOutputDriverLoads()
+        {
+            Module module;
+            WizardProject(out module);
+            // A door lock whose channel has no output driver (an output with no variable type yet).
+            var doorLock = new ObjectVirtual { Desc = "Door" };
+            doorLock.Outputs.Add(module.Outputs[0], false);
+            using (var panel = new SubPanelDoorLock())
+            {
+                panel.SetData(new ObvaRo.Tools.HashtableEx { { SubPanelManager.eTypeTable.ObjectVirtual, doorLock } });
+
+                Assert.Null(panel.Driver);
+            }
+        }
     }
 }

@@ -226,8 +226,10 @@ namespace EvvaRio.Forms.Wizard.SubPanel
 
         protected override void OnConvertToInfoVariable()
         {
-            // The limits and time come from one On pattern; with none, Element keeps its
-            // earlier values.
+            // The limits and time come from one On pattern; with no output driver or no such
+            // pattern, Element keeps its earlier values.
+            if (Driver == null)
+                return;
             var pattern = Driver.GetPattern(ePatternType.On);
             if (pattern != null)
             {
