@@ -430,5 +430,19 @@ namespace Tests.Part003
                 Assert.Null(panel.Driver);
             }
         }
+
+        [Fact]
+        public void TheActionsEditorListsItsRelationshipsActions()
+        {
+            Module module;
+            WizardProject(out module);
+            Relationship owner = Global.Instance.WizardSettings.Relationships.Cast<Relationship>().First(r => r.ActionList.Count > 0);
+            using (var form = new EvvaRio.Forms.Administrator.FormWizardSettingsActions { OwnerElement = owner })
+            {
+                form.Show();
+
+                Assert.Equal(owner.ActionList.Cast<object>(), form.lw_elements.Rows.Cast<DataGridViewRow>().Select(r => r.Tag));
+            }
+        }
     }
 }

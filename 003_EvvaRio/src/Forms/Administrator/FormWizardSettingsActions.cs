@@ -49,7 +49,7 @@ namespace EvvaRio.Forms.Administrator
 
         protected override ObvaRo.Data.BaseDataList Elements
         {
-            get { return Global.Instance.WizardSettings.Relationships.GetBaseList(); }
+            get { return m_ownerElement.ActionList.GetBaseList(); }
         }
 
         protected override bool CheckDetail()
@@ -67,13 +67,14 @@ namespace EvvaRio.Forms.Administrator
         protected override List<object> GetDataSet(ObvaRo.Interface.IBaseData item)
         {
             List<object> elements = base.GetDataSet(item);
-            // The base row values are discarded; each row shows only description, code and
-            // version, in that order, matching the text columns added in OnInitializeColumns.
+            // The base row values are discarded; each row shows only the action's description
+            // and its owner's code and version, in that order, matching the text columns added in
+            // OnInitializeColumns.
             elements.Clear();
 
             elements.Add(item.Desc);
-            elements.Add(((ObvaRo.Data.Project_Wizard.Relationship)item).Code);
-            elements.Add(((ObvaRo.Data.Project_Wizard.Relationship)item).Version);
+            elements.Add(m_ownerElement.Code);
+            elements.Add(m_ownerElement.Version);
             return elements;
         }
 
