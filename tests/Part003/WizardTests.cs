@@ -400,10 +400,15 @@ namespace Tests.Part003
             Module module;
             IProject project = WizardProject(out module);
             project.Backup();
+            // The bus is idle (a scan an earlier test left running would keep the page busy).
+            RendaLia.Base.BaseManager.CommLibrary.IsBusy = false;
             using (var host = new FormWizardHost())
             {
                 host.Show();
                 host.WizardPages.MovePageLast();
+                // As the user sees it: the last page has loaded (pages load through the message loop).
+                for (DateTime loaded = DateTime.Now.AddMilliseconds(500); DateTime.Now < loaded; System.Threading.Thread.Sleep(20))
+                    Application.DoEvents();
                 bool openAtCompletion = false;
                 host.WizardCompleted += () => openAtCompletion = !host.IsDisposed && host.DialogResult == DialogResult.OK;
 
