@@ -73,7 +73,8 @@ namespace DataSourceChange
 
         /// <summary>
         /// Any Component, not only a control, is routed to the control manager, whose delivery
-        /// marshals a Windows Forms Control to its thread and refreshes any other component directly.
+        /// marshals a Windows Forms Control to its thread and refreshes any other component
+        /// directly.
         /// </summary>
         public static void Add(object item, Context context)
         {

@@ -5,7 +5,6 @@ namespace DataSourceChange.Data
     /// </summary>
     public class RaiseInfo
     {
-        public bool OnlySender, ExcludeSender, Async;
         private object m_sender;
         private Context m_context;
         private object[] m_args;
@@ -34,5 +33,9 @@ namespace DataSourceChange.Data
             get { return m_args; }
             set { m_args = value; }
         }
+
+        public bool OnlySender { get; set; }
+        public bool ExcludeSender { get; set; }
+        public bool Async { get; set; }
     }
 }

@@ -9,8 +9,8 @@ namespace ObvaRo.Enum
     /// <summary>
     /// Language-aware lists of the enums. Each list holds one entry per enum value (TOT left out),
     /// in Enum.GetValues order (negative values last); Initializer gives the entries their texts
-    /// in that same order. DescriptionDefault is the member name with spaces for underscores, and Parse takes it;
-    /// DescriptionExtra holds the text written to the gateway.
+    /// in that same order. DescriptionDefault is the member name with spaces for underscores, and
+    /// Parse takes it; DescriptionExtra holds the text written to the gateway.
     /// </summary>
     public static class Tables
     {
