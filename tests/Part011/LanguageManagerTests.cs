@@ -57,5 +57,23 @@ namespace Tests.Part011
             Assert.Equal("kept", panel.Other.Text);
             Assert.Equal(new byte[] { 0xFF, 0xFE }, new[] { File.ReadAllBytes(file)[0], File.ReadAllBytes(file)[1] });
         }
+
+        [Fact]
+        public void AnEditorSaveThatCannotWriteTheFileFails()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "Main_EN.ini"), "[Panel]\r\nTitle=Hello\r\n", System.Text.Encoding.Unicode);
+            using (var form = new Language.Editor.FormLanguageEditor(folder))
+            {
+                form.Show();
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                ((ListBox)typeof(Language.Editor.FormLanguageEditor).GetField("lbFiles", flags).GetValue(form)).SelectedIndex = 0;
+                // The folder is gone by the time the edits are saved.
+                Directory.Delete(folder, true);
+
+                Assert.Throws<DirectoryNotFoundException>(() => ((Button)typeof(Language.Editor.FormLanguageEditor).GetField("btSave", flags).GetValue(form)).PerformClick());
+            }
+        }
     }
 }

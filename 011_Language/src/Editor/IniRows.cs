@@ -110,23 +110,19 @@ namespace Language.Editor
         }
         private void Write(string path)
         {
-            try
+            using (StreamWriter s = new StreamWriter(path, false, System.Text.Encoding.Unicode))
             {
-                using (StreamWriter s = new StreamWriter(path, false, System.Text.Encoding.Unicode))
+                foreach (Section section in this)
                 {
-                    foreach (Section section in this)
+                    s.WriteLine(section.Name);
+                    foreach (Row row in section)
                     {
-                        s.WriteLine(section.Name);
-                        foreach (Row row in section)
-                        {
-                            s.WriteLine(row.ToString());
-                            s.Flush();
-                        }
-                        s.WriteLine(string.Empty);
+                        s.WriteLine(row.ToString());
+                        s.Flush();
                     }
+                    s.WriteLine(string.Empty);
                 }
             }
-            catch (System.Exception ){ }
         }
         private bool IsSection(string text)
         {
