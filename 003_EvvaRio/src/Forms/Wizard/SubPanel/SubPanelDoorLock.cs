@@ -215,7 +215,10 @@ namespace EvvaRio.Forms.Wizard.SubPanel
 
         protected override void OnConvertToClass()
         {
-            // Every On pattern of the driver gets the same time.
+            // Every On pattern of the driver gets the same time; with no output driver there is
+            // none to set.
+            if (Driver == null)
+                return;
             var patterns = Driver.GetPatterns(ePatternType.On);
             foreach (var item in patterns)
             {
