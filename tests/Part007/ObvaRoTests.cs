@@ -187,6 +187,21 @@ namespace Tests.Part007
         }
 
         [Fact]
+        public void ANumberIsWrittenWithAPointAndACharAsAStringUnderACommaCulture()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var items = new ObvaRo.Json.JsonItems();
+                items.Add("level", 1.5);
+                items.Add("key", 'a');
+                Assert.Equal("{\n\"level\" : 1.5 ,\n\"key\" : \"a\"\n}", items.ToJson());
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
+        [Fact]
         public void RestoreGivesBackTheProjectBackedUpBeforeAnotherWasSet()
         {
             IProject current = ProjectManager.Instance;

@@ -70,11 +70,11 @@ namespace ObvaRo.Json {
                 result.Add( "]" );
                 data += string.Join( "\n", result.ToArray() );
             }
-            else if ( value is string ) data += string.Format( "\"{0}\"", value );
+            else if ( value is string || value is char || value is DateTime ) data += string.Format( System.Globalization.CultureInfo.InvariantCulture, "\"{0}\"", value );
             else if ( value is System.Enum ) data += string.Format( "\"{0}\"", value );
             else if ( value is bool ) data += string.Format( "{0}", value.ToString().ToLower() );
             else if ( value == null ) data += "null";
-            else data += value.ToString();
+            else data += Convert.ToString( value, System.Globalization.CultureInfo.InvariantCulture );
             return data; 
         }
 
