@@ -176,8 +176,8 @@ namespace ObvaRo.Data.Project
         }
 
         /// <summary>
-        /// Incompatible when the object is not a variable or has more channels than the module has
-        /// inputs. Otherwise any input channel whose type code the owner supports is enough.
+        /// Incompatible when the object is not physical or has more channels than the module has
+        /// inputs. Otherwise it needs input channels, each with a type code the owner supports.
         /// </summary>
         public override bool IsCompatible(ObjectVirtual data)
         {

@@ -217,9 +217,8 @@ namespace ObvaRo.Data.Project
             this.m_dataDriverHigh.ClearPatternList();
         }
         /// <summary>
-        /// Needs a ModuleOutput object with no more channels than this module has outputs. True as
-        /// soon as one of its output channels has a variable code that the module type's outputs
-        /// support.
+        /// Needs a physical object with no more channels than this module has outputs. True when it
+        /// has output channels and the module type's outputs support the variable code of each.
         /// </summary>
         public override bool IsCompatible(ObjectVirtual data)
         {
