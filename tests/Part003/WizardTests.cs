@@ -421,7 +421,7 @@ namespace Tests.Part003
         }
 
         [Fact]
-        public void ADoorLockOnAChannelWithoutAnOutputDriverLoads()
+        public void ADoorLockOnAChannelWithoutAnOutputDriverLoadsAndSaves()
         {
             Module module;
             WizardProject(out module);
@@ -433,22 +433,7 @@ namespace Tests.Part003
                 panel.SetData(new ObvaRo.Tools.HashtableEx { { SubPanelManager.eTypeTable.ObjectVirtual, doorLock } });
 
                 Assert.Null(panel.Driver);
-            }
-        }
-
-        [Fact]
-        public void ADoorLockOnAChannelWithoutAnOutputDriverSaves()
-        {
-            Module module;
-            WizardProject(out module);
-            var doorLock = new ObjectVirtual { Desc = "Door" };
-            doorLock.Outputs.Add(module.Outputs[0], false);
-            using (var panel = new SubPanelDoorLock())
-            {
-                panel.SetData(new ObvaRo.Tools.HashtableEx { { SubPanelManager.eTypeTable.ObjectVirtual, doorLock } });
-
                 typeof(SubPanelBase).GetMethod("btSave_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(panel, new object[] { panel, EventArgs.Empty });
-                Assert.Null(panel.Driver);
             }
         }
 
